@@ -1,0 +1,4 @@
+using IXSANIX.Core.AccessData.WsFtpDownloadHost;
+namespace IXSANIX.Core.AccessData
+{
+}

@@ -1,0 +1,5 @@
+using IXSANIX.Core.DbSql.FunctionModule;
+
+namespace IXSANIX.Core.AccessData
+{
+}

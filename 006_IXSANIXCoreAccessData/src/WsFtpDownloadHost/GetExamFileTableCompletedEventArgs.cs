@@ -1,0 +1,25 @@
+namespace IXSANIX.Core.AccessData.WsFtpDownloadHost {
+    using System.Data;
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class GetExamFileTableCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+
+        internal GetExamFileTableCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState)
+        :
+        base(exception, cancelled, userState) {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public System.Data.DataTable Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataTable)(this.results[0]));
+            }
+        }
+    }
+}

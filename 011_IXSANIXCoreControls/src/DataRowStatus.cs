@@ -1,0 +1,41 @@
+using System.Data;
+using System.Windows.Forms;
+
+namespace IXSANIX.Core.Controls
+{
+    class DataRowStatus
+    {
+        /// <summary>
+        /// 數據行狀態
+        /// </summary>
+        public enum RowStatus : int
+        {
+            Normal = 0,
+            Reserved = 1,
+            Undefined = 2
+        }
+
+        public static RowStatus CurRowStatus(DataRow row, string propertyName)
+        {
+            // A DBNull cell is not null, so it passes this check and then fails the cast below.
+            if (row[propertyName] == null)
+            {
+                return RowStatus.Undefined;
+            }
+
+            // The cell must hold a boxed int (0, 1 or 2). A value of any other boxed type throws
+            // InvalidCastException.
+            return (RowStatus)row[propertyName];
+        }
+
+        public static RowStatus CurRowStatus(DataGridViewRow row, string propertyName)
+        {
+            if (row.Cells[propertyName].Value == null)
+            {
+                return RowStatus.Undefined;
+            }
+
+            return (RowStatus)row.Cells[propertyName].Value;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Data;
+using IXSANIX.Core.SQLHelper;
+
+namespace IXSANIX.Core.DbSql.Dictionary
+{
+    /// <summary>
+    /// 检查状态的字典
+    /// </summary>
+    public class ExamStatusDict
+    {
+        private SQLHelperBase helper;
+        private string DbType = "";
+        /// <summary>
+        /// Only picks the helper for the given database type; there are no queries here.
+        /// </summary>
+        public ExamStatusDict(string dbType)
+        {
+            DbType = dbType;
+            helper = SQLHelperBase.GetHelper(DbType);
+        }
+    }
+}

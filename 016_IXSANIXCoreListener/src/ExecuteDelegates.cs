@@ -1,0 +1,9 @@
+namespace IXSANIX.Core.Listener
+{
+    #region Delegates
+    public class ExecuteDelegates
+    {
+        public delegate void ExecuteCallbackDelegate(UIConnection connection);
+    }
+    #endregion
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Text;
+
+using System.Net.Sockets;
+
+namespace IXSANIX.Core.Listener
+{
+    public abstract class UIConnection
+    {
+        public ReceivePack Pack { get; set; }
+
+        public abstract void WriteBuffer(Byte[] buffer, int length);
+
+        public abstract void WriteBuffer(Byte[] buffer, int length, int packageSize);
+
+        public abstract void Close();
+
+        public void WriteInt32(int value)
+        {
+            byte[] temp = System.BitConverter.GetBytes(value);
+            WriteBuffer(temp, 4);
+        }
+
+        public void WriteString(string str)
+        {
+            if (str == null || str.Length == 0)
+            {
+                return;
+            }
+            Byte[] Buffer = System.Text.Encoding.ASCII.GetBytes(str);
+            WriteBuffer(Buffer, str.Length);
+        }
+    }
+}

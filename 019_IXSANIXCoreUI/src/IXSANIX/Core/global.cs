@@ -1,0 +1,4 @@
+namespace IXSANIX.Core
+{
+    using System.Windows.Forms;
+}

@@ -1,0 +1,4 @@
+namespace IXSANIX.Core.UI
+{
+  using IXSANIX.Core.Data;
+}

@@ -1,0 +1,9 @@
+namespace XDOP.DataTypes
+{
+    internal abstract class RootErrorResponseMessage : XDOPMessage
+    {
+        protected RootErrorResponseMessage()
+        {
+        }
+    }
+}
