@@ -22,6 +22,13 @@ namespace IXSANIX.Core.SQLHelper
         public abstract bool Exists(string strSql, DataTable dataTable);
         public abstract int UpdateDataTable(DataTable dataTable, string strSQL, DataTable tableParam);
         public abstract int UpdateDataTable(DataTable dataTable, string strUpdate, string strInsert, string strDel, DataTable tableParam);
+        // 无参数的调用形式
+        public int ExecuteSql(string sql) { return ExecuteSql(sql, null); }
+        public int ExecuteSqlTran(List<string> sqlStringList) { return ExecuteSqlTran(sqlStringList, null); }
+        public DataTable Query(string sqlString) { return Query(sqlString, null); }
+        public object GetSingle(string sqlString) { return GetSingle(sqlString, null); }
+        public DataTable QueryProc(string procedureName) { return QueryProc(procedureName, null); }
+        public bool Exists(string strSql) { return Exists(strSql, null); }
         /// <summary>
         /// 按数据库类型创建帮助实例
         /// 使用默认数据库连接字符串
