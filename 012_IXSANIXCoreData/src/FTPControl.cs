@@ -5,9 +5,6 @@ using System.Net;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using IXSANIX.Core.Tools;
-using IXSANIX.Core.Error;
-using IXSANIX.Core.Formatter;
 
 namespace IXSANIX.Core.Data
 {

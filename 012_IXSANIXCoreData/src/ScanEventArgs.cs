@@ -4,4 +4,8 @@ namespace IXSANIX.Core.Data
   /// 扫描文件事件委托
   /// </summary>
   public delegate void ScanEventHandler(object source, ScanEventArgs args);
+
+  public class ScanEventArgs : System.EventArgs
+  {
+  }
 }

@@ -9,9 +9,9 @@ namespace IXSANIX.Core.DbSql
     public partial class SqlContext
     {
         /// <summary>
-        /// 数据库类型
+        /// 数据库类型：DbType.xml选择Local（PostgreSQL）时为pg，否则为oracle
         /// </summary>
-        public static string DataBaseType = "oracle";
+        public static string DataBaseType = IXSANIX.Core.Data.DbType.GetDbType() == "Local" ? "pg" : "oracle";
 
         #region 系统中获取日期
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Npgsql;
+using NpgsqlTypes;
 using System.Xml;
 using System.ServiceProcess;
 using System.Threading;
@@ -189,6 +190,10 @@ namespace IXSANIX.Core.SQLHelper
                                 // because its ToString is also empty. There is no way to pass an
                                 // empty string as a value.
                                 param.Value = dataTable.Rows[i]["value"].ToString() == "" ? DBNull.Value : dataTable.Rows[i]["value"];
+                                // Text values (dates as "yyyy-MM-dd HH:mm:ss", numbers as
+                                // strings) go untyped: PostgreSQL reads each as the type of its
+                                // column or operand.
+                                if (param.Value is string) param.NpgsqlDbType = NpgsqlDbType.Unknown;
                                 param.ParameterName = dataTable.Rows[i]["param"].ToString();
                                 cmd.Parameters.Add(param);
                             }
@@ -245,6 +250,7 @@ namespace IXSANIX.Core.SQLHelper
                                 {
                                     NpgsqlParameter param = new NpgsqlParameter();
                                     param.Value = dtParam[n].Rows[i]["value"].ToString() == "" ? DBNull.Value : dtParam[n].Rows[i]["value"];
+                                    if (param.Value is string) param.NpgsqlDbType = NpgsqlDbType.Unknown;
                                     param.ParameterName = dtParam[n].Rows[i]["param"].ToString();
                                     cmd.Parameters.Add(param);
                                 }
@@ -299,6 +305,7 @@ namespace IXSANIX.Core.SQLHelper
                                 {
                                     NpgsqlParameter param = new NpgsqlParameter();
                                     param.Value = dataTable.Rows[i]["value"].ToString() == "" ? DBNull.Value : dataTable.Rows[i]["value"];
+                                    if (param.Value is string) param.NpgsqlDbType = NpgsqlDbType.Unknown;
                                     param.ParameterName = dataTable.Rows[i]["param"].ToString();
                                     cmd.Parameters.Add(param);
                                 }
@@ -465,6 +472,7 @@ namespace IXSANIX.Core.SQLHelper
                             {
                                 NpgsqlParameter param = new NpgsqlParameter();
                                 param.Value = dataTable.Rows[i]["value"].ToString() == "" ? DBNull.Value : dataTable.Rows[i]["value"];
+                                if (param.Value is string) param.NpgsqlDbType = NpgsqlDbType.Unknown;
                                 param.ParameterName = dataTable.Rows[i]["param"].ToString();
                                 cmd.Parameters.Add(param);
                             }
@@ -522,6 +530,7 @@ namespace IXSANIX.Core.SQLHelper
                             if ((param.Direction == ParameterDirection.InputOutput || param.Direction == ParameterDirection.Input) && param.Value == null)
                             {
                                 param.Value = dataTable.Rows[i]["value"].ToString() == "" ? DBNull.Value : dataTable.Rows[i]["value"];
+                                if (param.Value is string) param.NpgsqlDbType = NpgsqlDbType.Unknown;
                             }
                             else
                             {
@@ -699,7 +708,7 @@ namespace IXSANIX.Core.SQLHelper
 
                     NpgsqlDataAdapter adapter = new NpgsqlDataAdapter();
                     adapter.UpdateCommand = cmd;
-                    adapter.UpdateCommand.CommandType = CommandType.TableDirect;
+                    adapter.UpdateCommand.CommandType = CommandType.Text;
                     // Each row of tableParam needs "param", "source" and a bool "isOriginal"
                     // column. A DBNull in isOriginal makes the cast throw.
                     for (int i = 0; i < tableParam.Rows.Count; i++)
@@ -766,12 +775,11 @@ namespace IXSANIX.Core.SQLHelper
                         {
                             param.SourceVersion = DataRowVersion.Original;
                         }
-                        // The same parameter list is attached to the update, insert and delete
-                        // commands. Every statement must therefore accept the same parameter
-                        // names.
+                        // The same parameter list, one copy each, is attached to the update,
+                        // insert and delete commands (a parameter belongs to one collection only).
                         adapter.UpdateCommand.Parameters.Add(param);
-                        adapter.InsertCommand.Parameters.Add(param);
-                        adapter.DeleteCommand.Parameters.Add(param);
+                        adapter.InsertCommand.Parameters.Add(param.Clone());
+                        adapter.DeleteCommand.Parameters.Add(param.Clone());
                     }
                     // Added, modified and deleted rows of dataTable are sent with the matching
                     // command, and the total number of affected rows is returned.

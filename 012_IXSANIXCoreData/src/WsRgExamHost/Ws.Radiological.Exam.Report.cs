@@ -6,7 +6,6 @@ namespace IXSANIX.Core.Data.WsRgExamHost {
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
     using System.Data;
-    using IXSANIX.Core.Error;
     
     
     #pragma warning disable 1591

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using IXSANIX.Core.Data.Dictionary;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.SQLHelper;
 using System.Data;

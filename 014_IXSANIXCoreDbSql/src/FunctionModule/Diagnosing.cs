@@ -226,6 +226,14 @@ namespace IXSANIX.Core.DbSql.FunctionModule
 
 
         /// <summary>
+        /// 更新初审表bak_status及检查状态
+        /// </summary>
+        public int UpdateInDiagnosingBakStatusByExamId(string examId, string strBakStatus)
+        {
+            return new Dictionary.Diagnosing(this.DbType).UpdateInDiagnosingBakStatusByExamId(examId, strBakStatus);
+        }
+
+        /// <summary>
         /// Returns an empty string rather than null when the exam has no result status row.
         /// </summary>
         public string GetResultStatusByExamId(string examid)

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Cipher;
 using IXSANIX.Core.SQLHelper;
 
 namespace IXSANIX.Core.DbSql.FunctionModule

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using IXSANIX.Core.SQLHelper;
-using IXSANIX.Core.Control; 
 
 namespace IXSANIX.Core.DbSql.FunctionModule
 {

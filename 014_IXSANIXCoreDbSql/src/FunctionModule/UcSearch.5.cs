@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using IXSANIX.Core.SQLHelper;
 using System.Data;
-using IXSANIX.Core.Configuration;
 using IXSANIX.Core.Data;
 
 namespace IXSANIX.Core.DbSql.FunctionModule

@@ -8,8 +8,6 @@ namespace IXSANIX.Core.DbSql.FunctionModule
 {
     public partial class UcSearch
     {
-        SQLHelperBase helper;
-
         public int MergeExamInfoAndPatientInfo(string guid, DataTable dtParam)
         {
             #region 拼写动态SQL语句
