@@ -1,5 +1,4 @@
 using CodeGenerator;
-using XDOPLib;
 
 namespace XDOP.schemas_galdevia_org.device
 {

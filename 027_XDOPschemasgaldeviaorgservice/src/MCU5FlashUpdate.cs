@@ -252,7 +252,7 @@ namespace XDOP.schemas_galdevia_org.service
 			Dictionary<string, object> InArguments = new Dictionary<string,object>();
 			Dictionary<string, object> OutArguments = new Dictionary<string,object>();
 		
-			object returnValue = MyService.InvokeAction("GetDefaultType", InArguments, out OutArguments);
+			object returnValue = MyService.InvokeAction("GetDefaultType", InArguments, ref OutArguments);
 										
 			// A missing out argument means the service reply did not match this wrapper's expected
 			// action signature.
@@ -269,7 +269,7 @@ namespace XDOP.schemas_galdevia_org.service
 			Dictionary<string, object> InArguments = new Dictionary<string,object>();
 			Dictionary<string, object> OutArguments = new Dictionary<string,object>();
 		
-			object returnValue = MyService.InvokeAction("GetFirmwareVersion", InArguments, out OutArguments);
+			object returnValue = MyService.InvokeAction("GetFirmwareVersion", InArguments, ref OutArguments);
 										
 			if(!OutArguments.ContainsKey("version")) throw new Exception("An out argument couldn't be mapped, action was: GetFirmwareVersion, Argument: version");
 			version = (string)OutArguments["version"];
@@ -290,7 +290,7 @@ namespace XDOP.schemas_galdevia_org.service
 
 				InArguments.Add("key2", key2); 
 
-			object returnValue = MyService.InvokeAction("ReadBuffer", InArguments, out OutArguments);
+			object returnValue = MyService.InvokeAction("ReadBuffer", InArguments, ref OutArguments);
 										
 			if(!OutArguments.ContainsKey("packet")) throw new Exception("An out argument couldn't be mapped, action was: ReadBuffer, Argument: packet");
 			packet = (byte[])OutArguments["packet"];
@@ -302,7 +302,7 @@ namespace XDOP.schemas_galdevia_org.service
 			Dictionary<string, object> InArguments = new Dictionary<string,object>();
 			Dictionary<string, object> OutArguments = new Dictionary<string,object>();
 		
-			object returnValue = MyService.InvokeAction("ShowUpdateScreen", InArguments, out OutArguments);
+			object returnValue = MyService.InvokeAction("ShowUpdateScreen", InArguments, ref OutArguments);
 										
 
 		}
@@ -312,7 +312,7 @@ namespace XDOP.schemas_galdevia_org.service
 			Dictionary<string, object> InArguments = new Dictionary<string,object>();
 			Dictionary<string, object> OutArguments = new Dictionary<string,object>();
 		
-			object returnValue = MyService.InvokeAction("SoftReset", InArguments, out OutArguments);
+			object returnValue = MyService.InvokeAction("SoftReset", InArguments, ref OutArguments);
 										
 
 		}
@@ -326,7 +326,7 @@ namespace XDOP.schemas_galdevia_org.service
 
 				InArguments.Add("key2", key2); 
 
-			object returnValue = MyService.InvokeAction("StartUpdate", InArguments, out OutArguments);
+			object returnValue = MyService.InvokeAction("StartUpdate", InArguments, ref OutArguments);
 										
 
 		}
@@ -345,7 +345,7 @@ namespace XDOP.schemas_galdevia_org.service
 				InArguments.Add("key2", key2); 
 
 							
-			object returnValue = MyService.InvokeAction("WriteBuffer", InArguments, out OutArguments);
+			object returnValue = MyService.InvokeAction("WriteBuffer", InArguments, ref OutArguments);
 										
 			if(!OutArguments.ContainsKey("error")) throw new Exception("An out argument couldn't be mapped, action was: WriteBuffer, Argument: error");
 			// The error byte is returned as the service reported it; this wrapper does not

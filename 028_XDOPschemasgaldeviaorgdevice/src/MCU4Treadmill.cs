@@ -214,7 +214,7 @@ namespace XDOP.schemas_galdevia_org.device {
             transportList.Add(transportObject);
             // LazyLoading and the version flags are read here, so changing them after Connect has
             // no effect on the device already found.
-            IDevices devices = devFinder.FindByType(ClassDeviceType, transportList, out errorList, LazyLoading, 
+            IDevices devices = devFinder.FindByType(ClassDeviceType, transportList, ref errorList, LazyLoading, 
                                     AcceptNewerVersions, AcceptOlderVersions, protocolParameter);
 
             var deviceEnumerator = devices.GetEnumerator();

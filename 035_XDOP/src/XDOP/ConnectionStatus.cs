@@ -122,7 +122,7 @@ namespace XDOP
         /// <summary>
         /// Wrapper for event LastMessageReceivedChangedHandler.
         /// </summary>
-        private ConnectionStatus.LastMessageReceivedChangedHandler LastMessageReceivedChangedHandler;
+        private ConnectionStatus.LastMessageReceivedChangedHandler MyLastMessageReceivedChangedHandler;
 
         /// <summary>
         /// Event for change of the last received message.
@@ -130,9 +130,9 @@ namespace XDOP
         public event LastMessageReceivedChangedHandler LastMessageReceivedChanged
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { LastMessageReceivedChangedHandler += value; }
+            add { MyLastMessageReceivedChangedHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { LastMessageReceivedChangedHandler -= value; }
+            remove { MyLastMessageReceivedChangedHandler -= value; }
         }
 
         /// <summary>
@@ -148,8 +148,8 @@ namespace XDOP
             set 
             {
                 this.MyLastMessageReceived = value;
-                if(this.LastMessageReceivedChangedHandler != null)
-                    this.LastMessageReceivedChangedHandler(this, value);
+                if(this.MyLastMessageReceivedChangedHandler != null)
+                    this.MyLastMessageReceivedChangedHandler(this, value);
             }
             get { return MyLastMessageReceived; }
         }
@@ -162,7 +162,7 @@ namespace XDOP
         /// <summary>
         /// Wrapper for event ConnectionStatusFlagChangedHandler.
         /// </summary>
-        private ConnectionStatus.ConnectionStatusFlagChangedHandler ConnectionStatusFlagChangedHandler;
+        private ConnectionStatus.ConnectionStatusFlagChangedHandler MyConnectionStatusFlagChangedHandler;
 
         /// <summary>
         /// Event for change of the connection status flag.
@@ -170,9 +170,9 @@ namespace XDOP
         public event ConnectionStatusFlagChangedHandler ConnectionStatusFlagChanged
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ConnectionStatusFlagChangedHandler += value; }
+            add { MyConnectionStatusFlagChangedHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ConnectionStatusFlagChangedHandler -= value; }
+            remove { MyConnectionStatusFlagChangedHandler -= value; }
         }
 
         /// <summary>
@@ -187,8 +187,8 @@ namespace XDOP
                 if(MyStatus != value)
                 {
                     this.MyStatus = value;
-                    if(this.ConnectionStatusFlagChangedHandler != null)
-                        this.ConnectionStatusFlagChangedHandler(this, value);
+                    if(this.MyConnectionStatusFlagChangedHandler != null)
+                        this.MyConnectionStatusFlagChangedHandler(this, value);
                 }
             }
             get { return MyStatus; }

@@ -9,8 +9,8 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using XDOP.DataTypes;
-using XDOP.XDOPLib.Threads;
-using XDOPCore;
+using XDOPLib.Threads;
+using InvalidMessageCallback = XDOP.XDOPCore.InvalidMessageCallback;
 
 namespace XDOP
 {

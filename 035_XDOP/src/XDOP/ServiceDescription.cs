@@ -2004,7 +2004,7 @@ namespace XDOP
         /// <returns></returns>
         public static ServiceDescription FromString(string description, ProtocolParameter parameter)
         {
-            return (ServiceDescription)MakeDescription(ServiceDescriptionResponseMessage.makeMessage(description), parameter.DescriptionType);
+            return (ServiceDescription)MakeDescription((ServiceDescriptionResponseMessage)ServiceDescriptionResponseMessage.makeMessage(description), parameter.DescriptionType);
         }
 
 

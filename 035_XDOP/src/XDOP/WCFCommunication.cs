@@ -6,7 +6,7 @@ namespace XDOP
   using System.IO.Ports;
   using System.Net;
   using System.Threading;
-  using GeneralSources;
+  using Delegates = GeneralSources.Delegates;
   using GeneralSources.Logging;
   using XDOP.General;
   using log4net;

@@ -144,6 +144,14 @@ namespace XDOP
 
         }
 
+        public XDOPAPIException(ErrorCodes errorCode) : this((int)errorCode)
+        {
+        }
+
+        public XDOPAPIException(ErrorCodes errorCode, string errorDescription) : this((int)errorCode, errorDescription)
+        {
+        }
+
         public XDOPAPIException(string message):base(message)
         {
             this.MyErrorCode = -1;

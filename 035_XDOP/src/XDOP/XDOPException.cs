@@ -15,7 +15,29 @@ namespace XDOP
             UnknownRootElement = 452,
             DetectedTransportError = 950,
             InternalError = 955,
-            Unknown = 999
+            Unknown = 999,
+            // API codes; XDOPAPIException maps each to its text.
+            MainDataTypeNotFound = 1000,
+            SendTypeNotFound = 1001,
+            MessageNotValid = 1002,
+            DeviceDescriptionResponseMessageParseError = 1003,
+            MessageNullOrEmpty = 1004,
+            MainCharNotFound = 1005,
+            InvalidMainIndex = 1006,
+            InvalidArgument = 1007,
+            ArgumentNullOrEmpty = 1009,
+            MessageNotSendable = 1012,
+            MessageParseError = 1018,
+            QueryResponseValueParseError = 1021,
+            QueryResponseParseError = 1022,
+            InvalidServiceOrDeviceIndex = 1045,
+            ConnectionWasAborted = 1051,
+            ConnectionNeedsReset = 1052,
+            MessageSizeToBig = 1053,
+            ReplyUnknown = 1054,
+            ReplyWrongIndices = 1055,
+            RootDescriptionMakingError = 1057,
+            DescriptionLineValueError = 1060
         }
 
 		/// <summary>

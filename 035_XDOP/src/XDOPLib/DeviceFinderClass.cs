@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
-using GeneralSources;
 using GeneralSources.Logging;
 using XDOP;
 using XDOP.General;

@@ -1,6 +1,5 @@
 namespace XDOPLib
 {
-  using GeneralSources;
   using GeneralSources.Logging;
   using log4net;
 

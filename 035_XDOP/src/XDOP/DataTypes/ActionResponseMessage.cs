@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using XDOP.General;
 using GeneralSources.Logging;
-using XDOP.IDataTypes;
 using log4net;
 
 

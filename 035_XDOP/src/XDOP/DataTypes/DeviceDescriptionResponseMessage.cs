@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using static XDOP.XDOPException;
 using System.Text;
 
 namespace XDOP.DataTypes

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using static XDOP.XDOPException;
 using Logging = GeneralSources.Logging;
 using log4net;
 

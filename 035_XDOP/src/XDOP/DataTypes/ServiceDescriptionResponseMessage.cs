@@ -107,7 +107,7 @@ namespace XDOP.DataTypes
             int serviceIndex = -1;
             int deviceIndex = -1;
 
-            getServiceAndDeviceIndex(message, out serviceIndex, out deviceIndex);
+            getServiceAndDeviceIndex(message, ref serviceIndex, ref deviceIndex);
 
             List<VendorExtension> vex = new List<VendorExtension>();
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using XDOP.IDataTypes;
 using XDOP.General;
 
 namespace XDOP.DataTypes

@@ -120,7 +120,7 @@ namespace XDOP.DataTypes
 
                 int serviceIndex = -1;
                 int deviceIndex = -1;
-                getServiceAndDeviceIndex(message, out serviceIndex, out deviceIndex);
+                getServiceAndDeviceIndex(message, ref serviceIndex, ref deviceIndex);
 
                 // The scan moves one past each "*" it accepts, so it always ends. Only the tail
                 // from the first unknown marker becomes vendor extensions.

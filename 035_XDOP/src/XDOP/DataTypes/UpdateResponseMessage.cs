@@ -121,7 +121,7 @@ namespace XDOP.DataTypes
 
                 int serviceIndex = -1;
                 int deviceIndex = -1;
-                getServiceAndDeviceIndex(message, out serviceIndex, out deviceIndex);
+                getServiceAndDeviceIndex(message, ref serviceIndex, ref deviceIndex);
 
                 // Each step advances past the "*" just looked at, so the loop always ends even
                 // when no extension is found.

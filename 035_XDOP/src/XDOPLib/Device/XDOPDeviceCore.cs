@@ -7,6 +7,8 @@ using System.Threading;
 
 namespace XDOPLib.Device
 {
+    using Argument = XDOP.Argument;
+
     /// <summary>
     /// This is the base class for a service server. A subclass supplies the descriptions and
     /// handles queries, updates and actions, while this class runs the receive loop and keeps

@@ -451,7 +451,7 @@ namespace XDOPLib.Scripting
 
                                     }
                                 }
-                                service.InvokeAction(((Action)action).name, argsall, out outArgs);
+                                service.InvokeAction(((Action)action).name, argsall, ref outArgs);
                                 string outargvalues = "";
                                 foreach (XDOPLib.Argument arg in outArgs.Values)
                                 {

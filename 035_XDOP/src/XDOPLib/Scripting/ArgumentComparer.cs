@@ -1,6 +1,6 @@
 namespace XDOPLib.Scripting
 {
-  using ActionScripting;
+  using static ActionScripting;
   using System.Collections.Generic;
 
   /// <summary>

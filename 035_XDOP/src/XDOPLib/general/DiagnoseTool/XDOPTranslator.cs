@@ -6,6 +6,8 @@ using XDOP.DataTypes;
 
 namespace XDOPLib.general.DiagnoseTool
 {
+    using Argument = XDOP.Argument;
+
     public class XDOPTranslator
     {
         private static string TO = "> ";
