@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using IXSANIX.Core.Data;
+using DbType = IXSANIX.Core.Data.DbType;
 using System.Data;
 namespace IXSANIX.Core.AccessData
 {

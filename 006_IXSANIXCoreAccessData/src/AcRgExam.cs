@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using IXSANIX.Core.Data;
+using DbType = IXSANIX.Core.Data.DbType;
 using IXSANIX.Core.DbSql;
 
 namespace IXSANIX.Core.AccessData

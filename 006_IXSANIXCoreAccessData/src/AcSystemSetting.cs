@@ -1,6 +1,7 @@
 using System.Web;
 using System.Data;
 using IXSANIX.Core.Data;
+using DbType = IXSANIX.Core.Data.DbType;
 
 namespace IXSANIX.Core.AccessData
 {

@@ -2,6 +2,7 @@ using System.Data;
 using IXSANIX.Core.DbSql.FunctionModule;
 using IXSANIX.Core.Data;
 using DbType = IXSANIX.Core.Data.DbType;
+using SystemSetting = IXSANIX.Core.DbSql.FunctionModule.SystemSetting;
 using Dictionary = IXSANIX.Core.DbSql.Dictionary;
 
 namespace IXSANIX.Core.AccessData

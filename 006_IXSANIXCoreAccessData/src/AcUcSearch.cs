@@ -317,7 +317,7 @@ namespace IXSANIX.Core.AccessData
         /// </summary>
         public abstract int GetRetrieveTableCount(string[] deviceNames, string[] examClassNames, string[] examStatusNames, string appointID, string examID, string patientID, string visitID, string patientName, string sexName, string ageUnit, string patientSource, string examDept, string reqDeptName, string reqPhysician, string technician, string reporter, string startAge, string endAge, string severity, string diagResult, DateTime? reqDateTimeStart, DateTime? reqDateTimeEnd, DateTime? examDateTimeStart, DateTime? examDateTimeEnd, DateTime? regiDateTimeStart, DateTime? regiDateTimeEnd, DateTime? diagDateTimeStart, DateTime? diagDateTimeEnd);
 
-        public abstract int GetRetrieveTableCount2(SearchCondition condition);
+        public abstract int GetRetrieveTableCount2(UnitedSearchCondition condition);
 
         public abstract DataTable GetRegistedTableByExamID(string examID);
 

@@ -211,14 +211,14 @@ namespace IXSANIX.Core.AccessData
         /// Unlike the other members, this one dereferences its argument itself, so a null condition
         /// throws NullReferenceException before UcSearch is reached.
         /// </summary>
-        public override int GetRetrieveTableCount2(IXSANIX.Core.Data.SearchCondition condition)
+        public override int GetRetrieveTableCount2(IXSANIX.Core.Data.UnitedSearchCondition condition)
         {
             // The arguments are positional and must keep this order. ExamPhysician fills the slot
             // that GetRetrieveTableCount names technician, and DiagPhysician fills the reporter
-            // slot. AgeFrom and AgeTo fill startAge and endAge. DiagStartEndTime closes the
+            // slot. AgeFrom and AgeTo fill startAge and endAge. DiagEndDateTime closes the
             // diagnosis date range. Diagnose is one extra trailing argument that the long overload
             // does not take.
-            return UcSearch.GetRetrieveTableCount2(condition.ListBoxDevice, condition.ExamClass, condition.ExamStatus, condition.AppointID, condition.ExamId, condition.PatientID, condition.VisitID, condition.PatientName, condition.Sex, condition.AgeUnit, condition.PatientSource, condition.ExamDept, condition.ReqDept, condition.ReqPhysician, condition.ExamPhysician, condition.DiagPhysician, condition.AgeFrom, condition.AgeTo, condition.Severity, condition.DiagResult, condition.ReqStartDateTime, condition.ReqEndDateTime, condition.ExamStartDateTime, condition.ExamEndDateTime, condition.RegistStartDateTime, condition.RegistEndDateTime, condition.DiagStartDateTime, condition.DiagStartEndTime,condition.Diagnose);
+            return UcSearch.GetRetrieveTableCount2(condition.ListBoxDevice, condition.ExamClass, condition.ExamStatus, condition.AppointID, condition.ExamId, condition.PatientID, condition.VisitID, condition.PatientName, condition.Sex, condition.AgeUnit, condition.PatientSource, condition.ExamDept, condition.ReqDept, condition.ReqPhysician, condition.ExamPhysician, condition.DiagPhysician, condition.AgeFrom, condition.AgeTo, condition.Severity, condition.DiagResult, condition.ReqStartDateTime, condition.ReqEndDateTime, condition.ExamStartDateTime, condition.ExamEndDateTime, condition.RegistStartDateTime, condition.RegistEndDateTime, condition.DiagStartDateTime, condition.DiagEndDateTime,condition.Diagnose);
         }
 
         /// <summary>

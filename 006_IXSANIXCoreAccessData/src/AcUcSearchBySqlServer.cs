@@ -571,7 +571,7 @@ namespace IXSANIX.Core.AccessData
             return this.UcSearch.GetRetrieveTableCount(deviceNames, examClassNames, examStatusNames, appointID, examID, patientID, visitID, patientName, sexName, ageUnit, patientSource, examDept, reqDeptName, reqPhysician, technician, reporter, startAge, endAge, severity, diagResult, reqDateTimeStart, reqDateTimeEnd, examDateTimeStart, examDateTimeEnd, regiDateTimeStart, regiDateTimeEnd, diagDateTimeStart, diagDateTimeEnd);
         }
 
-        public override int GetRetrieveTableCount2(IXSANIX.Core.Data.SearchCondition condition)
+        public override int GetRetrieveTableCount2(IXSANIX.Core.Data.UnitedSearchCondition condition)
         {
             return 0;
         }

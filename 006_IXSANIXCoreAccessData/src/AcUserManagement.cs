@@ -5,7 +5,6 @@ using System.Data;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.DbSql.Dictionary;
 using IXSANIX.Core.DbSql.FunctionModule;
-using IXSANIX.Core.Data.IXSANIXDataCenter;
 namespace IXSANIX.Core.AccessData
 {
     #region 获取用户权限管理数据库访问类

@@ -21,7 +21,7 @@ using IXSANIX.Core.AccessData.WsUcSearchHost;
 using IXSANIX.Core.AccessData.WsUcExamHost;
 using IXSANIX.Core.AccessData.WsRgExamHost;
 using IXSANIX.Core.AccessData.WsUcMatchHost;
-using IXSANIX.Core.AccessData.WsInstantMessage;
+using IXSANIX.Core.AccessData.WsInstantMessageHost;
 
 namespace IXSANIX.Core.AccessData
 {

@@ -83,13 +83,13 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         private void OnCheckRecordStatusOperationCompleted(object arg) {
             // When the checked delegate is null, the result and any error of the finished call are
             // dropped without notice.
-            if ((this.ag != null)) {
+            if ((this.CheckRecordStatusCompleted != null)) {
                 // arg is the object InvokeAsync posted to this callback, so the cast matches what
                 // the framework supplies.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are passed through, so the event also fires after a failed
                 // or cancelled call; a handler should inspect Error before reading the result.
-                this.ag(this, new CheckRecordStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CheckRecordStatusCompleted(this, new CheckRecordStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -121,9 +121,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnCheckExamRecordStatusOperationCompleted(object arg) {
-            if ((this.ah != null)) {
+            if ((this.CheckExamRecordStatusCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ah(this, new CheckExamRecordStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CheckExamRecordStatusCompleted(this, new CheckExamRecordStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -180,9 +180,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnGetConsultationListOperationCompleted(object arg) {
-            if ((this.ai != null)) {
+            if ((this.GetConsultationListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ai(this, new GetConsultationListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetConsultationListCompleted(this, new GetConsultationListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -228,9 +228,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnGetConsultationListCountOperationCompleted(object arg) {
-            if ((this.aj != null)) {
+            if ((this.GetConsultationListCountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aj(this, new GetConsultationListCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetConsultationListCountCompleted(this, new GetConsultationListCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -275,9 +275,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnRequestTableCountOperationCompleted(object arg) {
-            if ((this.ak != null)) {
+            if ((this.RequestTableCountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ak(this, new RequestTableCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RequestTableCountCompleted(this, new RequestTableCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -305,9 +305,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnAllPatientOperationCompleted(object arg) {
-            if ((this.al != null)) {
+            if ((this.AllPatientCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.al(this, new AllPatientCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AllPatientCompleted(this, new AllPatientCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -335,9 +335,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnExamRecordExistsOperationCompleted(object arg) {
-            if ((this.am != null)) {
+            if ((this.ExamRecordExistsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.am(this, new ExamRecordExistsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ExamRecordExistsCompleted(this, new ExamRecordExistsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -372,9 +372,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnMergeExamInfoAndPatientInfoOperationCompleted(object arg) {
-            if ((this.an != null)) {
+            if ((this.MergeExamInfoAndPatientInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.an(this, new MergeExamInfoAndPatientInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.MergeExamInfoAndPatientInfoCompleted(this, new MergeExamInfoAndPatientInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -406,9 +406,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnGetRegistedExamTableCount2OperationCompleted(object arg) {
-            if ((this.ao != null)) {
+            if ((this.GetRegistedExamTableCount2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ao(this, new GetRegistedExamTableCount2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetRegistedExamTableCount2Completed(this, new GetRegistedExamTableCount2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -444,9 +444,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnGetExamedTableCount2OperationCompleted(object arg) {
-            if ((this.ap != null)) {
+            if ((this.GetExamedTableCount2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ap(this, new GetExamedTableCount2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetExamedTableCount2Completed(this, new GetExamedTableCount2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -480,9 +480,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnRequestTableCount2OperationCompleted(object arg) {
-            if ((this.aq != null)) {
+            if ((this.RequestTableCount2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aq(this, new RequestTableCount2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RequestTableCount2Completed(this, new RequestTableCount2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -518,9 +518,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnGetConsultationListCount2OperationCompleted(object arg) {
-            if ((this.ar != null)) {
+            if ((this.GetConsultationListCount2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ar(this, new GetConsultationListCount2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetConsultationListCount2Completed(this, new GetConsultationListCount2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -556,9 +556,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnGetCompleteExamTableCountOperationCompleted(object arg) {
-            if ((this.at != null)) {
+            if ((this.GetCompleteExamTableCountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.at(this, new GetCompleteExamTableCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetCompleteExamTableCountCompleted(this, new GetCompleteExamTableCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }
