@@ -103,6 +103,12 @@ namespace ECGBrokerOCXLib
             }
         }
 
+        event _DECGBrokerOCXEvents_EventReceiveCompletedEventHandler _DECGBrokerOCXEvents_Event.EventReceiveCompleted
+        {
+            add { add_EventReceiveCompleted(value); }
+            remove { remove_EventReceiveCompleted(value); }
+        }
+
         public _DECGBrokerOCXEvents_EventProvider(object container)
         {
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
@@ -135,6 +141,44 @@ namespace ECGBrokerOCXLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId((int)2)]
         public virtual extern int Close();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId((int)3)]
+        public virtual extern int SyncScan([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strModuleName);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId((int)4)]
+        public virtual extern int PauseAsyncScan();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId((int)5)]
+        public virtual extern int StartAsyncScan();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId((int)6)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+        public virtual extern string ConvertToDicomGuidIfPossible([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string szGuid);
+
+        public virtual extern event _DECGBrokerOCXEvents_EventReceiveCompletedEventHandler EventReceiveCompleted;
+    }
+
+    /// <summary>
+    /// The coclass interface carries the default interface's Guid; CoClass lets "new ECGBrokerOCX()"
+    /// create ECGBrokerOCXClass.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("1387D756-04A7-4881-9CC4-12905E609FEB")]
+    [System.Runtime.InteropServices.CoClass(typeof(ECGBrokerOCXClass))]
+    public interface ECGBrokerOCX : _DECGBrokerOCX, _DECGBrokerOCXEvents_Event
+    {
+    }
+
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_DECGBrokerOCXEvents), typeof(_DECGBrokerOCXEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibType((short)16)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface _DECGBrokerOCXEvents_Event
+    {
+        event _DECGBrokerOCXEvents_EventReceiveCompletedEventHandler EventReceiveCompleted;
     }
 
     [System.Runtime.InteropServices.ComVisible(false)]
@@ -154,6 +198,23 @@ namespace ECGBrokerOCXLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId((int)2)]
         int Close();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId((int)3)]
+        int SyncScan([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strModuleName);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId((int)4)]
+        int PauseAsyncScan();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId((int)5)]
+        int StartAsyncScan();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId((int)6)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+        string ConvertToDicomGuidIfPossible([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string szGuid);
     }
 
     [System.Runtime.InteropServices.ComImport()]

@@ -162,6 +162,20 @@ namespace ECGViewerOCXLib
 		[DispId(17)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		public virtual extern int PreClose();
+		public virtual extern event _DECGViewerOCXEvents_EventModifyPatientInfoEventHandler EventModifyPatientInfo;
+		public virtual extern event _DECGViewerOCXEvents_EventNewPatientEventHandler EventNewPatient;
+		public virtual extern event _DECGViewerOCXEvents_EventGetHistoricalRecordEventHandler EventGetHistoricalRecord;
+		public virtual extern event _DECGViewerOCXEvents_EventShowHistoricalRecordEventHandler EventShowHistoricalRecord;
+		public virtual extern event _DECGViewerOCXEvents_EventGetComparisonRecordEventHandler EventGetComparisonRecord;
+		public virtual extern event _DECGViewerOCXEvents_EventShowComparisonRecordEventHandler EventShowComparisonRecord;
+		public virtual extern event _DECGViewerOCXEvents_EventResampleEventHandler EventResample;
+		public virtual extern event _DECGViewerOCXEvents_EventSaveReportEventHandler EventSaveReport;
+		public virtual extern event _DECGViewerOCXEvents_EventDiagnosedEventHandler EventDiagnosed;
+		public virtual extern event _DECGViewerOCXEvents_EventPrintedEventHandler EventPrinted;
+		public virtual extern event _DECGViewerOCXEvents_EventShowHistoricalDiagnosisEventHandler EventShowHistoricalDiagnosis;
+		public virtual extern event _DECGViewerOCXEvents_EventConsultEventHandler EventConsult;
+		public virtual extern event _DECGViewerOCXEvents_EventPharmaStudyEventHandler EventPharmaStudy;
+		public virtual extern event _DECGViewerOCXEvents_EventSaveFileEventHandler EventSaveFile;
 	}
 	/// <summary>
 	/// Outgoing event interface the control calls back on; the DispIds 1 to 14 must match the

@@ -62,6 +62,28 @@ namespace SampleOCXLib
         public virtual extern int GetSelectedExamItem();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(5)]
         public virtual extern int ModifyPatientInfo([In, MarshalAs(UnmanagedType.BStr)] string szPatientInfo);
+        public virtual extern event _DSampleOCXEvents_EventSampleCompletedEventHandler EventSampleCompleted;
+        public virtual extern event _DSampleOCXEvents_EventExamItemChangedEventHandler EventExamItemChanged;
+        public virtual extern event _DSampleOCXEvents_EventModifyPatientInfoEventHandler EventModifyPatientInfo;
+        public virtual extern event _DSampleOCXEvents_EventFreezePrintEventHandler EventFreezePrint;
+    }
+
+    /// <summary>
+    /// The coclass interface carries the default interface's Guid; CoClass lets "new SampleOCX()"
+    /// create SampleOCXClass.
+    /// </summary>
+    [ComImport, Guid("62302A9D-D2D8-4279-B2CA-C80701C0E9F8"), CoClass(typeof(SampleOCXClass))]
+    public interface SampleOCX : _DSampleOCX, _DSampleOCXEvents_Event
+    {
+    }
+
+    [ComEventInterface(typeof(_DSampleOCXEvents), typeof(_DSampleOCXEvents_EventProvider)), TypeLibType((short) 16), ComVisible(false)]
+    public interface _DSampleOCXEvents_Event
+    {
+        event _DSampleOCXEvents_EventSampleCompletedEventHandler EventSampleCompleted;
+        event _DSampleOCXEvents_EventExamItemChangedEventHandler EventExamItemChanged;
+        event _DSampleOCXEvents_EventModifyPatientInfoEventHandler EventModifyPatientInfo;
+        event _DSampleOCXEvents_EventFreezePrintEventHandler EventFreezePrint;
     }
 
     [ComVisible(false)]

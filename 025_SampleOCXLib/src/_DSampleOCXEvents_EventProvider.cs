@@ -246,6 +246,30 @@ namespace SampleOCXLib
             }
         }
 
+        event _DSampleOCXEvents_EventSampleCompletedEventHandler _DSampleOCXEvents_Event.EventSampleCompleted
+        {
+            add { add_EventSampleCompleted(value); }
+            remove { remove_EventSampleCompleted(value); }
+        }
+
+        event _DSampleOCXEvents_EventExamItemChangedEventHandler _DSampleOCXEvents_Event.EventExamItemChanged
+        {
+            add { add_EventExamItemChanged(value); }
+            remove { remove_EventExamItemChanged(value); }
+        }
+
+        event _DSampleOCXEvents_EventModifyPatientInfoEventHandler _DSampleOCXEvents_Event.EventModifyPatientInfo
+        {
+            add { add_EventModifyPatientInfo(value); }
+            remove { remove_EventModifyPatientInfo(value); }
+        }
+
+        event _DSampleOCXEvents_EventFreezePrintEventHandler _DSampleOCXEvents_Event.EventFreezePrint
+        {
+            add { add_EventFreezePrint(value); }
+            remove { remove_EventFreezePrint(value); }
+        }
+
         /// <summary>
         /// The container must implement IConnectionPointContainer, or the cast throws here rather
         /// than at the first subscription.
@@ -253,6 +277,31 @@ namespace SampleOCXLib
         public _DSampleOCXEvents_EventProvider(object container)
         {
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
+        }
+
+        /// <summary>
+        /// Called by Dispose: unadvises every sink still connected and releases the connection
+        /// point; errors from a control already gone are ignored.
+        /// </summary>
+        private void Finalize()
+        {
+            lock(this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        foreach (_DSampleOCXEvents_SinkHelper tmp in m_aEventSinkHelpers)
+                        {
+                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                        }
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    }
+                }
+                catch (System.Exception)
+                {
+                }
+            }
         }
 
         public void Dispose()
