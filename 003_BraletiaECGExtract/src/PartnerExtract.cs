@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 
-using Braletia.ECG;
 using Braletia.ECG.Extract.His;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Core.Data;

@@ -21,5 +21,19 @@ namespace IXSANIX.Server.ExerciseECG.Tests
             Assert.Equal("2", new ExerciseCode().GetPcEcgPort("/root/sampleSetting/index"));
             Assert.Equal("", new ExerciseCode().GetPcEcgPort("/root/sampleSetting/absent"));
         }
+
+        [Fact]
+        public void ExerciseEcgCodeIsRefusedWhenNoSamplingBoxAnswers()
+        {
+            string path = AppDomain.CurrentDomain.BaseDirectory + "PC ECG.xml";
+            File.WriteAllText(path, "<root><sampleSetting><DevicePort>3</DevicePort><DeviceIndex>1</DeviceIndex></sampleSetting></root>");
+            var code = new ExerciseCode();
+
+            string error = "";
+            Assert.False(code.SampleBoxIsConnection(ref error));
+            Assert.Equal("", error);
+            Assert.Equal("", code.GetSampleBoxSerialNo(ref error));
+            Assert.False(code.CheckExerciseECGCode("0", ref error));
+        }
     }
 }
