@@ -28,10 +28,10 @@ namespace IXSANIX
                 ixsanixTcpServer.NoneCiperOn = IXSANIXDataCenter.Default.SystemSetting.AppointOn;
                 ixsanixTcpServer.Port = IXSANIXDataCenter.Default.SystemSetting.AppointPort;
                 ixsanixTcpServer.CiperOn = IXSANIXDataCenter.Default.SystemSetting.AppointCiperOn;
-                ixsanixTcpServer.PortCiper = IXSANIXDataCenter.Default.SystemSetting.AppointPortCiper;
+                ixsanixTcpServer.CiperPort = IXSANIXDataCenter.Default.SystemSetting.AppointPortCiper;
                 // The callback must be set before Start, otherwise requests accepted early would
                 // have no handler.
-                ixsanixTcpServer.ExeCallBack = new IxsanixTcpServer.ExecuteCallBack(ClientExecute);
+                ixsanixTcpServer.ExeCallBack = new ExecuteDelegates.ExecuteCallbackDelegate(ClientExecute);
                 ixsanixTcpServer.CertificateSerialNo = IXSANIXDataCenter.Default.SystemSetting.CiperCertificateSerialNo;
                 // Init must run before Start so that the ports and the certificate set above take
                 // effect.
@@ -117,7 +117,7 @@ namespace IXSANIX
                             break;
                         }
 
-                    case CmdType.TransConfirm:
+                    case CmdType.TransConfirmRequest:
                         {
                             HandleTransConfirmRequest(connection);
                             break;

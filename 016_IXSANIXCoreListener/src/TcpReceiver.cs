@@ -11,10 +11,10 @@ namespace IXSANIX.Core.Listener
     {
         Invalid = 0,                //无效值
 
-        AppointReceive = 1,         //预约接收指令
+        Appoint = 1,                //预约接收指令
         AppointResponse = 2,        //预约接收响应
 
-        TransConfirmReceive = 31,   //传输回执接收指令
+        TransConfirmRequest = 31,   //传输回执接收指令
         TransConfirmResponse = 32,  //传输回执响应
 
     }

@@ -28,6 +28,11 @@ namespace IXSANIX.Core.Listener
             keepConnectTimeout = nKeepConnectTimeout > 10 ? nKeepConnectTimeout : 10;
 
             tcpListenerAsyn = new TcpListener(localAddr, nPort);
+            if (localAddr.AddressFamily == AddressFamily.InterNetworkV6)
+            {
+                // IPv6 only, as on Windows, so that the IPv6 listener can share the port with the IPv4 one
+                tcpListenerAsyn.Server.DualMode = false;
+            }
         }
 
         #region Methods

@@ -33,6 +33,7 @@ namespace IXSANIX.Core.Listener
             localAddress = localAddr;
             tlsServer = new EDANTLS(nKeepConnectTimeout);
             tlsServer.OnTLSDataHandler += new EDANTLS.OnTLSDataDelegate(OnTLSDataHandler);
+            tlsServer.OnTLSDisConnectHandler += new EDANTLS.OnTLSDisConnectDelegate(OnTLSDisConnectHandler);
             tlsReceiver = new TlsReceiver(this, tlsServer);
         }
         #endregion
