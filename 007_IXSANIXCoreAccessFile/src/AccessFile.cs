@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using IXSANIX.Core.AccessData;
 using System.Data;
 using System.IO;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using IXSANIX.Core.AccessData;
 using System.Threading;
 using IXSANIX.Core.Error;
 

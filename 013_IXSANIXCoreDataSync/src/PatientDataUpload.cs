@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using IXSANIX.Core.SQLHelper;
-using IXSANIX.Core.DbSql;
 using IXSANIX.Core.AccessData;
 using System.Data;
 using IXSANIX.Core.AccessFile;

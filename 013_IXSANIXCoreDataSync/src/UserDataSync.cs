@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using IXSANIX.Core.AccessData.WsUcDataSyncUpdateHost;
 using IXSANIX.Core.SQLHelper;

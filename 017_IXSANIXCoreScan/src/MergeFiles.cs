@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlTypes;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Core.Error;

@@ -76,7 +76,7 @@ namespace IXSANIX.Core.Scan
         }
         
         /// <summary>
-        ///   查找类似 已诊断 的本地化字符串。
+        ///   查找类似 3 的本地化字符串（已诊断）。
         /// </summary>
         internal static string DiagnosedStatus {
             get {
@@ -94,7 +94,7 @@ namespace IXSANIX.Core.Scan
         }
         
         /// <summary>
-        ///   查找类似 已检查 的本地化字符串。
+        ///   查找类似 2 的本地化字符串（已检查）。
         /// </summary>
         internal static string ExamedStatus {
             get {
@@ -148,7 +148,7 @@ namespace IXSANIX.Core.Scan
         }
         
         /// <summary>
-        ///   查找类似 通过AppointID匹配成功 的本地化字符串。
+        ///   查找类似 5 的本地化字符串（通过AppointID匹配成功）。
         /// </summary>
         internal static string MatchByAppointID {
             get {
@@ -157,7 +157,7 @@ namespace IXSANIX.Core.Scan
         }
         
         /// <summary>
-        ///   查找类似 通过ExamID匹配成功 的本地化字符串。
+        ///   查找类似 1 的本地化字符串（通过ExamID匹配成功）。
         /// </summary>
         internal static string MatchByExamID {
             get {
@@ -166,7 +166,7 @@ namespace IXSANIX.Core.Scan
         }
         
         /// <summary>
-        ///   查找类似 通过PatientID匹配成功 的本地化字符串。
+        ///   查找类似 0 的本地化字符串（通过PatientID匹配成功）。
         /// </summary>
         internal static string MatchByPatientID {
             get {
@@ -175,7 +175,7 @@ namespace IXSANIX.Core.Scan
         }
         
         /// <summary>
-        ///   查找类似 通过Name和一天之内检查匹配成功 的本地化字符串。
+        ///   查找类似 3 的本地化字符串（通过Name和一天之内检查匹配成功）。
         /// </summary>
         internal static string MatchByPatientName {
             get {
@@ -184,7 +184,7 @@ namespace IXSANIX.Core.Scan
         }
         
         /// <summary>
-        ///   查找类似 通过VisitID匹配成功 的本地化字符串。
+        ///   查找类似 4 的本地化字符串（通过VisitID匹配成功）。
         /// </summary>
         internal static string MatchByVisitID {
             get {
@@ -202,7 +202,7 @@ namespace IXSANIX.Core.Scan
         }
         
         /// <summary>
-        ///   查找类似 拍摄后暂未进行匹配 的本地化字符串。
+        ///   查找类似 99 的本地化字符串（拍摄后暂未进行匹配）。
         /// </summary>
         internal static string NoMatch {
             get {
@@ -265,7 +265,7 @@ namespace IXSANIX.Core.Scan
         }
         
         /// <summary>
-        ///   查找类似 已登记 的本地化字符串。
+        ///   查找类似 1 的本地化字符串（已登记）。
         /// </summary>
         internal static string RegisteredStatus {
             get {
@@ -292,7 +292,7 @@ namespace IXSANIX.Core.Scan
         }
         
         /// <summary>
-        ///   查找类似 半自动匹配 的本地化字符串。
+        ///   查找类似 2 的本地化字符串（半自动匹配）。
         /// </summary>
         internal static string SemiAutoMatch {
             get {

@@ -1,7 +1,6 @@
 #region using
 using System;
 using System.Data;
-using System.Text;
 using System.Collections.Generic;
 
 using System.IO;
@@ -9,7 +8,6 @@ using IXSANIX.Core.Error;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.AccessData;
 
-using Microsoft.Win32;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Threading;
