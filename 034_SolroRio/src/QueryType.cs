@@ -11,6 +11,11 @@ namespace SolroRio
         ID,
 
         /// <summary>
+        /// 病人ID号 (the name the register dialog uses for ID)
+        /// </summary>
+        PatientId = ID,
+
+        /// <summary>
         /// 病人标识号
         /// </summary>
         PatientIdentifierID,

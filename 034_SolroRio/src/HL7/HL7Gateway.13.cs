@@ -1,5 +1,4 @@
 using SolroRio.ParameterDefine;
-using SolroRio.Config;
 using NHapi.Base.Parser;
 using NHapi.Model.V25.Message;
 using NHapi.Model.V25.Segment;
@@ -112,7 +111,7 @@ namespace SolroRio.HL7
             return SendHl7Message(messagEncoding.GetBytes(str), msgCtrlId, assignAddress);
         }
 
-        private bool SendORF_R04(string destInfor, QRD qrd, QRF qrf, DeviceInforList deviceInforList, AcknownledgemenType ackType)
+        private bool SendORF_R04(string destInfor, QRD qrd, QRF qrf, DeviceInforList deviceInforList, AcknownledgemenType ackType = AcknownledgemenType.Accept)
         {
             string encodeMsg = null;
             ORF_R04 orfMsg = new ORF_R04();

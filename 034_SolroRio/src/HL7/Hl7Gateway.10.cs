@@ -1,7 +1,6 @@
 using SolroRio.ParameterDefine;
 using NHapi.Base.Model;
 using NHapi.Base.Parser;
-using NHapi.Base.Validation;
 using NHapi.Model.V25.Datatype;
 using NHapi.Model.V25.Group;
 using NHapi.Model.V25.Message;

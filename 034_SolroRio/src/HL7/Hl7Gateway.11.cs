@@ -4,12 +4,10 @@ using System.Net.Sockets;
 
 using SolroRio;
 using SolroRio.ParameterDefine;
-using SolroRio.HL7.Common;
 
 using NHapi.Base.Parser;
 using NHapi.Base.Model;
 using NHapi.Base.Util;
-using NHapi.Model.V25;
 using NHapi.Model.V25.Message;
 using NHapi.Model.V25.Segment;
 using NHapi.Model.V25.Group;

@@ -11,10 +11,7 @@ using System.Threading;
 using System.Timers;
 using System.Net.Sockets;
 using SolroRio.Net;
-using NHapi.Model.WSPM.Message;
-using NHapi.Base.Model.Primitive;
 using SolroRio.Const;
-using SolroRio.Properties;
 
 namespace SolroRio.HL7
 {

@@ -9,11 +9,7 @@ using System.Xml.XPath;
 using System.Linq;
 
 using SolroRio.SystemConfigure;
-using SolroRio.SystemLog;
 
-using NHapi;
-using NHapi.Base;
-using NHapi.Base.Log;
 using NHapi.Base.Parser;
 using NHapi.Base.Model;
 using NHapi.Model.V25.Message;

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Pipes;
-using SolroRio.HL7.Message;
 using SolroRio.Net.Http;
 using SolroRio.ParameterDefine;
 using SolroRio.SystemConfigure;
-using SolroRio.Storage;
 using NHapi.Model.V25.Datatype;
 using NHapi.Model.V25.Segment;
 using NHapi.Base.Model;
@@ -567,7 +565,7 @@ namespace SolroRio.HL7
         /// <param name="messageData">报文信息</param>
         /// <param name="msh">msh</param>
         /// <param name="destData">目的IP</param>
-        private void GetMessageHeaderData(HL7BaseInfo messageData, MSH msh, string destData)
+        private void GetMessageHeaderData(HL7BaseInfo messageData, MSH msh, string destData = null)
         {
             try
             {

@@ -4,13 +4,9 @@ using NHapi.Base.Parser;
 using NHapi.Model.V25.Segment;
 using NHapi.Model.V25.Message;
 using NHapi.Model.V25.Group;
-using NHapi.Base.Mapping;
-using NHapi.Base.TestUtil;
 using NHapi.Model.V25.Datatype;
 using SolroRio;
 using SolroRio.ParameterDefine;
-using SolroRio.Utilities;
-using SolroRio.HL7.XDR;
 
 namespace SolroRio.HL7
 {

@@ -7,7 +7,6 @@ using NHapi.Model.V25.Group;
 using NHapi.Model.V25.Message;
 using NHapi.Model.V25.Datatype;
 using NHapi.Model.V25.Segment;
-using NHapi.Base;
 using NLog;
 using Microsoft.Win32;
 using SolroRio.ParameterDefine;

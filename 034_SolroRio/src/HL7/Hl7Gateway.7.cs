@@ -1,8 +1,5 @@
-using NHapi.Base;
 using NHapi.Base.Model;
 using NHapi.Base.Parser;
-using NHapi.Base.Validation;
-using NHapi.Model.V25;
 using NHapi.Model.V25.Datatype;
 using NHapi.Model.V25.Group;
 using NHapi.Model.V25.Message;

@@ -6,9 +6,7 @@ using NHapi.Model.V25.Datatype;
 using NHapi.Base.Model;
 using NHapi.Base.Parser;
 using SolroRio.ParameterDefine;
-using static SolroRio.ParameterDefine.ParameterConvert;
 using System.Collections.Generic;
-using SolroRio.EDServiceCero;
 using System.Linq;
 namespace SolroRio.HL7
 {

@@ -12,10 +12,8 @@ using NHapi.Base.Util;
 using NHapi.Model.V25.Group;
 using NHapi.Model.V25.Datatype;
 using NHapi.Model.V25.Segment;
-using HL7DataBaseMGR.Model;
 using SolroRio.SystemConfigure;
 using SolroRio.ParameterDefine;
-using SolroRio.DBAccess;
 using SolroRio.Net;
 using SolroRio.Net.Http;
 
