@@ -20,7 +20,7 @@ namespace IXSANIX.Core.Data
     }
 
     public string AccessModel { get { return Get("AccessModel"); } set { Set("AccessModel", value); } }
-    public string SaveFilePath { get { return Get("SaveFilePath"); } set { Set("SaveFilePath", value); } }
+    public string SaveFilePath { get { return System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, Get("SaveFilePath")); } set { Set("SaveFilePath", value); } }
     public string Url { get { return Get("Url"); } set { Set("Url", value); } }
     public string Port { get { return Get("Port"); } set { Set("Port", value); } }
     public string User { get { return Get("User"); } set { Set("User", value); } }
