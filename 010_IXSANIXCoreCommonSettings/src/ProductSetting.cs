@@ -19,7 +19,8 @@ namespace IXSANIX.Core.CommonSettings
 
         private ExerciseCode ExCode = new ExerciseCode();
         private IXSANIX.Core.AccessData.AcSystemSetting acSystemSetting = IXSANIX.Core.AccessData.AcSystemSetting.GetInstance();
-        private string Procduct = "";
+        /// <summary>"Release", "net" or "viewer"; read when the control loads.</summary>
+        public string Procduct = "";
         private HotBackUpMonitor.HotBackeUpMonitor hbum = HotBackUpMonitor.HotBackeUpMonitor.GetHotBackUpMonitor();
         /// <summary>
         /// flag and procduct choose which groups Load shows; procduct is compared with "Release",
@@ -45,6 +46,44 @@ namespace IXSANIX.Core.CommonSettings
             Flag = flag;
             this.Procduct = procduct;
         }
+        /// <summary>
+        /// The settings dialog's form: the product follows the release flag, and it sets Procduct
+        /// itself before showing the control.
+        /// </summary>
+        public ProductSetting(bool isBraletia, bool isConnectionPcecg, bool isRelease, bool isHL7, bool isGDT, bool isDicom, bool isHolterManagement, bool isGlasgow)
+            : this(false, isRelease ? "Release" : "viewer")
+        {
+        }
+
+        /// <summary>
+        /// Shows the control in a dialog of its own (SettingDialog and FormInitializeSetting open
+        /// the licence activation so).
+        /// </summary>
+        public DialogResult ShowDialog()
+        {
+            using (Form form = new Form())
+            {
+                form.Text = MultiLanguageLibrary.MultiLanguageSet.GetString("ProductSetting", "产品注册");
+                form.FormBorderStyle = FormBorderStyle.FixedDialog;
+                form.StartPosition = FormStartPosition.CenterParent;
+                form.MaximizeBox = false;
+                form.MinimizeBox = false;
+                form.ClientSize = Size;
+                Dock = DockStyle.Fill;
+                form.Controls.Add(this);
+                return form.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// This computer's hardware ID: the hard-disk serial number that the registration uses.
+        /// </summary>
+        public static string GetHardWareID()
+        {
+            string sErr = "";
+            return IXSANIX.Core.AccessData.AcSystemSetting.GetInstance().GetHardDiskSN(ref sErr);
+        }
+
         private void btnRegister_Click(object sender, EventArgs e)
         {
             string sErr = "";

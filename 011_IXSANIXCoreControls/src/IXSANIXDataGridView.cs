@@ -392,6 +392,33 @@ namespace IXSANIX.Core.Controls
 
         private System.ComponentModel.IContainer components;
 
+        /// <summary>
+        /// A grid bound to a BindingSource binds again when the source is given another list, as
+        /// the .NET grid does; Mono's grid keeps the columns of the list it first bound to and
+        /// shows empty cells.
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            BindingSource source = DataSource as BindingSource;
+            if (source != null)
+            {
+                source.DataSourceChanged -= BindingSource_DataSourceChanged;
+                source.DataSourceChanged += BindingSource_DataSourceChanged;
+            }
+        }
+
+        private void BindingSource_DataSourceChanged(object sender, EventArgs e)
+        {
+            if (DataSource == sender)
+            {
+                // An edit still open belongs to a row of the list that was replaced.
+                CancelEdit();
+                DataSource = null;
+                DataSource = sender;
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -704,8 +704,6 @@ namespace IXSANIX.Core.SQLHelper
                     cmd = new NpgsqlCommand(strSQL, conn);
                     cmd.CommandText = strSQL;
                     cmd.CommandTimeout = 0;
-                    DataSet Dsl = dataTable.DataSet;
-
                     NpgsqlDataAdapter adapter = new NpgsqlDataAdapter();
                     adapter.UpdateCommand = cmd;
                     adapter.UpdateCommand.CommandType = CommandType.Text;
@@ -726,7 +724,7 @@ namespace IXSANIX.Core.SQLHelper
                     }
                     // Only modified rows use UpdateCommand. No insert or delete command is set
                     // here.
-                    rows = adapter.Update(Dsl, Dsl.Tables[0].TableName);
+                    rows = adapter.Update(dataTable);
                 }
                 catch (Exception ex)
                 {
