@@ -2,21 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Resources;
 using System.Text;
 using System.Threading;
-using System.Windows.Forms;
-using System.Xml.Serialization;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Core.AccessFile;
-using IXSANIX.Core.Appoint;
 using IXSANIX.Core.Controls;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.Error;
-using IXSANIX.Core.Formatter;
-using IXSANIX.Core.Listener;
 using IXSANIX.Core.Scan;
-using IXSANIX.Core.Skin;
 using IXSANIX.Core.UI;
 using MultiLanguageLibrary;
 using System.Timers;
@@ -33,7 +26,7 @@ namespace IXSANIX
             IXSANIXDataCenter dc = IXSANIXDataCenter.Default;
 
             this.pictureBox_SearchBg.Enabled = true;
-            work_panel.SwitchPanel(PANEL_TYPE.ptList); //切换列表 PANEL
+            work_panel.SwitchPanel(PANEL_TYPE.search); //切换列表 PANEL
             // Each right is looked up from the data center only once, while it is still
             // RightNotInitialized; the result is then kept in RightManage and reused on every
             // later call.
@@ -691,7 +684,7 @@ namespace IXSANIX
                 SystemSetting Setting = new SystemSetting();
 
                 if (Common.IsDiagnosDoctorIsNull && Common.IsDicom && Common.IsSampleFinished && args.ExamClass == "1"
-                    && Setting.IsCreateECGSR == "1")
+                    && Setting.IsCreateECGSR)
                 {
                     string strfailed = MultiLanguageSet.GetString("Failed001", "失败");
                     string DiagPhyCanNotBeNULLstring = MultiLanguageSet.GetString("DiagPhyCanNotBeNULLWhenCreateECGSR", "生成结构化报告时，诊断医生不能为空！");
@@ -926,9 +919,5 @@ namespace IXSANIX
         }
         #endregion
 
-        #region 导出PDF、JPG、BMP
-        private delegate void ExportPDF(string ExamID);
-
-        #endregion
     }
 }

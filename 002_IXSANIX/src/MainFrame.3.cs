@@ -1,17 +1,15 @@
 using System;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using IXSANIX.Core.Controls;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.Error;
 using IXSANIX.Core.Listener;
 using MultiLanguageLibrary;
-using IXSANIX.Core.AccessFile;
-using IXSANIX.Core.AccessData;
 using IXSANIX.Core.UI;
 using IXSANIX.Core.Appoint;
 using IXSANIX.Core.Ciper;
 using IXSANIX.Core.Skin;
+using Common = IXSANIX.Core.UI.Common;
 
 namespace IXSANIX
 {

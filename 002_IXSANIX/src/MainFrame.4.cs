@@ -1,19 +1,7 @@
 using System.Drawing;
-using System.Windows.Forms;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.UI;
-using IXSANIX.CommonSettings.Interface;
-using IXSANIX.Core.Listener;
-using AxSCANNERLib;
 using IXSANIX.Core.Controls;
-using AxECGBROKEROCXLib;
-using IXSANIX.Core.AccessData;
-using IXSANIX.Core.Helper;
-using IXSANIX.Core.CommonSettings;
-using IXSANIX.Core.Ciper;
-using IXSANIX.Core.Appoint;
-using IXSANIX.Core.Skin;
-using IXSANIX.CommonSettings.Service;
 
 namespace IXSANIX
 {

@@ -2,11 +2,9 @@ using System;
 using System.Collections;
 using System.Text;
 using System.Windows.Forms;
-using System.Security.Cryptography;
 using System.Drawing;
 using System.Data;
 using System.IO;
-using System.Diagnostics;
 using System.Threading;
 using System.Xml;
 using MultiLanguageLibrary;
@@ -16,15 +14,9 @@ using IXSANIX.Core.Error;
 using IXSANIX.Core.Controls;
 using IXSANIX.Core.UI.Setting;
 using IXSANIX.Core.AccessData;
-using IXSANIX.Core.AccessFile;
-using IXSANIX.Core.Ciper;
 using IXSANIX.Core.Skin;
-using IXSANIX.Core.Scan;
-using IXSANIX.Core.UI.Sport;
-using IXSANIX.Core.Sport;
-using IXSANIX.Core.UI.HolterManagement.Event;
-using IXSANIX.Core.UpdatePatientInfo;
-using AxSCANNERLib;
+using Common = IXSANIX.Core.UI.Common;
+using FormPatientInfoSetting = IXSANIX.Core.UI.Setting.FormPatientInfoSetting;
 
 namespace IXSANIX
 {
@@ -552,7 +544,7 @@ namespace IXSANIX
             this.work_panel.NewUcSearchCollectionData();
             menuVlue = 9;
             this.ChangeMenuImage(9);
-            work_panel.SwitchPanel(PANEL_TYPE.COLLECTIONDATA);
+            work_panel.SwitchPanel(PANEL_TYPE.collectionList);
         }
 
         private void pancelCollectionData_MouseLeave(object sender, EventArgs e)
@@ -895,7 +887,7 @@ namespace IXSANIX
             {
                 // These four panel types keep their own fonts, but their children are still
                 // visited below and given the skin font.
-                if (con.GetType().ToString() != "IXSANIX.Core.UI.UcSearchRegister" && con.GetType().ToString() != "IXSANIX.Core.UI.UcSearchExamed"
+                if (con.GetType().ToString() != "IXSANIX.Core.UI.UcSearchRegister" && con.GetType().ToString() != "IXSANIX.Core.UI.UcSearchRetrieve"
                     && (con.GetType().ToString() != "IXSANIX.Core.UI.FormConsultationList")
                     && (con.GetType().ToString() != "IXSANIX.Core.UI.WorkPanel"))
                 {

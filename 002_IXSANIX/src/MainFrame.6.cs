@@ -3,22 +3,16 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data;
 
-using IXSANIX.Core.Data;
 using IXSANIX.Core.Controls;
 using IXSANIX.Core.UI;
 using MultiLanguageLibrary;
 using IXSANIX.Core.Error;
-using IXSANIX.Core.Listener;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Properties;
-using IXSANIX.Core.Appoint;
 using System.Collections.Generic;
-using IXSANIX.Core.Formatter;
 using IXSANIX.Core.Skin;
-using IXSANIX.Core.CommonSettings;
-using System.Security.Permissions;
+using Common = IXSANIX.Core.UI.Common;
 using RegisterDialog = IXSANIX.Core.UI.RegisterDialog;
-using AxSCANNERLib;
 using IXSANIX.Core.Scan;
 
 namespace IXSANIX

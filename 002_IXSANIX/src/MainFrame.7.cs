@@ -1,14 +1,5 @@
 using System.Collections.Generic;
-using System.Windows.Forms;
-using IXSANIX.Core.AccessData;
-using IXSANIX.Core.AccessFile;
 using IXSANIX.Core.Controls;
-using IXSANIX.Core.Data;
-using IXSANIX.Core.Error;
-using IXSANIX.Core.Listener;
-using IXSANIX.Core.Skin;
-using IXSANIX.Core.UI;
-using MultiLanguageLibrary;
 
 
 namespace IXSANIX

@@ -1,24 +1,18 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Text;
-using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml;
 using AxECGBrokerOCXLib;
 using AxSCANNERLib;
 using IXSANIX.Core.AccessData;
-using IXSANIX.Core.AccessFile;
-using IXSANIX.Core.Ciper;
-using IXSANIX.Core.CommonSettings;
 using IXSANIX.Core.Controls;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.Error;
 using IXSANIX.Core.Listener;
 using IXSANIX.Core.Scan;
-using IXSANIX.Core.Skin;
 using IXSANIX.Core.UI;
 using IXSANIX.Core.UI.Setting;
 using MultiLanguageLibrary;
@@ -473,7 +467,7 @@ namespace IXSANIX
         {
             menuVlue = 0;
             ChangeMenuImage(menuVlue);
-            work_panel.SwitchPanel(PANEL_TYPE.UCSEARCH);
+            work_panel.SwitchPanel(PANEL_TYPE.search);
         }
         #endregion
 
@@ -497,7 +491,7 @@ namespace IXSANIX
 
             if (result == DialogResult.OK) //保存成功刷新搜索界面
             {
-                UcSearch SearchPage = work_panel.GetPanel(PANEL_TYPE.UCSEARCH) as UcSearch; //在搜索界面切换到登记界面
+                UcSearch SearchPage = work_panel.GetPanel(PANEL_TYPE.search) as UcSearch; //在搜索界面切换到登记界面
                 if (SearchPage != null)
                 {
                     try
@@ -521,7 +515,7 @@ namespace IXSANIX
 
                 // After a successful save the match page reloads so the new registration can be
                 // matched.
-                UserControlMatch matchPage = work_panel.GetPanel(PANEL_TYPE.UC_MATCH) as UserControlMatch;
+                UserControlMatch matchPage = work_panel.GetPanel(PANEL_TYPE.match) as UserControlMatch;
                 if (matchPage != null) matchPage.Button_refresh_Click(null,null);
             }
         }
@@ -531,7 +525,7 @@ namespace IXSANIX
         /// </summary>
         private void RefreshByMessage(DateTime messageTime, int messageType)
         {
-            UcSearch SearchPage = work_panel.GetPanel(PANEL_TYPE.UCSEARCH) as UcSearch;
+            UcSearch SearchPage = work_panel.GetPanel(PANEL_TYPE.search) as UcSearch;
             if (SearchPage != null)
             {
                 SearchPage.RefreshCurrentTab();
@@ -543,7 +537,7 @@ namespace IXSANIX
 
         private void button_examine_Click(object sender, EventArgs e)
         {
-            work_panel.SwitchPanel(PANEL_TYPE.UC_EXAMINE);
+            work_panel.SwitchPanel(PANEL_TYPE.examine);
         }
 
         #endregion
@@ -560,7 +554,7 @@ namespace IXSANIX
             menuVlue = 3;
             
             ChangeMenuImage(3);
-            work_panel.SwitchPanel(PANEL_TYPE.UCSTATISTICS);
+            work_panel.SwitchPanel(PANEL_TYPE.statistic);
         }
 
         #endregion
@@ -571,7 +565,7 @@ namespace IXSANIX
         {
             menuVlue = 2;
             ChangeMenuImage(2);
-            work_panel.SwitchPanel(PANEL_TYPE.UC_MATCH);
+            work_panel.SwitchPanel(PANEL_TYPE.match);
         }
         #endregion
 
@@ -581,9 +575,8 @@ namespace IXSANIX
         {
             if (work_panel.IsDiagnosePannel_And_CannotClose())//上机诊断界面不能关闭
                 return;
-            // When no settings password has been set, a login dialog must be confirmed before
-            // settings open.
-            if (SettingDialogPasswordManager.IsPasswordEmpty())
+            // When a settings password has been set, it must be entered before settings open.
+            if (!SettingDialogPasswordManager.IsPasswordEmpty())
             {
                 LoginSettingDialog loginSettingDialog = new LoginSettingDialog();
                 if (loginSettingDialog.ShowDialog() != DialogResult.OK)

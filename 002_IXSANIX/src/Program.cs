@@ -1,20 +1,18 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Runtime.InteropServices;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using IXSANIX.Core.AccessData;
-using IXSANIX.Core.CommonSettings;
-using IXSANIX.Core.Controls;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.Error;
 using IXSANIX.Core.Formatter;
 using IXSANIX.Core.Skin;
+using Common = IXSANIX.Core.UI.Common;
+using DbType = IXSANIX.Core.Data.DbType;
 using IXSANIX.Core.UI;
 using MultiLanguageLibrary;
 

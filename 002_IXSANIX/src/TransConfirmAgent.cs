@@ -3,7 +3,6 @@ using System.Text;
 using System.IO;
 using System.Xml;
 
-using IXSANIX.Core.Data ;
 using IXSANIX.Core.Listener;
 using IXSANIX.Core.Scan;
 using AxECGBrokerOCXLib;

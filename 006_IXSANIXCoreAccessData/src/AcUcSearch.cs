@@ -156,6 +156,11 @@ namespace IXSANIX.Core.AccessData
 
         public abstract DataTable GetDeptNoByExamID(string examId);
 
+        /// <summary>
+        /// The same columns as GetDeptNoByExamID for an exam of the collection.
+        /// </summary>
+        public abstract DataTable GetDeptNoByExamID_Collection(string examId);
+
         public abstract DataTable GetPatientInfoAndExamTable();
 
         public abstract DataTable GetComparisonRecord(string patientId, string examId);

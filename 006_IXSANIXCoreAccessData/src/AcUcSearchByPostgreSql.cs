@@ -773,6 +773,11 @@ namespace IXSANIX.Core.AccessData
             return UcSearch.GetDeptNoByExamID(examId);
         }
 
+        public override DataTable GetDeptNoByExamID_Collection(string examId)
+        {
+            return UcSearch.GetDeptNoByExamID_Collection(examId);
+        }
+
         /// <summary>
         /// A new FiledeliveryStatusDict is built on each call, like the other lookup tables.
         /// </summary>

@@ -231,6 +231,11 @@ namespace IXSANIX.Core.AccessData
             return this.UcSearch.GetDeptNoByExamID(examId);
         }
 
+        public override DataTable GetDeptNoByExamID_Collection(string examId)
+        {
+            return this.UcSearch.GetDeptNoByExamID_Collection(examId);
+        }
+
         public override DataTable GetDeviceListTable()
         {
             return this.UcSearch.GetDeviceListTable();

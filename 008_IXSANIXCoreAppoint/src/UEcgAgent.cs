@@ -184,19 +184,17 @@ namespace IXSANIX.Core.Appoint
         {
             int readen = 0;
 
-            this.CmdType = this.ConnectionRef.ReadInt32();
+            this.CmdType = (int)this.ConnectionRef.Pack.Cmd;
 
             readen += 4;
 
-            int contentLength = this.ConnectionRef.ReadInt32();
+            int contentLength = this.ConnectionRef.Pack.Data.Length;
 
             readen += 4;
 
             if (contentLength > 0)
             {
-                byte[] content = new byte[contentLength];
-
-                this.ConnectionRef.ReadBuffer(content, contentLength);
+                byte[] content = this.ConnectionRef.Pack.Data;
 
                 readen += contentLength;
 

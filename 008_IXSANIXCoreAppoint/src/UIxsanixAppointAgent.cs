@@ -11,7 +11,7 @@ using IXSANIX.Core.Appoint;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Core.UI;
 using SolroRio;
-using IXSANIX.Core.Listener;
+using SolroRio.ParameterDefine;
 using MultiLanguageLibrary;
 
 namespace IXSANIX.Core.Appoint
@@ -177,8 +177,7 @@ namespace IXSANIX.Core.Appoint
 						UI.HisIntegrate.Init();
 						QueryCondition condition = new QueryCondition();
 						condition.queryId = IXSANIXDataCenter.Default.User;
-						condition.queryType.Add(QueyType.PersonId);
-						condition.queryContent.Add(patientID);
+						condition.queryInfor.Add(new QueryInfor { queryType = QueryType.PatientId, Value = patientID });
                         UI.HisIntegrate.GetInstance().QueryPatientInfor(condition);
 						UI.HisIntegrate.GetInstance().SetQueryResultProcess(GetQueryResult);
 						int outTime = 30;
@@ -229,7 +228,7 @@ namespace IXSANIX.Core.Appoint
                             }
 							List<AppointInfor> patientAppintInfo = new List<AppointInfor>();
 							AppointInfor appoint = new AppointInfor();
-							appoint.OrderType = OrderType.Head;
+							appoint.OrderType = OrderType.New;
 							UI.Setting.FormPatientInfoSetting patientInfoSetting = new UI.Setting.FormPatientInfoSetting();
 							if (patientInfoSetting.Name)
 							{
@@ -259,14 +258,14 @@ namespace IXSANIX.Core.Appoint
 							UI.Common.FileGUID = NPInformation.FileGUID;
 							appoint.appointId = NPInformation.AppointID;
 							appoint.patientInfor.Age = NPInformation.Age;
-							appoint.patientInfor.MPI = NPInformation.PatientID;
+							appoint.patientInfor.PatientID = NPInformation.PatientID;
 							if (NPInformation.BirthDate.HasValue)
 							{
 								appoint.patientInfor.DoB = NPInformation.BirthDate.Value;
 							}
 							if (!string.IsNullOrEmpty(NPInformation.PatientSex))
 							{
-								appoint.patientInfor.Gender = NPInformation.PatientSex;
+								appoint.patientInfor.Gender = NPInformation.PatientSex == "M" ? Gender.Male : NPInformation.PatientSex == "F" ? Gender.Female : Gender.Unknown;
 							}
 							if (!string.IsNullOrEmpty(NPInformation.ConsultationPurpose))
 							{
@@ -274,11 +273,11 @@ namespace IXSANIX.Core.Appoint
 							}
 							if (!string.IsNullOrEmpty(NPInformation.WardNo))
 							{
-								appoint.patientInfor.Region = NPInformation.WardNo;
+								appoint.patientInfor.AssignedLocation.Region = NPInformation.WardNo;
 							}
 							if (!string.IsNullOrEmpty(NPInformation.SickbedNo))
 							{
-								appoint.patientInfor.BedNo = NPInformation.SickbedNo;
+								appoint.patientInfor.AssignedLocation.BedNo = NPInformation.SickbedNo;
 							}
 							patientAppintInfo.Add(appoint);
 							HL7Common.HL7InforInsertExamMaster(patientAppintInfo);
@@ -398,7 +397,7 @@ namespace IXSANIX.Core.Appoint
 			{
 				AppointInfor appoint = new AppointInfor();
 				appoint.patientInfor = result.patientInfor[i];
-				appoint.OrderType = OrderType.Head;
+				appoint.OrderType = OrderType.New;
 				patientAppintInfo.Add(appoint);
 			}
 			HL7Common.HL7InforInsertExamMaster(patientAppintInfo);

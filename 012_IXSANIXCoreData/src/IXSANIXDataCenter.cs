@@ -97,6 +97,12 @@ namespace IXSANIX.Core.Data
       return rows.Length == 0 ? null : rows;
     }
 
+    /// <summary>The user holds any right at all (LoginDialog lets only such users in).</summary>
+    public bool IsUserRightValid(string user)
+    {
+      return GetUserRights(user) != null;
+    }
+
     public bool IsUserRightValid(string user, RightDetail right)
     {
       return FindRight(user, right, null);

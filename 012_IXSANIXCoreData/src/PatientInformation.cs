@@ -1345,5 +1345,41 @@ namespace IXSANIX.Core.Data
                 recorderNumber = value;
             }
         }
+
+        /// <summary>
+        /// 检查登记时间 (when the registration was taken from a worklist or HIS query)
+        /// </summary>
+        public DateTime? CheckDatetime { get; set; }
+
+        // DICOM worklist fields of the order (read by DicomResultReader, carried by RegisterDialog).
+        public string RequestedProcedureID { get; set; }
+        public string RequestedProcedureDescription { get; set; }
+        public string RequestedProcedureCodeValue { get; set; }
+        public string RequestedProcedureCodeMeaning { get; set; }
+        public string RequestedProcedureCodingSchemeDesignator { get; set; }
+        public string ScheduledProcedureStepID { get; set; }
+        public DateTime? ScheduledProcedureStepStartDate { get; set; }
+        /// <summary>
+        /// Start time as text (HH:mm:ss once normalized)
+        /// </summary>
+        public string ScheduledProcedureStepStartTime { get; set; }
+        public string ScheduledProcedureStepLocation { get; set; }
+        public string ScheduledProcedureStepDescription { get; set; }
+        public string ScheduledProtocolCodeValue { get; set; }
+        public string ScheduledProtocolCodeMeaning { get; set; }
+        public string ScheduledProtocolCodingSchemeDesignator { get; set; }
+        public string ScheduledStationAETitle { get; set; }
+        public string ReferencedSOPClassUID { get; set; }
+        public string ReferencedSOPInstanceUID { get; set; }
+
+        /// <summary>
+        /// The user ID under which a typed technician or doctor name is stored: the name without
+        /// spaces; a name longer than 16 characters keeps its first and last 8, as AutoMatch does.
+        /// </summary>
+        public static string GenerateUserID(string userName)
+        {
+            string id = (userName ?? string.Empty).Replace(" ", string.Empty);
+            return id.Length > 16 ? id.Substring(0, 8) + id.Substring(id.Length - 8, 8) : id;
+        }
     }
 }

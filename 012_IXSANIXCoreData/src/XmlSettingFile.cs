@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Xml;
 
@@ -49,6 +51,28 @@ namespace IXSANIX.Core.Data
         parent = child;
       }
       parent.InnerText = value ?? "";
+    }
+
+    /// <summary>
+    /// The texts of every element named name directly under the root, in file order.
+    /// </summary>
+    public List<string> GetAll(string name)
+    {
+      List<string> values = new List<string>();
+      foreach (XmlNode node in doc.DocumentElement.SelectNodes(name))
+        values.Add(node.InnerText);
+      return values;
+    }
+
+    public void Add(string name, string value)
+    {
+      doc.DocumentElement.AppendChild(doc.CreateElement(name)).InnerText = value ?? "";
+    }
+
+    public void RemoveAll(string name)
+    {
+      foreach (XmlNode node in new List<XmlNode>(doc.DocumentElement.SelectNodes(name).Cast<XmlNode>()))
+        doc.DocumentElement.RemoveChild(node);
     }
 
     public void Save()

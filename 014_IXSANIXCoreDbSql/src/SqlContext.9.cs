@@ -591,6 +591,17 @@ namespace IXSANIX.Core.DbSql
             }
         }
         /// <summary>
+        /// 收藏夹中检查的病人与科室 (the columns of GetDeptNoByExamID, read from the collection)
+        /// </summary>
+        public static string GetDeptNoByExamID_Collection
+        {
+            get
+            {
+                return ReplaceParaSymbol(@"select c.patient_id, c.exam_id, c.visit_id, c.appoint_id, c.patient_name, sx.sex_name, c.age, c.age_unit, c.performed_by
+                    from exam_record_collection c left join sex_dict sx on sx.sex_flag = c.sex where c.exam_id = @exam_id");
+            }
+        }
+        /// <summary>
         /// 检查收藏夹数据是否存在
         /// </summary>
         public static string CollectionDataExist

@@ -56,6 +56,7 @@ namespace IXSANIX.Core.Scan
         private const String BirthDatePath = "//PatientInfo/BirthDate";
         private const String SeverityCodePath = "//ExamInfo/SeverityCode";
         private const String DiagResultPath = "//ExamInfo/DiagnosticMessage";
+        private const String DiagConclusionPath = "//ExamInfo/DiagConclusion";
         private const String PerformedDeptPath = "//ExamInfo/PerformedDepartment";
         private const String PerformedDeptNamePath = "//ExamInfo/PerformedDepartmentName";
         private const String DoctorInstructPath = "//ExamInfo/DoctorInstruct";
@@ -280,6 +281,15 @@ namespace IXSANIX.Core.Scan
         {
             get { return GetProperty( DiagResultPath ); }
             set { SetProperty( DiagResultPath, value ); }
+        }
+
+        /// <summary>
+        /// 诊断结论 (written by the Holter analysis beside the diagnostic message)
+        /// </summary>
+        public String DiagConclusion
+        {
+            get { return GetProperty( DiagConclusionPath ); }
+            set { SetProperty( DiagConclusionPath, value ); }
         }
 
         public Nullable<DateTime> BirthDate

@@ -16,6 +16,7 @@ namespace IXSANIX.Core.UI
         All,
         No,
         Cancel,
+        OK = Yes,
     }
 
     /// <summary>

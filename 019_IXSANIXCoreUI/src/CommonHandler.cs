@@ -3,11 +3,8 @@ using System.Windows.Forms;
 
 using IXSANIX.Core.Data;//数据类的定义
 using IXSANIX.Core.Controls;//控件定义
-using IXSANIX.Core.Error.Exceptions;
-using IXSANIX.Core.Error.HandleError;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Core.Skin;
-using IXSANIX.Core.Data.CollectionList;
 
 namespace IXSANIX.Core.UI
 {

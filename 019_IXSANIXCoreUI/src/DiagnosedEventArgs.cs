@@ -33,4 +33,6 @@ namespace IXSANIX.Core.UI
             set { xmlFileName = value; }
         }
     }
+
+    public delegate void DiagnosedEventHandler(object sender, DiagnosedEventArgs e);
 }

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Configuration;
 
-using IXSANIX.Core.AccessFile.Dal;
-using IXSANIX.Core.UI.Interface.Export;
 using IXSANIX.Core.Error;
 
 

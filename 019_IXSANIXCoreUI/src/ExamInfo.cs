@@ -6,14 +6,11 @@ namespace IXSANIX.Core.UI
   using IXSANIX.Core.AccessFile;
   using IXSANIX.Core.CommonSettings;
   using IXSANIX.Core.Data;
-  using IXSANIX.Core.Error.Exceptions;
-  using IXSANIX.Core.Error.HandleError;
   using IXSANIX.Core.ElectronicSignature;
 
   using IXSANIX.Server.ExerciseECG;
 
   using Braletia.ECG.Extract;
-  using IXSANIX.Core.Data.Global;
 
   /// <summary>
   /// Handlers receive the sender and an ExamEventArgs. Any subscriber may run when the event fires,

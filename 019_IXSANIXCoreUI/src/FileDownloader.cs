@@ -105,7 +105,7 @@ namespace IXSANIX.Core.UI
                     examInfo.LoadXMLFile(xmlPath);
                     // Patient and exam details from the database are written over the XML contents
                     // with every match type, and then saved back to the file just downloaded.
-                    examInfo = new MergeFiles().UpdateDbToXml(examInfo, AutoMatch.MATCH_TYPE.All);
+                    examInfo = new MergeFiles().UpdateDbToXml(examInfo, AutoMatch.MATCH_TYPE.straitForward);
                     examInfo.SaveXMLFile();
                 }
                 return result;
@@ -150,7 +150,7 @@ namespace IXSANIX.Core.UI
 
                     ExamInformation examInfo = new ExamInformation();
                     examInfo.LoadXMLFile(xmlPath);
-                    examInfo = new MergeFiles().UpdateDbToXml(examInfo, AutoMatch.MATCH_TYPE.All);
+                    examInfo = new MergeFiles().UpdateDbToXml(examInfo, AutoMatch.MATCH_TYPE.straitForward);
                     examInfo.SaveXMLFile();
                 }
                 return result;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using CALib;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Core.AccessFile;

@@ -367,7 +367,7 @@ namespace IXSANIX.Core.UI
                             List<String> Filelist = new List<string>();
                             // A separate instance for the download; the upload uses the accessFile
                             // field.
-                            IAccessFile af = new AccessFile.AccessFile();
+                            AccessFile.AccessFile af = new AccessFile.AccessFile();
                             int downret = af.DownloadFilesByExamID(registedExamID, out Filelist);
                             // Find returns null when no XML file was downloaded.
                             string xmlfilename = Filelist.Find(ExamInformation.IsXmlFile);
@@ -478,12 +478,12 @@ namespace IXSANIX.Core.UI
                 {
                     examInfo.AgeUnit = "Y";
                 }
-                examInfo.BodyHeight = dr["BODY_HEIGHT"].ToString();
+                examInfo.BodyHeight = Common.ConvertToInt32(dr["BODY_HEIGHT"]);
                 examInfo.BodyHeightUnit = dr["BODY_HEIGHT_UNIT"].ToString();
-                examInfo.BodyWeight = dr["BODY_WEIGHT"].ToString();
+                examInfo.BodyWeight = Common.ConvertToInt32(dr["BODY_WEIGHT"]);
                 examInfo.BodyWeightUnit = dr["BODY_WEIGHT_UNIT"].ToString();
-                examInfo.SystolicPressure = dr["SYSTOLIC_PRESSURE"].ToString();
-                examInfo.DiastolicPressure = dr["DIASTOLIC_PRESSURE"].ToString();
+                examInfo.SystolicPressure = Common.ConvertToInt32(dr["SYSTOLIC_PRESSURE"]);
+                examInfo.DiastolicPressure = Common.ConvertToInt32(dr["DIASTOLIC_PRESSURE"]);
                 examInfo.PressureUnit = dr["pressure_unit"].ToString();
                 examInfo.PatientSource = dr["PATIENT_SOURCE"].ToString();
                 examInfo.VisitID = dr["VISIT_ID"].ToString();

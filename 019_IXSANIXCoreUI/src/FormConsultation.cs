@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Text;
 using System.Windows.Forms;
-using IXSANIX.Core.Scan.ExceptionErrorHandle;
 using System.Data;
 using IXSANIX.Core.UI.Resources;
 using IXSANIX.Core.Data;

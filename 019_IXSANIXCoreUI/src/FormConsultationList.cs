@@ -15,7 +15,6 @@ using System.Data;
 using IXSANIX.Core.UI;
 using System.Collections;
 using IXSANIX.Core.UI.Setting;
-using IXSANIX.Core.UI.Control;
 using System.Drawing;
 using System.Net;
 namespace IXSANIX.Core.UI

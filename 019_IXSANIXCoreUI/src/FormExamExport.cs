@@ -129,7 +129,7 @@ namespace IXSANIX.Core.UI
             this.txtFolder.Text = this.folder;
             // Stored in the settings object here, but written out only by the Save call in
             // btnOK_Click.
-            UcSearchExamed.Default.ExportDefaultPath = fb.SelectedPath;
+            Setting.UcSearchExamed.Default.ExportDefaultPath = fb.SelectedPath;
         }
         /// <summary>
         /// 确定按钮按钮事件
@@ -175,9 +175,9 @@ namespace IXSANIX.Core.UI
                 return;
             }
             this.folder = this.txtFolder.Text;
-            UcSearchExamed.Default.ExportDefaultPath = folder;
-            UcSearchExamed.Default.ExportDefaultType = this.comboBox1.Text;
-            UcSearchExamed.Default.Save();
+            Setting.UcSearchExamed.Default.ExportDefaultPath = folder;
+            Setting.UcSearchExamed.Default.ExportDefaultType = this.comboBox1.Text;
+            Setting.UcSearchExamed.Default.Save();
             if (examIDs.Length > 1)
             {
                 this.progressBarAll.Maximum = examIDs.Length;
@@ -376,7 +376,7 @@ namespace IXSANIX.Core.UI
                                 MergeFiles merge = new MergeFiles();
                                 ExamInformation exmInfo = new ExamInformation();
                                 exmInfo.LoadXMLFile(xmlPath);
-                                merge.UpdateDbToXml(exmInfo, AutoMatch.MATCH_TYPE.ALL);
+                                merge.UpdateDbToXml(exmInfo, AutoMatch.MATCH_TYPE.straitForward);
                                 #endregion
 
                                 uint nResult = 0;                                
@@ -501,14 +501,14 @@ namespace IXSANIX.Core.UI
                     // form.
                     this.btnOK.Enabled = false;
                 }
-                comboBox1.Text = UcSearchExamed.Default.ExportDefaultType;
-                if (string.IsNullOrEmpty(UcSearchExamed.Default.ExportDefaultPath))
+                comboBox1.Text = Setting.UcSearchExamed.Default.ExportDefaultType;
+                if (string.IsNullOrEmpty(Setting.UcSearchExamed.Default.ExportDefaultPath))
                 {
                     this.folder = Application.StartupPath + "\\Export";
                 }
                 else
                 {
-                    this.folder = UcSearchExamed.Default.ExportDefaultPath;
+                    this.folder = Setting.UcSearchExamed.Default.ExportDefaultPath;
                 }
                 this.txtFolder.Text = this.folder;
                 ResetTypeComboBox();
@@ -572,7 +572,7 @@ namespace IXSANIX.Core.UI
             }
             // The stored default type is reselected if the new list contains it; otherwise the
             // first entry is selected.
-            int n = comboBox1.Items.IndexOf(UcSearchExamed.Default.ExportDefaultType);
+            int n = comboBox1.Items.IndexOf(Setting.UcSearchExamed.Default.ExportDefaultType);
             if (n >= 0)
             {
                 comboBox1.SelectedIndex = n;

@@ -21,7 +21,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private void LoadPatientinfo_base()
         {
-            FormPatientInfoSetting formPatientInfoSetting = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting formPatientInfoSetting = new Setting.FormPatientInfoSetting();
             int num = 0;
             if (tbLpnlPtientID.Visible)
             {
@@ -130,7 +130,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private void LoadOtherControl()
         {
-            FormPatientInfoSetting formPatientInfoSetting = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting formPatientInfoSetting = new Setting.FormPatientInfoSetting();
             int num = 0;
             tbLpnlReqDept.Visible = formPatientInfoSetting.ReqDeptName;
             if (formPatientInfoSetting.ReqDeptName)
@@ -283,7 +283,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private void LoadOtherControl1()
         {
-            FormPatientInfoSetting formPatientInfoSetting = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting formPatientInfoSetting = new Setting.FormPatientInfoSetting();
             int num = 0;
             tbLpnlExamReason.Visible = formPatientInfoSetting.ExamReason;
             if (formPatientInfoSetting.ExamReason)
@@ -467,7 +467,7 @@ namespace IXSANIX.Core.UI
             // When separate name fields are turned off, the two parts are joined with no separator
             // into the single name box.
             string text = FirstName + LastName;
-            FormPatientInfoSetting formPatientInfoSetting = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting formPatientInfoSetting = new Setting.FormPatientInfoSetting();
             if (formPatientInfoSetting.Name)
             {
                 if (!string.IsNullOrEmpty(FirstName))

@@ -93,7 +93,7 @@ namespace IXSANIX.Core.UI
                     }
                 }
 
-                FormPatientInfoSetting patientInfoSetting = new FormPatientInfoSetting();
+                Setting.FormPatientInfoSetting patientInfoSetting = new Setting.FormPatientInfoSetting();
 
                 //检查备注二
                 list = info.GetCustom1();
@@ -369,7 +369,7 @@ namespace IXSANIX.Core.UI
 
                         // A new settings form is read only for its memory flags, which decide
                         // whether the custom values carry over to the next registration.
-                        FormPatientInfoSetting fp = new FormPatientInfoSetting();
+                        Setting.FormPatientInfoSetting fp = new Setting.FormPatientInfoSetting();
                         if (fp.Custom1Memery)
                         {
                             custom.Custom1 = txtCustom1.Text;

@@ -13,6 +13,7 @@ using IXSANIX.Core.CommonSettings;
 using IXSANIX.Core.Error;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Core.AccessFile;
+using IXSANIX.Core.Scan;
 using MultiLanguageLibrary;
 using IXSANIX.Core.UI.Setting;
 
@@ -596,7 +597,7 @@ namespace IXSANIX.Core.UI
             {
                 try
                 {
-                    FormPatientInfoSetting informSetting = new FormPatientInfoSetting();
+                    Setting.FormPatientInfoSetting informSetting = new Setting.FormPatientInfoSetting();
 
                     string xmlPath = getGDTFilePath();
                     if (xmlPath == "")

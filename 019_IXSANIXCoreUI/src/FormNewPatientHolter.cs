@@ -9,7 +9,6 @@ using IXSANIX.Core.AccessData;
 using MultiLanguageLibrary;
 using System.Data.SqlClient;
 using IXSANIX.Core.ElectronicSignature;
-using IXSANIX.Core.UI.Structures;
 using static IXSANIX.Core.UI.Common;
 
 namespace IXSANIX.Core.UI

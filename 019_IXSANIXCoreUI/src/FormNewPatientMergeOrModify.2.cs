@@ -11,20 +11,13 @@ using IXSANIX.Core.Data;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Core.Error;
 using IXSANIX.Core.Skin;
-using IXSANIX.Core.HA7;
 using IXSANIX.Core.Scan;
-using IXSANIX.Core.Drawing_Tool;
 using IXSANIX.Core.AccessFile;
 using IXSANIX.Core.UI.Setting;
-using IXSANIX.Core.UI.Statistics;
 using IXSANIX.Core.UI;
-using IXSANIX.Core.Comcontrol;
 using IXSANIX.Core.CommonSettings;
 using IXSANIX.Core.ElectronicSignature;
-using IXSANIX.Core.ObjectLibrary;
-using IXSANIX.Core.Security;
 using MultiLanguageLibrary;
-using IXSANIX.Core.IXSANIXPlugIn;
 using IXSANIX.Server.ExerciseECG;
 using System.Xml.XPath;
 using System.Resources;
@@ -36,7 +29,7 @@ namespace IXSANIX.Core.UI
         #region Method
         private void LoadOtherControl()
         {
-            FormPatientInfoSetting ps = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting ps = new Setting.FormPatientInfoSetting();
             int countoftable = 0;
             this.tbLpnlReqDept.Visible = ps.ReqDeptName;
             if (ps.ReqDeptName)
@@ -192,7 +185,7 @@ namespace IXSANIX.Core.UI
 
         private void LoadOtherControl1()
         {
-            FormPatientInfoSetting ps = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting ps = new Setting.FormPatientInfoSetting();
             int countoftable = 0;
             this.tbLpnlExamReason.Visible = ps.ExamReason;
             if (ps.ExamReason)
@@ -308,10 +301,6 @@ namespace IXSANIX.Core.UI
         }
         #endregion
 
-        delegate void ChangeText(TextBox txtbox, string value);
-        delegate void ChangeCboText(ComboBox cbo, string value);
-        delegate void ChangeRadio(RadioButton rad, bool value);
-        delegate void ChangeDt(DateTimePicker dt, DateTime value);
         private void Changetxt(TextBox txtbox, string value)
         {
             txtbox.Text = value;
@@ -371,7 +360,7 @@ namespace IXSANIX.Core.UI
             }
 
             string name = FirstName + LastName;
-            FormPatientInfoSetting ps = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting ps = new Setting.FormPatientInfoSetting();
             if (ps.Name)
             {
                 if (!string.IsNullOrEmpty(FirstName))
@@ -529,7 +518,7 @@ namespace IXSANIX.Core.UI
                         this.comboBox_examPurpose.Items.Insert(0, this.comboBox_examPurpose.Text);
                     }
                 }
-                FormPatientInfoSetting ps = new FormPatientInfoSetting();
+                Setting.FormPatientInfoSetting ps = new Setting.FormPatientInfoSetting();
                 List<string> custom1List = infos.GetCustom1();
                 if (custom1List != null && this.txtCustom1.Text != "" && !custom1List.Contains(this.txtCustom1.Text))
                 {
@@ -722,7 +711,7 @@ namespace IXSANIX.Core.UI
                         {
                             custom.Technician = null;
                         }
-                        FormPatientInfoSetting ps = new FormPatientInfoSetting();
+                        Setting.FormPatientInfoSetting ps = new Setting.FormPatientInfoSetting();
                         if (ps.Custom1Memery)
                         {
                             custom.Custom1 = this.txtCustom1.Text;

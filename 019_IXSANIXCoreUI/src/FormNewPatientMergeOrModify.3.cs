@@ -13,7 +13,6 @@ using IXSANIX.Core.Scan;
 using IXSANIX.Core.Error;
 using IXSANIX.Core.Controls;
 using IXSANIX.Core.AccessData;
-using IXSANIX.Core.Skin.MessageBoxEx;
 using IXSANIX.Core.CommonSettings;
 using IXSANIX.Core.ElectronicSignature;
 
@@ -21,114 +20,6 @@ namespace IXSANIX.Core.UI
 {
     public partial class FormNewPatientMergeOrModify : Form
     {
-        private bool isModify;                                        //是否为修改窗口
-        private PatientInformation patientInfomation;
-        private Common.ShowPatientInfoType ShowNewPatienInfo;	//窗体样式
-
-        #region 界面控件
-        //病人编号
-        System.Windows.Forms.TableLayoutPanel tbLpnlPtientID;
-        IXSANIX.Core.Controls.TextBoxRegex txtPatientID;
-        //姓名
-        System.Windows.Forms.TableLayoutPanel tbLpnlName;
-        IXSANIX.Core.Controls.TextBoxRegex txtName;
-        //床位号
-        System.Windows.Forms.TableLayoutPanel tbLpnlSickBedNo;
-        IXSANIX.Core.Controls.TextBoxRegex txtBedNO;
-        //病人来源
-        System.Windows.Forms.TableLayoutPanel tbLpnlPatientSource;
-        IXSANIX.Core.Controls.ComboBoxRegex comboBox_patientComeFrom;
-        //就诊号
-        System.Windows.Forms.TableLayoutPanel tbLpnlVisitID;
-        IXSANIX.Core.Controls.TextBoxRegex txtOutpatientID;
-        //临床诊断
-        System.Windows.Forms.TableLayoutPanel tbLpnlClinSymp;
-        IXSANIX.Core.Controls.ComboBoxRegex cboClinicalDiagnose;
-        //申请科室
-        System.Windows.Forms.TableLayoutPanel tbLpnlReqDept;
-        IXSANIX.Core.Controls.ComboBoxRegex comboBox_requestDept;
-        //生日
-        System.Windows.Forms.TableLayoutPanel tbLpnlBirthday;
-        //血压
-        System.Windows.Forms.TableLayoutPanel tbLpnlPressure;
-        System.Windows.Forms.Label label_pressureUnit;
-        IXSANIX.Core.Controls.TextBoxRegex txtSystolic;
-        IXSANIX.Core.Controls.TextBoxRegex txtDiastolic;
-        IXSANIX.Core.Controls.ComboBoxRegex comboBox_pressure;
-        //身高		
-        System.Windows.Forms.TableLayoutPanel tbLpnlHeight;
-        IXSANIX.Core.Controls.TextBoxRegex txtHeight;
-        IXSANIX.Core.Controls.ComboBoxRegex comboBox_height;
-        //体重
-        System.Windows.Forms.TableLayoutPanel tbLpnlWeight;
-        IXSANIX.Core.Controls.TextBoxRegex txtWeight;
-        IXSANIX.Core.Controls.ComboBoxRegex comboBox_weight;
-        //种族
-        System.Windows.Forms.TableLayoutPanel tbLpnlRace;
-        IXSANIX.Core.Controls.ComboBoxRegex comboBox_race;
-        //病区号
-        System.Windows.Forms.TableLayoutPanel tbLpnlWardNo;
-        IXSANIX.Core.Controls.ComboBoxRegex comboBox_wardNO;
-        //检查目的
-        System.Windows.Forms.TableLayoutPanel tbLpnlExamReason;
-        //申请医师
-        System.Windows.Forms.TableLayoutPanel tbLpnlReqPhysician;
-        IXSANIX.Core.Controls.ComboBoxRegex comboBox_requestDoctor;
-        //病史
-        System.Windows.Forms.TableLayoutPanel tbLpnlDiseaseHistory;
-        IXSANIX.Core.Controls.ComboBoxRegex cboHistory;
-        //药物
-        System.Windows.Forms.TableLayoutPanel tbLpnlMedicineHistory;
-        //电话
-        System.Windows.Forms.TableLayoutPanel tbLpnlPhoneNumber;
-        IXSANIX.Core.Controls.TextBoxRegex txtTelephone;
-        //住址
-        System.Windows.Forms.TableLayoutPanel tbLpnlMailingAddress;
-        //备用1
-        System.Windows.Forms.TableLayoutPanel tbLpnlCustom1;
-        IXSANIX.Core.Controls.ComboBoxRegex txtCustom1;
-        //备用2
-        System.Windows.Forms.TableLayoutPanel tbLpnlCustom2;
-        IXSANIX.Core.Controls.ComboBoxRegex txtCustom2;
-        //技师
-        IXSANIX.Core.Controls.ComboBoxRegex cboTechnician;
-        //诊断医师
-        IXSANIX.Core.Controls.ComboBoxRegex cboDiagPhysician;
-        //住址
-        IXSANIX.Core.Controls.TextBoxRegex txtAddress;
-        //执行科室       
-        IXSANIX.Core.Controls.ComboBoxRegex comboBox_examDept;
-
-        //医嘱注释
-        IXSANIX.Core.Controls.TextBoxRegex textBox_DOCTORADVICE;
-        IXSANIX.Core.Controls.ComboBoxRegex cbo_PRIORITY;
-
-        System.Windows.Forms.Label lblRateFeeUnit;
-        IXSANIX.Core.Controls.TextBoxRegex textBoxRateFee;
-        IXSANIX.Core.Controls.ComboBoxRegex comboBox_examPurpose;
-        IXSANIX.Core.Controls.ComboBoxRegex comboBox_drug;
-        IXSANIX.Core.Controls.TextBoxRegex textBoxRequestID;
-
-        //年龄
-        System.Windows.Forms.TableLayoutPanel tbLpnlAge;
-        IXSANIX.Core.Controls.TextBoxRegex txtAge;
-        private IXSANIX.Core.Controls.ComboBoxRegex cboAge;
-        IXSANIX.Core.Controls.TextBoxRegex textBoxRegex_LastName;
-        //性别
-        System.Windows.Forms.TableLayoutPanel tbLpnlSex;
-
-        System.Windows.Forms.TableLayoutPanel tbLpnlSeverity;
-        System.Windows.Forms.Label label_severity;
-        IXSANIX.Core.Controls.ComboBoxRegex comboBox_severity;
-        IXSANIX.Core.Controls.ComboBoxRegex comboBox_machine;
-        #endregion
-
-        private IXSANIX.Core.Controls.ComboBoxRegex cbosex;
-        private IXSANIX.Core.Controls.IXSANIXDateTimePicker dtpBirth;
-        private IXSANIX.Core.Controls.TextBoxRegex txtcheckmsg;
-        private CheckBox chkPacemaker;
-        private SystemSetting systemSettingUI = SystemSetting.GetInstance();
-        private IXSANIX.Core.Data.DbType dbType = IXSANIX.Core.Data.DbType.GetInstance();
         //初始化界面
         private void InitInterface()
         {

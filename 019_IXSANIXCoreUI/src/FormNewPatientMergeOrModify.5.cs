@@ -425,7 +425,7 @@ namespace IXSANIX.Core.UI
             // Fills the form with the values remembered from the previous registration; each step
             // sits in its own try so one value that does not match the current list does not stop
             // the rest.
-            Data.Custom csCustom = new IXSANIX.Core.Data.Custom();
+            Setting.Custom csCustom = new Setting.Custom();
 
             //病人来源，默认操作上一次的参考值
             try

@@ -522,19 +522,6 @@ namespace IXSANIX.Core.UI
             }
         }
 
-        #region Dispose
-        /// <summary>
-        /// 清理所有正在使用的资源。
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-        #endregion
 
     }
 }

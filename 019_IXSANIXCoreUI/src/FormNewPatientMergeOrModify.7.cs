@@ -1,15 +1,8 @@
-using CommonClass;
-using EntityClassLibrary;
-using IXSANIX.Core.Communal;
 using IXSANIX.Core.Controls;
 using IXSANIX.Core.Data;
-using IXSANIX.Core.DataInterface;
 using IXSANIX.Core.Error;
-using IXSANIX.Core.Help;
-using IXSANIX.Core.JME;
 using IXSANIX.Core.Skin;
 using MultiLanguageLibrary;
-using MyClassLibrary;
 using System;
 using System.Windows.Forms;
 namespace IXSANIX.Core.UI

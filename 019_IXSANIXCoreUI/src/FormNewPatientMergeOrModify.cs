@@ -1,9 +1,9 @@
 using IXSANIX.Core.Controls;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.Error;
+using IXSANIX.Core.Scan;
 using IXSANIX.Core.Skin;
 using IXSANIX.Core.UI.Setting;
-using IXSANIX.Core.UI.Setting.PrintSetting;
 using MultiLanguageLibrary;
 using System;
 using System.Collections.Generic;
@@ -247,8 +247,6 @@ namespace IXSANIX.Core.UI
         private IXSANIX.Core.Controls.ComboBoxRegex cbo_PRIORITY;
 
         private System.Windows.Forms.Label label10;
-
-        private System.Windows.Forms.IContainer components;
 
         private TableLayoutPanel tableLayoutPanel_RateFee;
 
@@ -699,7 +697,7 @@ namespace IXSANIX.Core.UI
             {
                 try
                 {
-                    FormPatientInfoSetting frmSetting = new FormPatientInfoSetting();
+                    Setting.FormPatientInfoSetting frmSetting = new Setting.FormPatientInfoSetting();
                     StringBuilder gdtFileInfo = new StringBuilder(2000);
                     string gdtFilePath = this.getGDTFilePath();
                     // A missing file has already shown a "not ready" dialog and is not treated as
@@ -843,7 +841,7 @@ namespace IXSANIX.Core.UI
             // The count estimates how many basic-field slots are visible and is used to size the
             // group box. Its height steps are 60, 90, 130 and 170 for 1–3, 4–6, 7–9 and more than
             // 9 slots.
-            FormPatientInfoSetting frmPatientSetting = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting frmPatientSetting = new Setting.FormPatientInfoSetting();
             int number = 0;
 
             if (this.tbLpnlPtientID.Visible) number++;

@@ -7,14 +7,10 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using IXSANIX.Core.AccessData;
-using IXSANIX.Core.Common.Settings.Json;
-using IXSANIX.Core.Common.Settings.Json.ExamPatient;
 using IXSANIX.Core.Controls;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.Error;
 using IXSANIX.Core.Scan;
-using IXSANIX.Core.UI.DataDictionarys;
-using IXSANIX.Core.UI.MainWindow;
 using IXSANIX.Core.UI.Setting;
 using Lang = MultiLanguageLibrary.MultiLanguageSet;
 
@@ -30,7 +26,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private void LoadOtherControl()
         {
-            FormPatientInfoSetting formPatientInfoSetting = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting formPatientInfoSetting = new Setting.FormPatientInfoSetting();
 
             // Counts the visible field slots. The count picks how many 37-pixel rows the panel
             // gets, with three slots per row.
@@ -203,7 +199,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private void LoadOtherControl1()
         {
-            FormPatientInfoSetting formPatientInfoSetting = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting formPatientInfoSetting = new Setting.FormPatientInfoSetting();
 
             int i = 0;
 
@@ -400,7 +396,7 @@ namespace IXSANIX.Core.UI
             }
 
             string name = FirstName + LastName;
-            FormPatientInfoSetting m_formPatientInfoSetting = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting m_formPatientInfoSetting = new Setting.FormPatientInfoSetting();
             // With the Name setting on, FirstName goes to textBoxRegex_LastName and LastName goes
             // to txtName. Otherwise both are joined with no separator into txtName, so "A" and "B"
             // become "AB".
@@ -619,7 +615,7 @@ namespace IXSANIX.Core.UI
                     }
                 }
 
-                FormPatientInfoSetting m_formPatientInfoSetting = new FormPatientInfoSetting();
+                Setting.FormPatientInfoSetting m_formPatientInfoSetting = new Setting.FormPatientInfoSetting();
 
                 //备用字段1
                 list = info.GetCustom1();
@@ -899,7 +895,7 @@ namespace IXSANIX.Core.UI
                         }
                         #endregion
 
-                        FormPatientInfoSetting m_frmPatientInfoSetting2 = new FormPatientInfoSetting();
+                        Setting.FormPatientInfoSetting m_frmPatientInfoSetting2 = new Setting.FormPatientInfoSetting();
 
                         // The custom values are remembered only when their memory setting is on.
                         if (m_frmPatientInfoSetting2.Custom1Memery)

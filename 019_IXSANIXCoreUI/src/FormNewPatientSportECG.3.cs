@@ -3,20 +3,8 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using IXSANIX.Core.Controls;
-using IXSANIX.DataAccess;
 using IXSANIX.Core.Data;
-using IXSANIX.Core.Data.Common;
-using IXSANIX.Core.Data.ECG;
-using IXSANIX.Core.Globals;
-using IXSANIX.Core.Utils;
-using IXSANIX.Core.Language;
 using IXSANIX.Core.Error;
-using IXSANIX.BLL.Common;
-using IXSANIX.BLL.ECG;
-using IXSANIX.Core.Skin.Images;
-using IXSANIX.Core.Controls.CaliperControl;
-using IXSANIX.Core.Controls.BindingControl;
-using IXSANIX.Core.Controls.LoadingControl;
 
 namespace IXSANIX.Core.UI
 {

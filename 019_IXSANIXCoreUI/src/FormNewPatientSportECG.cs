@@ -1,7 +1,5 @@
 using IXSANIX.Core.AccessData;
-using IXSANIX.Core.Controls.CommonControl;
 using IXSANIX.Core.Data;
-using IXSANIX.Core.Data.DbFile;
 using IXSANIX.Core.Error;
 using IXSANIX.Core.Scan;
 using IXSANIX.Core.Skin;
@@ -565,7 +563,7 @@ namespace IXSANIX.Core.UI
             {
                 try
                 {
-                    FormPatientInfoSetting fm = new FormPatientInfoSetting();
+                    Setting.FormPatientInfoSetting fm = new Setting.FormPatientInfoSetting();
 
                     string filePath = getGDTFilePath();
                     // getGDTFilePath has already told the user the patient is not ready, so here
@@ -702,7 +700,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private void LoadPatientinfo_base()
         {
-            FormPatientInfoSetting fm = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting fm = new Setting.FormPatientInfoSetting();
             int nCount = 0;
             if (this.tbLpnlPtientID.Visible)
             {

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using CALib;
 using AxECGViewerOCXLib;
 using IXSANIX.Core.Controls;
 using IXSANIX.Core.Scan;

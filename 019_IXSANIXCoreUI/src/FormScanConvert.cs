@@ -6,7 +6,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Threading.Tasks;
-using Braletia.InstrumentLib;
 
 using IXSANIX.Core.Controls;
 using IXSANIX.Core.Data;

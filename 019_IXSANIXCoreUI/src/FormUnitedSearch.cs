@@ -251,7 +251,7 @@ namespace IXSANIX.Core.UI
                 // When the exam department field is hidden, the selection is cleared so the search
                 // carries no department. LoadUnitedSearchSetting picks the first department only
                 // when the field is shown and nothing is selected.
-                FormUnitedSearchSetting form = new FormUnitedSearchSetting();
+                Setting.FormUnitedSearchSetting form = new Setting.FormUnitedSearchSetting();
                 if (!form.PerformedBy)
                 {
                     this.comboBoxExamDept.SelectedValue = "";
@@ -269,7 +269,7 @@ namespace IXSANIX.Core.UI
                 string pageCaption = MultiLanguageSet.GetString("TextRecordCount", "总共{0}条记录");
                 sbFoundedCount.AppendFormat(pageCaption, 0);
 
-                UcSearchRetrieve setting1 = UcSearchRetrieve.Default;
+                Setting.UcSearchRetrieve setting1 = Setting.UcSearchRetrieve.Default;
                 SystemSetting setting2 = new SystemSetting();
                 string dateFormat = setting2.DateFormat;
                 string timeFormat = setting2.TimeFormat;
@@ -362,7 +362,7 @@ namespace IXSANIX.Core.UI
             this.checkedListBoxDevice.CheckItemIndex = setting.DeviceItemsChecked;
 
             //病人来源重置为上次查询条件
-            UcSearchRetrieve searchRetrieve = UcSearchRetrieve.Default;
+            Setting.UcSearchRetrieve searchRetrieve = Setting.UcSearchRetrieve.Default;
             // Only applied when a previous search stored a patient source. Otherwise the "not
             // limited" row selected above stays.
             if (searchRetrieve.SelectedValue_PatientSource != null)
@@ -400,7 +400,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private void LoadUnitedSearchSetting()
         {
-            FormUnitedSearchSetting settingForm = new FormUnitedSearchSetting();
+            Setting.FormUnitedSearchSetting settingForm = new Setting.FormUnitedSearchSetting();
             // Counts visible fields so far. A break is set after a field whenever the count is a
             // multiple of 4.
             int breakCounter = 0;

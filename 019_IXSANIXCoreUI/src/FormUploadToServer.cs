@@ -7,7 +7,6 @@ using System.IO;
 using System.Data.SqlClient;
 using IXSANIX.Core.Data;
 using System.Collections.Generic;
-using IXSANIX.Core.Menu;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Core.CommonSettings;
 using IXSANIX.Core.AccessFile;

@@ -171,7 +171,7 @@ namespace IXSANIX.Core.UI
         //通过配置文件获取当前下载记录保存目录
         public static string GetRecodFileCopyFolder()
         {
-            UcReadMulRecord uc = UcReadMulRecord.Default;
+            Setting.UcReadMulRecord uc = Setting.UcReadMulRecord.Default;
             string currentPath = System.AppDomain.CurrentDomain.BaseDirectory;
             string copyFolder = uc.CopyPath;
             // An empty configured path falls back to "CopyData" under the application folder. Only
@@ -190,7 +190,7 @@ namespace IXSANIX.Core.UI
         //通过配置文件获取当前读取记录临时文件目录
         public static string GetRecodFileReadFolder()
         {
-            UcReadMulRecord uc = UcReadMulRecord.Default;
+            Setting.UcReadMulRecord uc = Setting.UcReadMulRecord.Default;
             string currentPath = System.AppDomain.CurrentDomain.BaseDirectory;
             string readFolder = uc.ReadPath;
             // Same fallback as the copy folder, using "ReadData"; the subfolder itself is not
@@ -359,7 +359,7 @@ namespace IXSANIX.Core.UI
             ExamInformation exam = new ExamInformation();
             exam.LoadXMLFile(strIxsanixXmlFilePath);
             exam.ExamID = patientInfo.ExamID;
-            exam = new MergeFiles().UpdateDbToXml(exam, AutoMatch.MATCH_TYPE.DB);
+            exam = new MergeFiles().UpdateDbToXml(exam, AutoMatch.MATCH_TYPE.straitForward);
             // The ".end" file is written after the merge and lists the ".xml" and ".arc" paths; it
             // marks the pair as complete.
             WriteEndFile(strTranferFolder);
@@ -387,7 +387,7 @@ namespace IXSANIX.Core.UI
 
         private static string GetFullName(PatientInformation patInfo)
         {
-            FormPatientInfoSetting FormPatInfoSetting = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting FormPatInfoSetting = new Setting.FormPatientInfoSetting();
             bool bFirstNameEnabled = FormPatInfoSetting.Name;
 
             string strFirstName="";

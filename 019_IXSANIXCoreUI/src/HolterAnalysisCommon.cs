@@ -123,7 +123,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private static string GenerateXMLPara(IXSANIX.Core.Scan.ExamInformation objExamInfo, string strARCFilePath, string strXMLFilePath, string strAnalysisFileDirectoryName, bool bJustCreate, string strDestDICOMFilePath)
         {
-            FormPatientInfoSetting patientInfoSetting = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting patientInfoSetting = new Setting.FormPatientInfoSetting();
             string strIsCheckBrithday = patientInfoSetting.Birthday ? "TRUE" : "FALSE";
 
             //读取时间日期格式
@@ -205,7 +205,7 @@ namespace IXSANIX.Core.UI
 
             PcecgXml pcecgXml = new PcecgXml();
 
-            FormPatientInfoSetting patientInfoSetting1 = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting patientInfoSetting1 = new Setting.FormPatientInfoSetting();
 
             string strLocalLanguage = MultiLanguageLibrary.CurrentCultureSetting.GetInstance().LCID.ToString();
 
@@ -265,7 +265,7 @@ namespace IXSANIX.Core.UI
             examInformation.LoadXMLFile(strXMLFilePath);
             if (!Common.IsPcecgDemo && !Common.IsShowCollectionPage)
             {
-                examInformation = mergeFiles.UpdateDbToXml(examInformation, AutoMatch.MATCH_TYPE.SYSTEM_MATCH);
+                examInformation = mergeFiles.UpdateDbToXml(examInformation, AutoMatch.MATCH_TYPE.straitForward);
                 if (examInformation != null)
                 {
                     examInformation.SaveXMLFile();
@@ -540,7 +540,7 @@ namespace IXSANIX.Core.UI
             MergeFiles mergeFiles = new MergeFiles();
             AutoMatch.MATCH_CODE result = mergeFiles.UpdateXmlToDb(xmlExamInfo);
 
-            if (result != AutoMatch.MATCH_CODE.SUCCESS)
+            if (result != AutoMatch.MATCH_CODE.OK)
             {
                 ErrorProcessing.ShowErrorDialog(MultiLanguageSet.GetString("UpdateInfoFail", "更新数据库信息失败！"));
             }
@@ -681,7 +681,7 @@ namespace IXSANIX.Core.UI
                     AddSavedReportPath(directoryInfo, ref fileNames);
 
                     List<string> UploadedFilePaths = null;
-                    if (DbType.GetDbType() == "Local")
+                    if (IXSANIX.Core.Data.DbType.GetDbType() == "Local")
                     {
                         bRet = new AccessFile.AccessFile().UploadFiles(m_strExamID,
                             fileNames, out UploadedFilePaths) == 0;

@@ -45,6 +45,8 @@ namespace IXSANIX.Core.UI
             Ixsanix = 0,
             IxsanixConfig = 1,
             Other = 2,
+            Ecgnet = Ixsanix,
+            BOTH = Ixsanix,
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ namespace IXSANIX.Core.UI {
   using System.Windows.Forms;
 
   using IXSANIX.Core.Data;
-  using IXSANIX.Core.Data.ExerciseECG;
   using IXSANIX.Core.AccessData;
 
   // 配对事件类型接口委托

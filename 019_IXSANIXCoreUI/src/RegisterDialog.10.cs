@@ -667,6 +667,7 @@ namespace IXSANIX.Core.UI
             this.comboBox_examItem.UseTooltip = true;
             this.comboBox_examItem.ValidTextBackColor = Color.White;
             this.comboBox_examItem.SelectedIndexChanged += new EventHandler(this.comboBox_examItem_SelectedIndexChanged);
+            this.comboBox_examItem.SelectedValueChanged += new EventHandler(this.comboBox_examItem_SelectedValueChanged);
             // 
             // tbLpnlBirthday
             // 

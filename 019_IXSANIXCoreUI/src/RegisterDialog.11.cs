@@ -7,26 +7,10 @@ using System.Timers;
 using IXSANIX.Core;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Core.AccessFile;
-using IXSANIX.Core.AccessFile.Structure.Configure;
-using IXSANIX.Core.AccessFile.Structure.Configure.Device;
-using IXSANIX.Core.Base;
-using IXSANIX.Core.Biz.Structure;
-using IXSANIX.Core.Bizlogic;
-using IXSANIX.Core.Bizlogic.Sums;
 using IXSANIX.Core.CommonSettings;
 using IXSANIX.Core.Controls;
-using IXSANIX.Core.Controls.Design;
-using IXSANIX.Core.Controls.Enum;
-using IXSANIX.Core.Controls.IO.Data;
 using IXSANIX.Core.Data;
-using IXSANIX.Core.Error.Log;
-using IXSANIX.Core.Error.SendMail;
-using IXSANIX.Core.Inr;
-using IXSANIX.Core.Rule;
 using IXSANIX.Core.Scan;
-using IXSANIX.Core.Scan.Triggers;
-using IXSANIX.Core.UI.Notifications;
-using Braletia.ECG.Extract.DeviceInfo;
 
 namespace IXSANIX.Core.UI
 {

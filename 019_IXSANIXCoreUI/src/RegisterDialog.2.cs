@@ -2,7 +2,6 @@ using IXSANIX.Core.AccessData;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.Error;
 using IXSANIX.Core.Skin;
-using IXSANIX.Core.Skin.Button;
 using IXSANIX.Core.UI.Setting;
 using MultiLanguageLibrary;
 using System;
@@ -156,7 +155,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         public void LoadPatientInfoSetting()
         {
-            FormPatientInfoSetting objFormPatientInfoSetting = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting objFormPatientInfoSetting = new Setting.FormPatientInfoSetting();
 
             int iPerTotalCount = 1;
 
@@ -502,7 +501,7 @@ namespace IXSANIX.Core.UI
                     }
                     else
                     {
-                        textBox_patientID.Text = IXSANIX.Core.Data.Common.NewPatientID("", 0);
+                        textBox_patientID.Text = Common.NewPatientID("", 0);
                     }
                 }
                 // Demo mode overrides whatever ID was set above and locks the box.

@@ -6,8 +6,6 @@ using IXSANIX.Core.AccessData;
 using IXSANIX.Core.CommonSettings;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.Error;
-using IXSANIX.Core.ENSNET;
-using IXSANIX.Core.ENSNET.WebReference;
 using IXSANIX.Core.UI.Setting;
 using MultiLanguageLibrary;
 using IXSANIX.Core.ElectronicSignature;
@@ -481,7 +479,7 @@ namespace IXSANIX.Core.UI
             }
             if (!string.IsNullOrEmpty(p.PatientName))
             {
-                FormPatientInfoSetting formPatientInfoSettingObj = new FormPatientInfoSetting();
+                Setting.FormPatientInfoSetting formPatientInfoSettingObj = new Setting.FormPatientInfoSetting();
                 if (formPatientInfoSettingObj.Name)
                 {
                     string firstName = string.Empty;

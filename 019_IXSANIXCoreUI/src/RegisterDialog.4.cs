@@ -369,7 +369,7 @@ namespace IXSANIX.Core.UI
                 // Defaults are taken from the current selections. Machine, exam department and sex
                 // may be unselected; a missing machine or department is stored as "", and sex is
                 // then left as it was.
-                Custom custom = new Custom();
+                Setting.Custom custom = new Setting.Custom();
                 custom.RegisterExamType = comboBox_examType.SelectedValue.ToString();
                 custom.RegisterPatientSource = comboBox_patientComeFrom.SelectedValue.ToString();
                 if (comboBox_machine.SelectedValue != null)
@@ -587,7 +587,7 @@ namespace IXSANIX.Core.UI
                     }
                 }
 
-                Custom custom = new Custom();
+                Setting.Custom custom = new Setting.Custom();
 
                 savedValues = info.GetCustom1();
                 string custom1 = txtCustom1.Text;
@@ -717,7 +717,7 @@ namespace IXSANIX.Core.UI
             {
                 try
                 {
-                    Custom custom = new Custom();
+                    Setting.Custom custom = new Setting.Custom();
                     if (custom.RegisterExamType != "" && IsExamTypeValid(custom.RegisterExamType))
                     {
                         comboBox_examType.SelectedValue = custom.RegisterExamType;

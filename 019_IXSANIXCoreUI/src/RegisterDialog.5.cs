@@ -10,7 +10,6 @@ using IXSANIX.Core.AccessData;
 using IXSANIX.Core.Error;
 using IXSANIX.Core.CommonSettings;
 using SolroRio.ParameterDefine;
-using Toolkit;
 using IXSANIX.Core.UI;
 
 
@@ -324,7 +323,7 @@ namespace IXSANIX.Core.UI
         {
             try
             {
-                this.isButton_regist_Click = true;
+                isButton_regist_Click = true;
                 this.checkModified = false;
 
                 // The device is required only while its combo box is visible.
@@ -484,14 +483,6 @@ namespace IXSANIX.Core.UI
         }
 
 
-        /// <summary>
-        /// These delegates are passed to Control.Invoke so query results can update controls from
-        /// the thread that owns them.
-        /// </summary>
-        private delegate void ChangeText(TextBox txtbox, string value);
-        private delegate void ChangeCboText(ComboBox cbo, string value, bool bSelectValue);
-        private delegate void InsertCboItem(ComboBox cbo, string value);
-        private delegate void ChangeDateTime(DateTimePicker dtp, DateTime dtValue);
 
         /// <summary>
         /// Fills the form from a patient query result. Results whose queryId does not match the

@@ -13,11 +13,8 @@ namespace IXSANIX.Core.UI
     using IXSANIX.Core.AccessData;
     using IXSANIX.Core.AccessFile;
     using IXSANIX.Core.CommonSettings;
-    using IXSANIX.Core.ComplexAccess;
     using IXSANIX.Core.Controls;
-    using IXSANIX.Core.Controls.Data;
     using IXSANIX.Core.Data;
-    using IXSANIX.Core.Data.RequestECGData;
     using IXSANIX.Core.Error;
     using IXSANIX.Core.Skin;
     using IXSANIX.Server.ExerciseECG;
@@ -134,7 +131,7 @@ namespace IXSANIX.Core.UI
             catch { }
             // Custom fields are restored only when their remember switch is on in the patient-info
             // settings.
-            FormPatientInfoSetting patientInfoSetting = new FormPatientInfoSetting();//自定义字段保存当前登记对话框中给用户的操作记忆
+            Setting.FormPatientInfoSetting patientInfoSetting = new Setting.FormPatientInfoSetting();//自定义字段保存当前登记对话框中给用户的操作记忆
             if (patientInfoSetting.Custom1Memery)
             {
                 txtCustom1.Text = custom.Custom1;
@@ -200,7 +197,7 @@ namespace IXSANIX.Core.UI
                 ((ComboBox)comboBox_examPurpose).Items.Add(examPurpose);
             }
 
-            FormPatientInfoSetting fp = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting fp = new Setting.FormPatientInfoSetting();
                 foreach (string content in userInfo.GetCustom1())
                 {
                     ((ComboBox)txtCustom1).Items.Add(content);
@@ -613,7 +610,7 @@ namespace IXSANIX.Core.UI
             };
             controlInitialState.visitID = textBox_outpatientID.Text;
             controlInitialState.appointID = textBox_requestID.Text;
-            FormPatientInfoSetting pSetting = new IXSANIX.Core.UI.Setting.FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting pSetting = new IXSANIX.Core.UI.Setting.FormPatientInfoSetting();
             // When the name is split into two fields, the stored name is last name plus first
             // name, trimmed and joined with no space, for example "Li" + "Ming" gives "LiMing".
             if (pSetting.Name)

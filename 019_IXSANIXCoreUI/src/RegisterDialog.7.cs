@@ -13,7 +13,6 @@ using IXSANIX.Core.Error;
 using IXSANIX.Core.Scan;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Core.AccessFile;
-using Common = IXSANIX.Core.AccessData.Common;
 using MultiLanguageLibrary;
 using IXSANIX.Core.ElectronicSignature;
 
@@ -498,7 +497,7 @@ namespace IXSANIX.Core.UI
                 {
                     if (row["exam_item_code"].ToString() == "1")
                     {
-                        comboBox_examItem.Text = IXSANIX.Core.AccessData.Common.GetExamItemName(row["exam_item_code"].ToString());
+                        comboBox_examItem.Text = Common.GetExamItemName(row["exam_item_code"].ToString());
                         strExamItemCode = comboBox_examItem.Text.Trim();
                         break;
                     }

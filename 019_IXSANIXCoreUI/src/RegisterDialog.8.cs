@@ -173,7 +173,7 @@ namespace IXSANIX.Core.UI
             DataTable dt = AcRgExam.GetAcRgExam().GetPatientInfoByPatientID(this.textBox_patientID.Text);//检查病人ID已经存在的病人 
             if (dt.Rows.Count > 0)
             {
-                FormPatientInfoSetting frmPatientInfoSetting = new FormPatientInfoSetting();
+                Setting.FormPatientInfoSetting frmPatientInfoSetting = new Setting.FormPatientInfoSetting();
                 string firstName = string.Empty;
                 string lastName = string.Empty;
                 //用户信息
@@ -253,7 +253,7 @@ namespace IXSANIX.Core.UI
                 //种族
                 this.comboBox_race.SelectedValue = dt.Rows[0]["race"].ToString();
 
-                UcSearchRetrieve searchRetrieveSetting = UcSearchRetrieve.Default;
+                Setting.UcSearchRetrieve searchRetrieveSetting = Setting.UcSearchRetrieve.Default;
 
                 //提示信息
 

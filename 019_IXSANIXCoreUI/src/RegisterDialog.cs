@@ -7,7 +7,6 @@ using IXSANIX.Core.Controls;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.Error;
 using IXSANIX.Core.Skin;
-using IXSANIX.Core.UI.Extract;
 using IXSANIX.Core.UI.Setting;
 using System.Data;
 using IXSANIX.Core.CommonSettings;
@@ -25,7 +24,6 @@ namespace IXSANIX.Core.UI
     public partial class RegisterDialog : Form
     {
         private bool IsChangeSkin = false;
-        private string examID = string.Empty;
         private bool isModify = false;
         private int orderTimeSecond = 0;
         /// <summary>
@@ -55,7 +53,6 @@ namespace IXSANIX.Core.UI
         private string examItemCode = "";
         private string examClassCode = "";
         private string examDeptCode = "";
-        private string examStatus = string.Empty;
 
         /// <summary>患者信息，用于广域网查询传递</summary>
         private PatientInformation BroadQueryPatInfo;
@@ -410,7 +407,7 @@ namespace IXSANIX.Core.UI
                 Initialize();
                 if (examinfo != null)
                 {
-                    FormPatientInfoSetting patientInfoSetting = new FormPatientInfoSetting();//是否姓名分两列显示
+                    Setting.FormPatientInfoSetting patientInfoSetting = new Setting.FormPatientInfoSetting();//是否姓名分两列显示
                     if (patientInfoSetting.Name)
                     {
                         string FirstName = string.Empty;
@@ -708,7 +705,7 @@ namespace IXSANIX.Core.UI
 
         private void ShowDemoInfo()
         {
-            FormPatientInfoSetting patientInfoSetting = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting patientInfoSetting = new Setting.FormPatientInfoSetting();
             cbosex.Enabled = false;
             // Index 0 is the first entry of the sex list bound in Initialize. Changing the order
             // of that list changes what the demo shows.

@@ -113,5 +113,22 @@ namespace IXSANIX.Core.UI
         /// 编辑登记
         /// </summary>
         public static int ModifyRegist = 50;
+
+        /// <summary>
+        /// 初级诊断, 高级诊断, 会诊列表: 0 until the user's right is looked up
+        /// </summary>
+        public static int JuniorDiagnose = 0;
+        public static int SeniorDiagnose = 0;
+        public static int ConsultationList = 0;
+
+        /// <summary>
+        /// The states the right fields take once looked up.
+        /// </summary>
+        public enum RIGHT
+        {
+            RightNotInitialized = 0,
+            NoRight = 1,
+            HasRight = 2
+        }
     }
 }

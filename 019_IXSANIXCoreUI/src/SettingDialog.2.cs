@@ -10,21 +10,13 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Diagnostics;
 
-using Braletia.IDC.TCPCommunicate;
-using Braletia.Common.Codec;
 using MultiLanguageLibrary;
-using IXSANIX.Core.Skin.Control;
 using IXSANIX.Core.Error;
 using IXSANIX.Core.Scan;
 using IXSANIX.Core.Data;
-using IXSANIX.Core.Communicate;
 using IXSANIX.Core.AccessData;
-using IXSANIX.Core.Tcp;
 using IXSANIX.Core.AccessFile;
-using IXSANIX.Server.PCSampleDataAccess;
 using IXSANIX.Core.Controls;
-using IXSANIX.Core.Controls.Layout;
-using IXSANIX.Server.ReportTemplate;
 using IXSANIX.Core.UI.Setting;
 
 namespace IXSANIX.Core.UI
@@ -671,7 +663,7 @@ namespace IXSANIX.Core.UI
             try
             {
                 // The stored memory flags are read through a new settings instance.
-                FormPatientInfoSetting customSetting = new FormPatientInfoSetting();
+                Setting.FormPatientInfoSetting customSetting = new Setting.FormPatientInfoSetting();
                 if (customSetting.Custom1Memery)
                 {
                     this.checkBox1.Checked = true;
@@ -911,7 +903,7 @@ namespace IXSANIX.Core.UI
             // uc.Name decides whether the name appears as two entries or as one. This shifts the
             // positions of age, sex and request ID, so every list below must be built the same
             // way.
-            FormPatientInfoSetting uc = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting uc = new Setting.FormPatientInfoSetting();
             // The blank entry lets a part of the file name stay unused.
             this.comboBox_FileNameA.Items.Add("");
             this.comboBox_FileNameA.Items.Add(patIDStr);

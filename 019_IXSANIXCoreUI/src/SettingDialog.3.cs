@@ -151,11 +151,11 @@ namespace IXSANIX.Core.UI
 			// Compares the values captured when the dialog opened with what ExaminedHints now
 			// holds. Any of voice mode, flash mode or voice name differing counts as modified.
 			ExaminedHints eh = new ExaminedHints();
-			if (this.controlInitialState.voiceMode != eh.VoiceHint)
+			if (this.controlInitialState.voiceMode != eh.VoiceHint.ToString())
 			{
 				return true;
 			}
-			if (this.controlInitialState.flashMode != eh.FlashHint)
+			if (this.controlInitialState.flashMode != eh.FlashHint.ToString())
 			{
 				return true;
 			}
@@ -313,7 +313,7 @@ namespace IXSANIX.Core.UI
 		/// </summary>
 		private void InitDisplaySetting()
 		{
-			FormPatientInfoSetting setting = new FormPatientInfoSetting();
+			Setting.FormPatientInfoSetting setting = new Setting.FormPatientInfoSetting();
 
 			this.chkAppointID.Checked = setting.AppointID;
 			this.chkFirstLastName.Checked = setting.Name;
@@ -411,7 +411,7 @@ namespace IXSANIX.Core.UI
 			try
 			{
 				bool isSaveFlag = false;
-				FormPatientInfoSetting setting = new FormPatientInfoSetting();
+				Setting.FormPatientInfoSetting setting = new Setting.FormPatientInfoSetting();
 				if (setting.AppointID != chkAppointID.Checked)
 				{
 					setting.AppointID = chkAppointID.Checked;

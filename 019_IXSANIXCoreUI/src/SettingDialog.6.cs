@@ -1,6 +1,5 @@
 using IXSANIX.Core.CommonSettings;
 using IXSANIX.Server.ExerciseECG;
-using Microsoft.Reporting.WinForms;
 using System;
 using System.Collections;
 using System.Data;
@@ -19,7 +18,6 @@ using IXSANIX.Core.Scan;
 using IXSANIX.Core.AccessData;
 using System.Net.NetworkInformation;
 using IXSANIX.Core.Data;
-using ECGVIEWERED;
 
 namespace IXSANIX.Core.UI
 {

@@ -1,4 +1,3 @@
-using CALib;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Core.AccessFile;
 using IXSANIX.Core.CommonSettings;
@@ -8,7 +7,6 @@ using IXSANIX.Core.ElectronicSignature;
 using IXSANIX.Core.Error;
 using IXSANIX.Core.Scan;
 using IXSANIX.Core.Skin;
-using Microsoft.Reporting.WinForms;
 using MultiLanguageLibrary;
 using System;
 using System.Data;

@@ -36,6 +36,27 @@ namespace IXSANIX.Core.UI
 			}
 		}
 
+		/// <summary>Raised after the scanner settings are saved, to read a pending barcode (MainFrame's axScanner1_BarcodeArrive).</summary>
+		public delegate void ActiveScanner(object sender, EventArgs e);
+
+		/// <summary>Raised after the scanner settings are saved, so the owner reopens the scanner.</summary>
+		public delegate void InitScanner();
+
+		/// <summary>Raised when a list refresh time was changed, so the owner restarts its timers.</summary>
+		public delegate void RefreshTime();
+
+		/// <summary>The hint and refresh-time values as loaded, compared by the Check*Modified methods.</summary>
+		private class InitialState
+		{
+			public string voiceMode;
+			public string flashMode;
+			public string voiceName;
+			public int UCSearchRefreshTimeRequest;
+			public int UCSearchRefreshTimeRegisted;
+			public int UCSearchRefreshTimeExamed;
+			public int UCSearchRefreshTimeAll;
+		}
+
 		public event ActiveScanner ActiveScannerEvent;
 
 		public event InitScanner InitScannerEvent;

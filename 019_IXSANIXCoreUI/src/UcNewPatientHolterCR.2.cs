@@ -10,17 +10,10 @@ using IXSANIX.Core.Error;
 using MultiLanguageLibrary;
 using IXSANIX.Core.Scan;
 using System.Threading;
-using IXSANIX.Core.Print;
 using System.Diagnostics;
-using EcgFormat;
 using IXSANIX.Core.UI.Setting;
-using IXSANIX.Core.RegisterCheck;
-using GatewayLib;
 using System.Collections.Generic;
 using System.Linq;
-using IXSANIX.Core.EmailSetting;
-using IXSANIX.Core.Sms;
-using DataDictionary = IXSANIX.Core.Data.DataDictionary;
 
 namespace IXSANIX.Core.UI
 {
@@ -34,7 +27,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private void LoadOtherControl()
         {
-            FormPatientInfoSetting frm = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting frm = new Setting.FormPatientInfoSetting();
             int selectedCount = 0;
             tbLpnlReqDept.Visible = frm.ReqDeptName;
             if (frm.ReqDeptName)
@@ -205,7 +198,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private void LoadOtherControl1()
         {
-            FormPatientInfoSetting frm = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting frm = new Setting.FormPatientInfoSetting();
             int selectedCount = 0;
             tbLpnlExamReason.Visible = frm.ExamReason;
             if (frm.ExamReason)
@@ -408,7 +401,7 @@ namespace IXSANIX.Core.UI
             // setting off, both are joined with no separator into txtName, e.g. "Li" + "Ming"
             // gives "LiMing".
             string fullname = FirstName + LastName;
-            FormPatientInfoSetting sett = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting sett = new Setting.FormPatientInfoSetting();
             if (sett.Name)
             {
                 if (!string.IsNullOrEmpty(FirstName))
@@ -691,7 +684,7 @@ namespace IXSANIX.Core.UI
                         }
 
 
-                        FormPatientInfoSetting frm = new FormPatientInfoSetting();
+                        Setting.FormPatientInfoSetting frm = new Setting.FormPatientInfoSetting();
                         if (frm.Custom1Memery)
                         {
                             custom.Custom1 = this.txtCustom1.Text;
@@ -788,7 +781,7 @@ namespace IXSANIX.Core.UI
                 }
             }
 
-            FormPatientInfoSetting fps = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting fps = new Setting.FormPatientInfoSetting();
             liWardNo = info.GetCustom1();
             if (liWardNo != null && this.txtCustom1.Text != "" && !liWardNo.Contains(this.txtCustom1.Text))
             {
@@ -998,7 +991,7 @@ namespace IXSANIX.Core.UI
                 {
                     custom.Technician = null;
                 }
-                FormPatientInfoSetting frm = new FormPatientInfoSetting();
+                Setting.FormPatientInfoSetting frm = new Setting.FormPatientInfoSetting();
                 if (frm.Custom1Memery)
                 {
                     custom.Custom1 = this.txtCustom1.Text;

@@ -34,7 +34,7 @@ namespace IXSANIX.Core.UI
                 patientInfo.BirthDate = null;
             }
             HolterIntegration holterIntergration = new HolterIntegration();
-            if (functionType == HOLTER_FUNCTION_TYPE.REGIST_RECORD)
+            if (functionType == HOLTER_FUNCTION_TYPE.REGIST)
             {
                 patientInfo.ExamClass = "3";
                 patientInfo.ExamItem = "12";
@@ -307,7 +307,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private void HandleHolterData()
         {
-            if (functionType == HOLTER_FUNCTION_TYPE.REGIST_RECORD)
+            if (functionType == HOLTER_FUNCTION_TYPE.REGIST)
             {
                 HolterIntegration holterIntergration = new HolterIntegration();
                 recorderBoxPath = holterIntergration.GetRecorderBoxPath();

@@ -34,7 +34,7 @@ namespace IXSANIX.Core.UI
             DataTable dtbl = AcRgExam.GetAcRgExam().GetPatientInfoByPatientID(txtPatientID.Text);
             if (dtbl.Rows.Count > 0)
             {
-                FormPatientInfoSetting posset = new FormPatientInfoSetting();
+                Setting.FormPatientInfoSetting posset = new Setting.FormPatientInfoSetting();
                 string strFirstName = string.Empty;
                 string strLastName = string.Empty;
 
@@ -275,7 +275,7 @@ namespace IXSANIX.Core.UI
         public void SaveInitialState()
         {
             controlInitialState.patientID = txtPatientID.Text;              //患者ID
-            FormPatientInfoSetting posset = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting posset = new Setting.FormPatientInfoSetting();
             if (posset.Name)
             {
                 this.tableLayoutPanel_LastName.Visible = true; // setting visible
@@ -412,7 +412,7 @@ namespace IXSANIX.Core.UI
         {
             bool change = false;
 
-            FormPatientInfoSetting posset = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting posset = new Setting.FormPatientInfoSetting();
             if (posset.Name)
             {
                 this.tableLayoutPanel_LastName.Visible = true; // setting visible
@@ -851,7 +851,7 @@ namespace IXSANIX.Core.UI
             { }
 
             /*Defined 1*/
-            FormPatientInfoSetting posset = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting posset = new Setting.FormPatientInfoSetting();
             // The custom fields are restored only for a new registration and only when their
             // memory setting is on.
             if (!isModify)
@@ -908,7 +908,7 @@ namespace IXSANIX.Core.UI
         {
             bool change = false;
 
-            FormPatientInfoSetting posset = new FormPatientInfoSetting();
+            Setting.FormPatientInfoSetting posset = new Setting.FormPatientInfoSetting();
             if (posset.Name)
             {
                 this.tableLayoutPanel_LastName.Visible = true; // setting visible

@@ -336,6 +336,7 @@ namespace IXSANIX.Core.UI
             this.txtPatientID.ValidTextBackColor = System.Drawing.Color.White;
             this.txtPatientID.TextInvalidEvent += new IXSANIX.Core.Controls.TextInvalidEventHandler(this.TextBoxInvalidError);
             this.txtPatientID.TextChanged += new System.EventHandler(this.txtPatientID_TextChanged);
+            this.txtPatientID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPatientID_KeyPress);
             // 
             // label_patientID
             // 
@@ -806,6 +807,7 @@ namespace IXSANIX.Core.UI
             this.txtTelephone.UseTooltip = true;
             this.txtTelephone.ValidTextBackColor = System.Drawing.Color.White;
             this.txtTelephone.TextInvalidEvent += new IXSANIX.Core.Controls.TextInvalidEventHandler(this.TextBoxInvalidError);
+            this.txtTelephone.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtTelephone_KeyPress);
             // 
             // tbLpnlHeight
             // 
@@ -2017,6 +2019,7 @@ namespace IXSANIX.Core.UI
             this.textBoxRateFee.UseInvalidTextException = true;
             this.textBoxRateFee.UseTooltip = true;
             this.textBoxRateFee.ValidTextBackColor = System.Drawing.Color.White;
+            this.textBoxRateFee.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxRateFee_KeyPress);
             // 
             // comboBoxRegex1
             // 

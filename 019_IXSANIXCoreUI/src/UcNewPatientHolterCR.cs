@@ -1,4 +1,3 @@
-using IXSANIX.Core.Pager;
 using IXSANIX.Core.Skin;
 using System;
 using System.Collections.Generic;
@@ -33,7 +32,6 @@ namespace IXSANIX.Core.UI
         PatientInformation patientInfomation;
         Common.ShowPatientInfoType ShowNewPatienInfo;
 
-        DBAccess access;
         private bool isOpenAfterRead;
         private string registerExamId;
         public bool isSelCboDiagPhysician = false;
@@ -45,13 +43,13 @@ namespace IXSANIX.Core.UI
         string recorderBoxPath;
         RECORD_INFO recordInfo;
         IXSANIX.Core.Data.SystemSetting systemSettingUI = new IXSANIX.Core.Data.SystemSetting();
-        IXSANIX.Core.Data.Custom custom = new IXSANIX.Core.Data.Custom();
+        Setting.Custom custom = new Setting.Custom();
         bool checkModified = true;
         IXSANIX.Core.UI.Setting.GDT gdt = new IXSANIX.Core.UI.Setting.GDT();
 
         bool isPatientIDExist;
         bool shouldResponsePatientIDChanged = true;
-        DbType dbType = new DbType();
+        IXSANIX.Core.Data.DbType dbType = new IXSANIX.Core.Data.DbType();
         InitialState controlInitialState = new InitialState();
 
         private IContainer components;

@@ -490,7 +490,7 @@ namespace IXSANIX.Core.UI
                         {
                             // Set before the download, and reset here only by the outer catch.
                             Common.IsShowCollectionPage = true;
-                            AccessFile acFile = new AccessFile();
+                            IXSANIX.Core.AccessFile.AccessFile acFile = new IXSANIX.Core.AccessFile.AccessFile();
                             List<string> fileList = new List<string>();
                             int result = acFile.DownloadFromCollectionDataByExamID(examId, out fileList);
                             // 0 means success. On failure fileList holds the names to report: -1

@@ -3259,7 +3259,7 @@ namespace IXSANIX.Core.UI
             }
             else
             {
-                IXSANIX.Core.Error.ErrorProcessing.ShowInfoDialog(FrmOperateHis.Message, "");
+                IXSANIX.Core.Error.ErrorProcessing.ShowInfoDialog(FormOperateHis.Message, "");
             }
 
 

@@ -5,7 +5,6 @@ using IXSANIX.Core.CommonSettings;
 using IXSANIX.Core.Controls;
 using IXSANIX.Core.Scan;
 using IXSANIX.Core.Skin;
-using IXSANIX.Core.TimerEvents;
 using MultiLanguageLibrary;
 using System;
 using System.Collections;
@@ -22,10 +21,6 @@ using System.Threading;
 using System.Windows.Forms;
 using IXSANIX.Core.UI.Setting;
 using IXSANIX.Core.UI.Properties;
-using IXSANIX.Core.UI.Sample;
-using IXSANIX.Core.Utility;
-using SampleOcxElementNumberSpace;
-using HolterTransfer;
 using static IXSANIX.Core.UI.Setting.RegistDialog;
 
 namespace IXSANIX.Core.UI {
@@ -138,7 +133,7 @@ namespace IXSANIX.Core.UI {
         private string conditionValue;
         private Color selectRowColor;
         private ToolTip tip;
-        private FormPatientInfoSetting PInfoSetting = new FormPatientInfoSetting();
+        private Setting.FormPatientInfoSetting PInfoSetting = new Setting.FormPatientInfoSetting();
         
         private void UcSearchRegister_Load(object sender, EventArgs e) {
             // With an Arial skin font, the combo hosts are sized to the combo height plus 2.
@@ -148,7 +143,7 @@ namespace IXSANIX.Core.UI {
             }
 
             ReloadControlStringForLanguage();
-            if (DbType.GetDbType() == "Local") {
+            if (IXSANIX.Core.Data.DbType.GetDbType() == "Local") {
                 DeleteButton.Text = MultiLanguageSet.GetString("BtnDelete", "删除");
             }
             splitContainer1.Panel1.AutoScroll = true;
@@ -156,10 +151,10 @@ namespace IXSANIX.Core.UI {
             InitWithUserRight();
             InitControl();
             AutoMatch.Instance.ReceivingDataEvent += new ReceivingDataEventHandler(CloseReceivDataForm);
-            picFile.BackgroundImage = Resources.down;
+            picFile.BackgroundImage = Properties.Resources.down;
             Resize += new EventHandler(UcSearchRegister_SizeChanged);
 
-            DbType dbType = new DbType();
+            IXSANIX.Core.Data.DbType dbType = new IXSANIX.Core.Data.DbType();
 
             // The handler removes itself, so the setup below runs only once even if Load is raised
             // again.
@@ -361,13 +356,9 @@ namespace IXSANIX.Core.UI {
 
             try {
                 if (receivingData != null) {
-                    // Any of these match kinds means the incoming data was assigned to a record,
-                    // so the open receive form is closed.
-                    if (args.MatchCode == AutoMatch.MATCH_CODE.PATIENT_ID_MATCH ||
-                        args.MatchCode == AutoMatch.MATCH_CODE.EXAM_ID_MATCH ||
-                        args.MatchCode == AutoMatch.MATCH_CODE.VISIT_ID_MATCH ||
-                        args.MatchCode == AutoMatch.MATCH_CODE.APPOINTID_MATCH ||
-                        args.MatchCode == AutoMatch.MATCH_CODE.PATIENT_NAME_MATCH) {
+                    // A successful match (by any ID kind) means the incoming data was assigned
+                    // to a record, so the open receive form is closed.
+                    if (args.MatchCode == AutoMatch.MATCH_CODE.OK) {
                         string sExamId = IXSANIXDataCenter.Default.ReceivingDataSetting.strExamID;
                         receivingData.Close();
                         receivingData = null;
@@ -421,15 +412,15 @@ namespace IXSANIX.Core.UI {
             InitSex();
             panelLeft.Visible = customSetting.leftToRight;
             if (panelLeft.Visible) {
-                this.picMove.BackgroundImage = IsChangeSkin ? ControlsSkin.GetInstance.ImageSourceSkin.SplitLeftImage : Resources.open;
+                this.picMove.BackgroundImage = IsChangeSkin ? ControlsSkin.GetInstance.ImageSourceSkin.SplitLeftImage : Properties.Resources.open;
             } else {
-                this.picMove.BackgroundImage = IsChangeSkin ? ControlsSkin.GetInstance.ImageSourceSkin.SplitRightImage : Resources.open_right;
+                this.picMove.BackgroundImage = IsChangeSkin ? ControlsSkin.GetInstance.ImageSourceSkin.SplitRightImage : Properties.Resources.open_right;
             }
 
             if (!splitContainer1.Panel1Collapsed) {
-                this.picButtonUpDown.BackgroundImage = IsChangeSkin ? Resources.up : Resources.Up_registerList;
+                this.picButtonUpDown.BackgroundImage = IsChangeSkin ? Properties.Resources.up : Properties.Resources.Up_registerList;
             } else {
-                this.picButtonUpDown.BackgroundImage = IsChangeSkin ? Resources.down : Resources.down_registerList;
+                this.picButtonUpDown.BackgroundImage = IsChangeSkin ? Properties.Resources.down : Properties.Resources.down_registerList;
             }
 
 
@@ -860,10 +851,10 @@ namespace IXSANIX.Core.UI {
         private void picMove_Click(object sender, EventArgs e) {
             if (panelLeft.Visible) {
                 panelLeft.Visible = false;
-                picMove.BackgroundImage = IsChangeSkin ? ControlsSkin.GetInstance.ImageSourceSkin.SplitRightImage : Resources.select_right;
+                picMove.BackgroundImage = IsChangeSkin ? ControlsSkin.GetInstance.ImageSourceSkin.SplitRightImage : Properties.Resources.select_right;
             } else {
                 panelLeft.Visible = true;
-                picMove.BackgroundImage = IsChangeSkin ? ControlsSkin.GetInstance.ImageSourceSkin.SplitLeftImage : Resources.select;
+                picMove.BackgroundImage = IsChangeSkin ? ControlsSkin.GetInstance.ImageSourceSkin.SplitLeftImage : Properties.Resources.select;
             }
             // WM_SETREDRAW 0 stops the split container from painting while the registration layout
             // is reloaded. 1 turns painting back on, and the main form is refreshed once.
@@ -1010,7 +1001,7 @@ namespace IXSANIX.Core.UI {
                 this.ExamineButton.Visible = false;
                 this.ModifyButton.Visible = false;
             }
-            DbType dbType = new DbType();
+            IXSANIX.Core.Data.DbType dbType = new IXSANIX.Core.Data.DbType();
 
             if (RightManage.Regist == 0) {
                 RightManage.Regist = core.IsUserRightValid(core.User, IXSANIXDataCenter.RightDetail.RegistAction) ? 2 : 1;
@@ -1049,9 +1040,9 @@ namespace IXSANIX.Core.UI {
                 istvFileVisible = value;
                 tvFile.Visible = value;
                 if (istvFileVisible) {
-                    picFile.BackgroundImage = Resources.up;
+                    picFile.BackgroundImage = Properties.Resources.up;
                 } else {
-                    picFile.BackgroundImage = Resources.down;
+                    picFile.BackgroundImage = Properties.Resources.down;
                 }
                 CalucateHeight();
             }
@@ -1068,10 +1059,10 @@ namespace IXSANIX.Core.UI {
                 isBaseVisible = value;
                 panelBase.Visible = value;
                 if (isBaseVisible) {
-                    pictureBoxBase.BackgroundImage = Resources.up;
+                    pictureBoxBase.BackgroundImage = Properties.Resources.up;
                 } else {
 
-                    pictureBoxBase.BackgroundImage = Resources.down;
+                    pictureBoxBase.BackgroundImage = Properties.Resources.down;
                 }
                 CalucateHeight();
             }
@@ -1088,9 +1079,9 @@ namespace IXSANIX.Core.UI {
                 isExamClassVisible = value;
                 treeviewExamClass.Visible = value;
                 if (isExamClassVisible) {
-                    pictureBoxExamClass.BackgroundImage = Resources.up;
+                    pictureBoxExamClass.BackgroundImage = Properties.Resources.up;
                 } else {
-                    pictureBoxExamClass.BackgroundImage = Resources.down;
+                    pictureBoxExamClass.BackgroundImage = Properties.Resources.down;
                 }
                 CalucateHeight();
             }
@@ -1107,9 +1098,9 @@ namespace IXSANIX.Core.UI {
                 isDeptVisible = value;
                 checkedListBoxDept_bg.Visible = value;
                 if (isDeptVisible) {
-                    pictureBoxDept.BackgroundImage = Resources.up;
+                    pictureBoxDept.BackgroundImage = Properties.Resources.up;
                 } else {
-                    pictureBoxDept.BackgroundImage = Resources.down;
+                    pictureBoxDept.BackgroundImage = Properties.Resources.down;
                 }
                 CalucateHeight();
             }
@@ -1148,7 +1139,7 @@ namespace IXSANIX.Core.UI {
             if (DataGridViewList.SelectedRows != null) {
                 if (DataGridViewList.SelectedRows.Count == 1) {
                     string strExamItem = DataGridViewList.SelectedRows[0].Cells["EXAM_IDColumn"].Value.ToString();
-                    DbType dbType = new DbType();
+                    IXSANIX.Core.Data.DbType dbType = new IXSANIX.Core.Data.DbType();
 
                     Common.IsCheckRecord = false;
                     // The edit dialog is modal. The flags read after it, PatientInfo and
@@ -1192,7 +1183,7 @@ namespace IXSANIX.Core.UI {
             if (DataGridViewList.SelectedRows.Count != 0) {
                 // A Local database deletes the rows outright. Any other type only voids them,
                 // after asking for a reason that is recorded per exam in the void history.
-                if (DbType.GetDbType() == "Local") {
+                if (IXSANIX.Core.Data.DbType.GetDbType() == "Local") {
                     DialogResult dr = MessageBox.Show(MultiLanguageSet.GetString("deleteHint", "确定需要删除选中的记录"), MultiLanguageSet.GetString("Hint", "提示"), MessageBoxButtons.YesNo);
                     if (dr == DialogResult.Yes) {
                         int row = DataGridViewList.SelectedRows.Count;
@@ -1490,7 +1481,7 @@ namespace IXSANIX.Core.UI {
                 AutoMatch.Instance.Close();
                 HolterIntegration holterIntegration = new HolterIntegration();
                 PatientInformation para = new PatientInformation();
-                HolterTransfer.RECORD_INFO recordInfo = new HolterTransfer.RECORD_INFO();
+                RECORD_INFO recordInfo = new RECORD_INFO();
                 // para receives the patient data stored on the recorder, and recordInfo the
                 // recording format and location. A failed scan ends here quietly.
                 if (!holterIntegration.ScanRecord(ref para, ref recordInfo))
@@ -1504,7 +1495,7 @@ namespace IXSANIX.Core.UI {
                 }
 
                 // The exam item comes from the recorder's format, not from the booking.
-                patientInfo.ExamItem = HolterIntegration.GetHolterExamItem((HolterTransfer.RECORDFORMAT)recordInfo.nRecordFormat);
+                patientInfo.ExamItem = HolterIntegration.GetHolterExamItem((RECORDFORMAT)recordInfo.nRecordFormat);
                 UpdateHolterInfo(para,patientInfo);
                 // The merged record is saved through UpdateRecord before reading, and the returned
                 // copy is what ReadRecord is given.
@@ -2267,10 +2258,10 @@ namespace IXSANIX.Core.UI {
         private void buttonUpDown_Click(object sender, EventArgs e) {
             if (!this.splitContainer1.Panel1Collapsed) {
                 this.splitContainer1.Panel1Collapsed = true;
-                this.picButtonUpDown.BackgroundImage = IsChangeSkin ? Resources.down : Resources.down_registerList;
+                this.picButtonUpDown.BackgroundImage = IsChangeSkin ? Properties.Resources.down : Properties.Resources.down_registerList;
             } else {
                 this.splitContainer1.Panel1Collapsed = false;
-                this.picButtonUpDown.BackgroundImage = IsChangeSkin ? Resources.up : Resources.Up_registerList;
+                this.picButtonUpDown.BackgroundImage = IsChangeSkin ? Properties.Resources.up : Properties.Resources.Up_registerList;
 
             }
         }
@@ -2344,7 +2335,7 @@ namespace IXSANIX.Core.UI {
                 picRegisterList.Dock = DockStyle.None;
                 picRegisterList.Visible = false;
                 picButtonUpDown.BackColor = Color.Transparent;
-                picButtonUpDown.BackgroundImage = Resources.up;
+                picButtonUpDown.BackgroundImage = Properties.Resources.up;
                 picButtonUpDown.Dock = DockStyle.Right;
                 lblRegisterList.BackColor = Color.Transparent;
                 lblRegisterList.Left = 25;
@@ -3555,6 +3546,7 @@ namespace IXSANIX.Core.UI {
             this.textBoxValue.Name = "textBoxValue";
             this.textBoxValue.MouseEnter += new System.EventHandler(this.textBoxValue_MouseEnter);
             this.textBoxValue.MouseLeave += new System.EventHandler(this.textBoxValue_MouseLeave);
+            this.textBoxValue.TextChanged += new System.EventHandler(this.textBoxValue_TextChanged);
             // 
             // flowLayoutPanel3
             // 

@@ -16,7 +16,6 @@ using IXSANIX.Server.ExerciseECG;
 
 using System.Text;
 
-using CALib;
 using Braletia.ECG.Extract;
 
 namespace IXSANIX.Core.UI

@@ -9,7 +9,6 @@ using System.Data;
 using System.Drawing;
 using IXSANIX.Core.UI.Properties;
 using MultiLanguageLibrary;
-using Microsoft.Reporting.WinForms;
 using IXSANIX.Core.Skin;
 
 namespace IXSANIX.Core.UI
@@ -406,7 +405,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private void ChangeSkin()
         {
-            ControlsSkin controlsSkin = ControlsSkin.GetInstance;
+            Skins controlsSkin = ControlsSkin.GetInstance;
             if (controlsSkin != null)
             {
                 // Any skin other than "1" switches the row selection color used by the

@@ -385,7 +385,6 @@ namespace IXSANIX.Core.UI
             resources.ApplyResources(this.dropButton_dept_time, "dropButton_dept_time");
             this.dropButton_dept_time.ContextMenuStrip = this.contextMenuStrip_dept;
             this.dropButton_dept_time.DropDownMenuStrip = null;
-            this.dropButton_dept_time.IsDropButton = true;
             this.dropButton_dept_time.Name = "dropButton_dept_time";
             this.dropButton_dept_time.UseVisualStyleBackColor = true;
             this.dropButton_dept_time.AutoChecked = false;
@@ -546,7 +545,6 @@ namespace IXSANIX.Core.UI
             resources.ApplyResources(this.dropButton_staff_time, "dropButton_staff_time");
             this.dropButton_staff_time.ContextMenuStrip = this.contextMenuStrip_staff;
             this.dropButton_staff_time.DropDownMenuStrip = null;
-            this.dropButton_staff_time.IsDropButton = true;
             this.dropButton_staff_time.Name = "dropButton_staff_time";
             this.dropButton_staff_time.UseVisualStyleBackColor = true;
             this.dropButton_staff_time.AutoChecked = false;
@@ -624,7 +622,6 @@ namespace IXSANIX.Core.UI
             // 
             resources.ApplyResources(this.dropButton1, "dropButton1");
             this.dropButton1.DropDownMenuStrip = null;
-            this.dropButton1.IsDropButton = true;
             this.dropButton1.Name = "dropButton1";
             this.dropButton1.UseVisualStyleBackColor = true;
             this.dropButton1.AutoChecked = false;
@@ -661,7 +658,6 @@ namespace IXSANIX.Core.UI
             // 
             resources.ApplyResources(this.dropButton2, "dropButton2");
             this.dropButton2.DropDownMenuStrip = null;
-            this.dropButton2.IsDropButton = true;
             this.dropButton2.Name = "dropButton2";
             this.dropButton2.UseVisualStyleBackColor = true;
             this.dropButton2.AutoChecked = false;

@@ -8,3 +8,16 @@
 void *GetWindowDC(void *hwnd) { return NULL; }
 
 int ReleaseDC(void *hwnd, void *hdc) { return 0; }
+
+/* LoginDialog.SetForegroundWindow (019; FormDemo and Program call it on the demo-licence dialogs):
+ * Mono's own window manager stacks and focuses the forms (they are TopMost and call Focus), so the
+ * stand-in brings nothing forward and reports so (0); the callers ignore the result. */
+int SetForegroundWindow(void *hwnd) { return 0; }
+
+/* SendMessage (019 forms): the only message sent is WM_SETREDRAW around a layout change; Mono's
+ * controls repaint themselves, so nothing is done and 0 is answered. */
+long SendMessage(void *hwnd, unsigned int msg, long wParam, long lParam) { return 0; }
+
+/* FlashWindowEx (019 FlashWindow, for MessageCenter and the message forms): the title bar is not
+ * flashed; 0 answers "was not active before". */
+int FlashWindowEx(void *flashInfo) { return 0; }

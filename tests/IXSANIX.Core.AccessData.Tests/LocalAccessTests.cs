@@ -51,6 +51,31 @@ namespace IXSANIX.Core.AccessData.Tests
         }
 
         [Fact]
+        public void CollectedExamIsFoundWithItsPatientAndDepartment()
+        {
+            string patientId = "P" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            string examId = AcRgExam.GetAcRgExam().InsertExamMasterRow(
+                "", "", "1", "ECG", "ECG12", patientId, "Collected Patient", "M", new DateTime(1970, 1, 2), "", "", "", "", "",
+                56, "Y", 170, "cm", 70, "kg", 120, 80, "mmHg", "", "", "", "", "", "OUT", "V1", "", "",
+                0m, "", DateTime.Now, "", "", "", "1", "", "1", "", "", "", "", "", "admin", "", "", "",
+                DateTime.Now, "", "", "admin", "", "", "", "R", "", "", "", "", "", "", "", "", "",
+                "", "", "", "", "", "", "", "", "", "", "", "");
+            AcUcSearch search = AcUcSearch.GetacUcSearchInstance();
+            Assert.Empty(search.GetDeptNoByExamID_Collection(examId).Rows);
+
+            // As FormCollectType collects it: the exam's row plus the collection type.
+            DataTable exam = search.GetExamInfoById(examId);
+            exam.Columns.Add("collecttype");
+            exam.Rows[0]["collecttype"] = "Teaching";
+            Assert.Equal(1, search.InsertCollectionData(exam, false, false));
+
+            DataRow row = Assert.Single(search.GetDeptNoByExamID_Collection(examId).Rows.Cast<DataRow>());
+            Assert.Equal("Collected Patient", row["patient_name"].ToString());
+            Assert.Equal("1", row["performed_by"].ToString());
+            Assert.Equal("Male", row["sex_name"].ToString());
+        }
+
+        [Fact]
         public void LoginKnowsItsUsersAndPasswords()
         {
             DataTable p = CustomerDataTable.GetDataTable();

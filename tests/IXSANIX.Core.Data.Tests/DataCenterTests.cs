@@ -36,6 +36,9 @@ namespace IXSANIX.Core.Data.Tests
             Assert.False(center.IsUserRightValid("doc", IXSANIXDataCenter.RightDetail.Register));
             Assert.True(center.IsUserRightValid("nurse", IXSANIXDataCenter.RightDetail.Register));
             Assert.False(center.IsUserRightValid("nobody", IXSANIXDataCenter.RightDetail.Register));
+            // The login's check: any right at all.
+            Assert.True(center.IsUserRightValid("nurse"));
+            Assert.False(center.IsUserRightValid("nobody"));
         }
 
         [Fact]

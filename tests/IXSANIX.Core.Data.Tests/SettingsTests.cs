@@ -68,6 +68,28 @@ namespace IXSANIX.Core.Data.Tests
         }
 
         [Fact]
+        public void AnEditedListOfTheRegistrationFormsReplacesOnlyItsOwnSavedValues()
+        {
+            File.Delete(PathOf("Info.xml"));
+            Info info = new Info();
+            info.SetWardNO("W1");
+            info.SetWardNO("W2");
+            info.SetDrug("Aspirin");
+
+            // As FormEditComboxItem saves an edited list: delete the list, then add each entry.
+            info.DeleteNodeValue("WardNO");
+            info.SetWardNO("W3");
+            info.SetWardNO("W1");
+
+            Info read = new Info();
+            Assert.Equal(new[] { "W3", "W1" }, read.GetWardNO());
+            string[] drugs = read.GetDrug();
+            Assert.Equal(new[] { "Aspirin" }, drugs);
+            System.Collections.ArrayList history = read.GetHistory();
+            Assert.Empty(history);
+        }
+
+        [Fact]
         public void PcecgXmlWritesAtOnceBesideTheSamplingNodesOthersRead()
         {
             File.WriteAllText(PathOf("PC ECG.xml"), "<root><sampleSetting><DevicePort>3</DevicePort></sampleSetting></root>");

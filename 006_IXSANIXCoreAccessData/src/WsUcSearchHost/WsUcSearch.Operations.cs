@@ -350,6 +350,14 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetDeptNoByExamID_Collection", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable GetDeptNoByExamID_Collection(string examId) {
+            object[] results = this.Invoke("GetDeptNoByExamID_Collection", new object[] {
+                        examId});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetDeviceListTable", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable GetDeviceListTable() {
             object[] results = this.Invoke("GetDeviceListTable", new object[0]);

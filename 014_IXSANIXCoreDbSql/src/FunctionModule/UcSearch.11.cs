@@ -158,6 +158,16 @@ namespace IXSANIX.Core.DbSql.FunctionModule
         public DataTable GetDeptNoByExamID(string examId) {
             return helper.Query(string.Format(SqlContext.GetDeptNoByExamID, examId));
         }
+
+        /// <summary>
+        /// 根据检查号查找收藏夹中检查的开单科室
+        /// </summary>
+        public DataTable GetDeptNoByExamID_Collection(string examId)
+        {
+            DataTable param = CustomerDataTable.GetDataTable();
+            param.Rows.Add("@exam_id", examId);
+            return helper.Query(SqlContext.GetDeptNoByExamID_Collection, param);
+        }
         /// <summary>
         /// 根据检查号判断是否存在采集数据
         /// </summary>

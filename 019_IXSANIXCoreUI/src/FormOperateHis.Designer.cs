@@ -1,0 +1,63 @@
+namespace IXSANIX.Core.UI
+{
+    partial class FormOperateHis
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.tabHistory = new System.Windows.Forms.TabControl();
+            this.panelBottom = new System.Windows.Forms.Panel();
+            this.btnClose = new IXSANIX.Core.Controls.IXSANIXButton();
+            this.panelBottom.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tabHistory
+            // 
+            this.tabHistory.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabHistory.Name = "tabHistory";
+            // 
+            // panelBottom
+            // 
+            this.panelBottom.Controls.Add(this.btnClose);
+            this.panelBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelBottom.Height = 40;
+            this.panelBottom.Name = "panelBottom";
+            // 
+            // btnClose
+            // 
+            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnClose.Location = new System.Drawing.Point(600, 7);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(80, 26);
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // FormOperateHis
+            // 
+            this.CancelButton = this.btnClose;
+            this.ClientSize = new System.Drawing.Size(700, 420);
+            this.Controls.Add(this.tabHistory);
+            this.Controls.Add(this.panelBottom);
+            this.MinimizeBox = false;
+            this.Name = "FormOperateHis";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Load += new System.EventHandler(this.FormOperateHis_Load);
+            this.panelBottom.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.TabControl tabHistory;
+        private System.Windows.Forms.Panel panelBottom;
+        private IXSANIX.Core.Controls.IXSANIXButton btnClose;
+    }
+}
