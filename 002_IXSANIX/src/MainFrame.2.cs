@@ -610,7 +610,7 @@ namespace IXSANIX
                                 FileTransformerOutput fileTransformerOutput = new FileTransformerOutput();
                                 try
                                 {
-                                    fileTransformerOutput.ExportAfterSample(args.ExamID);
+                                    fileTransformerOutput.ExportAfterSample(args.ExamID, false);
                                 }
                                 catch (Exception ex)
                                 {

@@ -482,9 +482,12 @@ namespace IXSANIX
             if (work_panel.IsExaminePannel()) //上机界面
             {
                 // In the exam panel a new dialog is built from the selected patient for single
-                // entry and diagnosis; otherwise the existing registerDialog is reused as it is,
-                // and a null one would throw.
+                // entry and diagnosis; otherwise one registration dialog is made once and reused.
                 registerDialog = new RegisterDialog(work_panel.GetSelectPatientInfoInExamine()); //一录一诊模式
+            }
+            else if (registerDialog == null)
+            {
+                registerDialog = new RegisterDialog();
             }
             this.ChangeMenuImage(1);
             DialogResult result = registerDialog.ShowDialog();

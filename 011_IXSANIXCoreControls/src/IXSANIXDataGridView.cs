@@ -937,6 +937,9 @@ namespace IXSANIX.Core.Controls
             }
         }
 
+        /// <summary>列表是否显示DICOM工作列表的数据</summary>
+        public bool isUSEDICOM { get; set; }
+
         public void AutoHeaderWidth()
         {
             try

@@ -541,12 +541,12 @@ namespace IXSANIX.Core.UI
                                         patientInfo.PhoneNumber,
                                         patientInfo.Age,
                                         patientInfo.AgeUnit,
-                                        patientInfo.BodyHeight,
+                                        Common.ToInt(patientInfo.BodyHeight),
                                         patientInfo.BodyHeightUnit,
-                                        patientInfo.BodyWeight,
+                                        Common.ToInt(patientInfo.BodyWeight),
                                         patientInfo.BodyWeightUnit,
-                                        patientInfo.SystolicPressure,
-                                        patientInfo.DiastolicPressure,
+                                        Common.ToInt(patientInfo.SystolicPressure),
+                                        Common.ToInt(patientInfo.DiastolicPressure),
                                         patientInfo.PressureUnit,
                                         patientInfo.ExamReason,
                                         patientInfo.ClinSYMP,
@@ -581,8 +581,7 @@ namespace IXSANIX.Core.UI
                                           patientInfo.Diagnostician,//诊断医生
                                           patientInfo.Technician,//检查技师
                                           patientInfo.DoctorAdvice,//医嘱信息
-                                          patientInfo.PrintStatus,//打印状态
-                                          patientInfo.ConsultationPurpose
+                                          patientInfo.PrintStatus//打印状态
                                         )))
             {
                 return true;

@@ -2385,15 +2385,15 @@ namespace IXSANIX.Core.UI
         {
             string examid = AcRgExam.GetAcRgExam().UpdateExamMasterRow(patientInfo.ExamID, patientInfo.AppointID, patientInfo.PerformedDept, patientInfo.ExamClass,
                        patientInfo.ExamItem, patientInfo.PatientID, patientInfo.PatientName, patientInfo.PatientSex, patientInfo.BirthDate, patientInfo.Race, patientInfo.Unit,
-                       patientInfo.MailingAddress, patientInfo.ZipCode, patientInfo.PhoneNumber, patientInfo.Age, patientInfo.AgeUnit, patientInfo.BodyHeight,
-                       patientInfo.BodyHeightUnit, patientInfo.BodyWeight, patientInfo.BodyWeightUnit, patientInfo.SystolicPressure, patientInfo.DiastolicPressure,
+                       patientInfo.MailingAddress, patientInfo.ZipCode, patientInfo.PhoneNumber, patientInfo.Age, patientInfo.AgeUnit, Common.ToInt(patientInfo.BodyHeight),
+                       patientInfo.BodyHeightUnit, Common.ToInt(patientInfo.BodyWeight), patientInfo.BodyWeightUnit, Common.ToInt(patientInfo.SystolicPressure), Common.ToInt(patientInfo.DiastolicPressure),
                        patientInfo.PressureUnit, patientInfo.ExamReason, patientInfo.ClinSYMP, patientInfo.PhysSign, patientInfo.RelevantLabTest,
                        patientInfo.RelevantDiag, patientInfo.PatientSource, patientInfo.VisitID, patientInfo.WardNo, patientInfo.SickbedNo, patientInfo.FEE,
                        patientInfo.CURRENCY_UNIT, patientInfo.RequestDateTime, patientInfo.RequestDeptName,
                        patientInfo.RequestPhysician, patientInfo.ReqMEMO, patientInfo.DeviceID, patientInfo.ClinDiag, patientInfo.ResultStatus,
                        patientInfo.Custom1, patientInfo.Custom2, patientInfo.DrugUsage, patientInfo.PatientStatement, patientInfo.DiseaseHistory,
                        patientInfo.RegistUserID, patientInfo.OrderDatetime, patientInfo.Pacemake, IXSANIXDataCenter.Default.User, patientInfo.Priority, patientInfo.ReasonStatements, patientInfo.SeverityCode,
-                       patientInfo.Diagnostician, patientInfo.Technician, patientInfo.DoctorAdvice, patientInfo.PrintStatus,patientInfo.ConsultationPurpose);
+                       patientInfo.Diagnostician, patientInfo.Technician, patientInfo.DoctorAdvice, patientInfo.PrintStatus);
             //检查是否已经保存到数据库
             if (!string.IsNullOrEmpty(examid))
             {

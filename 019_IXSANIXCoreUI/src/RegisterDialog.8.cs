@@ -503,10 +503,10 @@ namespace IXSANIX.Core.UI
                     {
                         PatientInformation patient = (PatientInformation)arrList[index];
                         patient = Common.AutoComputeAgeAccordingBirth(patient);
-                        // A result of zero or less means no existing record for this patient ID
-                        // and file GUID. Only such new patients are added, so repeated timer polls
+                        // A result of zero or less means no record of this patient ID registered
+                        // today. Only such new patients are added, so repeated timer polls
                         // do not insert duplicates.
-                        if (AcRgExam.GetAcRgExam().PatientInfoExist(patient.PatientID, patient.FileGUID) <= 0)
+                        if (AcRgExam.GetAcRgExam().PatientInfoExist(patient.PatientID) <= 0)
                         {
                             // The check time is the moment of import, not any time taken from the
                             // worklist.

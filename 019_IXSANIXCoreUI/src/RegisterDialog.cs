@@ -309,6 +309,17 @@ namespace IXSANIX.Core.UI
             }
         }
 
+        /// <summary>由申请单登记：带入病人ID、病人来源、门诊/住院号、申请单号和申请科室</summary>
+        public RegisterDialog(string patientID, string patientSourceName, string visitID, string appointID, string requestDeptName)
+            : this()
+        {
+            textBox_patientID.Text = patientID;
+            comboBox_patientComeFrom.Text = patientSourceName;
+            textBox_outpatientID.Text = visitID;
+            textBox_requestID.Text = appointID;
+            comboBox_requestDept.Text = requestDeptName;
+        }
+
         private bool bLoading = false;
         private bool bUserControl = false;
 

@@ -866,12 +866,12 @@ namespace IXSANIX.Core.UI
                                                                                                  patientInfo.PhoneNumber,
                                                                                                  patientInfo.Age,
                                                                                                  patientInfo.AgeUnit,
-                                                                                                 patientInfo.BodyHeight,
+                                                                                                 Common.ToInt(patientInfo.BodyHeight),
                                                                                                  patientInfo.BodyHeightUnit,
-                                                                                                 patientInfo.BodyWeight,
+                                                                                                 Common.ToInt(patientInfo.BodyWeight),
                                                                                                  patientInfo.BodyWeightUnit,
-                                                                                                 patientInfo.SystolicPressure,
-                                                                                                 patientInfo.DiastolicPressure,
+                                                                                                 Common.ToInt(patientInfo.SystolicPressure),
+                                                                                                 Common.ToInt(patientInfo.DiastolicPressure),
                                                                                                  patientInfo.PressureUnit,
                                                                                                  patientInfo.ExamReason,
                                                                                                  patientInfo.ClinSYMP,
@@ -906,8 +906,7 @@ namespace IXSANIX.Core.UI
                                                                                                  patientInfo.Diagnostician,
                                                                                                  patientInfo.Technician,
                                                                                                  patientInfo.DoctorAdvice,
-                                                                                                 patientInfo.PrintStatus,
-                                                                                                 patientInfo.ConsultationPurpose)))
+                                                                                                 patientInfo.PrintStatus)))
             {
                 return true;
             }

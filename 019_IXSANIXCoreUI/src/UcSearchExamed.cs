@@ -1647,7 +1647,7 @@ namespace IXSANIX.Core.UI
                         if (isTopLevel || IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, dept.ToString(), IXSANIXDataCenter.RightDetail.Exam))
                         {
                             Common.IsCheckRecord = true;
-                            IXSANIX.Core.UI.FormNewPatient patientInfoModify = new IXSANIX.Core.UI.FormNewPatient(selectExamId, Common.ShowPatientInfoType.ModifyPatientInfoByExamID);
+                            IXSANIX.Core.UI.FormNewPatient patientInfoModify = new IXSANIX.Core.UI.FormNewPatient(selectExamId, Common.ShowPatientInfoType.ModifyPatientInfoByExamID, false);
                             patientInfoModify.ShowDialog();
                             // Common.PatientInfo is non-null only when the dialog saved. It is
                             // reset afterwards, so a later dialog cannot see a stale value.

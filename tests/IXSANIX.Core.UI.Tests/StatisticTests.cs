@@ -10,18 +10,24 @@ namespace IXSANIX.Core.UI.Tests
     /// <summary>The statistics screen (MainFrame's statistics button opens UcStatistic).</summary>
     public class StatisticTests
     {
+        static StatisticTests()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TestDatabase).TypeHandle);
+        }
+
         private static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
         }
 
         [Fact]
-        public void TheDepartmentViewCountsTheExamsOfTheLastMonthByExamItem()
+        public void TheDepartmentViewCountsTheExamsOfTheChosenDaysByExamItem()
         {
             string deptCode = "S" + Guid.NewGuid().ToString("N").Substring(0, 6);
             AcServerConfigBaseSetting.GetAcServerConfigBaseSetting().InsertDept(90, "", deptCode, "Statistics Dept", "", "1", 1);
-            TestDatabase.AddExam(deptCode, "1", DateTime.Now.AddHours(-1));
-            TestDatabase.AddExam(deptCode, "1", DateTime.Now.AddDays(-3));
+            // Two exams today (within every preset of the date selector) and one a year ago.
+            TestDatabase.AddExam(deptCode, "1", DateTime.Today);
+            TestDatabase.AddExam(deptCode, "1", DateTime.Now);
             TestDatabase.AddExam(deptCode, "1", DateTime.Now.AddYears(-1));
 
             using (Form host = new Form())

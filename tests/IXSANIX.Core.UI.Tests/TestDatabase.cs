@@ -3,6 +3,10 @@ using System.IO;
 using System.Linq;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Core.DbSql;
+using Xunit;
+
+// The forms share one database, its exam-number serial and the user settings: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace IXSANIX.Core.UI.Tests
 {
@@ -17,7 +21,7 @@ namespace IXSANIX.Core.UI.Tests
             string conn = IXSANIX.Core.Data.DbType.GetConnectionStr();
             DbCommon db = new DbCommon("Local");
             string server = conn.Replace("Database=ixsanix_ui_test", "Database=postgres");
-            db.ExecuteSqlTran("DROP DATABASE IF EXISTS ixsanix_ui_test", server);
+            db.ExecuteSqlTran("DROP DATABASE IF EXISTS ixsanix_ui_test WITH (FORCE)", server);
             db.ExecuteSqlTran("CREATE DATABASE ixsanix_ui_test", server);
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "database");
             string data = Directory.GetFiles(folder).First(f => Path.GetFileName(f).Contains("DBData") && f.Contains("en-US"));
@@ -39,7 +43,7 @@ namespace IXSANIX.Core.UI.Tests
                 56, "Y", 170, "cm", 70, "kg", 120, 80, "mmHg", "", "", "", "", "", "OUT", "V1", "", "",
                 0m, "", DateTime.Now, "", "", "", "1", "", "2", "", "", "", "", "", "admin", "", "", "",
                 DateTime.Now, "", "", "admin", "", "", "", "R", "", "", "", "", "", "", "", "", "",
-                "", "", "", "", "", "", "", "", "", examDateTime.ToString("yyyy-MM-dd HH:mm:ss"), "", "", "");
+                "", "", "", "", "", "", "", "", examDateTime.ToString("yyyy-MM-dd HH:mm:ss"), "", "", "");
         }
     }
 }

@@ -1,0 +1,156 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IXSANIX.Core.Data;
+using IXSANIX.Core.DbSql;
+using IXSANIX.Core.UI;
+using Xunit;
+
+// One main window and one logged-in user at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IXSANIX.Tests
+{
+    /// <summary>
+    /// The main window behind the licence, as Program opens it after StartControl: a Local database
+    /// built from the program's scripts, ECG logged in, then MainFrame. Its two ActiveX controls
+    /// are taken off the window first: Mono has no ActiveX host (this is the host's part, here only).
+    /// </summary>
+    public class MainFrameTests
+    {
+        static MainFrameTests()
+        {
+            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+            File.WriteAllText(Path.Combine(baseDir, "DbType.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><DbTypeSetting><DbType>Local</DbType>"
+                + "<ConnectionStrings>Server=127.0.0.1;Port=5432;User Id=postgres;Password=postgres;Database=ixsanix_main_test;</ConnectionStrings>"
+                + "<LoginMode>0</LoginMode></DbTypeSetting>");
+            string conn = DbType.GetConnectionStr();
+            DbCommon db = new DbCommon("Local");
+            string server = conn.Replace("Database=ixsanix_main_test", "Database=postgres");
+            db.ExecuteSqlTran("DROP DATABASE IF EXISTS ixsanix_main_test WITH (FORCE)", server);
+            db.ExecuteSqlTran("CREATE DATABASE ixsanix_main_test", server);
+            string folder = Path.Combine(baseDir, "database");
+            string data = Directory.GetFiles(folder).First(f => Path.GetFileName(f).Contains("DBData") && f.Contains("en-US"));
+            foreach (string script in new[] { Path.Combine(folder, "InitDB.sql"), data })
+            {
+                if (!db.ExecuteSqlTran(File.ReadAllText(script), conn))
+                    throw new InvalidOperationException(script + " failed");
+            }
+            // Past the first-run setup, which the list would otherwise open.
+            SystemSetting setting = new SystemSetting();
+            setting.IsInitialized = true;
+            setting.SaveSystemSetting();
+            LogIn();
+        }
+
+        private static void LogIn()
+        {
+            IXSANIXDataCenter.Default.User = "ECG";
+            IXSANIXDataCenter.Default.UserPwd = "ECG";
+            Assert.True(new LoginDialog().Login(true));
+            IXSANIXDataCenter.Default.UserDataFolder = Application.UserAppDataPath + "\\ECG";
+        }
+
+        private static T Field<T>(MainFrame frame, string name)
+        {
+            return (T)typeof(MainFrame).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frame);
+        }
+
+        private static MainFrame Open()
+        {
+            MainFrame frame = new MainFrame();
+            foreach (string name in new[] { "axECGBrokerOCXMain", "axScanner1" })
+            {
+                Control ax = Field<Control>(frame, name);
+                ax.Parent.Controls.Remove(ax);
+            }
+            frame.Show();
+            Application.DoEvents();
+            return frame;
+        }
+
+        /// <summary>Clicks a tool-bar control as the mouse does.</summary>
+        private static void Click(MainFrame frame, string control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Field<Control>(frame, control), new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Clicks and answers every dialog that opens meanwhile with Cancel; returns the dialogs'
+        /// types in the order they opened.
+        /// </summary>
+        private static Type[] ClickThroughDialogs(MainFrame frame, string control)
+        {
+            var opened = new System.Collections.Generic.List<Type>();
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != frame && f.Visible && f.Modal);
+                if (dialog != null)
+                {
+                    opened.Add(dialog.GetType());
+                    dialog.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            try
+            {
+                Click(frame, control);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return opened.ToArray();
+        }
+
+        [Theory]
+        [InlineData("pictureBox_Search", typeof(UcSearch))]
+        [InlineData("label_Statistics", typeof(UcStatistic))]
+        [InlineData("pancelCollectionData", typeof(UcSearchCollectionData))]
+        public void ATool_barButtonShowsItsPageInTheWorkPanel(string button, Type page)
+        {
+            using (MainFrame frame = Open())
+            {
+                Click(frame, button);
+
+                Control shown = Field<Control>(frame, "work_panel").Controls.Cast<Control>().Single(c => c.Visible);
+                Assert.IsType(page, shown);
+            }
+        }
+
+        [Theory]
+        [InlineData("pictureBox_RegisterBg", typeof(RegisterDialog))]
+        [InlineData("pictureBox_SettingBg", typeof(SettingDialog))]
+        public void ADialogButtonOpensItsDialog(string button, Type dialog)
+        {
+            using (MainFrame frame = Open())
+            {
+                Assert.Contains(dialog, ClickThroughDialogs(frame, button));
+            }
+        }
+
+        [Fact]
+        public void LoggingOutAsksAndReturnsToTheLogin()
+        {
+            MainFrame frame = Open();
+            try
+            {
+                Type[] dialogs = ClickThroughDialogs(frame, "pictureBoxLogout");
+
+                // The question first, then the login; cancelling the login closes the window.
+                Assert.Equal(typeof(LoginDialog), dialogs.Last());
+                Assert.True(dialogs.Length >= 2);
+                Assert.True(frame.IsDisposed);
+            }
+            finally
+            {
+                LogIn();
+            }
+        }
+    }
+}
