@@ -50,7 +50,9 @@ namespace IXSANIX.Core.Scan
             multiReportFiles = 9,
             reportTypeNotMatch = 10,
             upLoadFileFailed = 11,
-            sameFileUpload = 12
+            sameFileUpload = 12,
+            /// <summary>传输确认：该文件GUID的记录已匹配成功</summary>
+            MC_GUID_VALID = OK
 
         };
 
@@ -422,6 +424,7 @@ namespace IXSANIX.Core.Scan
                         uploadCompletedArgs.PrintStatus = examInfo.PrintStatus;
                         uploadCompletedArgs.ExamClass = examInfo.ExamClass;
                         uploadCompletedArgs.ListFileNames = examInfo.ListFileNames;
+                        uploadCompletedArgs.IsUploadFromOtherDevice = !bReceiving;
                         // A completed upload that did not match cleanly is flagged so listeners
                         // can show it as a match error.
                         if (resultCode != MATCH_CODE.OK)
@@ -841,11 +844,38 @@ namespace IXSANIX.Core.Scan
 
         }
 
+        /// <summary>
+        /// 各文件GUID最近一次处理的匹配结果，供设备的传输确认查询
+        /// </summary>
+        private readonly Dictionary<string, MATCH_CODE> m_FailReasons = new Dictionary<string, MATCH_CODE>();
+
+        /// <summary>该文件GUID是否有处理结果</summary>
+        public bool HasFailReason(string fileGuid)
+        {
+            lock (m_FailReasons) return fileGuid != null && m_FailReasons.ContainsKey(fileGuid);
+        }
+
+        /// <summary>取出并删除该文件GUID的处理结果，没有时为noRecords</summary>
+        public MATCH_CODE RemoveFailReason(string fileGuid)
+        {
+            lock (m_FailReasons)
+            {
+                MATCH_CODE code;
+                if (fileGuid == null || !m_FailReasons.TryGetValue(fileGuid, out code)) return MATCH_CODE.noRecords;
+                m_FailReasons.Remove(fileGuid);
+                return code;
+            }
+        }
+
         private void SaveAllFiles(List<ExamInformation> list)
         {
             for (int i = 0; i < list.Count; ++i)
             {
                 this.SaveFile(list[i]);
+                if (!string.IsNullOrEmpty(list[i].SourceFileGUID))
+                {
+                    lock (m_FailReasons) m_FailReasons[list[i].SourceFileGUID] = resultCode;
+                }
                 // Files are processed one at a time on the calling thread, one second apart.
                 Thread.Sleep(1000);
             }
@@ -878,7 +908,7 @@ namespace IXSANIX.Core.Scan
             this.ReadFiles();
         }
 
-        private void ReadFiles()
+        public void ReadFiles()
         {
             try
             {

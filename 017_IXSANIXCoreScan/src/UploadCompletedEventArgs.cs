@@ -27,6 +27,10 @@ namespace IXSANIX.Core.Scan
             set { examClass = value; }
             get { return examClass; }
         }
+        /// <summary>
+        /// 记录由其他设备传来(不是本机接收采集的)
+        /// </summary>
+        public bool IsUploadFromOtherDevice { get; set; }
         private bool isMatchError;
         public bool IsMatchError
         {
