@@ -205,7 +205,7 @@ namespace IXSANIX.Core.UI
             AcServerConfigBaseSetting acSv = AcServerConfigBaseSetting.GetAcServerConfigBaseSetting();
             Hashtable htDept = new Hashtable();
 
-            DataTable dtDepts = IXSANIX.Core.AccessData.AcUcServerConfig.GetInstance().GetDeptTable();
+            DataTable dtDepts = acSv.GetDeptTable();
             DataTable dtDepts_Config = acSv.GetDeptRelationTable();
 
             try
