@@ -482,10 +482,11 @@ namespace IXSANIX
             if (work_panel.IsExaminePannel()) //上机界面
             {
                 // In the exam panel a new dialog is built from the selected patient for single
-                // entry and diagnosis; otherwise one registration dialog is made once and reused.
+                // entry and diagnosis; otherwise the registration dialog is reused until it has
+                // closed, which disposes it.
                 registerDialog = new RegisterDialog(work_panel.GetSelectPatientInfoInExamine()); //一录一诊模式
             }
-            else if (registerDialog == null)
+            else if (registerDialog == null || registerDialog.IsDisposed)
             {
                 registerDialog = new RegisterDialog();
             }
