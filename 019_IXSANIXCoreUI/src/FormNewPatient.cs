@@ -467,7 +467,7 @@ namespace IXSANIX.Core.UI
                 }
             }
             // Removes any upper limit on the birth date picker.
-            this.dtpBirth.MaxDate =  System.DateTime.MaxValue;
+            this.dtpBirth.MaxDate = DateTimePicker.MaximumDateTime;
 
         }
         #endregion

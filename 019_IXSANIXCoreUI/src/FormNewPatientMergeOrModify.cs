@@ -593,7 +593,7 @@ namespace IXSANIX.Core.UI
             }
             DateTime now = DateTime.Now;
             // The upper date limit is lifted, so nothing here stops a birthday in the future.
-            this.dtpBirth.MaxDate = DateTime.MaxValue;
+            this.dtpBirth.MaxDate = DateTimePicker.MaximumDateTime;
         }
 
 

@@ -459,7 +459,7 @@ namespace IXSANIX.Core.UI
 
             DateTime time = System.DateTime.Now;
             // The birth picker has no upper limit here.
-            this.dtpBirth.MaxDate = DateTime.MaxValue;
+            this.dtpBirth.MaxDate = DateTimePicker.MaximumDateTime;
         }
 
         /// <summary>

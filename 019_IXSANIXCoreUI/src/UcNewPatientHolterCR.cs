@@ -480,7 +480,7 @@ namespace IXSANIX.Core.UI
                 }
             }
             // The birth date has no upper limit here.
-            this.dtpBirth.MaxDate = DateTime.MaxValue;
+            this.dtpBirth.MaxDate = DateTimePicker.MaximumDateTime;
         }
 
         #endregion

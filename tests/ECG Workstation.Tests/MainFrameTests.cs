@@ -42,6 +42,8 @@ namespace IXSANIX.Tests
             SystemSetting setting = new SystemSetting();
             setting.IsInitialized = true;
             setting.SaveSystemSetting();
+            // The light skin, as Program loads it before any form (the register dialog reads it).
+            Assert.NotNull(IXSANIX.Core.Skin.ControlsSkin.CreateInstance(Path.Combine(baseDir, "Skins", "lightColor.Skin")));
             LogIn();
         }
 
@@ -134,6 +136,15 @@ namespace IXSANIX.Tests
             using (MainFrame frame = Open())
             {
                 Assert.Contains(typeof(SettingDialog), AnsweringDialogs(frame, () => Click(frame, "pictureBox_SettingBg")));
+            }
+        }
+
+        [Fact]
+        public void TheRegisterButtonOpensTheRegisterDialog()
+        {
+            using (MainFrame frame = Open())
+            {
+                Assert.Contains(typeof(RegisterDialog), AnsweringDialogs(frame, () => Click(frame, "pictureBox_RegisterBg")));
             }
         }
     }

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IXSANIX.Core.Error;
+using MultiLanguageLibrary;
+using Xunit;
+
+namespace IXSANIX.Core.UI.Tests
+{
+    /// <summary>The login dialog as Program opens it, and the settings dialog.</summary>
+    public class LoginAndSettingsTests
+    {
+        static LoginAndSettingsTests()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TestDatabase).TypeHandle);
+            // The settings dialog keeps the HL7 gateway in the program's own config, beside the program.
+            string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ECG Workstation.exe.config");
+            if (!File.Exists(config))
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_IXSANIX/App.config"), config);
+            }
+        }
+
+        internal static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs the action and answers every dialog that opens meanwhile with Cancel; returns their
+        /// messages (the type's name for other dialogs).
+        /// </summary>
+        internal static string[] AnsweringDialogs(Form owner, Action action)
+        {
+            List<string> opened = new List<string>();
+            List<Form> answered = new List<Form>();
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != owner && f.Visible && f.Modal && !answered.Contains(f));
+                if (dialog != null)
+                {
+                    answered.Add(dialog);
+                    ErrorPromptDialog prompt = dialog as ErrorPromptDialog;
+                    opened.Add(prompt != null ? prompt.ErrorMessage.Trim() : dialog.GetType().Name);
+                    dialog.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return opened.ToArray();
+        }
+
+        private static string Text(string key, string chinese)
+        {
+            return MultiLanguageSet.GetString(key, chinese).Trim();
+        }
+
+        /// <summary>Types the name and password into the shown dialog and presses OK.</summary>
+        private static string[] LogIn(LoginDialog login, string user, string password)
+        {
+            Field<TextBox>(login, "textBox_userName").Text = user;
+            Field<TextBox>(login, "textBox_password").Text = password;
+            return AnsweringDialogs(login, () => Field<Button>(login, "OKButton").PerformClick());
+        }
+
+        [Fact]
+        public void TheLoginDialogLogsInAKnownUserAndRefusesAWrongPassword()
+        {
+            LoginDialog login = new LoginDialog();
+            login.LoginTarget = LoginDialog.Target.Ecgnet;
+            try
+            {
+                login.Show();
+                Application.DoEvents();
+
+                Assert.Equal(new[] { Text("UserNameOrPasswordError", " 用户名或密码错误！") }, LogIn(login, "admin", "wrong"));
+                Assert.NotEqual(DialogResult.OK, login.DialogResult);
+                Assert.Null(login.LoginUser);
+
+                Assert.Empty(LogIn(login, "admin", "admin"));
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+                Assert.Equal("admin", login.LoginUser);
+            }
+            finally
+            {
+                login.DialogResult = DialogResult.OK;
+                login.Dispose();
+            }
+        }
+
+        /// <summary>Shows a new settings dialog, sets the hospital name and presses OK; returns the dialogs' messages.</summary>
+        private static string[] SaveHospitalName(string name)
+        {
+            using (SettingDialog setting = new SettingDialog())
+            {
+                setting.Show();
+                Application.DoEvents();
+                Field<TextBox>(setting, "textBox_CustomTitle").Text = name;
+                return AnsweringDialogs(setting, () => Field<Button>(setting, "button_ok").PerformClick());
+            }
+        }
+
+        private static string ShownHospitalName()
+        {
+            using (SettingDialog setting = new SettingDialog())
+            {
+                return Field<TextBox>(setting, "textBox_CustomTitle").Text;
+            }
+        }
+
+        [Fact]
+        public void TheSettingDialogSavesTheHospitalNameThatANewDialogShowsAndRefusesOneTooLong()
+        {
+            string name = "Hospital " + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+            // The save ends with its success prompt (which may ask for a restart).
+            Assert.StartsWith(Text("SaveSettingSuccess", "  保存设置成功！"), Assert.Single(SaveHospitalName(name)));
+            Assert.Equal(name, ShownHospitalName());
+
+            // Over 40 characters: the warning, and the name kept.
+            Assert.Equal(new[] { Text("HospitalReportPostilRunOver", "医院名称超过范围！"), Text("SaveHospitalNameFailed", " 保存医院名称设置失败！") },
+                SaveHospitalName(new string('H', 41)));
+            Assert.Equal(name, ShownHospitalName());
+        }
+    }
+}
