@@ -669,10 +669,10 @@ namespace IXSANIX.Core.UI {
             try {
                 SearchConfig cs = new SearchConfig();
                 cs.sex = comboBoxSex.SelectedValue == null ? "" : comboBoxSex.SelectedValue.ToString();
-                // Departments are searched by code, mapped from the checked names through
-                // deptList. Two departments with the same display name would map ambiguously.
-                cs.DeptItemsCheckedName = TypeConverter.ToStringCollection(Common.GetDeptCodes(checkedListBoxDept.GetSelectedItmes(), deptList));
-                cs.ExamClassItemsCheckedName = TypeConverter.ToStringCollection(treeviewExamClass.GetSelectedItmesCode());
+                // Departments and exam items are searched by the names the list shows
+                // (dept_name, exam_item_name), as the web service's deptNames and examClassNames.
+                cs.DeptItemsCheckedName = TypeConverter.ToStringCollection(checkedListBoxDept.GetSelectedItmes());
+                cs.ExamClassItemsCheckedName = TypeConverter.ToStringCollection(treeviewExamClass.GetSelectedItmes());
                 // The date range is kept in this method's fields, not in SearchConfig, so the
                 // stored dates are reset to MinValue.
                 cs.DateSelectorEnd = DateTime.MinValue;

@@ -55,9 +55,9 @@ namespace IXSANIX.Tests
             IXSANIXDataCenter.Default.UserDataFolder = Application.UserAppDataPath + "\\ECG";
         }
 
-        private static T Field<T>(MainFrame frame, string name)
+        private static T Field<T>(Form form, string name)
         {
-            return (T)typeof(MainFrame).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frame);
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary>
@@ -87,10 +87,10 @@ namespace IXSANIX.Tests
         }
 
         /// <summary>
-        /// Runs the action and answers every dialog that opens meanwhile with Cancel; returns the
-        /// dialogs' types in the order they opened.
+        /// Runs the action and answers every dialog that opens meanwhile with Cancel, or as the
+        /// given answer does; returns the dialogs' types in the order they opened.
         /// </summary>
-        private static Type[] AnsweringDialogs(Form frame, Action action)
+        private static Type[] AnsweringDialogs(Form frame, Action action, Action<Form> answer = null)
         {
             var opened = new System.Collections.Generic.List<Type>();
             Timer timer = new Timer { Interval = 300 };
@@ -100,7 +100,7 @@ namespace IXSANIX.Tests
                 if (dialog != null)
                 {
                     opened.Add(dialog.GetType());
-                    dialog.DialogResult = DialogResult.Cancel;
+                    (answer ?? (d => d.DialogResult = DialogResult.Cancel))(dialog);
                 }
             };
             timer.Start();
@@ -145,6 +145,52 @@ namespace IXSANIX.Tests
             using (MainFrame frame = Open())
             {
                 Assert.Contains(typeof(RegisterDialog), AnsweringDialogs(frame, () => Click(frame, "pictureBox_RegisterBg")));
+            }
+        }
+
+        [Fact]
+        public void LoggingOutReturnsToTheLoginAndAnotherUserRestartsTheProgram()
+        {
+            // The restart path clears the rights that the next window looks up; they are put back after.
+            FieldInfo[] rights = typeof(RightManage).GetFields(BindingFlags.Public | BindingFlags.Static);
+            object[] kept = rights.Select(f => f.GetValue(null)).ToArray();
+            MainFrame frame = Open();
+            DateTime giveUp = DateTime.Now.AddSeconds(30);
+            try
+            {
+                Type[] opened = AnsweringDialogs(frame, () => Click(frame, "pictureBoxLogout"), dialog =>
+                {
+                    if (DateTime.Now > giveUp)
+                    {
+                        // Safeguard: the login dialog closes only on a login or with the exit prompt on.
+                        Common.showCloseDialog = true;
+                        dialog.DialogResult = DialogResult.Cancel;
+                    }
+                    else if (dialog is LoginDialog)
+                    {
+                        Field<TextBox>(dialog, "textBox_userName").Text = "admin";
+                        Field<TextBox>(dialog, "textBox_password").Text = "admin";
+                        // After the tick: the timer answers no dialog that opens inside its own tick.
+                        dialog.BeginInvoke((Action)(() => Field<Button>(dialog, "OKButton").PerformClick()));
+                    }
+                    else
+                    {
+                        dialog.DialogResult = DialogResult.Yes;   // the question whether to log out
+                    }
+                });
+
+                Assert.Equal(typeof(LoginDialog), opened.Last());
+                Assert.True(frame.IsRestart);
+                Assert.Equal("admin", frame.LoginUser);
+                Assert.True(frame.IsDisposed);
+            }
+            finally
+            {
+                frame.Dispose();
+                Common.showCloseDialog = false;
+                for (int i = 0; i < rights.Length; i++)
+                    rights[i].SetValue(null, kept[i]);
+                LogIn();
             }
         }
     }

@@ -49,9 +49,13 @@ namespace IXSANIX.Core.UI.Tests
                 if (!dialog.Visible)
                     return;
                 press.Stop();
-                fill(dialog);
-                Field<Button>(dialog, "button_regist").PerformClick();
-                pressed = true;
+                // After the tick: a timer answers no dialog that opens inside its own tick.
+                dialog.BeginInvoke((Action)(() =>
+                {
+                    fill(dialog);
+                    pressed = true;
+                    Field<Button>(dialog, "button_regist").PerformClick();
+                }));
             };
             Timer answer = new Timer { Interval = 200 };
             answer.Tick += (s, e) =>
@@ -86,24 +90,129 @@ namespace IXSANIX.Core.UI.Tests
             }
         }
 
+        /// <summary>Fills the dialog as a user does: the patient, then the department and its device.</summary>
+        private static void Fill(RegisterDialog d, string patientId)
+        {
+            Field<TextBox>(d, "textBox_patientID").Text = patientId;
+            Field<TextBox>(d, "txtLastName").Text = "Roe";
+            Field<TextBox>(d, "txtHour").Text = "";
+            Field<TextBox>(d, "txtMinute").Text = "";
+            // The department picked again: Mono raises no SelectedValueChanged when the form sets
+            // ValueMember after DataSource (Windows does), so the device list is still empty.
+            ComboBox dept = Field<ComboBox>(d, "comboBox_examDept");
+            dept.SelectedIndex = -1;
+            dept.SelectedIndex = 0;
+            Field<ComboBox>(d, "comboBox_machine").SelectedValue = "1";
+        }
+
+        /// <summary>
+        /// The register list as the search page holds it (docked, every department and exam item
+        /// ticked), searched for the patient ID; returns the patient IDs it lists.
+        /// </summary>
+        internal static string[] ListedByTheRegisterList(string patientId, Action<UcSearchRegister> then = null)
+        {
+            using (Form host = new Form { Width = 1280, Height = 860 })
+            {
+                UcSearchRegister list = new UcSearchRegister { Dock = DockStyle.Fill };
+                host.Controls.Add(list);
+                host.Show();
+                Application.DoEvents();
+                var depts = (IXSANIX.Core.Controls.IXSANIXCheckListBox)list.Controls.Find("checkedListBoxDept", true).Single();
+                depts.CheckItemsIndex = null;
+                ((IXSANIX.Core.Controls.IXSANIXCheckTreeView)list.Controls.Find("treeviewExamClass", true).Single()).CheckAll();
+                ((ComboBox)list.Controls.Find("cmbCondition", true).Single()).SelectedValue = "patient_id";
+                list.Controls.Find("textBoxValue", true).Single().Text = patientId;
+                DataGridView grid = (DataGridView)list.Controls.Find("DataGridViewList", true).Single();
+                Func<string[]> listed = () =>
+                {
+                    // The search runs on a worker thread and hands its rows back to this one.
+                    DateTime until = DateTime.Now.AddSeconds(5);
+                    while (DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
+                    return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["PATIENT_IDColumn"].Value)).ToArray();
+                };
+                list.RefreshDataInfo();
+                string[] found = listed();
+                if (then != null)
+                {
+                    then(list);
+                    found = listed();
+                }
+                return found;
+            }
+        }
+
+        [Fact]
+        public void ARegistrationSavedThroughTheDialogIsListedByTheRegisterList()
+        {
+            string patientId = "D" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            // Shown modeless: a dialog that registers closes and disposes itself, and Mono's modal
+            // loop then waits for a quit message that never comes (Windows' ends). Closed outside
+            // a modal loop, the form is gone before it resets its controls: that error is answered.
+            RegisterDialog dialog = new RegisterDialog();
+            dialog.Show();
+            Application.DoEvents();
+            Fill(dialog, patientId);
+            using (Timer answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (top != null)
+                        top.DialogResult = DialogResult.Cancel;
+                };
+                answer.Start();
+                Field<Button>(dialog, "button_regist").PerformClick();
+            }
+
+            Assert.True(dialog.IsDisposed);
+            Assert.Equal(new[] { patientId }, ListedByTheRegisterList(patientId));
+        }
+
+        [Fact]
+        public void TheRegisterListDeletesTheChosenRegistrationOnTheLocalDatabase()
+        {
+            string patientId = "X" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            string examId = Common.AddNewRecord(new IXSANIX.Core.Data.PatientInformation
+            {
+                PatientID = patientId, PatientName = "Roe^Ann", PatientSex = "F", BirthDate = new DateTime(1980, 3, 5),
+                ExamClass = "1", ExamItem = "1", PerformedDept = "1", AgeUnit = "Y", Age = 46,
+            }).ExamID;
+
+            string[] left = ListedByTheRegisterList(patientId, list =>
+            {
+                DataGridView grid = (DataGridView)list.Controls.Find("DataGridViewList", true).Single();
+                Assert.Equal(1, grid.Rows.Count);
+                grid.Rows[0].Selected = true;
+                // Local deletes once the question is answered Yes; other databases void through
+                // DeleteShowDialog.
+                using (Timer yes = new Timer { Interval = 200 })
+                {
+                    yes.Tick += (s, e) =>
+                    {
+                        Form question = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                        if (question != null)
+                            question.DialogResult = DialogResult.Yes;
+                    };
+                    yes.Start();
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(list.Controls.Find("DeleteButton", true).Single(), new object[] { EventArgs.Empty });
+                }
+            });
+
+            Assert.Empty(left);
+            Assert.Null(new Common().GetPatientInfoByExamID(examId, true));
+        }
+
         [Fact]
         public void AnEmptyPatientIDIsRefusedAndTheDialogStaysOpen()
         {
             var answered = new List<Type>();
 
-            DialogResult result = Register(new RegisterDialog(), d =>
-            {
-                Field<TextBox>(d, "textBox_patientID").Text = "";
-                Field<TextBox>(d, "txtLastName").Text = "Roe";
-                Field<TextBox>(d, "txtHour").Text = "";
-                Field<TextBox>(d, "txtMinute").Text = "";
-                // The department picked again: Mono raises no SelectedValueChanged when the form sets
-                // ValueMember after DataSource (Windows does), so the device list is still empty.
-                ComboBox dept = Field<ComboBox>(d, "comboBox_examDept");
-                dept.SelectedIndex = -1;
-                dept.SelectedIndex = 0;
-                Field<ComboBox>(d, "comboBox_machine").SelectedValue = "1";
-            }, answered);
+            DialogResult result = Register(new RegisterDialog(), d => Fill(d, ""), answered);
 
             // The register-failed prompt, then the dialog still open: nothing was registered.
             Assert.Equal(new[] { typeof(IXSANIX.Core.Error.ErrorPromptDialog) }, answered);
