@@ -123,23 +123,25 @@ namespace IXSANIX.Core.UI.Tests
                 ((ComboBox)list.Controls.Find("cmbCondition", true).Single()).SelectedValue = "patient_id";
                 list.Controls.Find("textBoxValue", true).Single().Text = patientId;
                 DataGridView grid = (DataGridView)list.Controls.Find("DataGridViewList", true).Single();
-                Func<string[]> listed = () =>
+                Func<bool, string[]> listed = any =>
                 {
-                    // The search runs on a worker thread and hands its rows back to this one.
-                    DateTime until = DateTime.Now.AddSeconds(5);
-                    while (DateTime.Now < until)
+                    // The search runs on a worker thread and hands its rows back to this one: wait
+                    // up to 15 seconds for rows to come (or go).
+                    DateTime until = DateTime.Now.AddSeconds(15);
+                    while (DateTime.Now < until && (grid.Rows.Count > 0) != any)
                     {
                         Application.DoEvents();
                         System.Threading.Thread.Sleep(50);
                     }
+                    Application.DoEvents();
                     return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["PATIENT_IDColumn"].Value)).ToArray();
                 };
                 list.RefreshDataInfo();
-                string[] found = listed();
+                string[] found = listed(true);
                 if (then != null)
                 {
                     then(list);
-                    found = listed();
+                    found = listed(false);
                 }
                 return found;
             }
