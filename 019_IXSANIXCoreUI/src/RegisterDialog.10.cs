@@ -2064,6 +2064,9 @@ namespace IXSANIX.Core.UI
             resources.ApplyResources(this.tableLayoutPanel1, "tableLayoutPanel1");
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 0F));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 40F));
             this.tableLayoutPanel1.Controls.Add(this.groupBox_basic, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.panel2, 0, 1);
