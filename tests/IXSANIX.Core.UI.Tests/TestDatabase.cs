@@ -33,15 +33,16 @@ namespace IXSANIX.Core.UI.Tests
         }
 
         /// <summary>
-        /// Stores an exam of the item in the department, examined at the given time; returns its ID.
+        /// Stores an exam of the item in the department, examined at the given time (requested by
+        /// the department and doctor, on the device); returns its ID.
         /// </summary>
-        public static string AddExam(string deptCode, string examItem, DateTime examDateTime)
+        public static string AddExam(string deptCode, string examItem, DateTime examDateTime, string reqDept = "", string reqDoctor = "", string deviceId = "1")
         {
             string patientId = "P" + Guid.NewGuid().ToString("N").Substring(0, 12);
             return AcRgExam.GetAcRgExam().InsertExamMasterRow(
                 "", "", deptCode, "1", examItem, patientId, "Test Patient", "M", new DateTime(1970, 1, 2), "", "", "", "", "",
                 56, "Y", 170, "cm", 70, "kg", 120, 80, "mmHg", "", "", "", "", "", "OUT", "V1", "", "",
-                0m, "", DateTime.Now, "", "", "", "1", "", "2", "", "", "", "", "", "admin", "", "", "",
+                0m, "", DateTime.Now, reqDept, reqDoctor, "", deviceId, "", "2", "", "", "", "", "", "admin", "", "", "",
                 DateTime.Now, "", "", "admin", "", "", "", "R", "", "", "", "", "", "", "", "", "",
                 "", "", "", "", "", "", "", "", examDateTime.ToString("yyyy-MM-dd HH:mm:ss"), "", "", "");
         }
