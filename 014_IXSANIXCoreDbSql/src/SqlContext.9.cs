@@ -168,7 +168,7 @@ namespace IXSANIX.Core.DbSql
         {
             get {
                 System.Text.StringBuilder sb = new StringBuilder();
-                sb.Append("select isNull(max(Group_ID),0)+1 from Message_group ");
+                sb.Append("select coalesce(max(Group_ID),0)+1 from Message_group ");
 
                 return ReplaceParaSymbol(sb.ToString());
             }

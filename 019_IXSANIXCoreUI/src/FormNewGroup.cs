@@ -162,9 +162,8 @@ namespace IXSANIX.Core.UI
             else
             {
                 int iCount= acInstance.InsertGroup(textboxGroupName.Text, IXSANIX.Core.Data.IXSANIXDataCenter.Default.User, lstUsers);
-                // Success requires the returned count to equal the member count plus one; three
-                // members must return 4.
-                if (iCount == lstUsers.Count + 1)
+                // InsertGroup stores the group and its members in one transaction and returns 1.
+                if (iCount == 1)
                 {
                     string strMessageWelcome = MultiLanguageLibrary.MultiLanguageSet.GetString("WelcomeGroup","欢迎[{1}]加入[{0}]群组");
                     foreach (string user in lstUsers)
