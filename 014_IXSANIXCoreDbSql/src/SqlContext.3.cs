@@ -657,13 +657,13 @@ where exam_id=@exam_id");
             get
             {
                 StringBuilder builder = new StringBuilder();
-                // Only the item name is filtered. An item linked to several exam classes returns
+                // Only the item code is filtered. An item linked to several exam classes returns
                 // one row per class.
                 builder.Append(@"select b.exam_item_code, b.exam_item_name, b.serial_no, b.is_valid, b.item_status,b.exam_item_fee,b.currency_unit
                                 from exam_class_item_dict as c inner join
                                       exam_item_dict as b on c.exam_item_code = b.exam_item_code inner join
                                       exam_class_dict as a on c.exam_class_code = a.exam_class_code
-                                where (exam_item_name = @exam_item_name) ");
+                                where (b.exam_item_code = @exam_item_code) ");
 
                 return ReplaceParaSymbol(builder.ToString());
             }

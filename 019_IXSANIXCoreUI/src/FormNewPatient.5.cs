@@ -1135,6 +1135,13 @@ namespace IXSANIX.Core.UI
                 // object is changed even if the result is later discarded.
                 info = patientInfomation;
             }
+            // The chosen exam type, as LoadPatientInfo reads it back; a record being modified
+            // keeps its own.
+            if (!isModify && SelectedExamItem() != null)
+            {
+                info.ExamClass = radioButtonExerciseECG.Checked ? "2" : "1";
+                info.ExamItem = SelectedExamItem();
+            }
 
             #region 起搏器
             // The pacemaker flag is stored as the string "1" or "0", not as a bool.
@@ -1815,7 +1822,7 @@ namespace IXSANIX.Core.UI
             // Shows the fee of the first exam item returned for the item IDs; with no rows the fee
             // box is left as it was.
             IXSANIX.Core.AccessData.AcRgExam acRgExam = IXSANIX.Core.AccessData.AcRgExam.GetAcRgExam();
-            string examItemIDs = "";
+            string examItemIDs = SelectedExamItem();
 
             // An empty ID list is logged as a failure but the query still runs with it.
             if (string.IsNullOrEmpty(examItemIDs))
@@ -1828,6 +1835,30 @@ namespace IXSANIX.Core.UI
                 string fee = examList.Rows[0]["exam_item_fee"].ToString();
                 this.textBoxRateFee.Text = fee;
             }
+        }
+
+        /// <summary>
+        /// The exam item code of the chosen exam type, or null when none is chosen.
+        /// </summary>
+        private string SelectedExamItem()
+        {
+            if (radioButtonExerciseECG.Checked)
+            {
+                return "6";
+            }
+            if (rdoHRV.Checked)
+            {
+                return "4";
+            }
+            if (rdoVECGandSAECG.Checked)
+            {
+                return "5";
+            }
+            if (raoDrugStudy.Checked)
+            {
+                return "10";
+            }
+            return rdoRestingECG.Checked ? "1" : null;
         }
 
         /// <summary>

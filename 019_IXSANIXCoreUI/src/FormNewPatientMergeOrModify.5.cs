@@ -926,7 +926,7 @@ namespace IXSANIX.Core.UI
             // Shows the fee of the first exam item returned for the item IDs; with no rows the fee
             // box is left as it was.
             IXSANIX.Core.AccessData.AcRgExam acRgExam = IXSANIX.Core.AccessData.AcRgExam.GetAcRgExam();
-            string examItemIDs = "";
+            string examItemIDs = patientInfomation?.ExamItem;
 
             // An empty ID list is logged as a failure but the query still runs with it.
             if (string.IsNullOrEmpty(examItemIDs))

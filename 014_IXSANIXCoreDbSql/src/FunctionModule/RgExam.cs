@@ -50,7 +50,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
         public DataTable GetExamItem(string selName)
         {
             DataTable param = CustomerDataTable.GetDataTable();
-            param.Rows.Add(new object[] { "@exam_item_name", selName });
+            param.Rows.Add(new object[] { "@exam_item_code", selName });
             return helper.Query(SqlContext.GetExamItemName, param);
 
         }
