@@ -379,6 +379,7 @@ namespace IXSANIX.Core.UI
                         {
                             custom.Custom2 = txtCustom2.Text;
                         }
+                        custom.Save();
                     }
                     catch (System.Exception ex)
                     {

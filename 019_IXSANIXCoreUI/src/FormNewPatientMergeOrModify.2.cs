@@ -720,6 +720,7 @@ namespace IXSANIX.Core.UI
                         {
                             custom.Custom2 = this.txtCustom2.Text;
                         }
+                        custom.Save();
                     }
                     catch (Exception ex)
                     {

@@ -411,6 +411,7 @@ namespace IXSANIX.Core.UI
                 {
                     custom.Custom2 = txtCustom2.Text;
                 }
+                custom.Save();
             }
             catch (Exception ex)
             {

@@ -693,6 +693,7 @@ namespace IXSANIX.Core.UI
                         {
                             custom.Custom2 = this.txtCustom2.Text;
                         }
+                        custom.Save();
                     }
                     catch (Exception exceptionAny2)
                     {
@@ -1000,6 +1001,7 @@ namespace IXSANIX.Core.UI
                 {
                     custom.Custom2 = this.txtCustom2.Text;
                 }
+                custom.Save();
             }
             catch (Exception exceptionAny2)
             {
