@@ -37,8 +37,9 @@ INSERT INTO exam_result_status_dict (exam_result_status_code, exam_result_status
     ('0', 'Appointed'), ('1', 'Registered'), ('2', 'Examined'), ('3', 'Diagnosed'),
     ('4', 'Cancelled'), ('5', 'Diagnosing');
 
+-- Routine first: the forms bind the list by serial_no and preselect its first row.
 INSERT INTO exam_priority_dict (priority_code, priority_name) VALUES
-    ('E', 'Emergency'), ('R', 'Routine');
+    ('R', 'Routine'), ('E', 'Emergency');
 
 INSERT INTO call_status_dict (call_code, call_name) VALUES
     ('WAITING', 'Waiting');
