@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.DbSql;
+using IXSANIX.Core.SQLHelper;
 using IXSANIX.Core.UI;
 using Xunit;
 
@@ -146,6 +147,32 @@ namespace IXSANIX.Tests
             {
                 Assert.Contains(typeof(RegisterDialog), AnsweringDialogs(frame, () => Click(frame, "pictureBox_RegisterBg")));
             }
+        }
+
+        [Fact]
+        public void TheQuickEcgStoresTheItemsFeeAndTheSexOfTheLastRegistration()
+        {
+            SQLHelperBase.GetHelper("Local").ExecuteSql("update exam_item_dict set exam_item_fee = 18.5 where exam_item_code = '1'");
+            // Another sex than the one remembered before.
+            string sex = new IXSANIX.Core.UI.Setting.Custom().RegisterSex == "F" ? "M" : "F";
+            using (MainFrame frame = Open())
+            {
+                // A registration through the new-patient form (modeless, see README) leaves its choices.
+                FormNewPatient form = new FormNewPatient("", Common.ShowPatientInfoType.Normal, false);
+                form.Show();
+                Application.DoEvents();
+                Field<TextBox>(form, "txtPatientID").Text = "Q" + Guid.NewGuid().ToString("N").Substring(0, 12);
+                Field<TextBox>(form, "txtName").Text = "Roe";
+                Field<ComboBox>(form, "comboBox_examDept").SelectedIndex = 0;
+                Field<ComboBox>(form, "cbosex").SelectedValue = sex;
+                AnsweringDialogs(frame, () => Field<Button>(form, "btnOK").PerformClick());
+
+                Assert.Contains(typeof(FormSampleViewer), AnsweringDialogs(frame, () => Click(frame, "label_ShortcutECG")));
+            }
+            System.Data.DataRow quick = SQLHelperBase.GetHelper("Local").Query(
+                "select e.fee, i.sex from exam_master e join patient_info i on i.patient_id = e.patient_id order by e.exam_id desc limit 1").Rows[0];
+            Assert.Equal(18.5m, Convert.ToDecimal(quick["fee"]));
+            Assert.Equal(sex, quick["sex"]);
         }
 
         [Fact]

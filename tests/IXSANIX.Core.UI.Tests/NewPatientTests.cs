@@ -10,7 +10,7 @@ using Xunit;
 
 namespace IXSANIX.Core.UI.Tests
 {
-    /// <summary>The new-patient form (MainFrame's new-patient button), as Program's login leaves it.</summary>
+    /// <summary>The new-patient forms (MainFrame's resting, exercise and Holter ECG buttons), as Program's login leaves them.</summary>
     public class NewPatientTests
     {
         static NewPatientTests()
@@ -20,22 +20,26 @@ namespace IXSANIX.Core.UI.Tests
 
         private static T Field<T>(object form, string name)
         {
-            return (T)typeof(FormNewPatient).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        [Fact]
-        public void TheFormCreatesThePatientAndItsExamThenOpensTheRecording()
+        /// <summary>The item of the class with its fee, as the exam item settings keep it.</summary>
+        private static void ItemWithFee(string classCode, string itemCode, decimal fee)
         {
-            string patientId = "N" + Guid.NewGuid().ToString("N").Substring(0, 12);
-            // Shown modeless, as the register dialog's test shows it: the form closes itself
-            // before it opens the recording.
-            FormNewPatient form = new FormNewPatient("", Common.ShowPatientInfoType.Normal, false);
-            Common.FormNewPatientPage = form;
-            form.Show();
-            Application.DoEvents();
-            Field<TextBox>(form, "txtPatientID").Text = patientId;
-            Field<TextBox>(form, "txtName").Text = "Poe";
-            Field<ComboBox>(form, "comboBox_examDept").SelectedIndex = 0;
+            DataTable p = CustomerDataTable.GetDataTable();
+            p.Rows.Add("@class", classCode);
+            p.Rows.Add("@item", itemCode);
+            p.Rows.Add("@fee", fee);
+            SQLHelperBase.GetHelper("Local").ExecuteSql(
+                "insert into exam_class_dict (exam_class_code, exam_class_name, is_valid, item_status) select @class::varchar, @class::varchar, 1, 1 where not exists (select 1 from exam_class_dict where exam_class_code = @class::varchar);"
+                + "insert into exam_item_dict (exam_item_code, exam_item_name, is_valid, item_status, currency_unit) select @item::varchar, @item::varchar, 1, 1, 'RMB' where not exists (select 1 from exam_item_dict where exam_item_code = @item::varchar);"
+                + "insert into exam_class_item_dict select @class::varchar, @item::varchar where not exists (select 1 from exam_class_item_dict where exam_item_code = @item::varchar);"
+                + "update exam_item_dict set exam_item_fee = @fee where exam_item_code = @item::varchar", p);
+        }
+
+        /// <summary>Clicks the button, answering every modal form that opens meanwhile with Cancel; returns their types.</summary>
+        private static List<Type> Press(Button button)
+        {
             var opened = new List<Type>();
             using (Timer answer = new Timer { Interval = 200 })
             {
@@ -49,17 +53,92 @@ namespace IXSANIX.Core.UI.Tests
                     }
                 };
                 answer.Start();
-                Field<Button>(form, "btnOK").PerformClick();
+                button.PerformClick();
             }
+            return opened;
+        }
 
+        /// <summary>The patient's one exam: class, item, priority, fee and the patient's name.</summary>
+        private static string[] Exam(string patientId)
+        {
             DataTable p = CustomerDataTable.GetDataTable();
             p.Rows.Add("@patient_id", patientId);
             DataTable exams = SQLHelperBase.GetHelper("Local").Query(
-                "select e.exam_id, i.patient_name from exam_master e join patient_info i on i.patient_id = e.patient_id where e.patient_id = @patient_id", p);
+                "select e.exam_class, e.exam_item, e.priority, e.fee, i.patient_name from exam_master e join patient_info i on i.patient_id = e.patient_id where e.patient_id = @patient_id", p);
             Assert.Single(exams.Rows);
-            Assert.Equal("Poe", exams.Rows[0]["patient_name"].ToString().Trim('^', ' '));
+            return exams.Rows[0].ItemArray.Select(v => Convert.ToString(v).Trim('^', ' ')).ToArray();
+        }
+
+        private static string OfferedTechnician()
+        {
+            using (FormNewPatient next = new FormNewPatient("", Common.ShowPatientInfoType.Normal, false))
+            {
+                return Field<ComboBox>(next, "cboTechnician").Text;
+            }
+        }
+
+        [Fact]
+        public void TheFormCreatesThePatientAndItsExamThenOpensTheRecording()
+        {
+            ItemWithFee("1", "1", 25.5m);
+            string patientId = "N" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            // Shown modeless, as the register dialog's test shows it: the form closes itself
+            // before it opens the recording.
+            FormNewPatient form = new FormNewPatient("", Common.ShowPatientInfoType.Normal, false);
+            Common.FormNewPatientPage = form;
+            form.Show();
+            Application.DoEvents();
+            Assert.Equal("25.5", Field<TextBox>(form, "textBoxRateFee").Text);
+            Field<TextBox>(form, "txtPatientID").Text = patientId;
+            Field<TextBox>(form, "txtName").Text = "Poe";
+            Field<ComboBox>(form, "comboBox_examDept").SelectedIndex = 0;
+            Field<ComboBox>(form, "cboTechnician").Text = "Tech " + patientId;
+            List<Type> opened = Press(Field<Button>(form, "btnOK"));
+
+            // Resting ECG: class 1, item 1 and its fee, with the routine priority.
+            Assert.Equal(new[] { "1", "1", "R", "25.5", "Poe" }, Exam(patientId));
             Assert.Equal(typeof(FormSampleViewer), opened.First());
             Assert.True(form.IsDisposed);
+            Assert.Equal("Tech " + patientId, OfferedTechnician());
+        }
+
+        [Fact]
+        public void TheExerciseFormStoresItsItemAndFeeAndTheNextFormOffersItsTechnician()
+        {
+            ItemWithFee("2", "6", 30m);
+            string patientId = "S" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            FormNewPatientSportECG form = new FormNewPatientSportECG("", Common.ShowPatientInfoType.Normal);
+            form.Show();
+            Application.DoEvents();
+            Assert.Equal("30", Field<TextBox>(form, "textBoxRateFee").Text);
+            Field<TextBox>(form, "txtPatientID").Text = patientId;
+            Field<TextBox>(form, "txtName").Text = "Roe";
+            Field<TextBox>(form, "txtAge").Text = "40";
+            Field<ComboBox>(form, "comboBox_examDept").SelectedIndex = 0;
+            Field<ComboBox>(form, "cboTechnician").Text = "Tech " + patientId;
+            Assert.Equal(typeof(FormSampleViewer), Press(Field<Button>(form, "btnOK")).First());
+
+            Assert.Equal(new[] { "2", "6", "R", "30", "Roe" }, Exam(patientId));
+            Assert.Equal("Tech " + patientId, OfferedTechnician());
+        }
+
+        [Fact]
+        public void TheHolterFormShowsItsItemsFeeAndTheNextFormOffersItsTechnician()
+        {
+            ItemWithFee("3", "12", 80m);
+            string technician = "Tech H" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (FormNewPatientHolter form = new FormNewPatientHolter("", Common.ShowPatientInfoType.Normal))
+            {
+                form.Show();
+                Application.DoEvents();
+                UcNewPatientHolterCR register = Field<UcNewPatientHolterCR>(form, "regPatientTabPage");
+                Assert.Equal("80", Field<TextBox>(register, "textBoxRateFee").Text);
+                Field<TextBox>(register, "txtName").Text = "Hoe";
+                Field<ComboBox>(register, "cboTechnician").Text = technician;
+                // The registration as the batch reading takes it (a recording needs the recorder).
+                Assert.NotNull(register.btnOk_ClickMulti());
+            }
+            Assert.Equal(technician, OfferedTechnician());
         }
     }
 }
