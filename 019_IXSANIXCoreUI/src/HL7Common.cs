@@ -118,7 +118,8 @@ namespace IXSANIX.Core.UI
 
         /// <summary>
         /// Registers each new or changed HIS appointment not yet registered (by its appointment
-        /// ID) as an exam with status appointed ("0"); cancelled orders register nothing.
+        /// ID) as an exam with status registered ("1"), the status the devices' appointment
+        /// queries read; cancelled orders register nothing.
         /// </summary>
         public static void HL7InforInsertExamMaster(List<AppointInfor> appoints)
         {
@@ -134,7 +135,7 @@ namespace IXSANIX.Core.UI
                     }
                     if (!string.IsNullOrEmpty(appoint.appointId))
                     {
-                        DataTable registered = AcAppoint.GetAcAppoint().getAppointByAppointId(appoint.appointId);
+                        DataTable registered = AcUcExam.GetUcExamInstance().GetExamMasterTableByAppointID(appoint.appointId);
                         if (registered != null && registered.Rows.Count > 0)
                         {
                             continue;
@@ -220,7 +221,7 @@ namespace IXSANIX.Core.UI
             p.ReqMEMO = appoint.Comment;
             p.OrderDatetime = appoint.ExamTime;
             p.RequestDateTime = DateTime.Now;
-            p.ResultStatus = "0";
+            p.ResultStatus = "1";
             return p;
         }
 

@@ -4,11 +4,13 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading.Tasks;
 using System.Xml;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.DbSql;
 using IXSANIX.Core.Listener;
+using IXSANIX.Core.UI;
 using Xunit;
 
 namespace IXSANIX.Core.Appoint.Tests
@@ -198,6 +200,138 @@ namespace IXSANIX.Core.Appoint.Tests
 
             Assert.Equal((int)CmdType.AppointResponse, answer.Item1);
             Assert.Equal(query, Encoding.UTF8.GetString(answer.Item2));
+        }
+
+        private const char VT = '\u000b', FS = '\u001c', CR = '\r';
+
+        /// <summary>
+        /// Points the shipped HL7Config\GatewayLib.dll.config beside the tests at free ports of this
+        /// machine (the gateway's and the HIS's) and turns the gateway on; returns the HIS's port.
+        /// </summary>
+        private static int ConfigureGateway(out int gatewayPort)
+        {
+            gatewayPort = FreePort();
+            int hisPort = FreePort();
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HL7Config", "GatewayLib.dll.config");
+            XmlDocument doc = new XmlDocument();
+            doc.Load(path);
+            XmlNode group = doc.SelectSingleNode("//SolroRio.SystemSettings");
+            foreach (var setting in new[] { Tuple.Create("GatewayPort", gatewayPort.ToString()), Tuple.Create("OutboundHisInfor", "127.0.0.1:" + hisPort), Tuple.Create("EnableHL7Gateway", "True") })
+            {
+                XmlNode value = group.SelectSingleNode("setting[@name='" + setting.Item1 + "']/value");
+                if (value == null)
+                {
+                    XmlElement added = (XmlElement)group.AppendChild(doc.CreateElement("setting"));
+                    added.SetAttribute("name", setting.Item1);
+                    value = added.AppendChild(doc.CreateElement("value"));
+                }
+                value.InnerText = setting.Item2;
+            }
+            doc.Save(path);
+            return hisPort;
+        }
+
+        private static string ReadFrame(NetworkStream stream)
+        {
+            stream.ReadTimeout = 20000;
+            StringBuilder text = new StringBuilder();
+            int b;
+            while ((b = stream.ReadByte()) != FS)
+            {
+                if (b < 0) throw new EndOfStreamException();
+                if (b != VT) text.Append((char)b);
+            }
+            stream.ReadByte();
+            return text.ToString();
+        }
+
+        private static void WriteFrame(NetworkStream stream, string message)
+        {
+            byte[] data = Encoding.UTF8.GetBytes(VT + message + FS + CR);
+            stream.Write(data, 0, data.Length);
+        }
+
+        private static string Field(string message, string segment, int number)
+        {
+            string[] fields = message.Split(CR).First(s => s.StartsWith(segment + "|")).Split('|');
+            return segment == "MSH" ? fields[number - 1] : fields[number];
+        }
+
+        [Fact]
+        public void DeviceQueryForAPatientOnlyTheHisKnowsIsAnsweredWithThatPatient()
+        {
+            int gatewayPort;
+            TcpListener his = new TcpListener(IPAddress.Loopback, ConfigureGateway(out gatewayPort));
+            his.Start();
+            string patientId = NewPatientId();
+            // The HIS answers the gateway's patient query with the patient, keeping the connection.
+            var done = new System.Threading.ManualResetEventSlim();
+            Task<string> hisAnswers = Task.Run(() =>
+            {
+                using (TcpClient client = his.AcceptTcpClient())
+                {
+                    NetworkStream stream = client.GetStream();
+                    string query = ReadFrame(stream);
+                    string tag = Field(query, "QPD", 2);
+                    WriteFrame(stream, "MSH|^~\\&|HIS|HOSP|ECG|ECG|20261214120000||RSP^K22^RSP_K21|R1|P|2.5\r"
+                        + "MSA|AA|" + Field(query, "MSH", 10) + "\rQAK|" + tag + "|OK\rQPD|IHE PDQ Query|" + tag + "\r"
+                        + "PID|1|" + patientId + "|||Zhang^San||19800102|F\r");
+                    done.Wait(20000);
+                    return Field(query, "QPD", 3);
+                }
+            });
+            UI.Common.IsHL7 = true;   // the HL7 licence flag: the test begins behind the licence
+            try
+            {
+                XmlDocument answer = Load(new UIxsanixAppointAgent().GetQueryData(Encoding.UTF8.GetBytes(Query(patientId))));
+                done.Set();
+
+                Assert.Equal("@PID.2.1^" + patientId, hisAnswers.Result);
+                Assert.Equal("1", answer.SelectSingleNode("root/result/Message").InnerText);
+                XmlNode record = answer.SelectSingleNode("root/records/record");
+                Assert.Equal(patientId, record["PatientID"].InnerText);
+                Assert.Equal("Zhang^San", record["PatientName"].InnerText);
+                Assert.Equal("1980-01-02", record["PatientBirthDate"].InnerText);
+            }
+            finally
+            {
+                UI.Common.IsHL7 = false;
+                HisIntegrate.Stop();
+                his.Stop();
+            }
+        }
+
+        [Fact]
+        public void AnOrderTheHisSendsTwiceRegistersOneExam()
+        {
+            int gatewayPort;
+            ConfigureGateway(out gatewayPort);
+            string patientId = NewPatientId();
+            string order = "MSH|^~\\&|HIS|HOSP|ECG|ECG|20261214120000||ORM^O01^ORM_O01|{0}|P|2.5\r"
+                + "PID|1|" + patientId + "|||Li^Si||19700304|M\rPV1|1|O\rORC|NW|ORD-" + patientId + "\rOBR|1|ORD-" + patientId + "\r";
+            // As the register pane hands the HIS's orders on when they are accepted automatically.
+            HisIntegrate.GetInstance().SetAppointProcess(HL7Common.InsertAppointList);
+            try
+            {
+                using (TcpClient client = new TcpClient("127.0.0.1", gatewayPort))
+                {
+                    NetworkStream stream = client.GetStream();
+                    foreach (string control in new[] { "M1", "M2" })
+                    {
+                        WriteFrame(stream, string.Format(order, control));
+                        Assert.Equal("AA", Field(ReadFrame(stream), "MSA", 1));
+                    }
+                }
+            }
+            finally
+            {
+                HisIntegrate.Stop();
+            }
+
+            XmlDocument answer = Load(new UIxsanixAppointAgent().GetQueryData(Encoding.UTF8.GetBytes(Query(patientId))));
+            XmlNode record = answer.SelectSingleNode("root/records/record");
+            Assert.Equal("1", answer.SelectSingleNode("root/result/Message").InnerText);
+            Assert.Equal("ORD-" + patientId, record["RequestID"].InnerText);
         }
     }
 }
