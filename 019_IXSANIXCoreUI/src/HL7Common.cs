@@ -22,6 +22,8 @@ namespace IXSANIX.Core.UI
         public delegate void GetQueryHl7(QueryResult result);
         /// <summary>A query answer for the register dialog.</summary>
         public static event GetQueryHl7 GetResult;
+        /// <summary>The register dialog whose HIS query is out: the answer fills it alone.</summary>
+        public static RegisterDialog QueryDialog;
 
         public delegate void RefershResuqtDocList();
         /// <summary>New HIS data may hold new request doctors, wards and the like.</summary>

@@ -486,13 +486,13 @@ namespace IXSANIX.Core.UI
 
         /// <summary>
         /// Fills the form from a patient query result. Results whose queryId does not match the
-        /// current user are ignored. When the result holds several patients, each one overwrites
-        /// the fields in turn, so the last patient's values remain.
+        /// current user, or of a query this dialog did not send, are ignored. When the result holds
+        /// several patients, each one overwrites the fields in turn, so the last patient's values remain.
         /// </summary>
         private void GetQueryHl7(QueryResult result)
         {
             IXSANIX.Core.UI.Setting.FormPatientInfoSetting frm_PatInfoSetting = new IXSANIX.Core.UI.Setting.FormPatientInfoSetting();
-            if (IXSANIXDataCenter.Default.User != result.queryId)
+            if (IXSANIXDataCenter.Default.User != result.queryId || HL7Common.QueryDialog != this)
             {
                 return;
             }
@@ -505,6 +505,7 @@ namespace IXSANIX.Core.UI
             for (int i = 0; i < result.patientInfor.Count; i++)
             {
                 SolroRio.ParameterDefine.PatInfor queryInfo = (PatInfor)result.patientInfor[i];
+                this.textBox_patientID.Invoke(new ChangeText(Changetxt), this.textBox_patientID, queryInfo.PatientID);
                 if (frm_PatInfoSetting.Name == true)
                 {
                     this.txtLastName.Invoke(new ChangeText(Changetxt), this.txtLastName, result.patientInfor[i].FamilyName);
@@ -670,10 +671,11 @@ namespace IXSANIX.Core.UI
                     this.comboBox_weight.Invoke(new ChangeCboText(ChangeCbotext), this.comboBox_weight, weightUnit, true);
                 }
 
-                string patientType = queryInfo.PatientOrigin == "" ? null : queryInfo.PatientOrigin;
-                // Patient origin keeps only "2" and "3". Anything else, including an empty value,
-                // becomes "1".
-                if (patientType != "2" && patientType != "3")
+                // The patient class (PV1-2) O is outpatient "2" and E emergency "4"; else the patient
+                // origin keeps only "2" and "3". Anything else, including an empty value, becomes "1".
+                string patientType = queryInfo.PatientClass == SolroRio.PatientClass.Outpatient ? "2"
+                    : queryInfo.PatientClass == SolroRio.PatientClass.Emergency ? "4" : queryInfo.PatientOrigin == "" ? null : queryInfo.PatientOrigin;
+                if (patientType != "2" && patientType != "3" && patientType != "4")
                 {
                     patientType = "1";
                 }

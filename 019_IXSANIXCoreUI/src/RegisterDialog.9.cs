@@ -333,6 +333,11 @@ namespace IXSANIX.Core.UI
                     List<SolroRio.ParameterDefine.QueryInfor> infoList = new List<QueryInfor>();
                     infoList.Add(info);
                     queryCondition.queryInfor = infoList;
+                    // The answer fills this dialog alone; a device's query may have taken the gateway's handler.
+                    HL7Common.QueryDialog = this;
+                    HL7Common.GetResult -= GetQueryHl7;
+                    HL7Common.GetResult += GetQueryHl7;
+                    HisIntegrate.GetInstance().SetQueryResultProcess(HL7Common.GetQueryResult);
                     // A false return only sets the label text; no dialog is shown.
                     if (!HisIntegrate.GetInstance().QueryPatientInfor(queryCondition))
                     {

@@ -2,8 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using System.Xml;
 using IXSANIX.Core.Skin;
 using Xunit;
 
@@ -219,6 +224,119 @@ namespace IXSANIX.Core.UI.Tests
             // The register-failed prompt, then the dialog still open: nothing was registered.
             Assert.Equal(new[] { typeof(IXSANIX.Core.Error.ErrorPromptDialog) }, answered);
             Assert.Equal(DialogResult.Cancel, result);
+        }
+
+        /// <summary>
+        /// Turns the HL7 gateway on or off in the shipped HL7Config\GatewayLib.dll.config beside the
+        /// tests, with its port and the HIS's at free ports of this machine; returns the HIS's port.
+        /// </summary>
+        private static int Gateway(string enabled)
+        {
+            Func<int> freePort = () =>
+            {
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                return port;
+            };
+            int hisPort = freePort();
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HL7Config", "GatewayLib.dll.config");
+            XmlDocument doc = new XmlDocument();
+            doc.Load(path);
+            XmlNode group = doc.SelectSingleNode("//SolroRio.SystemSettings");
+            foreach (var setting in new[] { Tuple.Create("GatewayPort", freePort().ToString()), Tuple.Create("OutboundHisInfor", "127.0.0.1:" + hisPort), Tuple.Create("EnableHL7Gateway", enabled) })
+            {
+                XmlNode value = group.SelectSingleNode("setting[@name='" + setting.Item1 + "']/value");
+                if (value == null)
+                {
+                    XmlElement added = (XmlElement)group.AppendChild(doc.CreateElement("setting"));
+                    added.SetAttribute("name", setting.Item1);
+                    value = added.AppendChild(doc.CreateElement("value"));
+                }
+                value.InnerText = setting.Item2;
+            }
+            doc.Save(path);
+            return hisPort;
+        }
+
+        /// <summary>
+        /// Plays the HIS over MLLP: takes the gateway's patient query and answers it with one
+        /// outpatient (PV1-2 "O") under the HIS's form of the ID (upper case), keeping the connection
+        /// until the test is done.
+        /// </summary>
+        private static void AnswerAsTheHis(TcpListener his, string patientId, System.Threading.ManualResetEventSlim done)
+        {
+            using (TcpClient client = his.AcceptTcpClient())
+            {
+                NetworkStream stream = client.GetStream();
+                stream.ReadTimeout = 20000;
+                StringBuilder query = new StringBuilder();
+                int b;
+                while ((b = stream.ReadByte()) != 0x1c)
+                {
+                    if (b < 0) throw new EndOfStreamException();
+                    if (b != 0x0b) query.Append((char)b);
+                }
+                Func<string, int, string> field = (segment, number) => query.ToString().Split('\r').First(l => l.StartsWith(segment + "|")).Split('|')[number];
+                string answer = "\vMSH|^~\\&|HIS|HOSP|ECG|ECG|20261214120000||RSP^K22^RSP_K21|R1|P|2.5\rMSA|AA|" + field("MSH", 9)
+                    + "\rQAK|" + field("QPD", 2) + "|OK\rQPD|IHE PDQ Query|" + field("QPD", 2)
+                    + "\rPID|1|" + patientId.ToUpper() + "|||Zhang^San||19800102|F\rPV1|1|O\r\u001c\r";
+                byte[] data = Encoding.UTF8.GetBytes(answer);
+                stream.Write(data, 0, data.Length);
+                done.Wait(30000);
+            }
+        }
+
+        [Fact]
+        public void TheHisAnswerFillsTheRegisterDialogThatAskedAndNoOtherPane()
+        {
+            string patientId = "h" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            TcpListener his = new TcpListener(IPAddress.Loopback, Gateway("True"));
+            his.Start();
+            var done = new System.Threading.ManualResetEventSlim();
+            Task.Run(() => AnswerAsTheHis(his, patientId, done));
+            Common.IsHL7 = true;   // the HL7 licence flag: the test begins behind the licence
+            using (Form records = new Form { Width = 1280, Height = 860 })
+            using (RegisterDialog dialog = new RegisterDialog())
+            {
+                try
+                {
+                    // The Records page's pane (it starts the gateway), then the register button's dialog.
+                    RegisterDialog pane = new RegisterDialog(true);
+                    records.Controls.Add(pane);
+                    records.Show();
+                    dialog.Show();
+                    Application.DoEvents();
+                    Field<TextBox>(dialog, "textBox_patientID").Text = patientId;
+                    Field<Button>(dialog, "button_search").PerformClick();
+                    // The patient source is the last of these that the answer fills.
+                    ComboBox source = Field<ComboBox>(dialog, "comboBox_patientComeFrom");
+                    DateTime until = DateTime.Now.AddSeconds(20);
+                    while (DateTime.Now < until && !"2".Equals(source.SelectedValue))
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
+
+                    Assert.Equal(patientId.ToUpper(), Field<TextBox>(dialog, "textBox_patientID").Text);
+                    Assert.Equal("Zhang", Field<TextBox>(dialog, "txtLastName").Text);
+                    Assert.Equal("San", Field<TextBox>(dialog, "txtFirstName").Text);
+                    Assert.Equal("F", Field<ComboBox>(dialog, "cbosex").SelectedValue);
+                    Assert.Equal(new DateTime(1980, 1, 2), Field<DateTimePicker>(dialog, "dateTimePicker_birth").Value.Date);
+                    Assert.Equal("2", source.SelectedValue);
+                    Assert.Equal("", Field<TextBox>(pane, "txtLastName").Text);
+                    Assert.NotEqual(patientId.ToUpper(), Field<TextBox>(pane, "textBox_patientID").Text);
+                }
+                finally
+                {
+                    done.Set();
+                    Common.IsHL7 = false;
+                    HisIntegrate.Stop();
+                    his.Stop();
+                    Gateway("False");
+                }
+            }
         }
     }
 }
