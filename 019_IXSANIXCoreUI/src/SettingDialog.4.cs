@@ -316,6 +316,8 @@ namespace IXSANIX.Core.UI
                 {
                     result = false;
                 }
+                // The table InitPressureUnit keeps still marks the old default: read it afresh next time.
+                DataDictionary.PressureUnitTable = null;
                 System.Xml.XmlDocument doc = new XmlDocument();
                 XmlElement node = null;
                 string settingXmlFile = AppDomain.CurrentDomain.BaseDirectory + "\\broker_setting.xml";

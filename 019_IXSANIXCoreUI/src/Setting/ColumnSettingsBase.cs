@@ -32,6 +32,29 @@ namespace IXSANIX.Core.UI.Setting
             set { base["ColumnSettings"] = value; }
         }
 
+        /// <summary>
+        /// Saves the values set on this instance and keeps the others as stored. Mono's settings
+        /// provider writes every value of the instance, a value never read as blank and one read
+        /// before another instance saved as it was then: so the others are read afresh first.
+        /// </summary>
+        public override void Save()
+        {
+            Dictionary<string, object> changed = new Dictionary<string, object>();
+            foreach (SettingsPropertyValue value in PropertyValues)
+            {
+                if (value.IsDirty)
+                {
+                    changed[value.Name] = value.PropertyValue;
+                }
+            }
+            Reload();
+            foreach (SettingsProperty property in Properties)
+            {
+                base[property.Name] = changed.ContainsKey(property.Name) ? changed[property.Name] : base[property.Name];
+            }
+            base.Save();
+        }
+
         public override object this[string propertyName]
         {
             get
