@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Xml;
 using SolroRio;
 using SolroRio.HL7;
 using SolroRio.ParameterDefine;
@@ -6,8 +9,9 @@ namespace IXSANIX.Core.UI
 {
     /// <summary>
     /// The workstation's one HL7 gateway to the HIS (SolroRio's Hl7Gateway, set up by
-    /// HL7Config\GatewayLib.dll.config). The register dialog starts it when EnableHL7Gateway is on
-    /// and hands it the HL7Common handlers; MainFrame stops it at exit.
+    /// HL7Config\GatewayLib.dll.config, with the values the settings dialog keeps). The register
+    /// dialog starts it when EnableHL7Gateway is on and hands it the HL7Common handlers; MainFrame
+    /// stops it at exit.
     /// </summary>
     public class HisIntegrate
     {
@@ -27,11 +31,35 @@ namespace IXSANIX.Core.UI
             {
                 if (instance == null)
                 {
+                    TakeDialogSettings();
                     Hl7Gateway hl7Gateway = new Hl7Gateway();
                     hl7Gateway.Init();
                     instance = new HisIntegrate(hl7Gateway);
                 }
             }
+        }
+
+        /// <summary>
+        /// The gateway reads HL7Config\GatewayLib.dll.config as it is created; the settings dialog
+        /// writes its values (port, IDs, HIS addresses, encoding) into ECG Workstation.exe.config.
+        /// Those are written into the gateway's file first.
+        /// </summary>
+        private static void TakeDialogSettings()
+        {
+            string gatewayFile = Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HL7Config"), "GatewayLib.dll.config");
+            XmlDocument gatewayConfig = new XmlDocument();
+            gatewayConfig.Load(gatewayFile);
+            XmlDocument dialogConfig = new XmlDocument();
+            dialogConfig.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ECG Workstation.exe.config"));
+            foreach (XmlElement setting in dialogConfig.SelectNodes("//SolroRio.SystemSettings/setting"))
+            {
+                XmlNode value = gatewayConfig.SelectSingleNode("//SolroRio.SystemSettings/setting[@name='" + setting.GetAttribute("name") + "']/value");
+                if (value != null)
+                {
+                    value.InnerText = setting.InnerText;
+                }
+            }
+            gatewayConfig.Save(gatewayFile);
         }
 
         public static HisIntegrate GetInstance()

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using IXSANIX.Core.Error;
@@ -132,6 +134,96 @@ namespace IXSANIX.Core.UI.Tests
             Assert.Equal(new[] { Text("HospitalReportPostilRunOver", "医院名称超过范围！"), Text("SaveHospitalNameFailed", " 保存医院名称设置失败！") },
                 SaveHospitalName(new string('H', 41)));
             Assert.Equal(name, ShownHospitalName());
+        }
+
+        /// <summary>
+        /// Shows a new settings dialog on the tab, lets the edit set its fields and presses the
+        /// button (OK unless named); returns the messages of the dialogs that opened meanwhile.
+        /// </summary>
+        private static string[] OnTab(string tab, Action<SettingDialog> edit, string button = "button_ok")
+        {
+            using (SettingDialog setting = new SettingDialog())
+            {
+                setting.Show();
+                Field<TabControl>(setting, "tabControlCommon").SelectedTab = Field<TabPage>(setting, tab);
+                Application.DoEvents();
+                edit(setting);
+                return AnsweringDialogs(setting, () => Field<Button>(setting, button).PerformClick());
+            }
+        }
+
+        [Fact]
+        public void TheAdvancedSettingsAskTheDemoPasswordFirst()
+        {
+            Assert.Equal(new[] { "FormPcecgDemoPwd" }, OnTab("tabPage_otherSetting", s => { }, "btnadvancedSet"));
+        }
+
+        [Fact]
+        public void SavingTheOtherSettingsWithoutAnHL7LicenceKeepsTheSkinAndAReopenedDialogShowsTheNewPressureUnit()
+        {
+            // The units are also written for the ECG viewer (broker_setting.xml beside the program).
+            string broker = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "broker_setting.xml");
+            if (!File.Exists(broker))
+            {
+                File.WriteAllText(broker, "<root><Units><BP>1</BP><HeightAndWeight>1</HeightAndWeight></Units></root>");
+            }
+            string skin = new IXSANIX.Core.Data.SystemSetting().Skin;
+            foreach (string unit in new[] { "kPa", "mmHg" })
+            {
+                Assert.StartsWith(Text("SaveSettingSuccess", "  保存设置成功！"),
+                    Assert.Single(OnTab("tabPage_otherSetting", s => Field<ComboBox>(s, "cmbPressureUnit").SelectedValue = unit)));
+                Assert.Equal(skin, new IXSANIX.Core.Data.SystemSetting().Skin);
+                string shown = null;
+                OnTab("tabPage_otherSetting", s => shown = (string)Field<ComboBox>(s, "cmbPressureUnit").SelectedValue, "button_cancel");
+                Assert.Equal(unit, shown);
+            }
+        }
+
+        [Fact]
+        public void TheDicomWorklistSwitchedOnInTheSettingDialogStaysOn()
+        {
+            Setting.DicomWorkList.Default.UseDicomWorkList = false;
+            Setting.DicomWorkList.Default.Save();
+            Common.IsDicom = true;
+            try
+            {
+                Assert.Single(OnTab("tabPageDicomWorklist", s => Field<CheckBox>(s, "ckbUseDicomWorklist").Checked = true));
+            }
+            finally
+            {
+                Common.IsDicom = false;
+            }
+            Assert.True(new Setting.DicomWorkList().UseDicomWorkList);
+        }
+
+        [Fact]
+        public void TheHL7PortSavedInTheSettingDialogIsTheOneTheGatewayListensOn()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            Common.IsHL7 = true;
+            try
+            {
+                Assert.Single(OnTab("tabPageHL7Setting", s => Field<TextBox>(s, "txtHL7GatewayPort").Text = port.ToString()));
+            }
+            finally
+            {
+                Common.IsHL7 = false;
+            }
+            HisIntegrate.Init();
+            try
+            {
+                using (TcpClient client = new TcpClient())
+                {
+                    client.Connect(IPAddress.Loopback, port);
+                }
+            }
+            finally
+            {
+                HisIntegrate.Stop();
+            }
         }
     }
 }
