@@ -1347,6 +1347,7 @@ namespace IXSANIX.Core.UI
             this.pnlstore.Name = "pnlstore";
             this.pnlstore.Location = new System.Drawing.Point(0, 50);
             this.pnlstore.Size = new System.Drawing.Size(736, 56);
+            this.pnlstore.Enabled = false;
             this.pnlstore.Controls.Add(this.label10);
             this.pnlstore.Controls.Add(this.storeIp);
             this.pnlstore.Controls.Add(this.label9);
@@ -1606,6 +1607,7 @@ namespace IXSANIX.Core.UI
             this.gbGDToutputSet.Name = "gbGDToutputSet";
             this.gbGDToutputSet.Location = new System.Drawing.Point(6, 36);
             this.gbGDToutputSet.Size = new System.Drawing.Size(740, 142);
+            this.gbGDToutputSet.Enabled = false;
             this.gbGDToutputSet.Controls.Add(this.label20);
             this.gbGDToutputSet.Controls.Add(this.txtGdtPath);
             this.gbGDToutputSet.Controls.Add(this.btnGdtBrowse);
@@ -1771,6 +1773,7 @@ namespace IXSANIX.Core.UI
             this.gbBarCode.Location = new System.Drawing.Point(6, 36);
             this.gbBarCode.Size = new System.Drawing.Size(740, 254);
             this.gbBarCode.Text = "Barcode";
+            this.gbBarCode.Enabled = false;
             this.gbBarCode.Controls.Add(this.label50);
             this.gbBarCode.Controls.Add(this.label48);
             this.gbBarCode.Controls.Add(this.label49);
