@@ -187,6 +187,9 @@ namespace IXSANIX
                 //启动捕捉线程
                 TimeScanDataFloderFileThread = new Thread(FirstRunScanDataFloderFile);
                 TimeScanDataFloderFileThread.Start();
+                TimeScanDataFloderFileTimer = new System.Timers.Timer(Double.Parse(dc.SystemSetting.ScanTime));
+                TimeScanDataFloderFileTimer.Elapsed += new ElapsedEventHandler(TimeScanDataFloderFile);
+                TimeScanDataFloderFileTimer.Start();
             }
         }
 
@@ -243,6 +246,7 @@ namespace IXSANIX
                 // their file names.
                 string errorPath = IXSANIXDataCenter.Default.SystemSetting.TranferFolder + "\\Error\\";
                 DirectoryInfo root = new DirectoryInfo(IXSANIXDataCenter.Default.SystemSetting.TranferFolder);
+                Directory.CreateDirectory(errorPath);
                 foreach (System.IO.FileInfo file in root.GetFiles("*.end"))
                 {
                     string[] fileNames = File.ReadAllLines(file.FullName, Encoding.Default);
@@ -257,9 +261,6 @@ namespace IXSANIX
                         {
                             sourceFile = IXSANIXDataCenter.Default.SystemSetting.TranferFolder + "\\" + item;
                         }
-                        // The path is lower-cased before the move; this relies on the Windows file
-                        // system being case-insensitive.
-                        sourceFile = sourceFile.ToLower();
                         // Each listed data file is moved before its .end file, so an .end file
                         // stays in place while any file it lists is still in the transfer folder.
                         // The first failing move ends the whole loop through the catch below, and
@@ -290,6 +291,10 @@ namespace IXSANIX
             // called according to the current setting. Removing a handler that was never added
             // does nothing.
             AutoMatch.Instance.AutoUpload = IXSANIXDataCenter.Default.SystemSetting.IsAutoUpload;
+            if (TimeScanDataFloderFileTimer != null)
+            {
+                TimeScanDataFloderFileTimer.Stop();
+            }
             if (AutoMatch.Instance.AutoUpload)
             {
                 try

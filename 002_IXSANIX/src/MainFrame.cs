@@ -50,6 +50,7 @@ namespace IXSANIX
 
         #region 扫描文件夹下有没有远程上传的文件
         private System.Threading.Thread TimeScanDataFloderFileThread = null;
+        private System.Timers.Timer TimeScanDataFloderFileTimer = null;
         #endregion
 
         #region 是否开启hl7 tcp 监听服务的标志

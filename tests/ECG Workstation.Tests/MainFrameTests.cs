@@ -148,6 +148,81 @@ namespace IXSANIX.Tests
             }
         }
 
+        private static string Register(string patientId)
+        {
+            return Common.AddNewRecord(new PatientInformation
+            {
+                PatientID = patientId, PatientName = "Roe^Ann", PatientSex = "F", BirthDate = new DateTime(1970, 1, 2),
+                ExamClass = "1", ExamItem = "1", PerformedDept = "1", AgeUnit = "Y", Age = 56, ResultStatus = "1",
+            }).ExamID;
+        }
+
+        private static System.Data.DataTable Query(string sql, string value)
+        {
+            System.Data.DataTable p = CustomerDataTable.GetDataTable();
+            p.Rows.Add("@value", value);
+            return IXSANIX.Core.SQLHelper.SQLHelperBase.GetHelper("Local").Query(sql, p);
+        }
+
+        /// <summary>Writes a recording as a device leaves it: XML and data file, then the .end file.</summary>
+        private static string Drop(string folder, string patientId)
+        {
+            string name = "R" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            File.WriteAllText(Path.Combine(folder, name + ".xml"), "<root><ExamInfo><ExamID></ExamID><ExamClass>1</ExamClass>"
+                + "<ExamItem>1</ExamItem><ExamDateTime>2026-12-14 10:00:00</ExamDateTime></ExamInfo><PatientInfo><PatientID>"
+                + patientId + "</PatientID><Name>Roe</Name><Sex>F</Sex></PatientInfo><Hardware><ID>1</ID></Hardware></root>");
+            File.WriteAllBytes(Path.Combine(folder, name + ".dat"), new byte[] { 1, 2, 3 });
+            File.WriteAllLines(Path.Combine(folder, name + ".end"), new[] { name + ".xml", name + ".dat" });
+            return name;
+        }
+
+        [Fact]
+        public void RecordingsDroppedIntoTheTransferFolderArePickedUpWhileTheWindowIsOpen()
+        {
+            string transfer = IXSANIXDataCenter.Default.SystemSetting.TranferFolder;
+            Directory.CreateDirectory(transfer);
+            string leftover = Drop(transfer, "P-left");
+            string patientId = "P" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            string unknownId = "P" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            string examId = Register(patientId);
+            // The rights start "not looked up", as a new login sets them; the Exam right starts the scan.
+            FieldInfo[] rights = typeof(RightManage).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int)).ToArray();
+            object[] kept = rights.Select(f => f.GetValue(null)).ToArray();
+            foreach (FieldInfo right in rights)
+                right.SetValue(null, 0);
+            MainFrame frame = Open();
+            try
+            {
+                // What a device left there before the start is put aside in Error.
+                Assert.Equal(3, Directory.GetFiles(Path.Combine(transfer, "Error"), leftover + ".*").Length);
+                string matched = Drop(transfer, patientId);
+                string waiting = Drop(transfer, unknownId);
+                DateTime giveUp = DateTime.Now.AddSeconds(60);
+                AnsweringDialogs(frame, () =>
+                {
+                    while (Directory.GetFiles(transfer, "*.end").Length > 0 && DateTime.Now < giveUp)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                    }
+                });
+
+                // Both are stored under DATA; the registered exam is examined, the other waits for manual matching.
+                string day = Path.Combine(new AccessFileSetting().SaveFilePath, DateTime.Now.ToString("yyyy"), DateTime.Now.ToString("MM"), DateTime.Now.ToString("dd"));
+                Assert.True(File.Exists(Path.Combine(day, matched + ".dat")));
+                Assert.True(File.Exists(Path.Combine(day, waiting + ".dat")));
+                Assert.Equal("2", Query("select result_status from exam_master where exam_id = @value", examId).Rows[0][0].ToString());
+                Assert.Single(Query("select guid from exam_manually_match where patient_id = @value", unknownId).Rows);
+            }
+            finally
+            {
+                frame.Close();
+                frame.Dispose();
+                for (int i = 0; i < rights.Length; i++)
+                    rights[i].SetValue(null, kept[i]);
+            }
+        }
+
         [Fact]
         public void LoggingOutReturnsToTheLoginAndAnotherUserRestartsTheProgram()
         {
