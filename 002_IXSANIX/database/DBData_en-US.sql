@@ -58,6 +58,11 @@ INSERT INTO export_status_dict (export_code, export_name) VALUES
 INSERT INTO filedelivery_status_dict (filedelivery_code, filedelivery_name) VALUES
     ('DELIVERIED', 'Delivered'), ('UNDELIVERIED', 'Not delivered');
 
+-- The case library's categories: serial_no 1-6 are the codes that FormCollectType names (6 = other,
+-- with a name of its own); the names typed in for "other" follow.
+INSERT INTO collection_type_dict (type_name) VALUES
+    ('Normal ECG'), ('Arrhythmia'), ('Conduction block'), ('Myocardial infarction'), ('Normal ECG'), ('Other');
+
 -- The settings only update these rows.
 INSERT INTO custom_title (custom_title_code, custom_title_name) VALUES
     ('1', 'Custom 1'), ('2', 'Custom 2');

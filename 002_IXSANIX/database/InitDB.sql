@@ -827,15 +827,10 @@ SELECT v.exam_id, v.appoint_id, v.patient_id, v.visit_id, v.patient_source_name,
        v.consultation_status AS consultation
   FROM view_patinfo_exammaster_exam v;
 
--- The case collection: collected exams with the names of their codes.
+-- The case collection: collected exams with their codes, which the case library names.
 CREATE VIEW view_case_colection AS
-SELECT c.exam_id, c.patient_id, c.patient_name, sx.sex_name AS sex, c.date_of_birth, c.age,
-       au.age_unit_name AS age_unit, c.sickbed_no, ec.exam_class_name, ei.exam_item_name,
-       c.req_dept_name, c.exam_date_time, c.diag_result, c.clin_diag, c.medicine_history,
-       c.disease_history, rs.exam_result_status_name, c.collect_time, c.collecttype
-  FROM exam_record_collection c
-  LEFT JOIN sex_dict sx ON sx.sex_flag = c.sex
-  LEFT JOIN age_unit_dict au ON au.unit_code = c.age_unit
-  LEFT JOIN exam_class_dict ec ON ec.exam_class_code = c.exam_class
-  LEFT JOIN exam_item_dict ei ON ei.exam_item_code = c.exam_item
-  LEFT JOIN exam_result_status_dict rs ON rs.exam_result_status_code = c.result_status;
+SELECT c.exam_id, c.patient_id, c.patient_name, c.sex, c.date_of_birth, c.age, c.age_unit,
+       c.sickbed_no, c.exam_class, c.exam_item, c.req_dept_name, c.exam_date_time, c.diag_result,
+       c.clin_diag, c.medicine_history, c.disease_history, c.result_status, c.collect_time,
+       c.collecttype
+  FROM exam_record_collection c;

@@ -635,9 +635,9 @@ namespace IXSANIX.Core.DbSql
         {
             get
             {
-                return @"SELECT exam_result_status_name, collect_time, collecttype, exam_id, 
-       patient_name, sex, age||age_unit as age, sickbed_no, exam_class_name, 
-       exam_item_name, req_dept_name, exam_date_time, diag_result, clin_diag, 
+                return @"SELECT result_status, collect_time, collecttype, exam_id, 
+       patient_name, sex, age, age_unit, sickbed_no, exam_class, 
+       exam_item, req_dept_name, exam_date_time, diag_result, clin_diag, 
        medicine_history, disease_history , date_of_birth  FROM view_case_colection{0}";
             }
         }

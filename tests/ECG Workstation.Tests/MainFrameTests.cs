@@ -224,6 +224,44 @@ namespace IXSANIX.Tests
         }
 
         [Fact]
+        public void TheCaseLibraryListsTheCollectedExamsWithTheirCategory()
+        {
+            string store = Path.Combine(new AccessFileSetting().SaveFilePath, "2026", "12", "14");
+            Directory.CreateDirectory(store);
+            var categories = new System.Collections.Generic.Dictionary<string, string>();
+            foreach (int index in new[] { 1, 5 })   // the second category, and "other" with a name of its own
+            {
+                string examId = Register("P" + Guid.NewGuid().ToString("N").Substring(0, 10));
+                // The exam's recording, stored as the transfer folder's pickup stores it.
+                File.WriteAllBytes(Path.Combine(store, examId + ".dat"), new byte[] { 1 });
+                IXSANIX.Core.AccessData.AcAutoMatch.GetAutoMatch().InsertToMedia(examId, 1, "/2026/12/14/" + examId + ".dat", "DAT", "");
+                FormCollectType dialog = new FormCollectType(examId);
+                dialog.Show();
+                ComboBox type = Field<ComboBox>(dialog, "cboType");
+                type.SelectedIndex = index;
+                Field<TextBox>(dialog, "txtTypeName").Text = "Teaching case";
+                categories[examId] = index == 5 ? "Teaching case" : type.Text;
+                Assert.Empty(AnsweringDialogs(dialog, () => Field<Button>(dialog, "btnOK").PerformClick()));
+                Assert.True(dialog.IsDisposed);
+            }
+
+            using (MainFrame frame = Open())
+            {
+                Click(frame, "pancelCollectionData");
+                Form library = (Form)Field<Control>(frame, "work_panel").Controls.Cast<Control>().Single(c => c.Visible);
+                Assert.Empty(AnsweringDialogs(frame, () => Field<Button>(library, "btnSearch").PerformClick()));
+
+                DataGridView list = Field<DataGridView>(library, "dgCollectionData");
+                foreach (var collected in categories)
+                {
+                    DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().Single(r => collected.Key.Equals(r.Cells["PATIENT_IDColumn"].Value));
+                    Assert.Equal(collected.Value, row.Cells["cellType"].Value);
+                    Assert.Equal("ECG", row.Cells["Col_EXAM_CLASS_NAME"].Value);
+                }
+            }
+        }
+
+        [Fact]
         public void LoggingOutReturnsToTheLoginAndAnotherUserRestartsTheProgram()
         {
             // The restart path clears the rights that the next window looks up; they are put back after.
