@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.IO;
 using System.Xml;
 using SolroRio;
@@ -49,8 +49,13 @@ namespace IXSANIX.Core.UI
             string gatewayFile = Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HL7Config"), "GatewayLib.dll.config");
             XmlDocument gatewayConfig = new XmlDocument();
             gatewayConfig.Load(gatewayFile);
+            string dialogFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ECG Workstation.exe.config");
+            if (!File.Exists(dialogFile))
+            {
+                return;
+            }
             XmlDocument dialogConfig = new XmlDocument();
-            dialogConfig.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ECG Workstation.exe.config"));
+            dialogConfig.Load(dialogFile);
             foreach (XmlElement setting in dialogConfig.SelectNodes("//SolroRio.SystemSettings/setting"))
             {
                 XmlNode value = gatewayConfig.SelectSingleNode("//SolroRio.SystemSettings/setting[@name='" + setting.GetAttribute("name") + "']/value");

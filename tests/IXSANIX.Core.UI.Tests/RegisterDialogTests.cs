@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -241,22 +241,29 @@ namespace IXSANIX.Core.UI.Tests
                 return port;
             };
             int hisPort = freePort();
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HL7Config", "GatewayLib.dll.config");
-            XmlDocument doc = new XmlDocument();
-            doc.Load(path);
-            XmlNode group = doc.SelectSingleNode("//SolroRio.SystemSettings");
-            foreach (var setting in new[] { Tuple.Create("GatewayPort", freePort().ToString()), Tuple.Create("OutboundHisInfor", "127.0.0.1:" + hisPort), Tuple.Create("EnableHL7Gateway", enabled) })
+            string gatewayPort = freePort().ToString();
+            // The gateway's own file, and the program's config, whose values (the settings dialog's) the
+            // gateway takes first.
+            foreach (string path in new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HL7Config", "GatewayLib.dll.config"),
+                                            Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ECG Workstation.exe.config") }.Where(File.Exists))
             {
-                XmlNode value = group.SelectSingleNode("setting[@name='" + setting.Item1 + "']/value");
-                if (value == null)
+                XmlDocument doc = new XmlDocument();
+                doc.Load(path);
+                XmlNode group = doc.SelectSingleNode("//SolroRio.SystemSettings");
+                foreach (var setting in new[] { Tuple.Create("GatewayPort", gatewayPort), Tuple.Create("OutboundHisInfor", "127.0.0.1:" + hisPort),
+                                                Tuple.Create("QueryPatientNet", "127.0.0.1:" + hisPort), Tuple.Create("EnableHL7Gateway", enabled) })
                 {
-                    XmlElement added = (XmlElement)group.AppendChild(doc.CreateElement("setting"));
-                    added.SetAttribute("name", setting.Item1);
-                    value = added.AppendChild(doc.CreateElement("value"));
+                    XmlNode value = group.SelectSingleNode("setting[@name='" + setting.Item1 + "']/value");
+                    if (value == null)
+                    {
+                        XmlElement added = (XmlElement)group.AppendChild(doc.CreateElement("setting"));
+                        added.SetAttribute("name", setting.Item1);
+                        value = added.AppendChild(doc.CreateElement("value"));
+                    }
+                    value.InnerText = setting.Item2;
                 }
-                value.InnerText = setting.Item2;
+                doc.Save(path);
             }
-            doc.Save(path);
             return hisPort;
         }
 
