@@ -17,7 +17,7 @@ INSERT INTO body_height_unit_dict (unit_code, body_height_unit_name, is_default)
     ('cm', 'cm', '1'), ('inch', 'inch', '0');
 
 INSERT INTO body_weight_unit_dict (unit_code, body_weight_unit_name, is_default) VALUES
-    ('kg', 'kg', '1'), ('lb', 'lb', '0');
+    ('kg', 'kg', '1'), ('pound', 'pound', '0');
 
 INSERT INTO pressure_unit_dict (unit_code, pressure_unit_name, is_default) VALUES
     ('mmHg', 'mmHg', '1'), ('kPa', 'kPa', '0');

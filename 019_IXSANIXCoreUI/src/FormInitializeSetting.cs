@@ -28,8 +28,8 @@ namespace IXSANIX.Core.UI
         string DateFormatA = "yyyy-MM-dd";
         string DateFormatB = "MM-dd-yyyy";
         string DateFormatC = "dd-MM-yyyy";
-        string TimeFormatA = MultiLanguageSet.GetString("TimeFormatA", " 24小时制");
-        string TimeFormatB = MultiLanguageSet.GetString("TimeFormatB", " 12小时制");
+        string TimeFormatA = MultiLanguageSet.GetString("TimeFormatA", "24小时制");
+        string TimeFormatB = MultiLanguageSet.GetString("TimeFormatB", "12小时制");
 
         /// <summary>
         /// The 9-lead layout strings; SavePrintFormat compares against the same literals.

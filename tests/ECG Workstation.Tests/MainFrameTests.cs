@@ -3,9 +3,11 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using IXSANIX.Core.AccessData;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.DbSql;
 using IXSANIX.Core.UI;
+using MultiLanguageLibrary;
 using Xunit;
 
 // One main window and one logged-in user at a time.
@@ -137,6 +139,72 @@ namespace IXSANIX.Tests
             {
                 Assert.Contains(typeof(SettingDialog), AnsweringDialogs(frame, () => Click(frame, "pictureBox_SettingBg")));
             }
+        }
+
+        [Fact]
+        public void ASettingsPasswordOnceSetIsAskedBeforeTheSettingsOpen()
+        {
+            // As the settings' password button opens it; the program's folder has no Plugins yet.
+            using (PasswordSetting dialog = new PasswordSetting(null))
+            {
+                dialog.Show();
+                Application.DoEvents();
+                Field<TextBox>(dialog, "tbPassword").Text = "pw33";
+                Field<TextBox>(dialog, "tbPasswordVerify").Text = "pw33";
+                AnsweringDialogs(dialog, () => Field<Button>(dialog, "btnOK").PerformClick());
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            }
+            try
+            {
+                using (MainFrame frame = Open())
+                {
+                    Type[] opened = AnsweringDialogs(frame, () => Click(frame, "pictureBox_SettingBg"), dialog =>
+                    {
+                        if (dialog is LoginSettingDialog)
+                        {
+                            Field<TextBox>(dialog, "tbPassword").Text = "pw33";
+                            dialog.BeginInvoke((Action)(() => Field<Button>(dialog, "btnOK").PerformClick()));
+                        }
+                        else
+                        {
+                            dialog.DialogResult = DialogResult.Cancel;
+                        }
+                    });
+                    Assert.Equal(new[] { typeof(LoginSettingDialog), typeof(SettingDialog) }, opened);
+                }
+            }
+            finally
+            {
+                Directory.Delete(Path.Combine(Application.StartupPath, "Plugins"), true);
+            }
+        }
+
+        [Fact]
+        public void TheFirstRunSetupSavesItsSettingsAndTheRegionsUnits()
+        {
+            SystemSetting setting = new SystemSetting();
+            setting.IsInitialized = false;
+            setting.SaveSystemSetting();
+            // The texts that the program loads before the setup opens (en-US).
+            MultiLanguageSet.MulilanguageLoad(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MultiLanguage", "1033.xml"));
+            try
+            {
+                FormInitializeSetting form = new FormInitializeSetting();
+                form.Show();
+                Application.DoEvents();
+                Field<TextBox>(form, "txtHospitalName").Text = "First Run Hospital";
+                Assert.Empty(AnsweringDialogs(form, () => Field<Button>(form, "btnOK").PerformClick()));
+                Assert.True(form.IsDisposed);
+            }
+            finally
+            {
+                MultiLanguageSet.MulilanguageLoad("");
+            }
+            Assert.True(new SystemSetting().IsInitialized);
+            Assert.Equal("First Run Hospital", new PcecgXml().HospitalName);
+            Assert.EndsWith("DATA", new ReinstallSetting().SaveFilePath);
+            Assert.Equal(new ReinstallSetting().SaveFilePath, new AccessFileSetting().SaveFilePath);
+            Assert.Equal("pound", AcSystemSetting.GetInstance().GetDefaultWeightUnitTable().Rows[0]["unit_code"]);
         }
 
         [Fact]

@@ -45,6 +45,7 @@ namespace IXSANIX.Core.UI
 
         public void IniWriteValue(string section, string key, string value)
         {
+            Directory.CreateDirectory(path.Substring(0, path.LastIndexOfAny(new[] { '\\', '/' })));
             List<string> lines = File.Exists(path) ? new List<string>(File.ReadAllLines(path, Encoding.Default)) : new List<string>();
             int sectionLine = -1;
             int end = lines.Count;
