@@ -22,6 +22,8 @@ namespace IXSANIX.Core.Controls
             // Required for Designer support
             //
             InitializeComponent();
+            // It holds a password: masked as it is typed.
+            PasswordChar = '*';
         }
 
 

@@ -21,7 +21,7 @@ namespace IXSANIX.Core.UI
             ReloadControlStringForLanguage();
             // The stored logo always lives at this fixed file under the application folder; Load
             // previews it only if it exists.
-            strImagePurposePath = Application.StartupPath + @"\HospitalLogo\Logo.jpg";
+            strImagePurposePath = Path.Combine(Application.StartupPath, "HospitalLogo", "Logo.jpg");
             if (File.Exists(strImagePurposePath))
             {
                 // Keeping this bitmap means that pressing OK without picking a new file writes the
@@ -81,7 +81,7 @@ namespace IXSANIX.Core.UI
         private void SaveLogoImg()
         {
             // From here strImagePurposePath holds the folder, not the file path it held in Load.
-            strImagePurposePath = Application.StartupPath + @"\HospitalLogo";
+            strImagePurposePath = Path.Combine(Application.StartupPath, "HospitalLogo");
             if (!Directory.Exists(strImagePurposePath))
             {
                 Directory.CreateDirectory(strImagePurposePath);
@@ -92,13 +92,15 @@ namespace IXSANIX.Core.UI
             {
                 if (bitmap != null)
                 {
+                    // The preview may show this bitmap: it lets go of it first, as Clear does.
+                    pictureBox_Viewer.Image = null;
                     bitmap.Dispose();
                     bitmap = null;
                 }
                 //把图片写入配置文档
                 bitmap = new Bitmap(strImageSourcePath);
                 // Re-encoded as JPEG under the fixed name Logo.jpg, replacing any earlier logo.
-                bitmap.Save(strImagePurposePath + @"\Logo.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                bitmap.Save(Path.Combine(strImagePurposePath, "Logo.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                 try
                 {
 
@@ -123,7 +125,7 @@ namespace IXSANIX.Core.UI
                 }
                 else
                 {
-                    bitmap.Save(strImagePurposePath + @"\Logo.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                    bitmap.Save(Path.Combine(strImagePurposePath, "Logo.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
                 //把图片写入配置文档
                 try

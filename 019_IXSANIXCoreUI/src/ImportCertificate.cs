@@ -131,6 +131,7 @@ namespace IXSANIX.Core.UI
                         // Any failure while saving the setting becomes the detail text of the
                         // error dialog instead of escaping the click handler.
                         IXSANIXDataCenter.Default.SystemSetting.CiperCertificateSerialNo = strSerialNo;
+                        IXSANIXDataCenter.Default.SystemSetting.SaveSystemSetting();
                     }
                     catch (Exception ex)
                     {

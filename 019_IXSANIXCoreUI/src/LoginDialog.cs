@@ -855,6 +855,14 @@ namespace IXSANIX.Core.UI
         }
 
         /// <summary>
+        /// Network mode: the web-service address, in the server connection settings.
+        /// </summary>
+        private void pic_setWebService_Click(object sender, EventArgs e)
+        {
+            new WebServiceSetting().ShowDialog();
+        }
+
+        /// <summary>
         /// 更新密码
         /// </summary>
         /// <param name="pwd"></param>

@@ -190,6 +190,7 @@ namespace IXSANIX.Core.UI
             resources.ApplyResources(this.pic_setWebService, "pic_setWebService");
             this.pic_setWebService.Name = "pic_setWebService";
             this.pic_setWebService.TabStop = false;
+            this.pic_setWebService.Click += new System.EventHandler(this.pic_setWebService_Click);
             // 
             // picLogin
             // 

@@ -318,7 +318,9 @@ namespace IXSANIX.Core.UI
             using (ImportCertificate ic = new ImportCertificate())
             {
                 ic.StartPosition = FormStartPosition.CenterScreen;
-                ic.ShowDialog(this);
+                // The serial that the import saved stays when this dialog saves its settings.
+                if (ic.ShowDialog(this) == DialogResult.OK)
+                    systemSetting.CiperCertificateSerialNo = IXSANIX.Core.Data.IXSANIXDataCenter.Default.SystemSetting.CiperCertificateSerialNo;
             }
         }
 

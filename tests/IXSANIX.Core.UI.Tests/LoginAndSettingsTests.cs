@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
+using IXSANIX.Core.Data;
 using IXSANIX.Core.Error;
 using MultiLanguageLibrary;
 using Xunit;
@@ -30,10 +33,10 @@ namespace IXSANIX.Core.UI.Tests
         }
 
         /// <summary>
-        /// Runs the action and answers every dialog that opens meanwhile with Cancel; returns their
-        /// messages (the type's name for other dialogs).
+        /// Runs the action and answers every dialog that opens meanwhile with Cancel, or as the
+        /// given answer does; returns their messages (the type's name for other dialogs).
         /// </summary>
-        internal static string[] AnsweringDialogs(Form owner, Action action)
+        internal static string[] AnsweringDialogs(Form owner, Action action, Action<Form> answer = null)
         {
             List<string> opened = new List<string>();
             List<Form> answered = new List<Form>();
@@ -46,7 +49,7 @@ namespace IXSANIX.Core.UI.Tests
                     answered.Add(dialog);
                     ErrorPromptDialog prompt = dialog as ErrorPromptDialog;
                     opened.Add(prompt != null ? prompt.ErrorMessage.Trim() : dialog.GetType().Name);
-                    dialog.DialogResult = DialogResult.Cancel;
+                    (answer ?? (d => d.DialogResult = DialogResult.Cancel))(dialog);
                 }
             };
             timer.Start();
@@ -59,6 +62,12 @@ namespace IXSANIX.Core.UI.Tests
                 timer.Dispose();
             }
             return opened.ToArray();
+        }
+
+        /// <summary>Clicks a control as the mouse does, on whichever tab it stands.</summary>
+        private static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         private static string Text(string key, string chinese)
@@ -84,6 +93,7 @@ namespace IXSANIX.Core.UI.Tests
                 login.Show();
                 Application.DoEvents();
 
+                Assert.Equal('*', Field<TextBox>(login, "textBox_password").PasswordChar);
                 Assert.Equal(new[] { Text("UserNameOrPasswordError", " 用户名或密码错误！") }, LogIn(login, "admin", "wrong"));
                 Assert.NotEqual(DialogResult.OK, login.DialogResult);
                 Assert.Null(login.LoginUser);
@@ -132,6 +142,146 @@ namespace IXSANIX.Core.UI.Tests
             Assert.Equal(new[] { Text("HospitalReportPostilRunOver", "医院名称超过范围！"), Text("SaveHospitalNameFailed", " 保存医院名称设置失败！") },
                 SaveHospitalName(new string('H', 41)));
             Assert.Equal(name, ShownHospitalName());
+        }
+
+        [Fact]
+        public void InNetworkModeTheLoginDialogsWebServiceIconOpensTheServerSettings()
+        {
+            string dbType = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DbType.xml");
+            string local = File.ReadAllText(dbType);
+            File.WriteAllText(dbType, local.Replace("<DbType>Local</DbType>", "<DbType>Network</DbType>"));
+            LoginDialog login = new LoginDialog();
+            try
+            {
+                login.Show();
+                Application.DoEvents();
+                PictureBox icon = Field<PictureBox>(login, "pic_setWebService");
+                Assert.True(icon.Visible);
+                Assert.Equal(new[] { "WebServiceSetting" }, AnsweringDialogs(login, () => Click(icon)));
+            }
+            finally
+            {
+                File.WriteAllText(dbType, local);
+                login.DialogResult = DialogResult.OK;
+                login.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TheCommunicationTabSavesTheSerialProtocol()
+        {
+            string commList = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Communications", "CommList.xml");
+            string shipped = File.ReadAllText(commList);
+            // The tab is the Braletia build's (a licence flag: tests begin behind the licence).
+            Common.IsBraletia = true;
+            try
+            {
+                using (SettingDialog setting = new SettingDialog())
+                {
+                    setting.Show();
+                    Application.DoEvents();
+                    Assert.Empty(AnsweringDialogs(setting, () => Field<TabControl>(setting, "tabControlCommon").SelectedTab = Field<TabPage>(setting, "tabPageCommunicationSetting")));
+                    Field<ComboBox>(setting, "comboBox_com").SelectedIndex = 1;
+                    Assert.StartsWith(Text("SaveSettingSuccess", "  保存设置成功！"), Assert.Single(AnsweringDialogs(setting, () => Field<Button>(setting, "button_ok").PerformClick())));
+                }
+                Assert.Contains("Enable=\"1\" Name=\"BraletiaSerial\"", File.ReadAllText(commList));
+            }
+            finally
+            {
+                Common.IsBraletia = false;
+                File.WriteAllText(commList, shipped);
+            }
+        }
+
+        [Fact]
+        public void ACertificateImportedFromTheSettingsIsTheOneTheNextStartChooses()
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            X509Certificate2 certificate = new X509Certificate2(Path.Combine(folder, "listener-test.p12"), "test");
+            string caFile = Path.Combine(folder, "listener-test.cer");
+            File.WriteAllBytes(caFile, certificate.Export(X509ContentType.Cert));
+            try
+            {
+                using (SettingDialog setting = new SettingDialog())
+                {
+                    setting.Show();
+                    Application.DoEvents();
+                    string[] opened = AnsweringDialogs(setting, () => Click(Field<Control>(setting, "ixsanixButtonImportCertificate")), dialog =>
+                    {
+                        if (dialog is ImportCertificate)
+                        {
+                            Field<TextBox>(dialog, "textBoxCerPath").Text = caFile;
+                            Field<TextBox>(dialog, "textBoxP12Path").Text = Path.Combine(folder, "listener-test.p12");
+                            Field<TextBox>(dialog, "textBoxP12Pwd").Text = "test";
+                            dialog.BeginInvoke((Action)(() => Field<Button>(dialog, "btnOK").PerformClick()));
+                        }
+                        else
+                        {
+                            dialog.DialogResult = DialogResult.OK;
+                        }
+                    });
+                    Assert.Equal(Text("InstallCertificateSuccess", "证书安装成功!"), opened.Last().Split('\n')[0].Trim());
+                    // Its own settings, saved after the import, keep the serial.
+                    AnsweringDialogs(setting, () => Field<Button>(setting, "button_ok").PerformClick());
+                }
+                // The listener takes the certificate by the serial that the next start reads.
+                string serial = new SystemSetting().CiperCertificateSerialNo;
+                Assert.Equal(certificate.SerialNumber, serial);
+                using (X509Store my = new X509Store(StoreName.My))
+                {
+                    my.Open(OpenFlags.ReadOnly);
+                    Assert.Single(my.Certificates.Find(X509FindType.FindBySerialNumber, serial, false));
+                }
+            }
+            finally
+            {
+                foreach (StoreName name in new[] { StoreName.My, StoreName.Root })
+                {
+                    using (X509Store store = new X509Store(name))
+                    {
+                        store.Open(OpenFlags.ReadWrite);
+                        store.Remove(certificate);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void ALoadedHospitalLogoIsShownAgainWhenTheFormReopens()
+        {
+            string picked = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "picked-logo.jpg");
+            using (Bitmap image = new Bitmap(120, 50))
+            {
+                image.Save(picked, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            string saved = Text("picSaveSuccess", "图片保存成功");
+            string logo = Path.Combine(Application.StartupPath, "HospitalLogo", "Logo.jpg");
+            if (File.Exists(logo))
+                File.Delete(logo);
+            using (FormLoadHospitalLogo form = new FormLoadHospitalLogo())
+            {
+                form.Show();
+                Application.DoEvents();
+                // The browse button's file dialog: the file name typed, then Open (after the tick).
+                Assert.Equal(new[] { "DialogForm" }, AnsweringDialogs(form, () => Field<Button>(form, "button_Viewer").PerformClick(), dialog =>
+                {
+                    dialog.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = picked;
+                    Button open = dialog.Controls.OfType<Button>().First(b => b.Text == "Open");
+                    dialog.BeginInvoke((Action)(() => open.PerformClick()));
+                }));
+                Assert.Equal(new[] { saved }, AnsweringDialogs(form, () => Field<Button>(form, "button_OK").PerformClick()));
+            }
+            Assert.True(File.Exists(logo));
+            using (FormLoadHospitalLogo form = new FormLoadHospitalLogo())
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.NotNull(Field<PictureBox>(form, "pictureBox_Viewer").Image);
+                // OK with no new choice keeps the logo and its setting.
+                Assert.Equal(new[] { saved }, AnsweringDialogs(form, () => Field<Button>(form, "button_OK").PerformClick()));
+            }
+            Assert.True(File.Exists(logo));
+            Assert.NotEqual("", new PcecgXml().HospitalLogoPath);
         }
     }
 }
