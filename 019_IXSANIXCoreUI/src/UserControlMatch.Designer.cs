@@ -63,7 +63,7 @@ namespace IXSANIX.Core.UI
             this.panelBottom.Controls.Add(this.btnRefresh);
             this.panelBottom.Controls.Add(this.btnMatch);
             this.panelBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelBottom.Height = 40;
+            this.panelBottom.Size = new System.Drawing.Size(700, 40);
             this.panelBottom.Name = "panelBottom";
             // 
             // lblCount
