@@ -341,6 +341,8 @@ namespace IXSANIX.Core.UI.Tests
         [Fact]
         public void ALoadedHospitalLogoIsShownAgainWhenTheFormReopens()
         {
+            // Mono's file dialog opens on the desktop folder and stops at a message where there is none.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             string picked = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "picked-logo.jpg");
             using (Bitmap image = new Bitmap(120, 50))
             {
