@@ -71,9 +71,12 @@ namespace IXSANIX.Core.AccessData
             return 0;
         }
 
+        /// <summary>
+        /// user_id and user_name of every user (the lists' doctor choice reads the first two columns).
+        /// </summary>
         public override DataTable GetAllUsers()
         {
-            return new IXSANIX.Core.DbSql.Dictionary.Users(dbType).GetUserData();
+            return new UcStatistic(dbType).GetUserTable();
         }
 
         public override Int32 GetDiagnosisLevelByExamId(string examID)

@@ -89,12 +89,16 @@ namespace IXSANIX.Core.Controls
             return (string[])GetSelectedItmesArr().ToArray(typeof(string));
         }
 
+        /// <summary>
+        /// Names of the checked items; a group that stands for its only item holds that item's
+        /// name in Tag.
+        /// </summary>
         public ArrayList GetSelectedItmesArr()
         {
             ArrayList list = new ArrayList();
             foreach (TreeNode node in CheckedItems())
             {
-                list.Add(node.Text);
+                list.Add(node.Tag != null ? node.Tag.ToString() : node.Text);
             }
             return list;
         }

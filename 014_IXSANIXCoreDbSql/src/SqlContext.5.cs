@@ -516,7 +516,7 @@ heart_rate=@heart_rate, p_duration=@p_duration,sv1=@sv1,sv2=@sv2,rv5=@rv5,rv6=@r
                 sb.Append(@"select top ({0})   REQ_DATE_TIME,DEVICE_NAME,queue_serial_number,call_name,priority_code,priority_name,appoint_id, exam_id, patient_id,
                           visit_id,sickbed_no, patient_source_name, patient_name , sex, convert(varchar(11),age)+ age_unit as age1,age,age_unit, dept_name, exam_class_name, 
                           exam_item_name, req_dept_name, req_physician, regist_date_time ,
-                          order_date_time, cast(fee as nvarchar(20))+currency_unit_name fee1,fee, doctor_advice,CUSTOM_1 ,CUSTOM_2
+                          order_date_time, cast(fee as nvarchar(20))+currency_unit_name fee1,fee, doctor_advice,CUSTOM_1 ,CUSTOM_2, performed_by, date_of_birth, currency_unit_name
                           from VIEW_REGISTED_EXAM
                           where exam_id not in(select top ({1}) exam_id
                           from VIEW_REGISTED_EXAM where dept_name in ({2}) and 
@@ -538,7 +538,7 @@ heart_rate=@heart_rate, p_duration=@p_duration,sv1=@sv1,sv2=@sv2,rv5=@rv5,rv6=@r
                           visit_id,sickbed_no, patient_source_name, 
                           Replace(patient_name,'^',' ') AS patient_name , sex, to_char(age)|| age_unit as age1,age,age_unit, dept_name, exam_class_name, 
                           exam_item_name, req_dept_name, req_physician, regist_date_time ,call_name, 
-                          order_date_time, to_char(fee)|| currency_unit_name as fee1, doctor_advice , CUSTOM_1 ,CUSTOM_2
+                          order_date_time, to_char(fee)|| currency_unit_name as fee1, fee, doctor_advice , CUSTOM_1 ,CUSTOM_2, performed_by, date_of_birth, currency_unit_name
                           from VIEW_REGISTED_EXAM
                           where (exam_id not in(select exam_id from (select exam_id
                           from VIEW_REGISTED_EXAM where (dept_name in ({2})) and 
@@ -602,7 +602,7 @@ heart_rate=@heart_rate, p_duration=@p_duration,sv1=@sv1,sv2=@sv2,rv5=@rv5,rv6=@r
                           visit_id,sickbed_no, patient_source_name, 
                            patient_name , sex, age||age_unit as age1,age,age_unit, dept_name, exam_class_name, 
                           exam_item_name, req_dept_name, req_physician, regist_date_time, 
-                          order_date_time, fee||currency_unit_name as fee1,fee,  doctor_advice
+                          order_date_time, fee||currency_unit_name as fee1,fee,  doctor_advice, performed_by, date_of_birth, currency_unit_name
                           from VIEW_REGISTED_EXAM
                           where (exam_id not in(select  exam_id
                           from VIEW_REGISTED_EXAM where (dept_name in ({2})) and 

@@ -2,117 +2,118 @@ namespace IXSANIX.Core.UI
 {
     /// <summary>
     /// 权限管理, 通过权限检查, 实现对相应的模块的访问和允许执行的操作
+    /// Each field holds the user's RIGHT state: 0 until the right is looked up, as a new login sets it.
     /// </summary>
     public class RightManage
     {
         /// <summary>
         /// 中医心电分析
         /// </summary>
-        public static int MidDiagnose = 59;
+        public static int MidDiagnose = 0;
         /// <summary>
         /// 查看
         /// </summary>
-        public static int View = 3;
+        public static int View = 0;
         /// <summary>
         /// 检查
         /// </summary>
-        public static int Exam = 1;
+        public static int Exam = 0;
         /// <summary>
         /// 登记
         /// </summary>
-        public static int Regist = 2;
+        public static int Regist = 0;
         /// <summary>
         /// 检查类型项目定义
         /// </summary>
-        public static int ExamClassAndExamItem = 4;
+        public static int ExamClassAndExamItem = 0;
         /// <summary>
         /// 综合设定
         /// </summary>
-        public static int IntegrationSetting = 5;
+        public static int IntegrationSetting = 0;
         /// <summary>
         /// 数据维护(已自定义)
         /// </summary>
-        public static int DataMaintenance = 6;
+        public static int DataMaintenance = 0;
         /// <summary>
         /// 商品设定
         /// </summary>
-        public static int ProductSetting = 7;
+        public static int ProductSetting = 0;
         /// <summary>
         /// 设备信息
         /// </summary>
-        public static int ClientInfo = 34;
+        public static int ClientInfo = 0;
         /// <summary>
         /// 权限管理
         /// </summary>
-        public static int ManageRole = 35;
+        public static int ManageRole = 0;
         /// <summary>
         /// 用户管理
         /// </summary>
-        public static int ManageUser = 36;
+        public static int ManageUser = 0;
         /// <summary>
         /// 检索已登记数据
         /// </summary>
-        public static int SearchRegisted = 19;
+        public static int SearchRegisted = 0;
         /// <summary>
         /// 检索已读取数据
         /// </summary>
-        public static int SearchRetrieved = 20;
+        public static int SearchRetrieved = 0;
         /// <summary>
         /// 打印收费单
         /// </summary>
-        public static int PrintReceipt = 21;
+        public static int PrintReceipt = 0;
         /// <summary>
         /// 打印报告
         /// </summary>
-        public static int PrintReport = 23;
+        public static int PrintReport = 0;
         /// <summary>
         /// 上传到FTP服务器
         /// </summary>
-        public static int UploadToFtp = 24;
+        public static int UploadToFtp = 0;
         /// <summary>
         /// 删除检查数据
         /// </summary>
-        public static int DelExamData = 25;
+        public static int DelExamData = 0;
         /// <summary>
         /// 输出
         /// </summary>
-        public static int Export = 26;
+        public static int Export = 0;
         /// <summary>
         /// 读入
         /// </summary>
-        public static int Import = 27;
+        public static int Import = 0;
         /// <summary>
         /// 删除登记数据
         /// </summary>
-        public static int DelRegistData = 28;
+        public static int DelRegistData = 0;
         /// <summary>
         /// 检索徵集数据
         /// </summary>
-        public static int SearchCollectionData = 30;
+        public static int SearchCollectionData = 0;
         /// <summary>
         /// 共通统计（已自定义）
         /// </summary>
-        public static int Statistics = 32;
+        public static int Statistics = 0;
         /// <summary>
         /// 科室统计（已自定义）
         /// </summary>
-        public static int ScientTotal = 33;
+        public static int ScientTotal = 0;
         /// <summary>
         /// 实时监护
         /// </summary>
-        public static int Monitor = 31;
+        public static int Monitor = 0;
         /// <summary>
         /// 系统设定
         /// </summary>
-        public static int SystemSetting = 75;
+        public static int SystemSetting = 0;
         /// <summary>
         /// 匹配
         /// </summary>
-        public static int Match = 51;
+        public static int Match = 0;
         /// <summary>
         /// 编辑登记
         /// </summary>
-        public static int ModifyRegist = 50;
+        public static int ModifyRegist = 0;
 
         /// <summary>
         /// 初级诊断, 高级诊断, 会诊列表: 0 until the user's right is looked up

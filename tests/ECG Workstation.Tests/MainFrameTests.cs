@@ -42,8 +42,9 @@ namespace IXSANIX.Tests
             SystemSetting setting = new SystemSetting();
             setting.IsInitialized = true;
             setting.SaveSystemSetting();
-            // The light skin, as Program loads it before any form (the register dialog reads it).
+            // The light skin and the en-US language file, as Program loads them before any form.
             Assert.NotNull(IXSANIX.Core.Skin.ControlsSkin.CreateInstance(Path.Combine(baseDir, "Skins", "lightColor.Skin")));
+            Assert.Equal(0, MultiLanguageLibrary.MultiLanguageSet.MulilanguageLoad(Path.Combine(baseDir, "MultiLanguage", "1033.xml")));
             LogIn();
         }
 
@@ -75,6 +76,10 @@ namespace IXSANIX.Tests
                 typeof(MainFrame).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frame, null);
             }
             AnsweringDialogs(frame, () => { frame.Show(); Application.DoEvents(); });
+            // With no application loop running (the test drives the window with DoEvents), Mono
+            // ends that dialog at once when the window holds the register pane (a form that isn't
+            // top-level) and leaves the window disabled; under Application.Run it doesn't.
+            frame.Enabled = true;
             return frame;
         }
 
@@ -127,6 +132,77 @@ namespace IXSANIX.Tests
 
                 Control shown = Field<Control>(frame, "work_panel").Controls.Cast<Control>().Single(c => c.Visible);
                 Assert.IsType(page, shown);
+            }
+        }
+
+        /// <summary>Waits up to 15 seconds (the lists search on a worker thread) until the condition holds.</summary>
+        private static bool Until(Func<bool> condition)
+        {
+            DateTime giveUp = DateTime.Now.AddSeconds(15);
+            while (!condition() && DateTime.Now < giveUp)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return condition();
+        }
+
+        [Fact]
+        public void TheRecordsPageShowsTheRegisterAndAllLists()
+        {
+            using (MainFrame frame = Open())
+            {
+                Click(frame, "pictureBox_Search");
+
+                TabControl tabs = (TabControl)frame.Controls.Find("SearchTabpage", true).Single();
+                Assert.Equal(new[] { "page_registered", "RetrieveTabPage" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Name).ToArray());
+            }
+        }
+
+        [Fact]
+        public void TheAllListFindsAnExaminedExamByItsPatientID()
+        {
+            string patientId = "E" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            Common.AddNewRecord(new PatientInformation
+            {
+                PatientID = patientId, PatientName = "Roe^Ann", PatientSex = "F", BirthDate = new DateTime(1980, 3, 5),
+                ExamClass = "1", ExamItem = "1", PerformedDept = "1", AgeUnit = "Y", Age = 46,
+                ResultStatus = "2", ExamDateTime = DateTime.Now,
+            });
+            using (MainFrame frame = Open())
+            {
+                Click(frame, "pictureBox_Search");
+                Control list = frame.Controls.Find("RetrieveSearchList", true).Single();
+                // Any sex: the list keeps the choice of an earlier search.
+                ComboBox sex = (ComboBox)list.Controls.Find("comboBoxSex", true).Single();
+                sex.SelectedIndex = sex.FindStringExact("All");
+                ((ComboBox)list.Controls.Find("cmbCondition", true).Single()).SelectedValue = "patient_id";
+                list.Controls.Find("textBoxValue", true).Single().Text = patientId;
+                DataGridView grid = (DataGridView)list.Controls.Find("DataGridViewList", true).Single();
+                Func<string[]> listed = () => grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["PATIENT_IDColumn"].Value)).ToArray();
+                // A click while the list still loads is dropped, as the list drops it: clicked again.
+                DateTime click = DateTime.MinValue;
+                Until(() =>
+                {
+                    if (DateTime.Now > click)
+                    {
+                        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(list.Controls.Find("SearchButton", true).Single(), new object[] { EventArgs.Empty });
+                        click = DateTime.Now.AddSeconds(3);
+                    }
+                    return listed().Contains(patientId);
+                });
+
+                Assert.Equal(new[] { patientId }, listed());
+            }
+        }
+
+        [Fact]
+        public void TheUserWithTheExamRightGetsAutoMatchAtTheFirstLogin()
+        {
+            using (MainFrame frame = Open())
+            {
+                Assert.NotNull(Field<System.Threading.Thread>(frame, "TimeScanDataFloderFileThread"));
             }
         }
 

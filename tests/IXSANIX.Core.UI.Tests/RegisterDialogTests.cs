@@ -188,7 +188,10 @@ namespace IXSANIX.Core.UI.Tests
             {
                 DataGridView grid = (DataGridView)list.Controls.Find("DataGridViewList", true).Single();
                 Assert.Equal(1, grid.Rows.Count);
-                grid.Rows[0].Selected = true;
+                grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                // Selecting it enables the actions the user's rights in its department allow.
+                Assert.True(list.Controls.Find("ModifyButton", true).Single().Enabled);
+                Assert.True(list.Controls.Find("DeleteButton", true).Single().Enabled);
                 // Local deletes once the question is answered Yes; other databases void through
                 // DeleteShowDialog.
                 using (Timer yes = new Timer { Interval = 200 })
@@ -207,6 +210,44 @@ namespace IXSANIX.Core.UI.Tests
 
             Assert.Empty(left);
             Assert.Null(new Common().GetPatientInfoByExamID(examId, true));
+        }
+
+        [Fact]
+        public void ARegistrationModifiedThroughTheDialogKeepsItsOrderTime()
+        {
+            DateTime ordered = new DateTime(2026, 12, 1, 9, 30, 15);
+            string examId = Common.AddNewRecord(new IXSANIX.Core.Data.PatientInformation
+            {
+                PatientID = "O" + Guid.NewGuid().ToString("N").Substring(0, 12), PatientName = "Roe^Ann", PatientSex = "F",
+                BirthDate = new DateTime(1980, 3, 5), ExamClass = "1", ExamItem = "1", PerformedDept = "1", AgeUnit = "Y", Age = 46,
+                ResultStatus = "1", OrderDatetime = ordered,
+            }).ExamID;
+            // The list's Modify opens the dialog with the exam (its register button saves the
+            // change); shown modeless as above.
+            RegisterDialog dialog = new RegisterDialog(examId);
+            dialog.Show();
+            Application.DoEvents();
+            ComboBox dept = Field<ComboBox>(dialog, "comboBox_examDept");
+            dept.SelectedIndex = -1;
+            dept.SelectedIndex = 0;
+            Field<ComboBox>(dialog, "comboBox_machine").SelectedValue = "1";
+            Field<TextBox>(dialog, "txtLastName").Text = "Moe";
+            using (Timer answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (top != null)
+                        top.DialogResult = DialogResult.Cancel;
+                };
+                answer.Start();
+                Field<Button>(dialog, "button_regist").PerformClick();
+            }
+            dialog.Dispose();
+
+            IXSANIX.Core.Data.PatientInformation saved = new Common().GetPatientInfoByExamID(examId, true);
+            Assert.StartsWith("Moe", saved.PatientName);
+            Assert.Equal(ordered, saved.OrderDatetime);
         }
 
         [Fact]

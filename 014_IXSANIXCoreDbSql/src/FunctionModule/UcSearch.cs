@@ -60,16 +60,8 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             {//oracle的分页查询sql
                 sql = string.Format(SqlContext.GetRegistedExamTable_O, (itemNumber), (startRow), deptIds, examClassIds, reqDateRangSQL, deptIds, examClassIds, reqDateRangSQL, order, order);
             }
-            DataTable list = helper.Query(sql, dt);
-            if (list.Columns.Contains("age"))
-            {
-                list.Columns.Remove("age");
-            }
-            if (list.Columns.Contains("age_unit"))
-            {
-                list.Columns.Remove("age_unit");
-            }
-            return list;
+            // The lists read age, age_unit, fee and currency_unit_name to make their display texts.
+            return helper.Query(sql, dt);
         }
 
         /// <summary>
@@ -183,20 +175,8 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             {//Oracle分页查询
                 rSql = string.Format(SqlContext.GetRegistedExamTable_O, (itemNumber), (startRow), deptIds, examClassIds, reqDateRangSQL, deptIds, examClassIds, reqDateRangSQL, sortOrder, sortOrder);
             }
-            DataTable list = helper.Query(rSql, dt);
-            if (list.Columns.Contains("age"))
-            {
-                list.Columns.Remove("age");
-            }
-            if (list.Columns.Contains("age_unit"))
-            {
-                list.Columns.Remove("age_unit");
-            }
-            if (list.Columns.Contains("fee"))
-            {
-                list.Columns.Remove("fee");
-            }
-            return list;
+            // The lists read age, age_unit, fee and currency_unit_name to make their display texts.
+            return helper.Query(rSql, dt);
         }
 
         #endregion
