@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -61,7 +61,7 @@ namespace IXSANIX.Tests
 
         private static T Field<T>(Form form, string name)
         {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return (T)(form is MainFrame ? typeof(MainFrame) : form.GetType()).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary>
@@ -69,9 +69,28 @@ namespace IXSANIX.Tests
         /// names without a separator (its base directory has no trailing slash): that error
         /// dialog is answered.
         /// </summary>
+        /// <summary>
+        /// The main window, closed as the user closes it when a test disposes it: its exit steps
+        /// (the scan timer, AutoMatch's handlers, the listeners) end with it, not in a later test.
+        /// </summary>
+        private sealed class ClosingFrame : MainFrame
+        {
+            private bool closing;
+
+            protected override void Dispose(bool disposing)
+            {
+                if (disposing && !closing && !IsDisposed)
+                {
+                    closing = true;
+                    Close();
+                }
+                base.Dispose(disposing);
+            }
+        }
+
         private static MainFrame Open()
         {
-            MainFrame frame = new MainFrame();
+            MainFrame frame = new ClosingFrame();
             foreach (string name in new[] { "axECGBrokerOCXMain", "axScanner1" })
             {
                 Control ax = Field<Control>(frame, name);
