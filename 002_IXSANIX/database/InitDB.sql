@@ -787,7 +787,7 @@ SELECT e.exam_id, e.appoint_id, e.patient_id, e.visit_id, e.performed_by, e.exam
 
 -- Registered exams (result status 1), waiting to be examined.
 CREATE VIEW view_registed_exam AS
-SELECT v.exam_id, v.appoint_id, v.patient_id, v.visit_id, v.patient_name, v.sex_name AS sex, v.sex AS sex_flag,
+SELECT v.exam_id, v.appoint_id, v.patient_id, v.visit_id, v.patient_name, v.sex, v.sex_name, v.sex AS sex_flag,
        v.date_of_birth, v.age, v.age_unit_name AS age_unit, v.age_unit AS unit_code, v.performed_by,
        v.dept_name, v.exam_class, v.exam_class_name, v.exam_item, v.exam_item_name, v.device_id,
        v.device_name, v.patient_source, v.patient_source_name, v.sickbed_no, v.ward_no,

@@ -285,11 +285,11 @@ namespace IXSANIX.Core.UI
             DataTable viewPatientinfoExamMaster = AcUcSearch.GetacUcSearchInstance().GetViewPatientinfoExammasterByExamId(examID);
             if (viewPatientinfoExamMaster != null)
             {
-                // sex_name is refilled from sex_flag on every row before the lookup, so the sex
+                // sex_name is refilled from the sex flag on every row before the lookup, so the sex
                 // part always follows the current flag-to-name mapping.
                 for (int i = 0; i < viewPatientinfoExamMaster.Rows.Count; i++)
                 {
-                    viewPatientinfoExamMaster.Rows[i]["sex_name"] = Common.GetSexName(viewPatientinfoExamMaster.Rows[i]["sex_flag"].ToString());
+                    viewPatientinfoExamMaster.Rows[i]["sex_name"] = Common.GetSexName(viewPatientinfoExamMaster.Rows[i]["sex"].ToString());
                 }
             }
             // Names are built only when the exam matches exactly one view row. With zero or

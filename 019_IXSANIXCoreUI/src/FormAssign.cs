@@ -84,9 +84,9 @@ namespace IXSANIX.Core.UI
                     // DateTime.MinValue in the saved filter means no bound and is passed as null.
                     DateTime? startTime = setting.DateSelectorStart == DateTime.MinValue ? null : (DateTime?)setting.DateSelectorStart;
                     DateTime? endTime = setting.DateSelectorEnd == DateTime.MinValue ? null : (DateTime?)setting.DateSelectorEnd;
-                    // The localized "unrestricted" choice becomes an empty string, so sex is not
-                    // filtered.
-                    if (sex == MultiLanguageSet.GetString("RegisterTimeNone", "不限"))
+                    // The register list saves its "unrestricted" choice as the flag N; it becomes an
+                    // empty string, so sex is not filtered.
+                    if (sex == "N")
                     {
                         sex = "";
                     }

@@ -633,10 +633,10 @@ namespace IXSANIX.Core.UI
             searchCondition.PatientName = this.textBoxPatientName.Text;
 
             // The "not limited" placeholder is detected by its display text. Any other choice
-            // sends the sex_flag value, or "" when nothing is bound.
+            // sends the sex name, or "" when nothing is bound.
             if (comboBoxSex.Text != noneString)
             {
-                searchCondition.Sex = this.comboBoxSex.SelectedValue == null ? "" : this.comboBoxSex.SelectedValue.ToString();
+                searchCondition.Sex = this.comboBoxSex.SelectedValue == null ? "" : this.comboBoxSex.Text;
             }
             else
             {
@@ -680,11 +680,11 @@ namespace IXSANIX.Core.UI
             {
                 searchCondition.ExamPhysician = "";
             }
-            searchCondition.ExamDept = this.comboBoxExamDept.SelectedValue == null ? "" : this.comboBoxExamDept.SelectedValue.ToString();
-            // Both trees return the codes of their checked items. These are the same trees whose
-            // check state is saved on close.
+            // The query compares department, exam item and sex names (dept_name, exam_item_name,
+            // sex_name); the devices are sent as codes.
+            searchCondition.ExamDept = this.comboBoxExamDept.SelectedValue == null ? "" : this.comboBoxExamDept.Text;
             searchCondition.ListBoxDevice = this.checkedListBoxDevice.GetSelectedItmesCode();
-            searchCondition.ExamClass = this.treeviewExamClass.GetSelectedItmesCode();
+            searchCondition.ExamClass = this.treeviewExamClass.GetSelectedItmes();
             searchCondition.SickBedNo = this.txtSickBedNo.Text;
             // The diagnosing physician filter keys off SelectedValue, not Text as the technician
             // filter does. The name sent is still the trimmed display text.

@@ -346,6 +346,8 @@ namespace IXSANIX.Core.UI
                 {
                     RightManage.SearchRegisted = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.RegisterList) ? (int)(RightState.Avaliable) : (int)(RightState.NotAvaliable);
                 }
+                // Each list is made before its tab is added: adding the first tab selects it, and
+                // the selection refreshes that tab's list (or makes one, if there is none yet).
                 if (RightManage.SearchRegisted == (int)(RightState.Avaliable))
                 {
                     // Users with the system-setting right follow the saved RegisterList choice.
@@ -353,7 +355,7 @@ namespace IXSANIX.Core.UI
                     {
                         if (listSetting.RegisterList == true)
                         {
-                            SearchTabpage.Controls.Add(this.page_registered); NewSearchRegisted();
+                            NewSearchRegisted(); SearchTabpage.Controls.Add(this.page_registered);
                         }
                     }
                     else
@@ -361,7 +363,7 @@ namespace IXSANIX.Core.UI
                         // Users without the system-setting right always get the registered list.
                         // The saved setting is forced on, so it stays consistent with what they
                         // see.
-                        SearchTabpage.Controls.Add(this.page_registered); NewSearchRegisted(); listSetting.RegisterList = true; listSetting.Save();
+                        NewSearchRegisted(); SearchTabpage.Controls.Add(this.page_registered); listSetting.RegisterList = true; listSetting.Save();
                     }
                 }
                 if (RightManage.SearchRetrieved == 0)
@@ -372,7 +374,7 @@ namespace IXSANIX.Core.UI
                 // fallback forces it on.
                 if (RightManage.SearchRetrieved == (int)(RightState.Avaliable) && listSetting.AllList == true)
                 {
-                    SearchTabpage.Controls.Add(this.RetrieveTabPage); NewSearchRetrieved();
+                    NewSearchRetrieved(); SearchTabpage.Controls.Add(this.RetrieveTabPage);
                 }
             }
 

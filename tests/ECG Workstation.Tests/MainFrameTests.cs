@@ -135,6 +135,19 @@ namespace IXSANIX.Tests
             }
         }
 
+        /// <summary>Stores an exam examined now for a new patient; returns the patient ID and the exam ID.</summary>
+        private static string Examined(out string examId)
+        {
+            string patientId = "E" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            examId = Common.AddNewRecord(new PatientInformation
+            {
+                PatientID = patientId, PatientName = "Roe^Ann", PatientSex = "F", BirthDate = new DateTime(1980, 3, 5),
+                ExamClass = "1", ExamItem = "1", PerformedDept = "1", AgeUnit = "Y", Age = 46,
+                ResultStatus = "2", ExamDateTime = DateTime.Now,
+            }).ExamID;
+            return patientId;
+        }
+
         /// <summary>Waits up to 15 seconds (the lists search on a worker thread) until the condition holds.</summary>
         private static bool Until(Func<bool> condition)
         {
@@ -156,44 +169,103 @@ namespace IXSANIX.Tests
 
                 TabControl tabs = (TabControl)frame.Controls.Find("SearchTabpage", true).Single();
                 Assert.Equal(new[] { "page_registered", "RetrieveTabPage" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Name).ToArray());
+                Assert.Single(tabs.TabPages[0].Controls.OfType<UcSearchRegister>());
             }
         }
 
         [Fact]
-        public void TheAllListFindsAnExaminedExamByItsPatientID()
+        public void TheAllListFindsAnExaminedExamWithAnySex()
         {
-            string patientId = "E" + Guid.NewGuid().ToString("N").Substring(0, 12);
-            Common.AddNewRecord(new PatientInformation
-            {
-                PatientID = patientId, PatientName = "Roe^Ann", PatientSex = "F", BirthDate = new DateTime(1980, 3, 5),
-                ExamClass = "1", ExamItem = "1", PerformedDept = "1", AgeUnit = "Y", Age = 46,
-                ResultStatus = "2", ExamDateTime = DateTime.Now,
-            });
+            string examId;
+            string patientId = Examined(out examId);
+            // The All list's choices as a first start has them: any sex, examined today.
+            IXSANIX.Core.UI.Setting.UcSearchList.CustomSetting("RetrieveSearchList").Reset();
             using (MainFrame frame = Open())
             {
                 Click(frame, "pictureBox_Search");
-                Control list = frame.Controls.Find("RetrieveSearchList", true).Single();
-                // Any sex: the list keeps the choice of an earlier search.
-                ComboBox sex = (ComboBox)list.Controls.Find("comboBoxSex", true).Single();
-                sex.SelectedIndex = sex.FindStringExact("All");
-                ((ComboBox)list.Controls.Find("cmbCondition", true).Single()).SelectedValue = "patient_id";
-                list.Controls.Find("textBoxValue", true).Single().Text = patientId;
-                DataGridView grid = (DataGridView)list.Controls.Find("DataGridViewList", true).Single();
-                Func<string[]> listed = () => grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["PATIENT_IDColumn"].Value)).ToArray();
-                // A click while the list still loads is dropped, as the list drops it: clicked again.
-                DateTime click = DateTime.MinValue;
-                Until(() =>
+                DataGridView grid = (DataGridView)frame.Controls.Find("RetrieveSearchList", true).Single().Controls.Find("DataGridViewList", true).Single();
+
+                Assert.True(Until(() => grid.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells["PATIENT_IDColumn"].Value) == patientId)));
+            }
+        }
+
+        [Fact]
+        public void TheUnitedSearchFindsAnExaminedExamByItsItemAndDepartment()
+        {
+            string examId;
+            string patientId = Examined(out examId);
+            // The united search (the All list's More) as it opens (the user's first department,
+            // any sex, any date), every exam item ticked and the patient ID typed.
+            using (FormUnitedSearch united = new FormUnitedSearch())
+            {
+                AnsweringDialogs(null, () => united.ShowDialog(), dialog =>
                 {
-                    if (DateTime.Now > click)
+                    if (dialog != united)
                     {
-                        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                            .Invoke(list.Controls.Find("SearchButton", true).Single(), new object[] { EventArgs.Empty });
-                        click = DateTime.Now.AddSeconds(3);
+                        dialog.DialogResult = DialogResult.Cancel;
                     }
-                    return listed().Contains(patientId);
+                    else if (united.Controls.Find("textBoxPatientId", true).Single().Text == "")
+                    {
+                        united.Controls.Find("textBoxPatientId", true).Single().Text = patientId;
+                        ((IXSANIX.Core.Controls.IXSANIXCheckTreeView)united.Controls.Find("treeviewExamClass", true).Single()).CheckAll();
+                        united.BeginInvoke((Action)(() => ((Button)united.Controls.Find("ixsanixButtonSearch", true).Single()).PerformClick()));
+                    }
+                });
+            }
+            // The rows the list then loads with that condition: it reads the department as a list
+            // and sorts by priority, and its pager asks for the data.
+            UnitedSearchCondition condition = Common.Condition;
+            condition.ExamDepts = new[] { condition.ExamDept };
+            condition.SortOrder = "priority_code asc, exam_date_time desc";
+            condition.IsSearchData = true;
+            int count;
+            System.Data.DataTable rows = IXSANIX.Core.AccessData.AcUcSearch.GetacUcSearchInstance().GetExamedTable(condition, "", out count);
+
+            Assert.Equal(new[] { patientId }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["patient_id"].ToString()).ToArray());
+        }
+
+        [Fact]
+        public void TheExportFormListsItsFormatsAndTakesTheRecordingUpToTheConverter()
+        {
+            string examId;
+            Examined(out examId);
+            // The recording as AutoMatch stores it: data file and XML in the store, recorded for the exam.
+            string folder = "/" + Guid.NewGuid().ToString("N");
+            string store = new AccessFileSetting().SaveFilePath + folder;
+            Directory.CreateDirectory(store);
+            File.WriteAllBytes(store + "/r.dat", new byte[] { 1, 2, 3, 4, 5 });
+            File.WriteAllText(store + "/r.xml", "<root><ExamInfo><ExamID>" + examId + "</ExamID><ExamClass>1</ExamClass><ExamItem>1</ExamItem></ExamInfo>"
+                + "<PatientInfo><PatientID>P1</PatientID><Name>Roe^Ann</Name><Sex>F</Sex></PatientInfo></root>");
+            string guid = Guid.NewGuid().ToString();
+            IXSANIX.Core.AccessData.AcAutoMatch.GetAutoMatch().InsertToMedia(examId, 1, folder + "/r.dat", "DAT", guid);
+            IXSANIX.Core.AccessData.AcAutoMatch.GetAutoMatch().InsertToMedia(examId, 1, folder + "/r.xml", "XML", guid);
+
+            using (FormExamExport export = new FormExamExport { ExamIDs = new[] { examId } })
+            {
+                string[] formats = null;
+                string file = null;
+                // OK once the form is up (the list's Export shows it modally), then Cancel; the
+                // export's own prompts are answered OK.
+                AnsweringDialogs(null, () => export.ShowDialog(), dialog =>
+                {
+                    if (dialog != export)
+                        dialog.DialogResult = DialogResult.OK;
+                    else if (formats != null)
+                        dialog.DialogResult = DialogResult.Cancel;
+                    else
+                    {
+                        ComboBox format = (ComboBox)export.Controls.Find("comboBox1", true).Single();
+                        formats = format.Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                        format.SelectedItem = "DAT";
+                        file = export.Controls.Find("txtFolder", true).Single().Text + "\\" + export.Controls.Find("txtFileName", true).Single().Text;
+                        export.BeginInvoke((Action)(() => ((Button)export.Controls.Find("btnOK", true).Single()).PerformClick()));
+                    }
                 });
 
-                Assert.Equal(new[] { patientId }, listed());
+                Assert.Equal(new[] { "DAT", "SCP", "DICOM", "FDA-XML" }, formats);
+                // The converter (Transformer.dll, a stand-in here) converts nothing, so the
+                // downloaded data file stays beside the name it would have taken.
+                Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, File.ReadAllBytes(file + ".temp.DAT"));
             }
         }
 

@@ -251,6 +251,39 @@ namespace IXSANIX.Core.UI.Tests
         }
 
         [Fact]
+        public void AssignListsTheRegistrationsThatTheRegisterListSearchedFor()
+        {
+            string patientId = "G" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            string examId = Common.AddNewRecord(new IXSANIX.Core.Data.PatientInformation
+            {
+                PatientID = patientId, PatientName = "Roe^Ann", PatientSex = "F", BirthDate = new DateTime(1980, 3, 5),
+                ExamClass = "1", ExamItem = "1", PerformedDept = "1", AgeUnit = "Y", Age = 46, ResultStatus = "1",
+            }).ExamID;
+            // The register list's search (any sex) leaves the filter that assign lists with.
+            Assert.Equal(new[] { patientId }, ListedByTheRegisterList(patientId));
+
+            using (Timer answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (top != null)
+                        top.DialogResult = DialogResult.Cancel;
+                };
+                answer.Start();
+                // The All list's Assign opens it for an examined record (shown modeless here).
+                using (FormAssign assign = new FormAssign("", "", "", "", "", "", ""))
+                {
+                    assign.Show();
+                    Application.DoEvents();
+                    DataGridView grid = (DataGridView)assign.Controls.Find("dataGridView_Assign", true).Single();
+
+                    Assert.Contains(examId, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["EXAM_IDColumn"].Value)));
+                }
+            }
+        }
+
+        [Fact]
         public void AnEmptyPatientIDIsRefusedAndTheDialogStaysOpen()
         {
             var answered = new List<Type>();
