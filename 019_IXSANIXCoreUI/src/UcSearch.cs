@@ -530,6 +530,18 @@ namespace IXSANIX.Core.UI
                 {
                     components.Dispose();
                 }              
+                // The lists' handlers sit on static events: they leave with this page, so that a new
+                // login's page (MainFrame is built anew) is not followed by the disposed lists.
+                if (searchRegisteredList != null)
+                {
+                    UcSearchRegister.EventInitData -= this.searchRegisteredList.InitTreeViewData;
+                }
+                if (RetrieveSearchList != null)
+                {
+                    UcSearchRetrieve.EventInitData -= this.RetrieveSearchList.InitTreeViewData;
+                    UcSearchRetrieve.EventRefreshTime -= this.RetrieveSearchList.InitTime;
+                    UcSearchRetrieve.EventRefreshPatientData -= this.RetrieveSearchList.refreshData;
+                }
             }
             base.Dispose(disposing);
         }

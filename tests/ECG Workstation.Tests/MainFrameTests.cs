@@ -8,7 +8,6 @@ using IXSANIX.Core.Data;
 using IXSANIX.Core.DbSql;
 using IXSANIX.Core.SQLHelper;
 using IXSANIX.Core.UI;
-using MultiLanguageLibrary;
 using Xunit;
 
 // One main window and one logged-in user at a time.
@@ -353,21 +352,13 @@ namespace IXSANIX.Tests
             SystemSetting setting = new SystemSetting();
             setting.IsInitialized = false;
             setting.SaveSystemSetting();
-            // The texts that the program loads before the setup opens (en-US).
-            MultiLanguageSet.MulilanguageLoad(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MultiLanguage", "1033.xml"));
-            try
-            {
-                FormInitializeSetting form = new FormInitializeSetting();
-                form.Show();
-                Application.DoEvents();
-                Field<TextBox>(form, "txtHospitalName").Text = "First Run Hospital";
-                Assert.Empty(AnsweringDialogs(form, () => Field<Button>(form, "btnOK").PerformClick()));
-                Assert.True(form.IsDisposed);
-            }
-            finally
-            {
-                MultiLanguageSet.MulilanguageLoad("");
-            }
+            // The en-US texts are loaded, as the program loads them before the setup opens.
+            FormInitializeSetting form = new FormInitializeSetting();
+            form.Show();
+            Application.DoEvents();
+            Field<TextBox>(form, "txtHospitalName").Text = "First Run Hospital";
+            Assert.Empty(AnsweringDialogs(form, () => Field<Button>(form, "btnOK").PerformClick()));
+            Assert.True(form.IsDisposed);
             Assert.True(new SystemSetting().IsInitialized);
             Assert.Equal("First Run Hospital", new PcecgXml().HospitalName);
             Assert.EndsWith("DATA", new ReinstallSetting().SaveFilePath);
