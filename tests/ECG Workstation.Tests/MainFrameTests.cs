@@ -440,10 +440,13 @@ namespace IXSANIX.Tests
                 Assert.True(File.Exists(Path.Combine(day, waiting + ".dat")));
                 Assert.Equal("2", Query("select result_status from exam_master where exam_id = @value", examId).Rows[0][0].ToString());
                 Assert.Single(Query("select guid from exam_manually_match where patient_id = @value", unknownId).Rows);
+                // The exit stops the scan.
+                System.Timers.Timer scan = Field<System.Timers.Timer>(frame, "TimeScanDataFloderFileTimer");
+                frame.Close();
+                Assert.False(scan.Enabled);
             }
             finally
             {
-                frame.Close();
                 frame.Dispose();
                 for (int i = 0; i < rights.Length; i++)
                     rights[i].SetValue(null, kept[i]);
