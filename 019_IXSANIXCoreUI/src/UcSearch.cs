@@ -346,8 +346,8 @@ namespace IXSANIX.Core.UI
                 {
                     RightManage.SearchRegisted = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.RegisterList) ? (int)(RightState.Avaliable) : (int)(RightState.NotAvaliable);
                 }
-                // Each list is made before its tab is added: adding the first tab selects it, and
-                // the selection refreshes that tab's list (or makes one, if there is none yet).
+                // Adding the first tab selects it, and the selection makes that tab's list (see
+                // RefreshCurrentTab): a list is made here only where there is none yet.
                 if (RightManage.SearchRegisted == (int)(RightState.Avaliable))
                 {
                     // Users with the system-setting right follow the saved RegisterList choice.
@@ -355,7 +355,7 @@ namespace IXSANIX.Core.UI
                     {
                         if (listSetting.RegisterList == true)
                         {
-                            NewSearchRegisted(); SearchTabpage.Controls.Add(this.page_registered);
+                            SearchTabpage.Controls.Add(this.page_registered); if (searchRegisteredList == null) NewSearchRegisted();
                         }
                     }
                     else
@@ -363,7 +363,7 @@ namespace IXSANIX.Core.UI
                         // Users without the system-setting right always get the registered list.
                         // The saved setting is forced on, so it stays consistent with what they
                         // see.
-                        NewSearchRegisted(); SearchTabpage.Controls.Add(this.page_registered); listSetting.RegisterList = true; listSetting.Save();
+                        SearchTabpage.Controls.Add(this.page_registered); if (searchRegisteredList == null) NewSearchRegisted(); listSetting.RegisterList = true; listSetting.Save();
                     }
                 }
                 if (RightManage.SearchRetrieved == 0)
@@ -374,7 +374,7 @@ namespace IXSANIX.Core.UI
                 // fallback forces it on.
                 if (RightManage.SearchRetrieved == (int)(RightState.Avaliable) && listSetting.AllList == true)
                 {
-                    NewSearchRetrieved(); SearchTabpage.Controls.Add(this.RetrieveTabPage);
+                    SearchTabpage.Controls.Add(this.RetrieveTabPage); if (RetrieveSearchList == null) NewSearchRetrieved();
                 }
             }
 

@@ -505,6 +505,7 @@ namespace IXSANIX.Tests
                 Application.DoEvents();
                 Field<TextBox>(form, "txtPatientID").Text = "Q" + Guid.NewGuid().ToString("N").Substring(0, 12);
                 Field<TextBox>(form, "txtName").Text = "Roe";
+                Field<RadioButton>(form, "rdoRestingECG").Checked = true;   // item 1, whatever was remembered
                 Field<ComboBox>(form, "comboBox_examDept").SelectedIndex = 0;
                 Field<ComboBox>(form, "cbosex").SelectedValue = sex;
                 AnsweringDialogs(frame, () => Field<Button>(form, "btnOK").PerformClick());
