@@ -497,6 +497,7 @@ namespace IXSANIX.Tests
             SQLHelperBase.GetHelper("Local").ExecuteSql("update exam_item_dict set exam_item_fee = 18.5 where exam_item_code = '1'");
             // Another sex than the one remembered before.
             string sex = new IXSANIX.Core.UI.Setting.Custom().RegisterSex == "F" ? "M" : "F";
+            string[] before;
             using (MainFrame frame = Open())
             {
                 // A registration through the new-patient form (modeless, see README) leaves its choices.
@@ -509,11 +510,14 @@ namespace IXSANIX.Tests
                 Field<ComboBox>(form, "comboBox_examDept").SelectedIndex = 0;
                 Field<ComboBox>(form, "cbosex").SelectedValue = sex;
                 AnsweringDialogs(frame, () => Field<Button>(form, "btnOK").PerformClick());
+                before = SQLHelperBase.GetHelper("Local").Query("select exam_id from exam_master").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).ToArray();
 
                 Assert.Contains(typeof(FormSampleViewer), AnsweringDialogs(frame, () => Click(frame, "label_ShortcutECG")));
             }
+            // The quick ECG's exam is the one that it added (exam IDs follow the date format setting, so not the greatest).
             System.Data.DataRow quick = SQLHelperBase.GetHelper("Local").Query(
-                "select e.fee, i.sex from exam_master e join patient_info i on i.patient_id = e.patient_id order by e.exam_id desc limit 1").Rows[0];
+                "select e.exam_id, e.fee, i.sex from exam_master e join patient_info i on i.patient_id = e.patient_id").Rows.Cast<System.Data.DataRow>()
+                .Single(r => !before.Contains(r["exam_id"].ToString()));
             Assert.Equal(18.5m, Convert.ToDecimal(quick["fee"]));
             Assert.Equal(sex, quick["sex"]);
         }

@@ -3,6 +3,9 @@ using System.Collections;
 using IXSANIX.Core.Controls;
 using Xunit;
 
+// Mono's Windows Forms is not thread-safe: the classes' controls are made one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace IXSANIX.Core.Controls.Tests
 {
     public class ControlsTests
