@@ -300,8 +300,8 @@ namespace IXSANIX.Core.AccessData
 
 
         /// <summary>
-        /// Rebuilds the config file from the embedded Resource.app template, then writes each
-        /// setting's URL from wsPath into it. Edits made to the existing file are lost. Always
+        /// Writes each setting's URL from wsPath into the program's config file (written from the
+        /// embedded Resource.app template where there is none); its other sections stay. Always
         /// returns true; failures surface only as exceptions.
         /// </summary>
         public bool SaveIXSANIXWebServiceConfig()
@@ -309,12 +309,11 @@ namespace IXSANIX.Core.AccessData
             XmlDocument docXml = new XmlDocument();
             XmlDocument docXmlNew = new XmlDocument();
             string xmlFile = Assembly.GetEntryAssembly().Location + ".config";
-            if (File.Exists(xmlFile))
-                File.Delete(xmlFile);
-            File.WriteAllText(xmlFile, Resource.app);
+            if (!File.Exists(xmlFile))
+                File.WriteAllText(xmlFile, Resource.app);
             docXml.Load(xmlFile);
-            // This second, detached copy of the template supplies setting nodes that the written
-            // file lacks. Nodes from it must go through ImportNode, because a node from another
+            // This second, detached copy of the template supplies setting nodes that the file
+            // lacks. Nodes from it must go through ImportNode, because a node from another
             // document can't be appended directly.
             docXmlNew.LoadXml(Resource.app);
             
@@ -374,8 +373,8 @@ namespace IXSANIX.Core.AccessData
             }
             
             
-            // Only this call writes the URLs. If anything throws before it, the file on disk holds
-            // the unmodified template.
+            // Only this call writes the URLs. If anything throws before it, the file on disk is
+            // unchanged.
             docXml.Save(xmlFile);
             return true;
         }
