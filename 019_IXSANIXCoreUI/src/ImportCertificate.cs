@@ -131,7 +131,10 @@ namespace IXSANIX.Core.UI
                         // Any failure while saving the setting becomes the detail text of the
                         // error dialog instead of escaping the click handler.
                         IXSANIXDataCenter.Default.SystemSetting.CiperCertificateSerialNo = strSerialNo;
-                        IXSANIXDataCenter.Default.SystemSetting.SaveSystemSetting();
+                        // Saved into the settings as stored, so values saved since the start stay.
+                        SystemSetting stored = new SystemSetting();
+                        stored.CiperCertificateSerialNo = strSerialNo;
+                        stored.SaveSystemSetting();
                     }
                     catch (Exception ex)
                     {
