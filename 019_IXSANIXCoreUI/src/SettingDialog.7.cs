@@ -99,11 +99,14 @@ namespace IXSANIX.Core.UI
                         File.Copy(file.FullName, AppDomain.CurrentDomain.BaseDirectory + Path.GetFileName(file.FullName), true);
                     }
                     string success = MultiLanguageSet.GetString("Success001", "成功");
-
+                    ErrorProcessing.ShowInfoDialog(btnReset.Text + success, "");
+                    // Closed without saving, so its old values are not written over the defaults.
+                    Close();
                 }
                 else
                 {
                     string failed = MultiLanguageSet.GetString("Failed001", "失败");
+                    ErrorProcessing.ShowInfoDialog(btnReset.Text + failed, "");
                 }
             }
 
