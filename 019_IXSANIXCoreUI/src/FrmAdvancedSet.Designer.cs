@@ -30,7 +30,7 @@ namespace IXSANIX.Core.UI
             // 
             this.panelBottom.Controls.Add(this.btnClose);
             this.panelBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelBottom.Height = 40;
+            this.panelBottom.Size = new System.Drawing.Size(900, 40);
             this.panelBottom.Name = "panelBottom";
             // 
             // btnClose
