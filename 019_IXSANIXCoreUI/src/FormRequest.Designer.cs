@@ -667,7 +667,7 @@ namespace IXSANIX.Core.UI
             if (keyDataSource != null)
             {
                 System.Data.DataView dv = keyDataSource.DefaultView;
-                dv.RowFilter = "key<>'diag_result'";
+                dv.RowFilter = "key not in ('diag_result','exam_id')";
                 if (dv != null)
                 {
                     this.cboKey.DataSource = dv;

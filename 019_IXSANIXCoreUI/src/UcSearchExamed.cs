@@ -958,6 +958,15 @@ namespace IXSANIX.Core.UI
                             case "diag_result":
                                 condition.DiagResult = value;
                                 break;
+                            case "exam_id":
+                                condition.ExamId = value;
+                                break;
+                            case "appoint_id":
+                                condition.AppointID = value;
+                                break;
+                            case "sickbed_no":
+                                condition.SickBedNo = value;
+                                break;
                         }
                     }
 

@@ -434,7 +434,7 @@ namespace IXSANIX.Core.UI {
             }
 
             DataView dv = Common.GetKeyData().DefaultView;
-            dv.RowFilter = "key<>'diag_result'";
+            dv.RowFilter = "key in ('patient_id','patient_name','visit_id','req_dept_name')";
             cmbCondition.DataSource = dv;
             cmbCondition.DisplayMember = "value";
             cmbCondition.ValueMember = "key";

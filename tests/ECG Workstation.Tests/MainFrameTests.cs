@@ -20,7 +20,7 @@ namespace IXSANIX.Tests
     /// built from the program's scripts, ECG logged in, then MainFrame. Its two ActiveX controls
     /// are taken off the window first: Mono has no ActiveX host (this is the host's part, here only).
     /// </summary>
-    public class MainFrameTests
+    public partial class MainFrameTests
     {
         static MainFrameTests()
         {
