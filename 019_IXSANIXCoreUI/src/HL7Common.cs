@@ -181,12 +181,18 @@ namespace IXSANIX.Core.UI
             p.PatientSex = patient.Gender == Gender.Male ? "M" : patient.Gender == Gender.Female ? "F" : "U";
             p.BirthDate = patient.DoB;
             p.Age = patient.Age.HasValue ? (int?)Convert.ToInt32(patient.Age.Value) : null;
-            p.AgeUnit = patient.AgeUnit;
+            // The gateway's age is in years (from the birth date) unless it reads a unit; M, W and
+            // D stay, as the register dialog keeps them.
+            p.AgeUnit = !p.Age.HasValue ? null : patient.AgeUnit == "M" || patient.AgeUnit == "W" || patient.AgeUnit == "D" ? patient.AgeUnit : "Y";
             p.BodyHeight = patient.Height.HasValue ? patient.Height.Value.ToString() : null;
             p.BodyHeightUnit = patient.HeightUnit;
             p.BodyWeight = patient.Weight.HasValue ? patient.Weight.Value.ToString() : null;
             p.BodyWeightUnit = patient.WeightUnit;
             p.Race = patient.Race;
+            // The patient class (PV1-2) gives the source as the register dialog maps it: O
+            // outpatient "2", E emergency "4", else the patient origin "2", "3" or "4", else "1".
+            string source = patient.PatientClass == PatientClass.Outpatient ? "2" : patient.PatientClass == PatientClass.Emergency ? "4" : patient.PatientOrigin;
+            p.PatientSource = source == "2" || source == "3" || source == "4" ? source : "1";
             p.PhoneNumber = patient.Phone;
             if (patient.AssignedLocation != null)
             {

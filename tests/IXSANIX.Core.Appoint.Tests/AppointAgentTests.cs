@@ -20,7 +20,7 @@ namespace IXSANIX.Core.Appoint.Tests
     /// ixsanix_appoint_test database built from the program's scripts) is asked for by patient ID,
     /// straight from UIxsanixAppointAgent and as a command packet through the listener to UEcgAgent.
     /// </summary>
-    public class AppointAgentTests
+    public partial class AppointAgentTests
     {
         private static readonly string Conn = IXSANIX.Core.Data.DbType.GetConnectionStr();
 
