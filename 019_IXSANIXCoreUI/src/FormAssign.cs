@@ -590,7 +590,7 @@ namespace IXSANIX.Core.UI
         {
             this.Text = MultiLanguageSet.GetString("BtnAssign", "实施指派");
             this.labelExam_ID.Text = MultiLanguageSet.GetString("AssignLabel",
-                "把检查号为：XX的检查记录，指派到以下已预约列表中的记录");
+                "把检查号为：XX的检查记录，指派到以下已预约列表中的记录").Replace("XX", Choosed_ExamID != "" ? Choosed_ExamID : "      ");
             this.buttonAssign.Text = MultiLanguageSet.GetString("BtnAssign", "实施指派");
             this.buttonCancel.Text = MultiLanguageSet.GetString("Btn_Cancel", "取消");
             this.Col_APPOINT_ID.HeaderText = MultiLanguageSet.GetString("Req_ID", "申请号");
