@@ -44,7 +44,7 @@ namespace IXSANIX.Core.UI
             // FrmAdvancedSet
             // 
             this.CancelButton = this.btnClose;
-            this.ClientSize = new System.Drawing.Size(900, 620);
+            this.ClientSize = new System.Drawing.Size(900, 640);
             this.Controls.Add(this.tabSettings);
             this.Controls.Add(this.panelBottom);
             this.MinimizeBox = false;
