@@ -1646,9 +1646,9 @@ namespace IXSANIX.Core.UI
                     departmentTable.Rows[i]["dept_name"] = Common.GetExamDeptNameByCode(departmentTable.Rows[i]["dept_code"].ToString());
                 }
             }
-            comboBox_examDept.DataSource = departmentTable;
             comboBox_examDept.DisplayMember = "dept_name";
             comboBox_examDept.ValueMember = "dept_code";
+            comboBox_examDept.DataSource = departmentTable;
             // Single quotes are doubled so the user's department code can be placed inside a
             // DataTable.Select filter string. The exam department is preselected only when the
             // user has rights to their own department.

@@ -219,9 +219,9 @@ namespace IXSANIX.Core.UI
                     dtRcrgDept.Rows[i]["dept_name"] = Common.GetExamDeptNameByCode(dtRcrgDept.Rows[i]["dept_code"].ToString());
                 }
             }
-            this.comboBox_examDept.DataSource = dtRcrgDept;
             this.comboBox_examDept.DisplayMember = "dept_name";
             this.comboBox_examDept.ValueMember = "dept_code";
+            this.comboBox_examDept.DataSource = dtRcrgDept;
             // Single quotes are doubled because DataTable.Select parses the filter as an
             // expression. A dept code holding a quote would otherwise break the filter string.
             if (dtRcrgDept.Select("dept_code='" + sDept.Replace("'", "''") + "'").Length != 0)

@@ -691,9 +691,9 @@ namespace IXSANIX.Core.UI
                         row["dept_name"] = Common.GetExamDeptNameByCode(row["dept_code"].ToString());
                     }
                 }
-                comboBox_examDept.DataSource = deptTable;
                 comboBox_examDept.DisplayMember = "dept_name";
                 comboBox_examDept.ValueMember = "dept_code";
+                comboBox_examDept.DataSource = deptTable;
                 comboBox_examDept.SelectedValue = "1";
                 dialogRegistFailed.ErrorDetail = dialogRegistFailed.ErrorDetail + Environment.NewLine + comboBox_examDept.Text;
                 ReportRegistFailed(dialogRegistFailed);

@@ -544,10 +544,9 @@ namespace IXSANIX.Core.UI
                     examDept.Rows[i]["dept_name"] = Common.GetExamDeptNameByCode((examDept.Rows[i]["dept_code"]).ToString());
                 }
             }
-            comboBox_examDept.DataSource = examDept;
-
             comboBox_examDept.DisplayMember = "dept_name";
             comboBox_examDept.ValueMember = "dept_code";
+            comboBox_examDept.DataSource = examDept;
 
             // 如果可以找到用户科室,则设置用户科室为选中项
             if (examDept.Select("dept_code='" + user_dept.Replace("'", "''") + "'").Length > 0)

@@ -18,7 +18,7 @@ namespace IXSANIX.Core.UI.Tests
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(RegisterDialogTests).TypeHandle);
         }
 
-        private static T Field<T>(object form, string name)
+        internal static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
@@ -38,7 +38,7 @@ namespace IXSANIX.Core.UI.Tests
         }
 
         /// <summary>Clicks the button, answering every modal form that opens meanwhile with Cancel; returns their types.</summary>
-        private static List<Type> Press(Button button)
+        internal static List<Type> Press(Button button)
         {
             var opened = new List<Type>();
             using (Timer answer = new Timer { Interval = 200 })

@@ -102,11 +102,7 @@ namespace IXSANIX.Core.UI.Tests
             Field<TextBox>(d, "txtLastName").Text = "Roe";
             Field<TextBox>(d, "txtHour").Text = "";
             Field<TextBox>(d, "txtMinute").Text = "";
-            // The department picked again: Mono raises no SelectedValueChanged when the form sets
-            // ValueMember after DataSource (Windows does), so the device list is still empty.
-            ComboBox dept = Field<ComboBox>(d, "comboBox_examDept");
-            dept.SelectedIndex = -1;
-            dept.SelectedIndex = 0;
+            Field<ComboBox>(d, "comboBox_examDept").SelectedIndex = 0;
             Field<ComboBox>(d, "comboBox_machine").SelectedValue = "1";
         }
 
@@ -232,9 +228,6 @@ namespace IXSANIX.Core.UI.Tests
             RegisterDialog dialog = new RegisterDialog(examId);
             dialog.Show();
             Application.DoEvents();
-            ComboBox dept = Field<ComboBox>(dialog, "comboBox_examDept");
-            dept.SelectedIndex = -1;
-            dept.SelectedIndex = 0;
             Field<ComboBox>(dialog, "comboBox_machine").SelectedValue = "1";
             Field<TextBox>(dialog, "txtLastName").Text = "Moe";
             using (Timer answer = new Timer { Interval = 200 })
