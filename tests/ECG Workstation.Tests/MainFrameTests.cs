@@ -87,7 +87,7 @@ namespace IXSANIX.Tests
             }
         }
 
-        private static MainFrame Open()
+        internal static MainFrame Open()
         {
             MainFrame frame = new ClosingFrame();
             foreach (string name in new[] { "axECGBrokerOCXMain", "axScanner1" })
@@ -105,7 +105,7 @@ namespace IXSANIX.Tests
         }
 
         /// <summary>Clicks a tool-bar control as the mouse does.</summary>
-        private static void Click(MainFrame frame, string control)
+        internal static void Click(MainFrame frame, string control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(Field<Control>(frame, control), new object[] { EventArgs.Empty });
@@ -170,7 +170,7 @@ namespace IXSANIX.Tests
         }
 
         /// <summary>Waits up to 15 seconds (the lists search on a worker thread) until the condition holds.</summary>
-        private static bool Until(Func<bool> condition)
+        internal static bool Until(Func<bool> condition)
         {
             DateTime giveUp = DateTime.Now.AddSeconds(15);
             while (!condition() && DateTime.Now < giveUp)

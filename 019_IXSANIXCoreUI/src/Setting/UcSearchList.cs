@@ -5,7 +5,7 @@ namespace IXSANIX.Core.UI.Setting
     /// <summary>
     /// Search conditions and layout of a search list; CustomSetting(name) keeps one set per list. User-scoped (user.config).
     /// </summary>
-    public sealed class UcSearchList : ColumnSettingsBase
+    public class UcSearchList : ColumnSettingsBase
     {
         private static UcSearchList defaultInstance = (UcSearchList)Synchronized(new UcSearchList());
 
@@ -24,10 +24,21 @@ namespace IXSANIX.Core.UI.Setting
         }
 
         /// <summary>
-        /// The settings of one search list, kept apart by the list's name.
+        /// The settings of one search list, kept apart by the list's name. Mono's settings provider
+        /// leaves SettingsKey out (one section per class), so the lists that keep choices have a
+        /// class of their own.
         /// </summary>
         public static UcSearchList CustomSetting(string name)
         {
+            switch (name)
+            {
+                case "UcSearchRegister":
+                    return new RegisterListChoices();
+                case "RetrieveSearchList":
+                    return new AllListChoices();
+                case "FormUnitedSearch":
+                    return new UnitedSearchChoices();
+            }
             return new UcSearchList(name);
         }
 
@@ -279,4 +290,13 @@ namespace IXSANIX.Core.UI.Setting
             set { this["SpliterInstance"] = value; }
         }
     }
+
+    /// <summary>The register list's choices (UcSearchList.CustomSetting).</summary>
+    public sealed class RegisterListChoices : UcSearchList { }
+
+    /// <summary>The All list's choices (UcSearchList.CustomSetting).</summary>
+    public sealed class AllListChoices : UcSearchList { }
+
+    /// <summary>The united search's choices (UcSearchList.CustomSetting).</summary>
+    public sealed class UnitedSearchChoices : UcSearchList { }
 }
