@@ -80,6 +80,23 @@ INSERT INTO exam_item_dict (exam_item_code, exam_item_name, is_valid, item_statu
 
 INSERT INTO exam_class_item_dict (exam_class_code, exam_item_code) VALUES ('1', '1');
 
+-- The other classes and items that the registration forms, the DICOM worklist and AutoMatch's
+-- data modes store (exercise ECG 2/6, Holter 3/7, 12, 13), named after the program's own texts.
+INSERT INTO exam_class_dict (exam_class_code, exam_class_name, is_valid, item_status) VALUES
+    ('2', 'Exercise ECG', 1, 1), ('3', 'Holter ECG', 1, 1);
+
+INSERT INTO exam_item_dict (exam_item_code, exam_item_name, is_valid, item_status, exam_item_fee, currency_unit) VALUES
+    ('2', 'Resting ECG 15-lead', 1, 1, 0, 'RMB'), ('3', 'Rhythm ECG', 1, 1, 0, 'RMB'),
+    ('4', 'HRV', 1, 1, 0, 'RMB'), ('5', 'VECG/SAECG', 1, 1, 0, 'RMB'),
+    ('6', 'Exercise ECG', 1, 1, 0, 'RMB'), ('7', 'Holter ECG', 1, 1, 0, 'RMB'),
+    ('8', 'Resting ECG 9-lead', 1, 1, 0, 'RMB'), ('9', 'Resting ECG 16-lead', 1, 1, 0, 'RMB'),
+    ('10', 'Drug test', 1, 1, 0, 'RMB'), ('11', 'Resting ECG 18-lead', 1, 1, 0, 'RMB'),
+    ('12', 'Holter ECG 3-lead', 1, 1, 0, 'RMB'), ('13', 'Holter ECG 12-lead', 1, 1, 0, 'RMB');
+
+INSERT INTO exam_class_item_dict (exam_class_code, exam_item_code) VALUES
+    ('1', '2'), ('1', '3'), ('1', '4'), ('1', '5'), ('2', '6'), ('3', '7'),
+    ('1', '8'), ('1', '9'), ('1', '10'), ('1', '11'), ('3', '12'), ('3', '13');
+
 INSERT INTO dept_dict (dept_code, dept_name, phone_number, outp_or_inp, dept_level, is_valid, item_status) VALUES
     ('1', 'ECG Department', '', '', '1', 1, 1);
 

@@ -11,7 +11,7 @@ using Xunit;
 namespace IXSANIX.Core.UI.Tests
 {
     /// <summary>The new-patient forms (MainFrame's resting, exercise and Holter ECG buttons), as Program's login leaves them.</summary>
-    public class NewPatientTests
+    public partial class NewPatientTests
     {
         static NewPatientTests()
         {

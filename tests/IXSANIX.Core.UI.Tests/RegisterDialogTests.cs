@@ -108,6 +108,8 @@ namespace IXSANIX.Core.UI.Tests
             dept.SelectedIndex = -1;
             dept.SelectedIndex = 0;
             Field<ComboBox>(d, "comboBox_machine").SelectedValue = "1";
+            // The resting ECG: the dialog offers the last registration's type (an exercise ECG asks for the age).
+            Field<ComboBox>(d, "comboBox_examType").SelectedValue = "1";
         }
 
         /// <summary>
