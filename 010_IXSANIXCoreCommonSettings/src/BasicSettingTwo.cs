@@ -107,7 +107,9 @@ namespace IXSANIX.Core.CommonSettings
 
                 acServerConfigBaseSetting.UpdateExamClassTable(eXAM_CLASS_DICTBindingSource.DataSource as DataTable);
                 // Only the changed item rows are passed on, while the whole class table is passed
-                // as is. The returned count gates the success message.
+                // as is. The returned count gates the success message. The row the grid still
+                // edits is ended first, so that its changes are among them.
+                eXAM_ITEM_DICTBindingSource.EndEdit();
                 int iRet = acServerConfigBaseSetting.UpdateExamItemTable((eXAM_ITEM_DICTBindingSource.DataSource as DataTable).GetChanges());
 
                 // The success message and the currency update depend only on item rows affected,

@@ -22,7 +22,7 @@ namespace IXSANIX.Core.CommonSettings.Tests
     /// screens are shown and driven through their own buttons; their dialogs are answered by a
     /// timer, as a user would.
     /// </summary>
-    public class CommonSettingsTests
+    public partial class CommonSettingsTests
     {
         private static readonly string Conn = IXSANIX.Core.Data.DbType.GetConnectionStr();
 
