@@ -601,8 +601,8 @@ namespace IXSANIX.Core.UI
                     }
                     // The one doctor grid serves both doctor modes, so its name column is rebound
                     // and relabelled each time the mode changes.
-                    this.ixsanixDataGridViewDoctor.Columns["celldoctor"].DataPropertyName = "REQ_PHYSICIAN";
-                    this.ixsanixDataGridViewDoctor.Columns["celldoctor"].HeaderText = MultiLanguageLibrary.MultiLanguageSet.GetString("RequestDoctor", "申请医生");
+                    this.ixsanixDataGridViewDoctor.Columns["cellDoctor"].DataPropertyName = "REQ_PHYSICIAN";
+                    this.ixsanixDataGridViewDoctor.Columns["cellDoctor"].HeaderText = MultiLanguageLibrary.MultiLanguageSet.GetString("RequestDoctor", "申请医生");
                 }
                 catch (Exception ex)
                 {
@@ -635,8 +635,8 @@ namespace IXSANIX.Core.UI
                             }
                         }
                     }
-                    this.ixsanixDataGridViewDoctor.Columns["celldoctor"].DataPropertyName = "user_name";
-                    this.ixsanixDataGridViewDoctor.Columns["celldoctor"].HeaderText = MultiLanguageLibrary.MultiLanguageSet.GetString("DiagPhsician", "诊断医生");
+                    this.ixsanixDataGridViewDoctor.Columns["cellDoctor"].DataPropertyName = "user_name";
+                    this.ixsanixDataGridViewDoctor.Columns["cellDoctor"].HeaderText = MultiLanguageLibrary.MultiLanguageSet.GetString("DiagPhsician", "诊断医生");
                 }
                 catch (Exception ex)
                 {
