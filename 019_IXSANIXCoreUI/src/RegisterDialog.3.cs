@@ -341,14 +341,24 @@ namespace IXSANIX.Core.UI
 
         /// <summary>
         /// The detailed-search display choice is saved to settings before the form is disposed on
-        /// close.
+        /// close. The dispose waits until the modal loop has ended: Mono raises FormClosed inside
+        /// the loop, and its loop never ends once the form is gone.
         /// </summary>
         private void RegisterDialog_FormClosed(object sender, FormClosedEventArgs e)
         {
             var tmpRegisterDialog = new IXSANIX.Core.UI.Setting.RegistDialog();
             tmpRegisterDialog.bShowingDetailedSearchConditions = bDetail;
             tmpRegisterDialog.Save();
-            Dispose();
+            Application.Idle += DisposeOnceClosed;
+        }
+
+        private void DisposeOnceClosed(object sender, EventArgs e)
+        {
+            if (!Modal)
+            {
+                Application.Idle -= DisposeOnceClosed;
+                Dispose();
+            }
         }
 
         private void DateTimePicker_birth_ValueChanged(object sender, EventArgs e)

@@ -500,16 +500,24 @@ namespace IXSANIX.Tests
             string[] before;
             using (MainFrame frame = Open())
             {
-                // A registration through the new-patient form (modeless, see README) leaves its choices.
+                // A registration through the new-patient form (shown as the program shows it) leaves its choices.
                 FormNewPatient form = new FormNewPatient("", Common.ShowPatientInfoType.Normal, false);
-                form.Show();
-                Application.DoEvents();
-                Field<TextBox>(form, "txtPatientID").Text = "Q" + Guid.NewGuid().ToString("N").Substring(0, 12);
-                Field<TextBox>(form, "txtName").Text = "Roe";
-                Field<RadioButton>(form, "rdoRestingECG").Checked = true;   // item 1, whatever was remembered
-                Field<ComboBox>(form, "comboBox_examDept").SelectedIndex = 0;
-                Field<ComboBox>(form, "cbosex").SelectedValue = sex;
-                AnsweringDialogs(frame, () => Field<Button>(form, "btnOK").PerformClick());
+                AnsweringDialogs(frame, () => form.ShowDialog(), dialog =>
+                {
+                    if (dialog != form)
+                    {
+                        dialog.DialogResult = DialogResult.Cancel;
+                    }
+                    else if (Field<TextBox>(form, "txtName").Text == "")
+                    {
+                        Field<TextBox>(form, "txtPatientID").Text = "Q" + Guid.NewGuid().ToString("N").Substring(0, 12);
+                        Field<TextBox>(form, "txtName").Text = "Roe";
+                        Field<RadioButton>(form, "rdoRestingECG").Checked = true;   // item 1, whatever was remembered
+                        Field<ComboBox>(form, "comboBox_examDept").SelectedIndex = 0;
+                        Field<ComboBox>(form, "cbosex").SelectedValue = sex;
+                        form.BeginInvoke((Action)(() => Field<Button>(form, "btnOK").PerformClick()));
+                    }
+                });
                 before = SQLHelperBase.GetHelper("Local").Query("select exam_id from exam_master").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).ToArray();
 
                 Assert.Contains(typeof(FormSampleViewer), AnsweringDialogs(frame, () => Click(frame, "label_ShortcutECG")));

@@ -23,13 +23,10 @@ namespace IXSANIX.Core.UI.Tests
         {
             string name = "Group " + Guid.NewGuid().ToString("N").Substring(0, 6);
             TreeView users = (TreeView)new MessageCenter().Controls.Find("trvUserList", true).Single();
-            // Shown modeless: the form closes itself after saving (see README, Mono differences).
+            // Shown as MessageCenter shows it: filled and saved once it is up.
             FormNewGroup form = new FormNewGroup(users);
-            form.Show();
-            Application.DoEvents();
-            ((TextBox)form.Controls.Find("textboxGroupName", true).Single()).Text = name;
-            ((TreeView)form.Controls.Find("trvUserList", true).Single()).Nodes.Find("admin", true).Single().Checked = true;
             var messages = new List<string>();
+            DialogResult result;
             using (Timer answer = new Timer { Interval = 200 })
             {
                 answer.Tick += (s, e) =>
@@ -40,13 +37,19 @@ namespace IXSANIX.Core.UI.Tests
                         messages.Add(top.ErrorMessage);
                         top.DialogResult = DialogResult.OK;
                     }
+                    else if (form.Visible && ((TextBox)form.Controls.Find("textboxGroupName", true).Single()).Text == "")
+                    {
+                        ((TextBox)form.Controls.Find("textboxGroupName", true).Single()).Text = name;
+                        ((TreeView)form.Controls.Find("trvUserList", true).Single()).Nodes.Find("admin", true).Single().Checked = true;
+                        form.BeginInvoke((Action)(() => ((Button)form.Controls.Find("buttonOK", true).Single()).PerformClick()));
+                    }
                 };
                 answer.Start();
-                ((Button)form.Controls.Find("buttonOK", true).Single()).PerformClick();
+                result = form.ShowDialog();
             }
 
             Assert.Equal(new[] { MultiLanguageLibrary.MultiLanguageSet.GetString("SaveSuccess", "保存成功") }, messages);
-            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(DialogResult.OK, result);
             AcInstantMessage messageServer = AcInstantMessage.getAcInstantMessageInstance();
             DataRow group = messageServer.GetGroupList("ECG").Rows.Cast<DataRow>().Single(r => r["group_name"].ToString() == name);
             Assert.Equal(new[] { "ECG", "admin" }, messageServer.GetGroupDetail(group["group_id"].ToString()).Rows.Cast<DataRow>().Select(r => r["user_id"].ToString()).OrderBy(u => u, StringComparer.Ordinal));

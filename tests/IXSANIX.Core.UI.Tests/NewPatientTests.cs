@@ -82,23 +82,31 @@ namespace IXSANIX.Core.UI.Tests
         {
             ItemWithFee("1", "1", 25.5m);
             string patientId = "N" + Guid.NewGuid().ToString("N").Substring(0, 12);
-            // Shown modeless, as the register dialog's test shows it: the form closes itself
-            // before it opens the recording.
+            // Shown as MainFrame's resting ECG button shows it; filled and saved once it is up.
             FormNewPatient form = new FormNewPatient("", Common.ShowPatientInfoType.Normal, false);
             Common.FormNewPatientPage = form;
-            form.Show();
-            Application.DoEvents();
-            Assert.Equal("25.5", Field<TextBox>(form, "textBoxRateFee").Text);
-            Field<TextBox>(form, "txtPatientID").Text = patientId;
-            Field<TextBox>(form, "txtName").Text = "Poe";
-            Field<ComboBox>(form, "comboBox_examDept").SelectedIndex = 0;
-            Field<ComboBox>(form, "cboTechnician").Text = "Tech " + patientId;
-            List<Type> opened = Press(Field<Button>(form, "btnOK"));
+            string fee = null;
+            List<Type> opened = null;
+            using (Timer up = new Timer { Interval = 200 })
+            {
+                up.Tick += (s, e) =>
+                {
+                    up.Stop();
+                    fee = Field<TextBox>(form, "textBoxRateFee").Text;
+                    Field<TextBox>(form, "txtPatientID").Text = patientId;
+                    Field<TextBox>(form, "txtName").Text = "Poe";
+                    Field<ComboBox>(form, "comboBox_examDept").SelectedIndex = 0;
+                    Field<ComboBox>(form, "cboTechnician").Text = "Tech " + patientId;
+                    opened = Press(Field<Button>(form, "btnOK"));
+                };
+                up.Start();
+                form.ShowDialog();
+            }
 
             // Resting ECG: class 1, item 1 and its fee, with the routine priority.
+            Assert.Equal("25.5", fee);
             Assert.Equal(new[] { "1", "1", "R", "25.5", "Poe" }, Exam(patientId));
             Assert.Equal(typeof(FormSampleViewer), opened.First());
-            Assert.True(form.IsDisposed);
             Assert.Equal("Tech " + patientId, OfferedTechnician());
         }
 

@@ -41,8 +41,8 @@ namespace IXSANIX.Core.UI.Tests
         /// of its own: a timer does not tick again while its handler runs). Every other dialog
         /// that opens meanwhile is answered with Cancel and its type recorded; the register
         /// dialog still open after the press is cancelled. After 30 seconds an open dialog is
-        /// aborted. (A dialog that registers closes and disposes itself inside its modal loop,
-        /// which under Mono then never returns: this helper is for the refused path only.)
+        /// aborted. A dialog disposed while its modal loop runs (Mono's loop then waits for a quit
+        /// message that never comes) throws out of the loop.
         /// </summary>
         private static DialogResult Register(RegisterDialog dialog, Action<RegisterDialog> fill, List<Type> answered)
         {
@@ -65,6 +65,8 @@ namespace IXSANIX.Core.UI.Tests
             Timer answer = new Timer { Interval = 200 };
             answer.Tick += (s, e) =>
             {
+                if (dialog.IsDisposed)
+                    throw new InvalidOperationException("The dialog was disposed inside its modal loop.");
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
                 if (top == null)
                     return;
@@ -156,26 +158,11 @@ namespace IXSANIX.Core.UI.Tests
         public void ARegistrationSavedThroughTheDialogIsListedByTheRegisterList()
         {
             string patientId = "D" + Guid.NewGuid().ToString("N").Substring(0, 12);
-            // Shown modeless: a dialog that registers closes and disposes itself, and Mono's modal
-            // loop then waits for a quit message that never comes (Windows' ends). Closed outside
-            // a modal loop, the form is gone before it resets its controls: that error is answered.
-            RegisterDialog dialog = new RegisterDialog();
-            dialog.Show();
-            Application.DoEvents();
-            Fill(dialog, patientId);
-            using (Timer answer = new Timer { Interval = 200 })
-            {
-                answer.Tick += (s, e) =>
-                {
-                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                    if (top != null)
-                        top.DialogResult = DialogResult.Cancel;
-                };
-                answer.Start();
-                Field<Button>(dialog, "button_regist").PerformClick();
-            }
+            var answered = new List<Type>();
+            DialogResult result = Register(new RegisterDialog(), d => Fill(d, patientId), answered);
 
-            Assert.True(dialog.IsDisposed);
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Empty(answered);
             Assert.Equal(new[] { patientId }, ListedByTheRegisterList(patientId));
         }
 
@@ -227,29 +214,20 @@ namespace IXSANIX.Core.UI.Tests
                 BirthDate = new DateTime(1980, 3, 5), ExamClass = "1", ExamItem = "1", PerformedDept = "1", AgeUnit = "Y", Age = 46,
                 ResultStatus = "1", OrderDatetime = ordered,
             }).ExamID;
+            var answered = new List<Type>();
             // The list's Modify opens the dialog with the exam (its register button saves the
-            // change); shown modeless as above.
-            RegisterDialog dialog = new RegisterDialog(examId);
-            dialog.Show();
-            Application.DoEvents();
-            ComboBox dept = Field<ComboBox>(dialog, "comboBox_examDept");
-            dept.SelectedIndex = -1;
-            dept.SelectedIndex = 0;
-            Field<ComboBox>(dialog, "comboBox_machine").SelectedValue = "1";
-            Field<TextBox>(dialog, "txtLastName").Text = "Moe";
-            using (Timer answer = new Timer { Interval = 200 })
+            // change, then reports it saved).
+            DialogResult result = Register(new RegisterDialog(examId), dialog =>
             {
-                answer.Tick += (s, e) =>
-                {
-                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                    if (top != null)
-                        top.DialogResult = DialogResult.Cancel;
-                };
-                answer.Start();
-                Field<Button>(dialog, "button_regist").PerformClick();
-            }
-            dialog.Dispose();
+                ComboBox dept = Field<ComboBox>(dialog, "comboBox_examDept");
+                dept.SelectedIndex = -1;
+                dept.SelectedIndex = 0;
+                Field<ComboBox>(dialog, "comboBox_machine").SelectedValue = "1";
+                Field<TextBox>(dialog, "txtLastName").Text = "Moe";
+            }, answered);
 
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(new[] { typeof(IXSANIX.Core.Error.ErrorPromptDialog) }, answered);
             IXSANIX.Core.Data.PatientInformation saved = new Common().GetPatientInfoByExamID(examId, true);
             Assert.StartsWith("Moe", saved.PatientName);
             Assert.Equal(ordered, saved.OrderDatetime);
