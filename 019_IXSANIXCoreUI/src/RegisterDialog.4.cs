@@ -31,7 +31,9 @@ namespace IXSANIX.Core.UI
                 return false;
             }
 
-            bool datetimeChanged = false;
+            // A record built from the form keeps the order time typed in it; one passed in (from
+            // the worklist) takes its scheduled start.
+            bool datetimeChanged = patientInfo == null;
 
             if (patientInfo == null)
             {

@@ -159,11 +159,23 @@ namespace IXSANIX.Core.UI.Tests
         {
             string patientId = "D" + Guid.NewGuid().ToString("N").Substring(0, 12);
             var answered = new List<Type>();
-            DialogResult result = Register(new RegisterDialog(), d => Fill(d, patientId), answered);
+            new Setting.GDT { StartGDT = false }.Save();   // a started GDT sets the order time to now
+            // The order time typed: today's last minute (the dialog takes no time already past).
+            DialogResult result = Register(new RegisterDialog(), d =>
+            {
+                Fill(d, patientId);
+                Field<DateTimePicker>(d, "dtpRegistDateTime").Value = DateTime.Today;
+                Field<TextBox>(d, "txtHour").Text = "23";
+                Field<TextBox>(d, "txtMinute").Text = "59";
+            }, answered);
 
             Assert.Equal(DialogResult.OK, result);
             Assert.Empty(answered);
             Assert.Equal(new[] { patientId }, ListedByTheRegisterList(patientId));
+            System.Data.DataTable p = IXSANIX.Core.DbSql.CustomerDataTable.GetDataTable();
+            p.Rows.Add("@patient_id", patientId);
+            Assert.Equal(DateTime.Today.AddHours(23).AddMinutes(59), IXSANIX.Core.SQLHelper.SQLHelperBase.GetHelper("Local")
+                .Query("select order_date_time from exam_master where patient_id = @patient_id", p).Rows[0][0]);
         }
 
         [Fact]
