@@ -440,8 +440,9 @@ namespace IXSANIX.Core.UI
             }
 
             // The seconds are kept aside because the form only offers hour and minute fields for
-            // the order time.
+            // the order time; the registering user, which the form doesn't show, likewise.
             orderTimeSecond = p.OrderDatetime.Value.Second;
+            registUserID = p.RegistUserID;
             ExamID = examID;
             this.labelMultiResult.Text = string.Empty;
 

@@ -192,6 +192,7 @@ namespace IXSANIX.Core.UI
                 else
                 {
                     patientInfo.ExamID = ExamID;
+                    patientInfo.RegistUserID = registUserID;
                     // Edits keep minute precision from the picker and put back the stored seconds.
                     // For example, 14:05 with orderTimeSecond "37" gives 14:05:37. OrderDatetime
                     // must be non-null here, or .Value throws.

@@ -26,6 +26,7 @@ namespace IXSANIX.Core.UI
         private bool IsChangeSkin = false;
         private bool isModify = false;
         private int orderTimeSecond = 0;
+        private string registUserID;
         /// <summary>
         /// Sending this message with SendMessage turns a window's redrawing off and back on, for
         /// example around bulk control updates.

@@ -217,14 +217,15 @@ namespace IXSANIX.Core.UI.Tests
         }
 
         [Fact]
-        public void ARegistrationModifiedThroughTheDialogKeepsItsOrderTime()
+        public void ARegistrationModifiedThroughTheDialogKeepsItsOrderTimeAndRegisteringUser()
         {
             DateTime ordered = new DateTime(2026, 12, 1, 9, 30, 15);
+            // Registered by another user than the one logged in (ECG).
             string examId = Common.AddNewRecord(new IXSANIX.Core.Data.PatientInformation
             {
                 PatientID = "O" + Guid.NewGuid().ToString("N").Substring(0, 12), PatientName = "Roe^Ann", PatientSex = "F",
                 BirthDate = new DateTime(1980, 3, 5), ExamClass = "1", ExamItem = "1", PerformedDept = "1", AgeUnit = "Y", Age = 46,
-                ResultStatus = "1", OrderDatetime = ordered,
+                ResultStatus = "1", OrderDatetime = ordered, RegistUserID = "admin",
             }).ExamID;
             var answered = new List<Type>();
             // The list's Modify opens the dialog with the exam (its register button saves the
@@ -243,6 +244,7 @@ namespace IXSANIX.Core.UI.Tests
             IXSANIX.Core.Data.PatientInformation saved = new Common().GetPatientInfoByExamID(examId, true);
             Assert.StartsWith("Moe", saved.PatientName);
             Assert.Equal(ordered, saved.OrderDatetime);
+            Assert.Equal("admin", saved.RegistUserID);
         }
 
         [Fact]
