@@ -31,7 +31,9 @@ namespace IXSANIX.Core.UI
                 return false;
             }
 
-            bool datetimeChanged = false;
+            // A record built from the form keeps the order time typed in it; one passed in (from
+            // the worklist) takes its scheduled start.
+            bool datetimeChanged = patientInfo == null;
 
             if (patientInfo == null)
             {
@@ -190,6 +192,7 @@ namespace IXSANIX.Core.UI
                 else
                 {
                     patientInfo.ExamID = ExamID;
+                    patientInfo.RegistUserID = registUserID;
                     // Edits keep minute precision from the picker and put back the stored seconds.
                     // For example, 14:05 with orderTimeSecond "37" gives 14:05:37. OrderDatetime
                     // must be non-null here, or .Value throws.
