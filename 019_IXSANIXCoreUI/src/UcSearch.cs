@@ -89,7 +89,7 @@ namespace IXSANIX.Core.UI
         private string voiceName = string.Empty;
         private string soundPath = string.Empty;
         public string selectPageName = "";
-        private int registerListIndex = 1;
+        private int registerListIndex = 0;
 
         public UcSearch()
         {

@@ -367,11 +367,15 @@ namespace IXSANIX.Tests
         }
 
         [Fact]
-        public void TheRegisterButtonOpensTheRegisterDialog()
+        public void TheRegisterButtonOpensTheRegisterDialogWhoseSaveShowsTheRegisterList()
         {
             using (MainFrame frame = Open())
             {
-                Assert.Contains(typeof(RegisterDialog), AnsweringDialogs(frame, () => Click(frame, "pictureBox_RegisterBg")));
+                Click(frame, "pictureBox_Search");
+                TabControl tabs = (TabControl)frame.Controls.Find("SearchTabpage", true).Single();
+                Assert.Equal("RetrieveTabPage", tabs.SelectedTab.Name);
+                Assert.Contains(typeof(RegisterDialog), AnsweringDialogs(frame, () => Click(frame, "pictureBox_RegisterBg"), d => d.DialogResult = DialogResult.OK));
+                Assert.Equal("page_registered", tabs.SelectedTab.Name);
             }
         }
 
