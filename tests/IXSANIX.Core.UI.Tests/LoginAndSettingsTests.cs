@@ -292,6 +292,14 @@ namespace IXSANIX.Core.UI.Tests
             X509Certificate2 certificate = new X509Certificate2(Path.Combine(folder, "listener-test.p12"), "test");
             string caFile = Path.Combine(folder, "listener-test.cer");
             File.WriteAllBytes(caFile, certificate.Export(X509ContentType.Cert));
+            // A first session: the settings as the program read them at its start, then the
+            // first-run setup's save.
+            SystemSetting stored = new SystemSetting();
+            stored.IsInitialized = false;
+            stored.SaveSystemSetting();
+            IXSANIXDataCenter.Default.SystemSetting = new SystemSetting();
+            stored.IsInitialized = true;
+            stored.SaveSystemSetting();
             try
             {
                 using (SettingDialog setting = new SettingDialog())
@@ -313,6 +321,8 @@ namespace IXSANIX.Core.UI.Tests
                         }
                     });
                     Assert.Equal(Text("InstallCertificateSuccess", "证书安装成功!"), opened.Last().Split('\n')[0].Trim());
+                    // The import saves the serial into the settings as stored: the setup stays done.
+                    Assert.True(new SystemSetting().IsInitialized);
                     // Its own settings, saved after the import, keep the serial.
                     AnsweringDialogs(setting, () => Field<Button>(setting, "button_ok").PerformClick());
                 }
@@ -327,6 +337,7 @@ namespace IXSANIX.Core.UI.Tests
             }
             finally
             {
+                IXSANIXDataCenter.Default.SystemSetting = null;
                 foreach (StoreName name in new[] { StoreName.My, StoreName.Root })
                 {
                     using (X509Store store = new X509Store(name))

@@ -11,7 +11,7 @@ using Xunit;
 namespace IXSANIX.Core.UI.Tests
 {
     /// <summary>The new-patient forms (MainFrame's resting, exercise and Holter ECG buttons), as Program's login leaves them.</summary>
-    public partial class NewPatientTests
+    public class NewPatientTests
     {
         static NewPatientTests()
         {
@@ -128,6 +128,17 @@ namespace IXSANIX.Core.UI.Tests
 
             Assert.Equal(new[] { "2", "6", "R", "30", "Roe" }, Exam(patientId));
             Assert.Equal("Tech " + patientId, OfferedTechnician());
+            // The register list names the exam's class and item (the shipped dictionaries) with its fee.
+            string[] shown = null;
+            RegisterDialogTests.ListedByTheRegisterList(patientId, list =>
+            {
+                DataGridViewRow row = ((DataGridView)list.Controls.Find("DataGridViewList", true).Single()).Rows[0];
+                shown = new[] { "Col_EXAM_CLASS_NAME", "Col_EXAM_ITEM_NAME", "Col_FEE" }.Select(c => Convert.ToString(row.Cells[c].Value)).ToArray();
+                // A search that lists nothing ends the list's wait.
+                list.Controls.Find("textBoxValue", true).Single().Text = "none";
+                list.RefreshDataInfo();
+            });
+            Assert.Equal(new[] { "Exercise ECG", "Exercise ECG", "30RMB" }, shown);
         }
 
         [Fact]
