@@ -242,9 +242,10 @@ namespace IXSANIX.Core.UI.Tests
             string dbType = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DbType.xml");
             string local = File.ReadAllText(dbType);
             File.WriteAllText(dbType, local.Replace("<DbType>Local</DbType>", "<DbType>Network</DbType>"));
-            LoginDialog login = new LoginDialog();
+            LoginDialog login = null;
             try
             {
+                login = new LoginDialog();
                 login.Show();
                 Application.DoEvents();
                 PictureBox icon = Field<PictureBox>(login, "pic_setWebService");
@@ -254,8 +255,11 @@ namespace IXSANIX.Core.UI.Tests
             finally
             {
                 File.WriteAllText(dbType, local);
-                login.DialogResult = DialogResult.OK;
-                login.Dispose();
+                if (login != null)
+                {
+                    login.DialogResult = DialogResult.OK;
+                    login.Dispose();
+                }
             }
         }
 
