@@ -2349,6 +2349,7 @@ namespace IXSANIX.Core.UI {
                 Common.InitButton(this.DeleteButton, mainBgColor);
                 
                 Common.InitButton(ModifyButton, mainBgColor);
+                ModifyButton.BackgroundColor = mainBgColor;
                 Common.InitButton(this.ExamineButton, mainBgColor);
                 TurnPagePanel1.BackColor = Color.Transparent;
                 

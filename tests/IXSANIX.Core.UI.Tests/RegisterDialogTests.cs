@@ -215,6 +215,25 @@ namespace IXSANIX.Core.UI.Tests
         }
 
         [Fact]
+        public void TheRegisterListsModifyButtonIsPaintedOnTheListsBackground()
+        {
+            using (Form host = new Form { Width = 1280, Height = 860 })
+            {
+                UcSearchRegister list = new UcSearchRegister { Dock = DockStyle.Fill };
+                host.Controls.Add(list);
+                host.Show();
+                Application.DoEvents();
+                Control modify = list.Controls.Find("ModifyButton", true).Single();
+                using (var shot = new System.Drawing.Bitmap(modify.Width, modify.Height))
+                {
+                    // Its edge, beside the label: the list's background, not black.
+                    modify.DrawToBitmap(shot, modify.ClientRectangle);
+                    Assert.Equal(list.BackColor.ToArgb(), shot.GetPixel(2, modify.Height / 2).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
         public void ARegistrationModifiedThroughTheDialogKeepsItsOrderTimeAndRegisteringUser()
         {
             DateTime ordered = new DateTime(2026, 12, 1, 9, 30, 15);
