@@ -106,8 +106,7 @@ namespace IXSANIX.Core.UI
         /// <summary>An appointment sent by the HIS: it is registered as an appointed exam.</summary>
         public static bool InsertAppointList(AppointInfor appoint)
         {
-            HL7InforInsertExamMaster(new List<AppointInfor> { appoint });
-            return true;
+            return HL7InforInsertExamMaster(new List<AppointInfor> { appoint });
         }
 
         /// <summary>A patient admitted by the HIS: registered as an appointed exam of that patient.</summary>
@@ -121,11 +120,11 @@ namespace IXSANIX.Core.UI
         /// <summary>
         /// Registers each new or changed HIS appointment not yet registered (by its appointment
         /// ID) as an exam with status registered ("1"), the status the devices' appointment
-        /// queries read; cancelled orders register nothing.
+        /// queries read; cancelled orders register nothing. False when one could not be stored.
         /// </summary>
-        public static void HL7InforInsertExamMaster(List<AppointInfor> appoints)
+        public static bool HL7InforInsertExamMaster(List<AppointInfor> appoints)
         {
-            bool added = false;
+            bool added = false, stored = true;
             foreach (AppointInfor appoint in appoints)
             {
                 try
@@ -143,12 +142,13 @@ namespace IXSANIX.Core.UI
                             continue;
                         }
                     }
-                    Common.AddNewRecord(ToPatientInformation(appoint));
+                    stored &= Common.AddNewRecord(ToPatientInformation(appoint)) != null;
                     added = true;
                 }
                 catch (Exception ex)
                 {
                     ErrorProcessing.WriteErrorLog("HL7InforInsertExamMaster " + appoint.appointId + ": " + ex.Message);
+                    stored = false;
                 }
             }
             if (added)
@@ -162,6 +162,7 @@ namespace IXSANIX.Core.UI
                     RefreshResuqtDoc();
                 }
             }
+            return stored;
         }
 
         private static PatientInformation ToPatientInformation(AppointInfor appoint)
@@ -223,8 +224,8 @@ namespace IXSANIX.Core.UI
             {
                 p.RequestPhysician = appoint.AppointDoctor.FamilyName + appoint.AppointDoctor.GivenName;
             }
-            p.ExamClass = appoint.ExamType;
-            p.ExamItem = appoint.ExamItem;
+            p.ExamClass = string.IsNullOrEmpty(appoint.ExamType) ? "1" : appoint.ExamType;
+            p.ExamItem = string.IsNullOrEmpty(appoint.ExamItem) ? "1" : appoint.ExamItem;
             p.ExamReason = appoint.AppointReason;
             p.ReqMEMO = appoint.Comment;
             p.OrderDatetime = appoint.ExamTime;

@@ -333,5 +333,31 @@ namespace IXSANIX.Core.Appoint.Tests
             Assert.Equal("1", answer.SelectSingleNode("root/result/Message").InnerText);
             Assert.Equal("ORD-" + patientId, record["RequestID"].InnerText);
         }
+
+        [Fact]
+        public void AnOrderThatCannotBeStoredIsAnsweredAR()
+        {
+            int gatewayPort;
+            ConfigureGateway(out gatewayPort);
+            string patientId = NewPatientId();
+            RegisterExam(patientId, DateTime.Now);
+            // The exam number serial set back one: the order's exam takes the number just stored.
+            new DbCommon("Local").ExecuteSqlTran("UPDATE exam_id_serial SET queue_serial_number = queue_serial_number - 1 WHERE serial_no = (SELECT max(serial_no) FROM exam_id_serial)", Conn);
+            HisIntegrate.GetInstance().SetAppointProcess(HL7Common.InsertAppointList);
+            try
+            {
+                using (TcpClient client = new TcpClient("127.0.0.1", gatewayPort))
+                {
+                    NetworkStream stream = client.GetStream();
+                    WriteFrame(stream, "MSH|^~\\&|HIS|HOSP|ECG|ECG|20261214120000||ORM^O01^ORM_O01|M1|P|2.5\r"
+                        + "PID|1|" + patientId + "|||Li^Si||19750304|M\rPV1|1|O\rORC|NW|ORD-" + patientId + "\rOBR|1|ORD-" + patientId + "\r");
+                    Assert.Equal("AR", Field(ReadFrame(stream), "MSA", 1));
+                }
+            }
+            finally
+            {
+                HisIntegrate.Stop();
+            }
+        }
     }
 }
