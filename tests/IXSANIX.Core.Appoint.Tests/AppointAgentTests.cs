@@ -257,6 +257,34 @@ namespace IXSANIX.Core.Appoint.Tests
             return segment == "MSH" ? fields[number - 1] : fields[number];
         }
 
+        /// <summary>
+        /// Sends the HIS's orders for the patient to the gateway, which hands them on as the register
+        /// pane does when they are accepted automatically; the acknowledgement code of each answer.
+        /// </summary>
+        private static string[] AnswersToOrders(string patientId, string patientClass, params string[] controls)
+        {
+            int gatewayPort;
+            ConfigureGateway(out gatewayPort);
+            HisIntegrate.GetInstance().SetAppointProcess(HL7Common.InsertAppointList);
+            try
+            {
+                using (TcpClient client = new TcpClient("127.0.0.1", gatewayPort))
+                {
+                    NetworkStream stream = client.GetStream();
+                    return controls.Select(control =>
+                    {
+                        WriteFrame(stream, "MSH|^~\\&|HIS|HOSP|ECG|ECG|20261214120000||ORM^O01^ORM_O01|" + control + "|P|2.5\r"
+                            + "PID|1|" + patientId + "|||Li^Si||19700304|M\rPV1|1|" + patientClass + "\rORC|NW|ORD-" + patientId + "\rOBR|1|ORD-" + patientId + "\r");
+                        return Field(ReadFrame(stream), "MSA", 1);
+                    }).ToArray();
+                }
+            }
+            finally
+            {
+                HisIntegrate.Stop();
+            }
+        }
+
         [Fact]
         public void DeviceQueryForAPatientOnlyTheHisKnowsIsAnsweredWithThatPatient()
         {
@@ -304,29 +332,8 @@ namespace IXSANIX.Core.Appoint.Tests
         [Fact]
         public void AnOrderTheHisSendsTwiceRegistersOneExam()
         {
-            int gatewayPort;
-            ConfigureGateway(out gatewayPort);
             string patientId = NewPatientId();
-            string order = "MSH|^~\\&|HIS|HOSP|ECG|ECG|20261214120000||ORM^O01^ORM_O01|{0}|P|2.5\r"
-                + "PID|1|" + patientId + "|||Li^Si||19700304|M\rPV1|1|O\rORC|NW|ORD-" + patientId + "\rOBR|1|ORD-" + patientId + "\r";
-            // As the register pane hands the HIS's orders on when they are accepted automatically.
-            HisIntegrate.GetInstance().SetAppointProcess(HL7Common.InsertAppointList);
-            try
-            {
-                using (TcpClient client = new TcpClient("127.0.0.1", gatewayPort))
-                {
-                    NetworkStream stream = client.GetStream();
-                    foreach (string control in new[] { "M1", "M2" })
-                    {
-                        WriteFrame(stream, string.Format(order, control));
-                        Assert.Equal("AA", Field(ReadFrame(stream), "MSA", 1));
-                    }
-                }
-            }
-            finally
-            {
-                HisIntegrate.Stop();
-            }
+            Assert.Equal(new[] { "AA", "AA" }, AnswersToOrders(patientId, "O", "M1", "M2"));
 
             XmlDocument answer = Load(new UIxsanixAppointAgent().GetQueryData(Encoding.UTF8.GetBytes(Query(patientId))));
             XmlNode record = answer.SelectSingleNode("root/records/record");
@@ -337,27 +344,11 @@ namespace IXSANIX.Core.Appoint.Tests
         [Fact]
         public void AnOrderThatCannotBeStoredIsAnsweredAR()
         {
-            int gatewayPort;
-            ConfigureGateway(out gatewayPort);
             string patientId = NewPatientId();
             RegisterExam(patientId, DateTime.Now);
             // The exam number serial set back one: the order's exam takes the number just stored.
             new DbCommon("Local").ExecuteSqlTran("UPDATE exam_id_serial SET queue_serial_number = queue_serial_number - 1 WHERE serial_no = (SELECT max(serial_no) FROM exam_id_serial)", Conn);
-            HisIntegrate.GetInstance().SetAppointProcess(HL7Common.InsertAppointList);
-            try
-            {
-                using (TcpClient client = new TcpClient("127.0.0.1", gatewayPort))
-                {
-                    NetworkStream stream = client.GetStream();
-                    WriteFrame(stream, "MSH|^~\\&|HIS|HOSP|ECG|ECG|20261214120000||ORM^O01^ORM_O01|M1|P|2.5\r"
-                        + "PID|1|" + patientId + "|||Li^Si||19750304|M\rPV1|1|O\rORC|NW|ORD-" + patientId + "\rOBR|1|ORD-" + patientId + "\r");
-                    Assert.Equal("AR", Field(ReadFrame(stream), "MSA", 1));
-                }
-            }
-            finally
-            {
-                HisIntegrate.Stop();
-            }
+            Assert.Equal(new[] { "AR" }, AnswersToOrders(patientId, "O", "M1"));
         }
     }
 }
