@@ -28,7 +28,7 @@ namespace CaInterface
                 for (int i = 0; i < xjcaDn.Split(',').Length; i++)
                 {
                     if ((xjcaDn.Split(',')[i].ToString().Trim()).Substring(0, 3).Equals("CN="))
-                        xjcaResultStr = xjcaDn.Split(',')[i].ToString().Substring(4);
+                        xjcaResultStr = xjcaDn.Split(',')[i].ToString().Trim().Substring(3);
                 }
                 
                 return xjcaResultStr;
