@@ -42,7 +42,7 @@ namespace IXSANIX
                     System.IO.File.Exists(Application.UserAppDataPath + @"\AutoUpdateAppDir\Version.txt"))
                 {
                     string strFTPVer = System.IO.File.ReadAllText(Application.UserAppDataPath + @"\AutoUpdateAppDir\Version.txt").Trim();
-                    if (strExeVer.CompareTo(strFTPVer) < 0)
+                    if (CompareVersions(strExeVer, strFTPVer) < 0)
                     {
                         SplashScreen.CloseSplashScreen();
 
@@ -73,6 +73,18 @@ namespace IXSANIX
                 return false;
             }
 
+        }
+
+        private static int CompareVersions(string strLeft, string strRight)
+        {
+            try
+            {
+                return new Version(strLeft).CompareTo(new Version(strRight));
+            }
+            catch
+            {
+                return strLeft.CompareTo(strRight);
+            }
         }
     }
 }
