@@ -755,15 +755,22 @@ namespace IXSANIX
                         {
                             MessageBox.Show(BackUploadOverTime, strHint, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             e.Cancel = true;
-                            break;
+                            return;
                         }
                         System.Threading.Thread.Sleep(600);
                         if (BackgroundUploadFile.ThreadList.Count == 0) break;
                     }
                 }
 
-                // The external services are stopped before the pages close; each one runs on its
-                // own so one failure does not stop the rest.
+                // A page that refuses to close cancels the exit before any shutdown step runs.
+                if (work_panel.CloseCurPage() == false)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+
+                // The external services are stopped after the current page has closed; each one
+                // runs on its own so one failure does not stop the rest.
                 TryCatchExecute(() =>
                 {
                     return HisIntegrate.Stop();
@@ -786,12 +793,6 @@ namespace IXSANIX
                     });
                 }
 
-                // A page that refuses to close cancels the exit, but the shutdown steps below
-                // still run.
-                if (work_panel.CloseCurPage() == false)
-                {
-                    e.Cancel = true;
-                }
                 if (Common.FormNewPatientPage != null)
                 {
                     Common.FormNewPatientPage.Close();
@@ -861,11 +862,17 @@ namespace IXSANIX
                         {
                             MessageBox.Show(BackUploadOverTime, strHint, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             e.Cancel = true;
-                            break;
+                            return;
                         }
                         System.Threading.Thread.Sleep(600);
                         if (BackgroundUploadFile.ThreadList.Count == 0) break;
                     }
+                }
+
+                if (work_panel.CloseCurPage() == false)
+                {
+                    e.Cancel = true;
+                    return;
                 }
 
                 TryCatchExecute(()=>
@@ -887,11 +894,6 @@ namespace IXSANIX
                     {
                         this.sftpServer.Stop();
                     });
-                }
-
-                if (work_panel.CloseCurPage() == false)
-                {
-                    e.Cancel = true;
                 }
                 if (Common.FormNewPatientPage != null)
                 {
@@ -933,8 +935,7 @@ namespace IXSANIX
                     axECGBrokerOCXMain.Close();
                 }
             }
-            // The folder-scan thread is stopped on both paths, and also when closing has been
-            // cancelled.
+            // The folder-scan thread is stopped on both paths once closing goes ahead.
             if (this.TimeScanDataFloderFileThread != null && this.TimeScanDataFloderFileThread.IsAlive)
             {
                 this.TimeScanDataFloderFileThread.Abort();
