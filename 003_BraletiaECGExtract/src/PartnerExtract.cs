@@ -44,7 +44,7 @@ namespace Braletia.ECG.Extract
                 // split on how many came back.
                 DataTable dt = GetDataTable(id);
                 
-                if (dt != null)
+                if (dt != null && dt.Rows.Count > 0)
                 {
                     // With exactly one request it is serialized directly, keeping raw dictionary
                     // codes; the multi-row path below swaps codes for display names before showing
@@ -279,9 +279,8 @@ namespace Braletia.ECG.Extract
                 }
                 else
                 {
-                    // Reached only when the query itself returned null; an empty table with zero
-                    // rows matches neither branch and returns string.Empty instead of
-                    // "<Appoint/>".
+                    // Reached when the query returned null or an empty table with zero rows;
+                    // both return "<Appoint/>".
                     MessageBox.Show("没有获取到对应的检查申请单，请开申请单", "提示");
                     xml = "<Appoint/>".Trim();
                 }
