@@ -18,7 +18,7 @@ namespace Braletia.ECG.Extract.SocialSecurityCard
         /// <param name="baud">波特率</param> 
         /// <returns>读卡器句柄</returns> 
         [DllImport("dcrfrd.dll")]
-        public static extern int dc_init(Int16 port, long baud);
+        public static extern int dc_init(Int16 port, int baud);
 
         /// <summary> 
         /// [Description：装入一组M1卡密钥到卡内随机存储器中] 
@@ -81,7 +81,7 @@ namespace Braletia.ECG.Extract.SocialSecurityCard
                 // The port name must be a plain number such as "1", because Int16.Parse throws on
                 // text like "COM1" or on values outside the Int16 range. The baud rate is always
                 // 115200. A negative result means no reader answered.
-                IcDev = dc_init(Int16.Parse(strCOMName), 115200L);
+                IcDev = dc_init(Int16.Parse(strCOMName), 115200);
             }
             return IcDev;
         }
