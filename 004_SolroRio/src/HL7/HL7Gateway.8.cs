@@ -217,7 +217,7 @@ namespace SolroRio.HL7
                             // present, wrapped as a single ST. Zero values or several values leave
                             // the result field empty, unlike ORU_W01, which packs any number of
                             // values into a PBW.
-                            if (result.MeasureResults.Count == 1)
+                            if (result.MeasureResults != null && result.MeasureResults.Count == 1)
                             {
                                 ST l_ST = new ST(msg);
                                 l_ST.Value = result.MeasureResults[0];
@@ -289,9 +289,10 @@ namespace SolroRio.HL7
             {
                 if (SendError != null) { SendError(ErrorType.SendFailed, "", "OUL_R21"); }
                 _logger.logger.Error(e.Message.ToString());
+                return false;
             }
-            // Logging and sending happen outside the try block. They therefore run even after a
-            // build failure, with whatever value the text variable holds at that point.
+            // Logging and sending happen outside the try block. They run only after the message
+            // has been built and encoded into the text variable.
             _logger.logger.Debug(string.Format("Send RSP^K21\n{0}", text));
             return base.SendMessage(_messagEncoding.GetBytes(text));
         }
