@@ -336,7 +336,7 @@ namespace SolroRio.HL7
                 object result = null;
                 if (null != segment)
                 {
-                    string[] strArray = postion.Split('-');
+                    string[] strArray = postion.Split('.', '-');
                     if (strArray.Length == 3)
                     {
                         result = GetContentFromSegment(segment, int.Parse(strArray[1]), strArray[2]);
