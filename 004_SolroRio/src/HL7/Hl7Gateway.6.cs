@@ -705,7 +705,7 @@ namespace SolroRio.HL7
                     condtion.QueryTime = DateTime.UtcNow;
                     // The trigger is Q21 only for a patient-identifier query and Q22 for every
                     // other search. The message structure stays QBP_Q21 in both cases.
-                    if (condtion.queryType.Equals(QueyType.PatientIdentifierID))
+                    if (condtion.queryType.Count == 1 && condtion.queryType[0].Equals(QueyType.PatientIdentifierID))
                     {
                         msg.MSH.MessageType.TriggerEvent.Value = "Q21";
                     }
