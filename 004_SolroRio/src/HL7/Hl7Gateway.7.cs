@@ -37,6 +37,7 @@ namespace SolroRio.HL7
                 {
                     handle(ErrorType.SendFailed, "", "QRY_A19" + ex);
                 }
+                return false;
             }
     		_logger.logger.Debug(String.Format("Send QRY^A19\n{0}", sendString));
     		return SendMessage(_messagEncoding.GetBytes(sendString));
@@ -63,6 +64,7 @@ namespace SolroRio.HL7
                 {
                     handle(ErrorType.SendFailed, "", "QRY_Q02");
                 }
+                return false;
             }
     		_logger.logger.Debug(String.Format("Send QRY^Q02\n{0}", sendString));
     		return SendMessage(_messagEncoding.GetBytes(sendString));
@@ -114,6 +116,7 @@ namespace SolroRio.HL7
                 {
                     handle(ErrorType.SendFailed, "", "QRY_Q01");
                 }
+                return false;
             }
     		_logger.logger.Debug(String.Format("Send QRY^Q01\n{0}", sendString));
     		return SendMessage(_messagEncoding.GetBytes(sendString));
@@ -147,6 +150,7 @@ namespace SolroRio.HL7
                 {
                     handle(ErrorType.SendFailed, "", "QCN_J01");
                 }
+                return false;
             }
     		_logger.logger.Debug(String.Format("Send QCN^J01\n{0}", sendString));
     		return SendMessage(_messagEncoding.GetBytes(sendString));
@@ -176,6 +180,7 @@ namespace SolroRio.HL7
                 {
                     handle(ErrorType.SendFailed, "", "ADT_A01");
                 }
+                return false;
             }
             _logger.logger.Debug(String.Format("Send ADT_A01\n{0}", sendString));
             return SendMessage(_messagEncoding.GetBytes(sendString));
@@ -203,6 +208,7 @@ namespace SolroRio.HL7
                 {
                     handle(ErrorType.SendFailed, "", "ADT_A02");
                 }
+                return false;
             }
             _logger.logger.Debug(String.Format("Send ADT_A02\n{0}", sendString));
             return SendMessage(_messagEncoding.GetBytes(sendString));
@@ -232,6 +238,7 @@ namespace SolroRio.HL7
                 {
                     handle(ErrorType.SendFailed, "", "ADT_A04");
                 }
+                return false;
             }
             _logger.logger.Debug(String.Format("Send ADT_A04\n{0}", sendString));
             return SendMessage(_messagEncoding.GetBytes(sendString));
@@ -259,6 +266,7 @@ namespace SolroRio.HL7
                 {
                     handle(ErrorType.SendFailed, "", "ADT_A05");
                 }
+                return false;
             }
             _logger.logger.Debug(String.Format("Send ADT_A05\n{0}", sendString));
             return SendMessage(_messagEncoding.GetBytes(sendString));
@@ -287,6 +295,7 @@ namespace SolroRio.HL7
                 {
                     handle(ErrorType.SendFailed, "", "ADT_A08");
                 }
+                return false;
             }
             _logger.logger.Debug(String.Format("Send ADT_A08\n{0}", sendString));
             return SendMessage(_messagEncoding.GetBytes(sendString));
@@ -315,6 +324,7 @@ namespace SolroRio.HL7
                 {
                     handle(ErrorType.SendFailed, "", "ADT_A13");
                 }
+                return false;
             }
             _logger.logger.Debug(String.Format("Send ADT_A13\n{0}", sendString));
             return SendMessage(_messagEncoding.GetBytes(sendString));
@@ -345,6 +355,7 @@ namespace SolroRio.HL7
                 {
                     handle(ErrorType.SendFailed, "", "ADT_A11");
                 }
+                return false;
             }
             _logger.logger.Debug(String.Format("Send ADT_A11\n{0}", sendString));
             return SendMessage(_messagEncoding.GetBytes(sendString));
@@ -374,6 +385,7 @@ namespace SolroRio.HL7
                 {
                     handle(ErrorType.SendFailed, "", "ADT_A31");
                 }
+                return false;
             }
             _logger.logger.Debug(String.Format("Send ADT_A31\n{0}", sendString));
             return SendMessage(_messagEncoding.GetBytes(sendString));
@@ -401,6 +413,7 @@ namespace SolroRio.HL7
                 {
                     handle(ErrorType.SendFailed, "", "ADT_A38");
                 }
+                return false;
             }
             _logger.logger.Debug(String.Format("Send ADT_A38\n{0}", sendString));
             return SendMessage(_messagEncoding.GetBytes(sendString));
@@ -608,7 +621,7 @@ namespace SolroRio.HL7
 			                        }
 			                        // A value is written only when there is exactly one measure
 			                        // result. With zero or several results, the field stays empty.
-			                        if (item.MeasureResults.Count == 1)
+			                        if (item.MeasureResults != null && item.MeasureResults.Count == 1)
 			                        {
 			                            //T9240
 			                            ST str = new ST(oru);
