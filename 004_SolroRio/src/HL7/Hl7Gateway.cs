@@ -69,7 +69,7 @@ namespace SolroRio.HL7
                         // repetition is present keeps an empty PV1 from being read as a doctor.
                         if (message.GetPATIENT().PV1.AdmittingDoctorRepetitionsUsed > 0)
                         {
-                            _appointInfor.AppointDoctor = GetContentFromSegment(message.GetPATIENT().PV1, _config.AppointDoctor_SIU) as PatInfor;
+                            _appointInfor.AppointDoctor = GetContentFromSegment(message.GetPATIENT().PV1, _config.AppointDoctor_SIU) as Person;
                         }
                     }
                     if (_config.AppointReason_SIU.StartsWith("SCH"))
@@ -286,7 +286,7 @@ namespace SolroRio.HL7
                 // Any exception during extraction or inside the handler ends here: the error is
                 // reported with the message type, logged with its stack trace, and the method
                 // returns Error.
-                SendError(ErrorType.ParseMessageFailed, "", "SIU^S12");
+                if (SendError != null) { SendError(ErrorType.ParseMessageFailed, "", "SIU^S12"); }
                 _logger.logger.Info(String.Format("{0}\n{1}", err.Message, err.StackTrace));
             }
             return result;
@@ -865,7 +865,7 @@ namespace SolroRio.HL7
                         }
                         else
                         {
-                            result = AcknownledgemenType.Error;
+                            result = AcknownledgemenType.Reject;
                         }
                     }
                 }
