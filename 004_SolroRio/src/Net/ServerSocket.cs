@@ -275,8 +275,9 @@ namespace SolroRio.Net
                 m_socket_listen.Listen(100);
 
                 // Must be true before the thread starts, or ConnetAccept exits at once after an
-                // earlier stop.
+                // earlier stop. The check flag is cleared for the same reason.
                 mainLooplisten = true;
+                stopChecklist = false;
                 mainListenThead = new Thread(ConnetAccept);//主线程采用长连接监听
                 mainListenThead.Start();
 
@@ -630,9 +631,20 @@ namespace SolroRio.Net
                 ClientSocket cs = (ClientSocket)msocket;
 
                 cs.loopCheck = false;
-                // Removal matches on server IP and port and takes the first entry found. With two
-                // open connections to the same server, the first one in the list is closed.
-                removeFileCmd_newConnect(cs.serverIP, cs.serverPort);//如果该对象已经超时还未释放连接资源，则直接断开
+                // The connection that timed out is the one closed and removed, even when other
+                // connections to the same server are open.
+                bool listed;
+                lock (fileConectLock)
+                {
+                    listed = fileConect_list.Remove(cs);
+                }
+                if (listed)
+                {
+                    cs.SetEndToThread();
+                    string fixip = cs.strRemoteEndPoint;
+                    cs.CloseSelf();//如果该对象已经超时还未释放连接资源，则直接断开
+                    OnSoceketDisConnectHandlerFire(fixip);//通知界面对象断开
+                }
 
 
                 cs = null;
