@@ -497,12 +497,10 @@ namespace IXSANIX.Core.AccessData
 
         #region 私有字段
         /// <summary>
-        /// Read once when the instance is built, from the configured type rather than from any
-        /// argument given to GetInstance(string). Every helper created below gets this value, so
-        /// GetInstance(dbType) only decides which class is built, not which type the helpers are
-        /// handed.
+        /// Always "Local", the PostgreSQL type, whatever the configured type is. Every helper
+        /// created below gets this value, so the helpers use the same backend as this class.
         /// </summary>
-        string dbType = IXSANIX.Core.Data.DbType.GetDbType();
+        string dbType = "Local";
         #endregion
     }
 
