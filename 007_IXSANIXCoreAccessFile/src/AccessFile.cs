@@ -142,14 +142,17 @@ namespace IXSANIX.Core.AccessFile
 
 
                                     // The first failed upload stops the matching and leaves
-                                    // iResult negative. The outer file loop still goes on with the
-                                    // next file.
+                                    // iResult negative. The outer file loop then stops as well.
                                     if (iResult < 0)
                                     {
                                         break;
                                     }
                                     listFileNamesInServer.Add(remotePath);
                                 }
+                            }
+                            if (iResult < 0)
+                            {
+                                break;
                             }
                         }
                         else
