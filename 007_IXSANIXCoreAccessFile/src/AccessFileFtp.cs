@@ -487,20 +487,24 @@ namespace IXSANIX.Core.AccessFile
             if (args == null)
             {
                 args = new ProgressEventArgs();
+                args.CurrentNumber = 0;
             }
             else if (fileNames == null || fileNames.Count != args.TotalNumber)
             {
                 args = new ProgressEventArgs();
+                args.CurrentNumber = 0;
             }
             //判别文件是否存在
             if (!IsValidatedDirectory(filePathInLocal) || String.IsNullOrEmpty(fileNameInServer))
             {
                 nReturn = -1;
+                return nReturn;
             }
 
             if (!File.Exists(filePathInLocal))
             {
                 nReturn = -1;
+                return nReturn;
             }
 
             fileNameInServer = fileNameInServer.Replace("\\", "/");
@@ -535,7 +539,7 @@ namespace IXSANIX.Core.AccessFile
                     // ReadWrite sharing lets the file be opened while another process still has it
                     // open.
                     fs = new FileStream(filePathInLocal, FileMode.Open,
-                        FileAccess.ReadWrite, FileShare.ReadWrite);
+                        FileAccess.Read, FileShare.ReadWrite);
                 }
                 catch (IOException ioex)
                 {
@@ -726,7 +730,7 @@ namespace IXSANIX.Core.AccessFile
                 string lastTimeString = GetLocalFileTime(filePathInLocal);
                 if (lastTimeString != "")
                 {
-                    if (createTime != Convert.ToDateTime(lastTimeString))
+                    if (sizeTemp < 0 || createTime.ToString() != lastTimeString)
                     {
                         sizeTemp = 0;
                     }
@@ -745,7 +749,7 @@ namespace IXSANIX.Core.AccessFile
                     // exactly where the server copy ends.
                     reqFTP = MakeFtpRequest(uri, WebRequestMethods.Ftp.AppendFile);
 
-                    fs = new FileStream(filePathInLocal, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+                    fs = new FileStream(filePathInLocal, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     int nLength = 0;
                     // The seek is relative to the current position. That position is 0 on a
                     // freshly opened stream, so this skips the bytes already on the server.
@@ -843,7 +847,7 @@ namespace IXSANIX.Core.AccessFile
         {
             try
             {
-                var uri = new Uri(fileName);
+                var uri = fileName.Contains("://") ? new Uri(fileName) : MakeUri(fileName);
                 if (uri != null)
                 {
                     FtpWebRequest reqFTP = MakeFtpRequest(uri, WebRequestMethods.Ftp.GetFileSize);
@@ -1146,6 +1150,7 @@ namespace IXSANIX.Core.AccessFile
                         }
                         fs.Write(buffer, 0, length);
                     }
+                    isSuccess = true;
 
                 }
                 catch (Exception ex)
@@ -1905,14 +1910,15 @@ namespace IXSANIX.Core.AccessFile
             try
             {
                 var ftp = (FtpWebRequest)WebRequest.Create(uri);
-                // The credential is cached in a static field, so it is built from the User and
-                // Password of the first instance that makes a request. Every later request, from
-                // any instance, reuses it even if User or Password change afterwards.
-                if (networkCrential == null)
+                // The credential is cached in a static field and rebuilt whenever User or
+                // Password differ from the cached one.
+                NetworkCredential credential = networkCrential;
+                if (credential == null || credential.UserName != this.User || credential.Password != this.password)
                 {
-                    networkCrential = new NetworkCredential(this.User, this.password);
+                    credential = new NetworkCredential(this.User, this.password);
+                    networkCrential = credential;
                 }
-                ftp.Credentials = networkCrential;
+                ftp.Credentials = credential;
                 ftp.Method = method;
                 //若为主动模式则取消ftp Passive
                 if (transportMode.ToLower() == "active")
