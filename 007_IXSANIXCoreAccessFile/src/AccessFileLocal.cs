@@ -507,9 +507,8 @@ namespace IXSANIX.Core.AccessFile
             FileStream stream = null;
             try
             {
-                // Opened read-write, so a source that is read-only or locked by another process
-                // fails with -2.
-                stream = new FileStream(fileName, FileMode.Open, FileAccess.ReadWrite);
+                // Opened for reading only; a source that cannot be opened fails with -2.
+                stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             }
             catch (IOException ex)
             {
@@ -571,6 +570,7 @@ namespace IXSANIX.Core.AccessFile
                         errorArgs.Message = ex.Message;
                         ErrorEvent(errorArgs);
                     }
+                    stream.Close();
                     nReturn = -3;
                     return nReturn;
                 }
@@ -648,11 +648,8 @@ namespace IXSANIX.Core.AccessFile
                 }
                 if (stream != null)
                 {
-                    // Only closes the source after a complete transfer.
-                    if (authTran) //只在写入成功后关闭stream
-                    {
-                        stream.Close();
-                    }
+                    // Always closes the source, whether or not the transfer completed.
+                    stream.Close();
                 }
             }
 
@@ -697,6 +694,7 @@ namespace IXSANIX.Core.AccessFile
                 {
                     nReturn = -2;
                     errorArgs.Message = ex.Message;
+                    stream.Close();
                     return nReturn;
                 }
             }
