@@ -115,6 +115,8 @@ namespace IXSANIX.Core.Appoint
 										break;
 						case "1" : 		examID = patientIDNode.InnerText;
 										break;
+						case "3" : 		patientName = patientIDNode.InnerText;
+										break;
 						case "4" : 		visitNo = patientIDNode.InnerText;
 										break;
 						case "5" : 		appointID = patientIDNode.InnerText;
@@ -226,6 +228,8 @@ namespace IXSANIX.Core.Appoint
                                     break;
                                 }
                             }
+                            if (NPInformation != null && NPInformation.PatientID == patientID)
+                            {
 							List<AppointInfor> patientAppintInfo = new List<AppointInfor>();
 							AppointInfor appoint = new AppointInfor();
 							appoint.OrderType = OrderType.New;
@@ -284,6 +288,7 @@ namespace IXSANIX.Core.Appoint
 							dataTable = acappoint.GetAppointTable(patientID, startDate, endDate, patientName,
 								strExamStatus, morality, examDept, performingPhysician, visitNo, examID,
 								appointID, requestDept, count, EXAMITEM);
+                            }
 						}
 					}
 					#endregion
