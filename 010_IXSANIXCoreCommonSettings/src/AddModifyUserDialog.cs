@@ -370,7 +370,7 @@ namespace IXSANIX.Core.CommonSettings
             ArrayList list = new ArrayList();
             foreach (DataRow row in roleByUser.Rows)
             {
-                list.Add(this.checkedListBoxRole.FindString(row["CLASS_NAME"].ToString()));
+                list.Add(this.checkedListBoxRole.FindStringExact(row["CLASS_NAME"].ToString()));
             }
             this.checkedListBoxRole.CheckItemsIndex = list;
         }
@@ -391,6 +391,7 @@ namespace IXSANIX.Core.CommonSettings
                     Image image = Image.FromStream(stream, true);
                     this.pictureBox_Viewer.Image = image;
                     string path = Application.StartupPath + @"\ElectronicSignature";
+                    Directory.CreateDirectory(path);
                     image.Save(path + @"\ElectronicSignature.bmp", ImageFormat.Bmp);
                     this.imagePath = path + @"\ElectronicSignature.bmp";
                 }
@@ -826,9 +827,11 @@ namespace IXSANIX.Core.CommonSettings
                     int status = 0;
                     if (this.imagePath != null)
                     {
-                        FileStream stream = new FileStream(this.imagePath, FileMode.Open, FileAccess.Read);
-                        buffer = new byte[stream.Length];
-                        stream.Read(buffer, 0, (int) stream.Length);
+                        using (FileStream stream = new FileStream(this.imagePath, FileMode.Open, FileAccess.Read))
+                        {
+                            buffer = new byte[stream.Length];
+                            stream.Read(buffer, 0, (int) stream.Length);
+                        }
                     }
                     if (this.dialogType == DialogClass.add)
                     {
