@@ -166,7 +166,7 @@ namespace IXSANIX.Core.CommonSettings
         {
             // Delete acts only when exactly one row is selected; with none or several selected,
             // the click does nothing.
-            if (this.dEPT_DICTENSDataGridView.SelectedRows.Count == 1)
+            if (this.dEPT_DICTENSDataGridView.SelectedRows.Count == 1 && !this.dEPT_DICTENSDataGridView.SelectedRows[0].IsNewRow)
             {
                 string deptCode = this.dEPT_DICTENSDataGridView.SelectedRows[0].Cells["DEPT_CODE"].Value.ToString();
                 // A department still counted by the server is never removed. The reload drops any
