@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Windows.Forms;
 
@@ -17,8 +18,8 @@ namespace IXSANIX.Core.Controls
 
         public static RowStatus CurRowStatus(DataRow row, string propertyName)
         {
-            // A DBNull cell is not null, so it passes this check and then fails the cast below.
-            if (row[propertyName] == null)
+            // A null or DBNull cell has no status.
+            if (row[propertyName] == null || row.IsNull(propertyName))
             {
                 return RowStatus.Undefined;
             }
@@ -30,7 +31,7 @@ namespace IXSANIX.Core.Controls
 
         public static RowStatus CurRowStatus(DataGridViewRow row, string propertyName)
         {
-            if (row.Cells[propertyName].Value == null)
+            if (row.Cells[propertyName].Value == null || row.Cells[propertyName].Value is DBNull)
             {
                 return RowStatus.Undefined;
             }
