@@ -381,7 +381,7 @@ namespace IXSANIX.Core.Controls
 				setControls.DateSelectorItemsRow row = rows[0] as setControls.DateSelectorItemsRow;
 				DropMenuButton.Text = row.ItemName;
 			}
-			else if (int.MaxValue == StartDays.Value)
+			else if (StartDays == null || int.MaxValue == StartDays.Value)
 			{				
 				DropMenuButton.Text = DefaultButtonTitle;				
 			}
