@@ -183,6 +183,11 @@ namespace IXSANIX.Core.Controls
             this.WindowState = FormWindowState.Minimized;
         }
 
+        private void ptBMax_Click(object sender, EventArgs e)
+        {
+            this.WindowState = this.WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
+        }
+
         private void ptBColse_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -353,6 +358,7 @@ namespace IXSANIX.Core.Controls
             this.ptBMax.MinimumSize = new System.Drawing.Size(23, 23);
             this.ptBMax.Name = "ptBMax";
             this.ptBMax.TabStop = false;
+            this.ptBMax.Click += new EventHandler(this.ptBMax_Click);
             this.ptBMax.MouseLeave += new EventHandler(this.ptBMax_MouseLeave);
             this.ptBMax.MouseMove += new MouseEventHandler(this.ptBMax_MouseMove);
             // 
