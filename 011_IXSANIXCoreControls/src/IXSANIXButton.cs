@@ -34,7 +34,7 @@ namespace IXSANIX.Core.Controls
             }
         }
 
-        private Color forecolor;
+        private Color forecolor = Color.White;
         [DefaultValue(typeof(Color), "White")]
         public Color ForegroundColor
         {
