@@ -14,7 +14,7 @@ namespace IXSANIX.Core.Controls
     {
         private MouseActionType mouseactiontype;   // indictor of action status
         private Color bgcolor;                    // background color
-        private Color forecolor;                  // fore color
+        private Color forecolor = Color.White;    // fore color
 
         private Image image_nomal;                 // nomal icon
         private Image image_enable;                // enable icon
@@ -135,9 +135,10 @@ namespace IXSANIX.Core.Controls
                 case MouseActionType.Click:
                     DrawForegroundFromButton(pe, image_select);
                     break;
-                // In the Focus state no image is drawn by this switch, so only the focus rectangle
-                // below is painted over the background.
+                // In the Focus state the normal image is drawn, and the focus rectangle below is
+                // painted over it.
                 case MouseActionType.Focus:
+                    DrawForegroundFromButton(pe, image_nomal);
                     bGetFocus = true;
                     break;
             }
@@ -242,7 +243,12 @@ namespace IXSANIX.Core.Controls
             {
                 Size size = image.Size;
                 // A new bitmap copy is made on every paint and handed to the helper button.
+                Image oldImage = imageButton.Image;
                 imageButton.Image = new Bitmap(size.Width, size.Height);
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
                 using (Graphics g = Graphics.FromImage(imageButton.Image))
                 {
                     g.DrawImage(image, new Rectangle(0, 0, size.Width, size.Height), 0, 0, size.Width, size.Height, GraphicsUnit.Pixel);
