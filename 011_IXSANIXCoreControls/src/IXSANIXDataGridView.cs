@@ -170,7 +170,7 @@ namespace IXSANIX.Core.Controls
 
         public bool IsShowConsultationStatus
         {
-            get { return isShowConsultationStatus = false; }
+            get { return isShowConsultationStatus; }
             set { isShowConsultationStatus = value; }
         }
         private bool isShowSerialNo;
