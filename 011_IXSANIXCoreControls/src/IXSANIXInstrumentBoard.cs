@@ -55,7 +55,7 @@ namespace IXSANIX.Core.Controls
                 }
                 // Maps 0–100 onto half a turn, offset by 90: 0 → 90°, 50 → 180°, 100 → 270°.
                 _BoardDegree = _degree * 1.8F +90;
-                this.Invalidate();
+                this.Invalidate(true);
             }
         }
         [System.ComponentModel.DisplayName("指针的中心点")]
