@@ -3,6 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
+using System.Globalization;
 using IXSANIX.Core.Skin;
 using MultiLanguageLibrary;
 
@@ -306,12 +307,12 @@ namespace IXSANIX.Core.Controls
                 if (e.KeyChar != 8)
                 {
                     //输入的数字在从0到9（这里我不加验证，主要是为了指针自动往后移）
-                    if (nLength == 2&&e.KeyChar!='.')//255
+                    if (nLength - textBox.SelectionLength == 2&&e.KeyChar!='.')//255
                     {
-                        // This runs only when two characters are already in the box, so this is
-                        // the three-digit value the key would complete; for "25" plus '6' it is
+                        // This runs only when two characters stay outside the selection, so this
+                        // is the three-digit value the key would complete; for "25" plus '6' it is
                         // 256.
-                        string strValue = textBox.Text + e.KeyChar;
+                        string strValue = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.KeyChar.ToString());
                         #region 验证功能
                         //---------------------------------------------------//
                         if (textBox.Name == "txtIp1"&&int.Parse(strValue)>255)
@@ -551,7 +552,10 @@ namespace IXSANIX.Core.Controls
                 if (txtIp1.Text.Replace(".", "").Length > 0)
                 {
                     // Dots are removed before the range check, so "25." is checked as 25.
-                    TxtValue(Convert.ToInt32(txtIp1.Text.Replace(".", "")), txtIp1);
+                    if (int.TryParse(txtIp1.Text.Replace(".", ""), NumberStyles.None, CultureInfo.InvariantCulture, out value))
+                        TxtValue(value, txtIp1);
+                    else
+                        txtIp1.Text = "";
                 }
 
                 // If TxtValue cleared the box, the length is 0 here and focus stays in the cleared
@@ -613,7 +617,10 @@ namespace IXSANIX.Core.Controls
                 #endregion
                 if (txtIp2.Text.Replace(".", "").Length > 0)
                 {
-                    TxtValue(Convert.ToInt32(txtIp2.Text.Replace(".", "")), txtIp2);
+                    if (int.TryParse(txtIp2.Text.Replace(".", ""), NumberStyles.None, CultureInfo.InvariantCulture, out value))
+                        TxtValue(value, txtIp2);
+                    else
+                        txtIp2.Text = "";
                 }
 
 
@@ -652,7 +659,10 @@ namespace IXSANIX.Core.Controls
                 #endregion
                 if (txtIp3.Text.Replace(".", "").Length > 0)
                 {
-                    TxtValue(Convert.ToInt32(txtIp3.Text.Replace(".", "")), txtIp3);
+                    if (int.TryParse(txtIp3.Text.Replace(".", ""), NumberStyles.None, CultureInfo.InvariantCulture, out value))
+                        TxtValue(value, txtIp3);
+                    else
+                        txtIp3.Text = "";
                 }
 
 
@@ -691,7 +701,10 @@ namespace IXSANIX.Core.Controls
                 #endregion
                 if (txtIp4.Text.Replace(".", "").Length > 0)
                 {
-                    TxtValue(Convert.ToInt32(txtIp4.Text.Replace(".", "")), txtIp4);
+                    if (int.TryParse(txtIp4.Text.Replace(".", ""), NumberStyles.None, CultureInfo.InvariantCulture, out value))
+                        TxtValue(value, txtIp4);
+                    else
+                        txtIp4.Text = "";
                 }
 
 
