@@ -153,6 +153,10 @@ namespace IXSANIX.Core.Controls
 	    public void RefreshCurrentList()
 	    {
 	        EventArgs e=new EventArgs();
+            if (!this.CurPageNumberTextBox.IsTextValid())
+            {
+                this.CurPageNumberTextBox.Text = curPageNumber.ToString();
+            }
             GoPageButton_Click(this,e);
 	    }
 
