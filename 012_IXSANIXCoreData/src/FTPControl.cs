@@ -212,7 +212,7 @@ namespace IXSANIX.Core.Data
 				req = MakeFtpRequest(uri, WebRequestMethods.Ftp.UploadFile);
 				// FileShare.ReadWrite lets other processes keep the local file open during the
 				// upload.
-				readStream = new FileStream(filePathInLocal, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+				readStream = new FileStream(filePathInLocal, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 				try
 				{
 					writeStream = req.GetRequestStream();
@@ -253,6 +253,11 @@ namespace IXSANIX.Core.Data
 				catch (WebException ex)
 				{
 					FtpWebResponse response = ex.Response as FtpWebResponse;
+					if (response == null)
+					{
+						WriteErrorLog(ex.Message + ex.StackTrace);
+						return false;
+					}
 					WriteErrorLog(response.StatusCode.ToString() + "\r\n" + response.StatusDescription + "\r\n" + ex.Message + ex.StackTrace);
 					return false;
 				}
@@ -357,6 +362,11 @@ namespace IXSANIX.Core.Data
 				catch (WebException ex)
 				{
 					FtpWebResponse errorResponse = ex.Response as FtpWebResponse;
+					if (errorResponse == null)
+					{
+						WriteErrorLog(ex.Message + ex.StackTrace);
+						return false;
+					}
 					WriteErrorLog(errorResponse.StatusCode.ToString() + "\r\n" + errorResponse.StatusDescription + "\r\n" + ex.Message + ex.StackTrace);
 					return false;
 				}
@@ -411,7 +421,7 @@ namespace IXSANIX.Core.Data
 			catch (WebException ex)
 			{
 				FtpWebResponse errorResponse = ex.Response as FtpWebResponse;
-				WriteErrorLog(errorResponse.StatusCode.ToString() + "\r\n" + errorResponse.StatusDescription + "\r\n" + ex.Message + ex.StackTrace);
+				WriteErrorLog((errorResponse == null ? "" : errorResponse.StatusCode.ToString() + "\r\n" + errorResponse.StatusDescription + "\r\n") + ex.Message + ex.StackTrace);
 				return false;
 			}
 			catch (Exception e)
@@ -447,8 +457,8 @@ namespace IXSANIX.Core.Data
 				{
 					if (IsDirExist(folderPath))
 					{
-						// This URI is built from ip alone, without the Port appended by MakeUri.
-						string uriString = "ftp://" + ip + folderPath;
+						// This URI includes Port the same way MakeUri does.
+						string uriString = "ftp://" + (ip.Contains(":") ? ip : ip + ":" + port) + folderPath;
 						Uri uri = new Uri(uriString);
 						FtpWebRequest req = MakeFtpRequest(uri, WebRequestMethods.Ftp.RemoveDirectory);
 						response = req.GetResponse() as FtpWebResponse;
@@ -466,7 +476,7 @@ namespace IXSANIX.Core.Data
 			catch (WebException ex)
 			{
 				FtpWebResponse errorResponse = ex.Response as FtpWebResponse;
-				WriteErrorLog(errorResponse.StatusCode.ToString() + "\r\n" + errorResponse.StatusDescription + "\r\n" + ex.Message + ex.StackTrace);
+				WriteErrorLog((errorResponse == null ? "" : errorResponse.StatusCode.ToString() + "\r\n" + errorResponse.StatusDescription + "\r\n") + ex.Message + ex.StackTrace);
 			}
 			catch (Exception e)
 			{
@@ -510,7 +520,7 @@ namespace IXSANIX.Core.Data
 			catch (WebException ex)
 			{
 				FtpWebResponse errorResponse = ex.Response as FtpWebResponse;
-				WriteErrorLog(errorResponse.StatusCode.ToString() + "\r\n" + errorResponse.StatusDescription + "\r\n" + ex.Message + ex.StackTrace);
+				WriteErrorLog((errorResponse == null ? "" : errorResponse.StatusCode.ToString() + "\r\n" + errorResponse.StatusDescription + "\r\n") + ex.Message + ex.StackTrace);
 				return false;
 			}
 			catch (Exception e)
@@ -583,7 +593,7 @@ namespace IXSANIX.Core.Data
 				catch (WebException ex)
 				{
 					FtpWebResponse errorResponse = ex.Response as FtpWebResponse;
-					WriteErrorLog(errorResponse.StatusCode.ToString() + "\r\n" + errorResponse.StatusDescription + "\r\n" + ex.Message + ex.StackTrace);
+					WriteErrorLog((errorResponse == null ? "" : errorResponse.StatusCode.ToString() + "\r\n" + errorResponse.StatusDescription + "\r\n") + ex.Message + ex.StackTrace);
 					return -1;
 				}
 				catch (Exception e)
@@ -698,7 +708,7 @@ namespace IXSANIX.Core.Data
 				catch (WebException ex)
 				{
 					FtpWebResponse errorResponse = ex.Response as FtpWebResponse;
-					WriteErrorLog(errorResponse.StatusCode.ToString() + "\r\n" + errorResponse.StatusDescription + "\r\n" + ex.Message + ex.StackTrace);
+					WriteErrorLog((errorResponse == null ? "" : errorResponse.StatusCode.ToString() + "\r\n" + errorResponse.StatusDescription + "\r\n") + ex.Message + ex.StackTrace);
 					return null;
 				}
 				catch (Exception e)
@@ -739,8 +749,8 @@ namespace IXSANIX.Core.Data
 				dir = dir.Substring(1);
 			}
 			string folderPathProcessed = string.Empty;
-			// Like RemoveEmptyFolders, this URI uses ip without Port.
-			string uriString = "ftp://" + ip;
+			// This URI includes Port the same way MakeUri does.
+			string uriString = "ftp://" + (ip.Contains(":") ? ip : ip + ":" + port);
 			string[] folders = dir.Split("/".ToCharArray());
 			FtpWebResponse response = null;
 			bool Done = false;
@@ -769,6 +779,11 @@ namespace IXSANIX.Core.Data
 			catch (WebException ex)
 			{
 				FtpWebResponse errorResponse = ex.Response as FtpWebResponse;
+				if (errorResponse == null)
+				{
+					WriteErrorLog(ex.Message + ex.StackTrace);
+					return false;
+				}
 				// A 550 reply to MKD is treated as success, since the folder may already exist.
 				if (errorResponse.StatusCode == FtpStatusCode.ActionNotTakenFileUnavailable && errorResponse.StatusDescription.Contains("550"))
 				{
@@ -819,7 +834,7 @@ namespace IXSANIX.Core.Data
 				relativeFolderPath = "/" + dir.Remove(folderOffset);
 				folderName = dir.Substring(folderOffset + 1);
 			}
-			string uriString = "ftp://" + ip + relativeFolderPath;
+			string uriString = "ftp://" + (ip.Contains(":") ? ip : ip + ":" + port) + relativeFolderPath;
 			string folder = null;
 			FtpWebResponse response = null;
 			StreamReader reader = null;
@@ -856,7 +871,7 @@ namespace IXSANIX.Core.Data
 			catch (WebException ex)
 			{
 				FtpWebResponse errorResponse = ex.Response as FtpWebResponse;
-				WriteErrorLog(errorResponse.StatusCode.ToString() + "\r\n" + errorResponse.StatusDescription + "\r\n" + ex.Message + ex.StackTrace);
+				WriteErrorLog((errorResponse == null ? "" : errorResponse.StatusCode.ToString() + "\r\n" + errorResponse.StatusDescription + "\r\n") + ex.Message + ex.StackTrace);
 				// Reaching here with dir equal to folder means the match was already read before
 				// the failure, so it still counts as found.
 				if (dir == folder)
@@ -942,14 +957,11 @@ namespace IXSANIX.Core.Data
 			try
 			{
 				FtpWebRequest req = (FtpWebRequest)WebRequest.Create(uri);
-				// The credential is cached in a static field on the first request and then shared
-				// by every instance. Later changes to User or Password are not applied to new
-				// requests.
-				if (networkCrential == null)
-				{
-					networkCrential = new NetworkCredential(User, password);
-				}
-				req.Credentials = networkCrential;
+				// The credential is built from the current User and Password for each request and
+				// also kept in a static field.
+				NetworkCredential credential = new NetworkCredential(User, password);
+				networkCrential = credential;
+				req.Credentials = credential;
 				req.Method = method;
 				// Any value other than "active" (case-insensitive) keeps the passive default of
 				// FtpWebRequest.
