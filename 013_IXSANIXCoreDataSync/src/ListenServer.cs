@@ -21,6 +21,7 @@ namespace IXSANIX.Core.DataSync
         public void StartListen()
         {
             thread = new Thread(new ThreadStart(Listen));
+            thread.IsBackground = true;
             thread.Start();
         }
 
@@ -51,8 +52,12 @@ namespace IXSANIX.Core.DataSync
                     }
                     response.Close();
                 }
-                catch (WebException)
+                catch (WebException ex)
                 {
+                    if (ex.Response != null)
+                    {
+                        ex.Response.Close();
+                    }
                     // A WebException retries at once. Any other exception escapes and ends the
                     // thread.
                     continue;
