@@ -27,8 +27,8 @@ namespace IXSANIX.Core.DataSync
 
         /// <summary>
         /// Scans every local exam row and uploads those whose RESULT_STATUS is "2", "3", "5" or
-        /// empty. Any exception stops the scan silently, so the exams after a failing one wait for
-        /// the next call.
+        /// empty. An exam that throws is skipped and waits for the next call, while the scan goes
+        /// on with the remaining exams.
         /// </summary>
         public void UploadData()
         {
@@ -49,7 +49,13 @@ namespace IXSANIX.Core.DataSync
                         // count as eligible.
                         if (resultstaus == "2" || resultstaus == "3" || resultstaus=="" || resultstaus=="5")
                         {
-                            UploadData(examid, patientid);
+                            try
+                            {
+                                UploadData(examid, patientid);
+                            }
+                            catch
+                            {
+                            }
                         }
                     }
                 }
@@ -321,8 +327,8 @@ namespace IXSANIX.Core.DataSync
 
         /// <summary>
         /// Deletes every history row for the exam, then the exam record itself, then the patient,
-        /// all in one transaction. The PATIENT_INFO row is removed by patient id even if other
-        /// exams still use that patient.
+        /// all in one transaction. The PATIENT_INFO row is removed by patient id only when no
+        /// other exam still uses that patient.
         /// </summary>
         private int DeleteData(string examId, string PatientID)
         {
@@ -330,7 +336,7 @@ namespace IXSANIX.Core.DataSync
             DataTable _parm = IXSANIX.Core.DbSql.CustomerDataTable.GetDataTable();
             _parm.Rows.Add(new object[] { "@examid", examId });
 
-            string sqlpatient = "delete from PATIENT_INFO where PATIENT_ID=@PATIENT_ID";
+            string sqlpatient = "delete from PATIENT_INFO where PATIENT_ID=@PATIENT_ID and not exists (select 1 from EXAM_MASTER where PATIENT_ID=@PATIENT_ID)";
             DataTable patientparm = IXSANIX.Core.DbSql.CustomerDataTable.GetDataTable();
             patientparm.Rows.Add(new object[] { "@PATIENT_ID", PatientID });
           
