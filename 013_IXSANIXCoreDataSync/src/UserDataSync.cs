@@ -119,10 +119,10 @@ namespace IXSANIX.Core.DataSync
                 sql = "INSERT INTO ROLE_OF_USER(USER_ID,CLASS_ID) VALUES(@USER_ID,@CLASS_ID)";
                 DealData(userroletable, sql, ref sqllist, ref params_table);
 
-                sql = "INSERT INTO MESSAGE_GROUP_OF_USER([USER_ID],GROUP_ID) VALUES(@USER_ID,@GROUP_ID)";
+                sql = "INSERT INTO MESSAGE_GROUP_OF_USER(USER_ID,GROUP_ID) VALUES(@USER_ID,@GROUP_ID)";
                 DealData(msggroupofuser, sql, ref sqllist, ref params_table);
 
-                sql = "INSERT INTO ADDED_RIGHT_OF_USER([USER_ID],GROUP_ID) VALUES(@USER_ID,@GROUP_ID)";
+                sql = "INSERT INTO ADDED_RIGHT_OF_USER(USER_ID,RIGHT_ID,IS_ALLOW) VALUES(@USER_ID,@RIGHT_ID,@IS_ALLOW)";
                 DealData(addright, sql, ref sqllist, ref params_table);
 
                 // Every delete and insert goes through as one batch. If the service returned no
