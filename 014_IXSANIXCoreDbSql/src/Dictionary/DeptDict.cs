@@ -81,9 +81,7 @@ namespace IXSANIX.Core.DbSql.Dictionary
             DataTable dtPara = CustomerDataTable.GetDataTable();
             try
             {
-                // Replaces this instance's helper with the "Local" one for the rest of the
-                // object's life, not just for this call.
-                this.helper = SQLHelperBase.GetHelper("Local");
+                SQLHelperBase localHelper = SQLHelperBase.GetHelper("Local");
                 foreach (DataRow row in dataTable.Rows)
                 {
                     dtPara.Rows.Clear();
@@ -99,12 +97,12 @@ namespace IXSANIX.Core.DbSql.Dictionary
                         dtPara.Rows.Add("@outp_or_inp", row["outp_or_inp"]);
                         dtPara.Rows.Add("@item_status", row["item_status"]);
                         dtPara.Rows.Add("@dept_level", row["dept_level"]);
-                        count += this.helper.ExecuteSql(SqlContext.InsertDeptData, dtPara);
+                        count += localHelper.ExecuteSql(SqlContext.InsertDeptData, dtPara);
                         // The rights query needs only @dept_code, so the department parameters are
                         // cleared first.
                         dtPara.Rows.Clear();
                         dtPara.Rows.Add("@dept_code", row["dept_code"]);
-                        this.helper.ExecuteSql(sqlRightOfRole, dtPara);
+                        localHelper.ExecuteSql(sqlRightOfRole, dtPara);
                     }//if
                     else
                     {
@@ -115,7 +113,7 @@ namespace IXSANIX.Core.DbSql.Dictionary
                         dtPara.Rows.Add("@outp_or_inp", row["outp_or_inp"]);
                         dtPara.Rows.Add("@item_status", row["item_status"]);
                         dtPara.Rows.Add("@dept_level", row["dept_level"]);
-                        count += this.helper.ExecuteSql(SqlContext.UpdateDeptDictCommandText, dtPara);
+                        count += localHelper.ExecuteSql(SqlContext.UpdateDeptDictCommandText, dtPara);
                     }//else
                 }//foreach
             }//try
@@ -247,8 +245,11 @@ namespace IXSANIX.Core.DbSql.Dictionary
         /// <returns></returns>
         public int GetMaxSerialNo()
         {
-            // Throws if the query returns null, for example when the result has no row.
-            return int.Parse(this.helper.GetSingle(SqlContext.GetMaxDeptSerialNo, null).ToString());
+            // An empty table gives no maximum, which is returned as 0.
+            object maxSerialNo = this.helper.GetSingle(SqlContext.GetMaxDeptSerialNo, null);
+            if (maxSerialNo == null || string.IsNullOrEmpty(maxSerialNo.ToString()))
+            { return 0; }
+            return int.Parse(maxSerialNo.ToString());
         }
 
         /// <summary>
