@@ -75,9 +75,9 @@ namespace IXSANIX.Core.DbSql.Dictionary
             try
             {
                 tmpComText = SqlContext.UpdateExamItemDictComText;
-                // This replaces the helper for the whole object, so later calls on this instance
-                // also go to the local database.
-                helper = SQLHelperBase.GetHelper("Local");
+                // The sync uses its own local helper, so later calls on this instance keep
+                // using the database type given to the constructor.
+                SQLHelperBase localHelper = SQLHelperBase.GetHelper("Local");
                 cmdTextList = new List<string>();
                 dtList = new List<DataTable>();
                 foreach (DataRow row in dataTable.Rows)
@@ -95,7 +95,7 @@ namespace IXSANIX.Core.DbSql.Dictionary
                     cmdTextList.Add(tmpComText);
                     dtList.Add(dtExamItemDict);
                 }
-                intCount = helper.ExecuteSqlTran(cmdTextList, dtList);
+                intCount = localHelper.ExecuteSqlTran(cmdTextList, dtList);
             }
             catch
             {
