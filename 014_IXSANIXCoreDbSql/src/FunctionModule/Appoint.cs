@@ -344,7 +344,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                     }
                     dt.Rows.Add(new object[] { "@patientID", patientID });
                 }
-                else if (!String.IsNullOrEmpty(patientSourceName))
+                if (!String.IsNullOrEmpty(patientSourceName))
                 {
                     if (sql.Trim().Substring(sql.Trim().Length - 5) == "where")
                     {
@@ -356,7 +356,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                     }
                     dt.Rows.Add(new object[] { "@patientSourceName", patientSourceName });
                 }
-                else if (!String.IsNullOrEmpty(visitID))
+                if (!String.IsNullOrEmpty(visitID))
                 {
                     if (sql.Trim().Substring(sql.Trim().Length - 5) == "where")
                     {
@@ -368,7 +368,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                     }
                     dt.Rows.Add(new object[] { "@visitID", visitID });
                 }
-                else if (!String.IsNullOrEmpty(appointID))
+                if (!String.IsNullOrEmpty(appointID))
                 {
                     if (sql.Trim().Substring(sql.Trim().Length - 5) == "where")
                     {
