@@ -366,7 +366,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
 
             // Success is judged by comparing the helper's result with count.
             int result = helper.ExecuteSqlTran(listSql, listParmeter);
-            if (result == count)
+            if (result >= count)
             {
                
                 // An operation record is written only when an existing patient was updated and an
@@ -782,7 +782,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                             ArrayList listSeq_Id = new ArrayList();
 
                             //取出 PATIENT_INFO 表中的病人号
-                            DataTable patientId = new SqlServerHelper().Query("select patient_id from PATIENT_INFO", null);
+                            DataTable patientId = helper.Query("select patient_id from PATIENT_INFO", null);
 
                             if (patientId != null && patientId.Rows.Count > 0)
                             {
@@ -808,9 +808,9 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                                     }
                                 }
 
+                                int getMax = listSeq_Id.Count > 0 ? Convert.ToInt32(listSeq_Id[0].ToString().Substring((listSeq_Id[0].ToString().Length - 4), 4)) : 0;
                                 for (int i = 0; i < listSeq_Id.Count; i++)
                                 {
-                                    int getMax = Convert.ToInt32(listSeq_Id[0].ToString().Substring((listSeq_Id[0].ToString().Length - 4), 4));
                                     int value = -1;
 
                                     // The kept text has the form of an 8-character head followed
