@@ -209,7 +209,7 @@ namespace  IXSANIX.Core.DbSql.FunctionModule
             DataTable _customerTable = CustomerDataTable.GetDataTable();
             _customerTable.Rows.Add("@examid", examID);
             //查询并返回结果
-            return helper.GetSingle(sql, _customerTable).ToString();
+            return System.Convert.ToString(helper.GetSingle(sql, _customerTable));
         }
 
         #endregion 查询
