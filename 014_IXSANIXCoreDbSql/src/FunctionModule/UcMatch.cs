@@ -224,7 +224,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             DataTable _customerTable = CustomerDataTable.GetDataTable();
             _customerTable.Rows.Add("@original_exam_id", examID);
             object obj = helper.GetSingle(sqlContext, _customerTable);
-            if (obj != null && obj.ToString() != "")
+            if (obj != null && obj.ToString() != "" && Convert.ToInt64(obj) > 0)
             {
                 List<string> sqlContextList = new List<string>();
                 List<DataTable> dataTableList = new List<DataTable>();
