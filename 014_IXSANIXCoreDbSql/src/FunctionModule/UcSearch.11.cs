@@ -45,7 +45,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
         /// <param name="examId">担保号</param>
         /// <returns>病人病种数据集</returns>
         public DataTable GetExamInfoById(string examId) {
-            string sql = string.Format(SqlContext.GetExamInfoById, examId);
+            string sql = string.Format(SqlContext.GetExamInfoById, EscapeSqlLiteral(examId));
 
             return helper.Query(sql);
         }
@@ -66,7 +66,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
         /// <returns>图片电子签章的地址</returns>
         public string GetDigitalSignature(string examId) {
             try {
-                string sql = string.Format(SqlContext.GetDigitalSignature, examId);
+                string sql = string.Format(SqlContext.GetDigitalSignature, EscapeSqlLiteral(examId));
                 return Convert.ToString(helper.GetSingle(sql));
             }
             catch { return ""; }
@@ -79,7 +79,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
         public byte[] GetElectronicStamp(string examId) {
             byte[] image = null;
             try {
-                string sql = string.Format(SqlContext.GetElectronic_Stamp, examId);
+                string sql = string.Format(SqlContext.GetElectronic_Stamp, EscapeSqlLiteral(examId));
                 image = (byte[])helper.GetSingle(sql);
             }
             catch { return null; }
@@ -102,22 +102,22 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                         filePath.Add(mediaFilePath.Rows[j]["PATH"]);
                     }
                 }
-                commandTextList.Add(string.Format(SqlContext.DeleteExam_masterItem_Data, examid[i]));//exam_masterItem
-                commandTextList.Add(string.Format(SqlContext.DeleteExam_manually_match, examid[i]));//exam_manually_match
-                commandTextList.Add(string.Format(SqlContext.DeleteIn_diagnosing, examid[i]));//in_diagnosing
-                commandTextList.Add(string.Format(SqlContext.DeleteExam_patient_history, examid[i]));//EXAM_PATIENT_HISTORY
-                commandTextList.Add(string.Format(SqlContext.DeleteExam_measure_history, examid[i]));//EXAM_MEASURE_HISTORY
-                commandTextList.Add(string.Format(SqlContext.DeleteExam_reason_history, examid[i]));//EXAM_REASON_HISTORY
-                commandTextList.Add(string.Format(SqlContext.DeleteExam_diagnosis_history, examid[i]));//EXAM_DIAGNOSIS_HISTORY
-                commandTextList.Add(string.Format(SqlContext.DeleteExam_upload_history, examid[i]));//EXAM_UPLOAD_HISTORY
-                commandTextList.Add(string.Format(SqlContext.DeleteExam_download_history, examid[i]));//EXAM_DOWNLOAD_HISTORY
-                commandTextList.Add(string.Format(SqlContext.DeleteExam_disable_history, examid[i]));//EXAM_DISABLE_HISTORY
-                commandTextList.Add(string.Format(SqlContext.DeleteExam_print_history, examid[i]));//EXAM_PRINT_HISTORY
-                commandTextList.Add(string.Format(SqlContext.DeleteExam_reading_history, examid[i]));//EXAM_READING_HISTORY 
-                commandTextList.Add(string.Format(SqlContext.DeleteExam_export_history, examid[i]));//EXAM_EXPORT_HISTORY 
-                commandTextList.Add(string.Format(SqlContext.DeleteExam_savereport_history, examid[i]));//EXAM_SAVEREPORT_HISTORY 
-                commandTextList.Add(string.Format(SqlContext.DeleteConsult_exam_id_of_users, examid[i]));//consult_exam_id_of_users
-                commandTextList.Add(string.Format(SqlContext.DeleteExam_master, examid[i]));//exam_master
+                commandTextList.Add(string.Format(SqlContext.DeleteExam_masterItem_Data, EscapeSqlLiteral(examid[i])));//exam_masterItem
+                commandTextList.Add(string.Format(SqlContext.DeleteExam_manually_match, EscapeSqlLiteral(examid[i])));//exam_manually_match
+                commandTextList.Add(string.Format(SqlContext.DeleteIn_diagnosing, EscapeSqlLiteral(examid[i])));//in_diagnosing
+                commandTextList.Add(string.Format(SqlContext.DeleteExam_patient_history, EscapeSqlLiteral(examid[i])));//EXAM_PATIENT_HISTORY
+                commandTextList.Add(string.Format(SqlContext.DeleteExam_measure_history, EscapeSqlLiteral(examid[i])));//EXAM_MEASURE_HISTORY
+                commandTextList.Add(string.Format(SqlContext.DeleteExam_reason_history, EscapeSqlLiteral(examid[i])));//EXAM_REASON_HISTORY
+                commandTextList.Add(string.Format(SqlContext.DeleteExam_diagnosis_history, EscapeSqlLiteral(examid[i])));//EXAM_DIAGNOSIS_HISTORY
+                commandTextList.Add(string.Format(SqlContext.DeleteExam_upload_history, EscapeSqlLiteral(examid[i])));//EXAM_UPLOAD_HISTORY
+                commandTextList.Add(string.Format(SqlContext.DeleteExam_download_history, EscapeSqlLiteral(examid[i])));//EXAM_DOWNLOAD_HISTORY
+                commandTextList.Add(string.Format(SqlContext.DeleteExam_disable_history, EscapeSqlLiteral(examid[i])));//EXAM_DISABLE_HISTORY
+                commandTextList.Add(string.Format(SqlContext.DeleteExam_print_history, EscapeSqlLiteral(examid[i])));//EXAM_PRINT_HISTORY
+                commandTextList.Add(string.Format(SqlContext.DeleteExam_reading_history, EscapeSqlLiteral(examid[i])));//EXAM_READING_HISTORY 
+                commandTextList.Add(string.Format(SqlContext.DeleteExam_export_history, EscapeSqlLiteral(examid[i])));//EXAM_EXPORT_HISTORY 
+                commandTextList.Add(string.Format(SqlContext.DeleteExam_savereport_history, EscapeSqlLiteral(examid[i])));//EXAM_SAVEREPORT_HISTORY 
+                commandTextList.Add(string.Format(SqlContext.DeleteConsult_exam_id_of_users, EscapeSqlLiteral(examid[i])));//consult_exam_id_of_users
+                commandTextList.Add(string.Format(SqlContext.DeleteExam_master, EscapeSqlLiteral(examid[i])));//exam_master
            
             }
             for (int k = 0; k < examid.Length; k++) {
@@ -156,7 +156,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
         /// <param name="examId">检查号</param>
         /// <returns>开单科室的代码</returns>
         public DataTable GetDeptNoByExamID(string examId) {
-            return helper.Query(string.Format(SqlContext.GetDeptNoByExamID, examId));
+            return helper.Query(string.Format(SqlContext.GetDeptNoByExamID, EscapeSqlLiteral(examId)));
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
         /// <param name="examId">检查号</param>
         /// <returns>存在返回true不存在返回false</returns>
         public bool CollectionDataExist(string examId) {
-            string sql = string.Format(SqlContext.CollectionDataExist, examId);
+            string sql = string.Format(SqlContext.CollectionDataExist, EscapeSqlLiteral(examId));
             return helper.Exists(sql);
         }
         /// <summary>
@@ -266,13 +266,13 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                         string examdatetime = nodeList.Item(0).InnerText;
                         if (examdatetime.Contains(",")) {
                             if (examdatetime.Split(',')[0].Trim() != "") {
-                                if (examdatetime.Split(',')[1].Trim() != "") {
-                                    sqlText = sqlText + " and EXAM_DATE_TIME>=@exam_date_begin";
-                                    dt.Rows.Add("@exam_date_begin", examdatetime.Split(',')[0]);
-                                }
+                                sqlText = sqlText + " and EXAM_DATE_TIME>=@exam_date_begin";
+                                dt.Rows.Add("@exam_date_begin", examdatetime.Split(',')[0]);
                             }
-                            sqlText = sqlText + " and EXAM_DATE_TIME<=@exam_date_end";
-                            dt.Rows.Add("@exam_date_end", examdatetime.Split(',')[1]);
+                            if (examdatetime.Split(',')[1].Trim() != "") {
+                                sqlText = sqlText + " and EXAM_DATE_TIME<=@exam_date_end";
+                                dt.Rows.Add("@exam_date_end", examdatetime.Split(',')[1]);
+                            }
                         }
                     }
                     nodeList = xmldoc.GetElementsByTagName("result_status");
@@ -560,7 +560,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
         public int RecordMerge(bool flag, string[] examid) {
             #region 管理操作：合并。
             if (flag) {
-                return helper.ExecuteSql(string.Format(SqlContext.UpdateExamDataById, examid[examid.Length - 1]));
+                return helper.ExecuteSql(string.Format(SqlContext.UpdateExamDataById, EscapeSqlLiteral(examid[examid.Length - 1])));
             }
             #endregion
             else {
@@ -568,10 +568,10 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                 string Saveexamid = examid[examid.Length - 1];
                 for (int i = 0; i < examid.Length; i++) {
                     if (examid[i] != Saveexamid) {
-                        commandTextList.Add(string.Format(SqlContext.DisableExamInfoById, examid[i]));
+                        commandTextList.Add(string.Format(SqlContext.DisableExamInfoById, EscapeSqlLiteral(examid[i])));
                     }
                 }
-                commandTextList.Add(string.Format(SqlContext.UpdateExamDataById, Saveexamid));
+                commandTextList.Add(string.Format(SqlContext.UpdateExamDataById, EscapeSqlLiteral(Saveexamid)));
                 return helper.ExecuteSqlTran(commandTextList);
             }
         }
@@ -673,7 +673,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
         /// <param name="exam_id">检查号</param>
         /// <returns>修改状态</returns>
         public string GetModifyStatus(string exam_id) {
-            string sql = string.Format(SqlContext.GetModifyStatus, exam_id);
+            string sql = string.Format(SqlContext.GetModifyStatus, EscapeSqlLiteral(exam_id));
             object o = helper.GetSingle(sql);
             if (o != null) {
                 return o.ToString();
@@ -687,8 +687,11 @@ namespace IXSANIX.Core.DbSql.FunctionModule
         /// <param name="examId">检查号</param>
         /// <returns>是否成功</returns>
         public int UpdateModifyStatus(string status, string examId) {
-            string sql = string.Format(SqlContext.UpdateModifyStatus, examId, status);
+            string sql = string.Format(SqlContext.UpdateModifyStatus, EscapeSqlLiteral(examId), EscapeSqlLiteral(status));
             return helper.ExecuteSql(sql);
+        }
+        private static string EscapeSqlLiteral(string value) {
+            return value == null ? null : value.Replace("'", "''");
         }
     }
 }
