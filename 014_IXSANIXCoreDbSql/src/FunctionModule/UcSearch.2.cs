@@ -256,11 +256,11 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                
                 if (DemoTest == "")
                 {
-                    searchSql = " and " + searchSql + " 1=1 ";
+                    searchSql = " and " + searchSql + " patient_id<>'DEMOTest' ";
                 }
                 else
                 {
-                    searchSql = " and " + searchSql + " 1=1 ";
+                    searchSql = " and " + searchSql + " patient_id='DEMOTest' ";
                 }
             }
 
