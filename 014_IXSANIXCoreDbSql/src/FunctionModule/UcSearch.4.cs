@@ -229,9 +229,9 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                         updateExam.Append(" sickbed_no=@sickbed_no,");
                         paramSqlExam.Rows.Add("@sickbed_no", dtParam.Rows[0]["sickbed_no"]);
                     }
-                    // This test has no negation, unlike the fields around it, so req_date_time is
-                    // written only when its text is empty.
-                    if (string.IsNullOrEmpty(dtParam.Rows[0]["req_date_time"].ToString()))
+                    // Like the fields around it, req_date_time is written only when its text is
+                    // non-empty.
+                    if (!string.IsNullOrEmpty(dtParam.Rows[0]["req_date_time"].ToString()))
                     {
                         updateExam.Append(" req_date_time=@req_date_time,");
                         paramSqlExam.Rows.Add("@req_date_time", dtParam.Rows[0]["req_date_time"]);
@@ -316,9 +316,8 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                         updateExam.Append(" regist_user_id=@regist_user_id,");
                         paramSqlExam.Rows.Add("@regist_user_id", dtParam.Rows[0]["regist_user_id"]);
                     }
-                    // This test also has no negation, so order_date_time is written only when its
-                    // text is empty.
-                    if (string.IsNullOrEmpty(dtParam.Rows[0]["order_date_time"].ToString()))
+                    // Likewise, order_date_time is written only when its text is non-empty.
+                    if (!string.IsNullOrEmpty(dtParam.Rows[0]["order_date_time"].ToString()))
                     {
                         updateExam.Append(" order_date_time=@order_date_time,");
                         paramSqlExam.Rows.Add("@order_date_time", dtParam.Rows[0]["order_date_time"]);
