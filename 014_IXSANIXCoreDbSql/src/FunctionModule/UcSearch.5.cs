@@ -386,7 +386,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
         /// </summary>
         public DataTable GetExamInfoByExamId(string examId)
         {
-            string sql = string.Format(SqlContext.GetExamInfoByExamId, examId);
+            string sql = string.Format(SqlContext.GetExamInfoByExamId, EscapeSqlLiteral(examId));
             return helper.Query(sql, null);
         }
 
@@ -449,7 +449,15 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             DataTable dataTable = CustomerDataTable.GetDataTable();
 
             string deptsWhereStr = "";
+            if (deptNames != null && deptNames.Length > 0)
+            {
+                deptsWhereStr = string.Format(" and performed_by in (select dept_code from dept_dict where dept_name in ({0}))", GenSubSQL(deptNames, dataTable));
+            }
             string doctorsWhereStr = "";
+            if (doctorIDs != null && doctorIDs.Length > 0)
+            {
+                doctorsWhereStr = string.Format(" and TECHNICIAN in ({0})", GenSubSQL(doctorIDs, dataTable));
+            }
             string whereStr = GenDateRangSQL("PRINT_DATE_TIME", printDateTimeStart, printDateTimeEnd, dataTable) + deptsWhereStr + doctorsWhereStr;
 
             string sql = string.Format(SqlContext.GetCompletePrintCount, whereStr);
