@@ -421,9 +421,9 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                         {
                             lower = lower.Replace("dept_dict.", "");
                         }
-                        subSearchItem += lower + "=@" + lower +
+                        subSearchItem += lower + "=@" + lower.Replace(".", "_") +
                                          " and ";
-                        parms.Rows.Add("@" + lower, dtSearch.Rows[i]["value"].ToString());
+                        parms.Rows.Add("@" + lower.Replace(".", "_"), dtSearch.Rows[i]["value"].ToString());
                     }
                 }
 
@@ -592,9 +592,9 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                         {
                             lower = lower.Replace("dept_dict.", "");
                         }
-                        subSearchItem += lower + "=@" + lower +
+                        subSearchItem += lower + "=@" + lower.Replace(".", "_") +
                                          " and ";
-                        parms.Rows.Add("@" + lower, dtSearch.Rows[i]["value"].ToString());
+                        parms.Rows.Add("@" + lower.Replace(".", "_"), dtSearch.Rows[i]["value"].ToString());
                     }
                 }
 
