@@ -18,7 +18,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             dt2.Rows.Add("@status", status);
             dt2.Rows.Add("@id", examId);
             int result = helper.ExecuteSql(SqlContext.UpdateConsultationStatus, dt2);
-            if (result == 0)
+            if (result > 0)
             {
                 return 1;
             }
