@@ -239,7 +239,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                 newExportSql.Append(" sickbed_no=@sickbed_no,");
                 newParam.Rows.Add(new object[] { "@sickbed_no", dtParam.Rows[0]["sickbed_no"] });
             }
-            if (string.IsNullOrEmpty(dtParam.Rows[0]["req_date_time"].ToString()))
+            if (!string.IsNullOrEmpty(dtParam.Rows[0]["req_date_time"].ToString()))
             {
                 newExportSql.Append(" req_date_time=@req_date_time,");
                 newParam.Rows.Add(new object[] { "@req_date_time", dtParam.Rows[0]["req_date_time"] });
@@ -328,7 +328,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                 newExportSql.Append(" regist_user_id=@regist_user_id,");
                 newParam.Rows.Add(new object[] { "@regist_user_id", dtParam.Rows[0]["regist_user_id"] });
             }
-            if (string.IsNullOrEmpty(dtParam.Rows[0]["order_date_time"].ToString()))
+            if (!string.IsNullOrEmpty(dtParam.Rows[0]["order_date_time"].ToString()))
             {
                 newExportSql.Append(" order_date_time=@order_date_time,");
                 newParam.Rows.Add(new object[] { "@order_date_time", dtParam.Rows[0]["order_date_time"] });
