@@ -300,7 +300,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             string examiner_date_time = GenDateRangSQL("exam_date_time", startTime, endTime, paramTable);
             string reporter_date_time = GenDateRangSQL("report_date_time", startTime, endTime, paramTable);
 
-            commandText = String.Format(commandText, regisiter_date_time, examiner_date_time, reporter_date_time, userID);
+            commandText = String.Format(commandText, regisiter_date_time, examiner_date_time, reporter_date_time, (userID ?? "").Replace("'", "''"));
 
             return helper.Query(commandText, paramTable);
         }
@@ -325,7 +325,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
 
             string examiner_date_time = GenDateRangSQL("exam_date_time", startTime, endTime, paramTable);
 
-            commandText = String.Format(commandText, examiner_date_time, examDept);
+            commandText = String.Format(commandText, examiner_date_time, (examDept ?? "").Replace("'", "''"));
 
             return helper.Query(commandText, paramTable);
         }
@@ -424,7 +424,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             }
             else
             {
-                sqlTemplate = "sum(case when exam_master.exam_item = n'{0}'  then fee else '0' end)";
+                sqlTemplate = "sum(case when exam_master.exam_item = n'{0}'  then fee else 0 end)";
             }
             string selectClause = String.Empty;
             string totalStr = String.Empty;
@@ -447,7 +447,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             }
             else
             {
-                sqlTemplate = "sum(case when exam_master.exam_item = n'{0}'  then fee else '0' end)";
+                sqlTemplate = "sum(case when exam_master.exam_item = n'{0}'  then fee else 0 end)";
             }
             string selectClause = String.Empty;
             string totalStr = String.Empty;
