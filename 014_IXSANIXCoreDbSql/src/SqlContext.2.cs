@@ -335,7 +335,7 @@ namespace IXSANIX.Core.DbSql {
         public static string GetResultStatusByIN_DIAGNOSING
         {
             get {
-                return "select BAK_STATUS from IN_DIAGNOSING where exam_id=@exam_id"; 
+                return ReplaceParaSymbol("select BAK_STATUS from IN_DIAGNOSING where exam_id=@exam_id"); 
             }
         }
 
@@ -527,7 +527,7 @@ namespace IXSANIX.Core.DbSql {
         }
          public static string GetExamInfoByPatienId{
             get{
-                return @"select exam_id,exam_date_time,exam_class_name,diag_result,exam_result_status_name from view_patinfo_exammaster_exam where patient_id=@Id and exam_id<>@examId";
+                return ReplaceParaSymbol(@"select exam_id,exam_date_time,exam_class_name,diag_result,exam_result_status_name from view_patinfo_exammaster_exam where patient_id=@Id and exam_id<>@examId");
                 }
         }
         public static string GetGuidByExamID{
