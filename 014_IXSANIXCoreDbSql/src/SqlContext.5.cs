@@ -542,9 +542,11 @@ heart_rate=@heart_rate, p_duration=@p_duration,sv1=@sv1,sv2=@sv2,rv5=@rv5,rv6=@r
                           from VIEW_REGISTED_EXAM
                           where (exam_id not in(select exam_id from (select exam_id
                           from VIEW_REGISTED_EXAM where (dept_name in ({2})) and 
-                          (Exam_Item_Name in ({3})) {4} and rownum<={1} {8}))) and  (dept_name in ({5})) and 
+                          (Exam_Item_Name in ({3})) {4} {8}) where rownum<={1})) and  (dept_name in ({5})) and 
                           (Exam_Item_Name in ({6})) {7} 
-                           and rownum<={0}
+                           and exam_id in (select exam_id from (select exam_id from VIEW_REGISTED_EXAM where (exam_id not in(select exam_id from (select exam_id
+                           from VIEW_REGISTED_EXAM where (dept_name in ({2})) and (Exam_Item_Name in ({3})) {4} {8}) where rownum<={1})) and (dept_name in ({5})) and 
+                           (Exam_Item_Name in ({6})) {7} {9}) where rownum<={0})
                             {9}");
                 return ReplaceParaSymbol(sb.ToString());
                 
@@ -639,7 +641,10 @@ heart_rate=@heart_rate, p_duration=@p_duration,sv1=@sv1,sv2=@sv2,rv5=@rv5,rv6=@r
                             from exam_master left outer join DEPT_DICT on DEPT_DICT.DEPT_CODE= exam_master.performed_by 
                                 left outer join req_dept_dict on req_dept_dict.dept_code = req_dept , patient_info  
                             where (exam_master.result_status = '1') and (patient_info.patient_id = exam_master.patient_id)
-                                {1} and rownum<={0} order by order_date_time desc;");
+                                {1} and exam_master.exam_id in (select exam_id from (select exam_master.exam_id from exam_master left outer join DEPT_DICT on DEPT_DICT.DEPT_CODE= exam_master.performed_by 
+                                left outer join req_dept_dict on req_dept_dict.dept_code = req_dept , patient_info  
+                            where (exam_master.result_status = '1') and (patient_info.patient_id = exam_master.patient_id)
+                                {1} order by order_date_time desc) where rownum<={0}) order by order_date_time desc");
 
                 return ReplaceParaSymbol(sb.ToString());
             }
