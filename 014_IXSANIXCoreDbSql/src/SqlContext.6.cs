@@ -143,7 +143,7 @@ Exam_Item_Name in ({1}) {2} {3}) {3}");
             {
                 System.Text.StringBuilder sqlStringB = new System.Text.StringBuilder();
                 sqlStringB.Append(@"select DOCTOR_ADVICE,To_Char(fee) || CURRENCY_UNIT_NAME as fee,priority_code,priority_name,appoint_id, patient_id, visit_id, 
-patient_source_name, Replace(patient_name,'^',' ') AS patient_name , sex,convert(varchar(11),age)+ age_unit as age, dept_name, 
+patient_source_name, Replace(patient_name,'^',' ') AS patient_name , sex,To_Char(age) || age_unit as age, dept_name, 
 exam_item_name, req_dept_name, req_physician, req_date_time, 
 exam_class_name from VIEW_REQUESTED_EXAM where dept_name in ({0}) and 
 Exam_Item_Name in ({1}) {2}  and id not in(select id from 
@@ -209,9 +209,9 @@ convert(varchar(11),age)+ age_unit_name as age,age as age1,age_unit_name, dept_n
             get
             {
                 System.Text.StringBuilder sqlStringB = new System.Text.StringBuilder();
-                sqlStringB.Append(@"select REPORT_DATE_TIME,PERFORMED_BY,result_status,exam_result_status_name,disable_user_name,DISABLE_DATE_TIME,reason,exam_item,'HR:'||CONVERT(varchar,heart_rate)||'bmp  P:'||CONVERT(varchar,P_DURATION)||'ms  PR:'||CONVERT(varchar,PR_INTERVAL)
-||'ms  QRS:'+CONVERT(varchar,QRS_DURATION)||'ms  QT/QTC:'||CONVERT(varchar,QT_INTERVAL)||'/'+CONVERT(varchar,QTc_INTERVAL)
-||'ms  P/QRS/T:'||CONVERT(varchar,P_AXIS)||'/'||CONVERT(varchar,QRS_AXIS)||'/'||CONVERT(varchar,T_AXIS)||'deg' as measure
+                sqlStringB.Append(@"select REPORT_DATE_TIME,PERFORMED_BY,result_status,exam_result_status_name,disable_user_name,DISABLE_DATE_TIME,reason,exam_item,'HR:'||to_char(heart_rate)||'bmp  P:'||to_char(P_DURATION)||'ms  PR:'||to_char(PR_INTERVAL)
+||'ms  QRS:'||to_char(QRS_DURATION)||'ms  QT/QTC:'||to_char(QT_INTERVAL)||'/'||to_char(QTc_INTERVAL)
+||'ms  P/QRS/T:'||to_char(P_AXIS)||'/'||to_char(QRS_AXIS)||'/'||to_char(T_AXIS)||'deg' as measure
 ,priority_code,priority_name,appoint_id,diag_result, exam_id, patient_id, visit_id, patient_source_name,  sickbed_no,TECHNICIAN_NAME,REPORTER_NAME,
 case when filedelivery_name is null then (select filedelivery_name from filedelivery_status_dict where filedelivery_code='UNDELIVERIED') else filedelivery_name end as filedelivery_name
      ,case when upload_name is null then (select upload_name from upload_status_dict where upload_code='UNUPLOADED') else upload_name end as upload_name
@@ -395,7 +395,7 @@ sex, date_of_birth, race, patient_info.unit, patient_info.mailing_address, age,a
             get
             {
                 System.Text.StringBuilder sqlStringB = new System.Text.StringBuilder();
-                sqlStringB.Append(@"select VIEW_EXAM_RETRIEVE.appoint_id, VIEW_EXAM_RETRIEVE.exam_id,
+                sqlStringB.Append(@"select * from (select VIEW_EXAM_RETRIEVE.appoint_id, VIEW_EXAM_RETRIEVE.exam_id,
                          VIEW_EXAM_RETRIEVE.patient_id, VIEW_EXAM_RETRIEVE.visit_id, VIEW_EXAM_RETRIEVE.patient_source_name, 
                          Replace(VIEW_EXAM_RETRIEVE.patient_name,'^',' ') AS patient_name 
 , VIEW_EXAM_RETRIEVE.sex_name, VIEW_EXAM_RETRIEVE.age, VIEW_EXAM_RETRIEVE.age_unit_name, 
@@ -408,12 +408,12 @@ sex, date_of_birth, race, patient_info.unit, patient_info.mailing_address, age,a
                         from VIEW_EXAM_RETRIEVE left join
                         users u1 on VIEW_EXAM_RETRIEVE.reporter = u1.user_id left join
                         users u2 on VIEW_EXAM_RETRIEVE.technician = u2.user_id
-                        where rownum<={0} and (VIEW_EXAM_RETRIEVE.exam_id >=(select max(exam_id) from (select exam_id
+                        where (VIEW_EXAM_RETRIEVE.exam_id >=(select max(exam_id) from (select exam_id
                         from (select exam_id
-                        from VIEW_EXAM_RETRIEVE where rownum<={1} and (device_name in ({2})) and 
-                        (Exam_Item_Name in ({3})) and (exam_result_status_name in ({4})){5} order by exam_id ))as t ))
+                        from VIEW_EXAM_RETRIEVE where (device_name in ({2})) and 
+                        (Exam_Item_Name in ({3})) and (exam_result_status_name in ({4})){5} order by exam_id ) where rownum<={1}) t ))
                          and (VIEW_EXAM_RETRIEVE.device_name in ({2})) and (VIEW_EXAM_RETRIEVE.Exam_Item_Name in ({3})) 
-                         and (VIEW_EXAM_RETRIEVE.exam_result_status_name in ({4})){5} order by VIEW_EXAM_RETRIEVE.exam_id");
+                         and (VIEW_EXAM_RETRIEVE.exam_result_status_name in ({4})){5} order by VIEW_EXAM_RETRIEVE.exam_id) where rownum<={0}");
 
                 return sqlStringB.ToString();
             }
