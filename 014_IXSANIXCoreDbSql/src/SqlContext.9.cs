@@ -450,9 +450,9 @@ namespace IXSANIX.Core.DbSql
             get
             {
                 return "select technician,u1.user_name,reporter,u2.user_name as diagnoseDoctor \r\n" +
-                       "from exam_master left join users as u1 on u1.user_id=technician \r\n" +
-                        "left join users as u2 on u2.user_id=reporter\r\n" +
-                        "left join dept_dict on performed_by=dept_code where (u1.user_id<>'admin' or u2.user_id<>'admin' or u1.user_id<>'ECG' or u2.user_id<>'ECG') and dept_name in({0})";
+                       "from exam_master left join users as u1 on u1.user_id=technician and u1.user_id<>'admin' and u1.user_id<>'ECG' \r\n" +
+                        "left join users as u2 on u2.user_id=reporter and u2.user_id<>'admin' and u2.user_id<>'ECG'\r\n" +
+                        "left join dept_dict on performed_by=dept_code where dept_name in({0})";
             }
         }
         public static string GetRightOfDept
