@@ -153,7 +153,7 @@ namespace IXSANIX.Core.Listener
             {
                 if (process.ProcessName == "sshd")
                 {
-                    if (!bCheck)
+                    if (!bCheck && (processSshd == null || process.Id != processSshd.Id))
                     {
                         process.Kill();
                     }
