@@ -123,6 +123,7 @@ namespace IXSANIX.Core.Listener
             pack.RemoveRange(0, singlePack.Length);
 
             DispatchPack(singlePack);
+            MakePack(pack);
         }
 
         private void DispatchPack(byte[] btSinglePack)
