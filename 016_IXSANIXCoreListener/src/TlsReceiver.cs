@@ -74,6 +74,8 @@ namespace IXSANIX.Core.Listener
             }
 
             DispatchPack(strIP, singlePack);
+
+            MakePack(strIP);
         }
 
         private void DispatchPack(string strIP, byte[] btSinglePack)
