@@ -139,6 +139,7 @@ namespace IXSANIX.Core.Listener
             }
             catch
             {
+                m_Active = false;
             }
         }
         private void DoBeginAcceptTcpClient(TcpListener listener)
@@ -157,10 +158,11 @@ namespace IXSANIX.Core.Listener
         string strCurrClientIP = null;
         private void DoAcceptTcpClientCallback(IAsyncResult ar)
         {
+            TcpClient acceptedClient = null;
             try
             {
                 TcpListener listener = (TcpListener)ar.AsyncState;
-                currClient = listener.EndAcceptTcpClient(ar);
+                currClient = acceptedClient = listener.EndAcceptTcpClient(ar);
                 strCurrClientIP = currClient.Client.RemoteEndPoint.ToString();
 
                 NetworkStream stream = currClient.GetStream();      
@@ -210,6 +212,11 @@ namespace IXSANIX.Core.Listener
                 {
                     this.ReleasePack(strCurrClientIP);
                     strCurrClientIP = null;
+                }
+
+                if (acceptedClient != null)
+                {
+                    acceptedClient.Close();
                 }
             }           
         }    
