@@ -88,6 +88,8 @@ namespace IXSANIX.Core.Scan
 
         private string setCurrenInfo = "zh-CN";
 
+        private readonly object m_ReadFilesLock = new object();
+
         #endregion
 
         #region 全局事件声明
@@ -280,6 +282,7 @@ namespace IXSANIX.Core.Scan
                         failseArgs.ResultCode = (int)resultCode;
                         MatchFailedEvent(this, failseArgs);
                     }
+                    FileMonitor.isHaveDataInUploading = false;
                     return null;
                 }
 
@@ -463,6 +466,7 @@ namespace IXSANIX.Core.Scan
             {
                 ErrorProcessing.WriteErrorLog(ex.Message + "\r\n" + ex.StackTrace);
                 MoveToErrorFolder(examInfo);
+                FileMonitor.isHaveDataInUploading = false;
                 return null;
             }
             FileMonitor.isHaveDataInUploading = false;
@@ -507,6 +511,7 @@ namespace IXSANIX.Core.Scan
                     }
                     MergeFiles mergeFile = new MergeFiles();
                     listExamMatched[0] = mergeFile.DefaultMerge(listExamMatched[0], m_MatchType);
+                    resultCode = mergeFile.ResultCode;
                     List<string> listFileNamesInServer;
                     if (UploadFiles(listExamMatched[0], out listFileNamesInServer))
                     {
@@ -517,11 +522,11 @@ namespace IXSANIX.Core.Scan
                             UploadFileCompletedEvent(this, uploadCompletedArgs);
                         }
 
-                    }
-                    File.Delete(listExamMatched[0].EndFileName);//删除已处理文件标记文件
-                    foreach (string strFile in listExamMatched[0].ListFileNames)
-                    {
-                        File.Delete(strFile);
+                        File.Delete(listExamMatched[0].EndFileName);//删除已处理文件标记文件
+                        foreach (string strFile in listExamMatched[0].ListFileNames)
+                        {
+                            File.Delete(strFile);
+                        }
                     }
                     return examID;
                 }
@@ -547,7 +552,11 @@ namespace IXSANIX.Core.Scan
 
                     IAccessFile fileAccess = AccessFileBase.GetInstance();
                     fileAccess.ProgessEvent += new ProgessEventHandler(this.uploadToFtp_UploadToFtpProgessEvent);
-                    fileAccess.UploadFiles(listFileNames, subfolder);
+                    if (fileAccess.UploadFiles(listFileNames, subfolder) != 0)
+                    {
+                        IXSANIX.Core.Error.ErrorProcessing.WriteErrorLog(Resource.PromptUploadFailed);
+                        return null;
+                    }
                     
                     ExamInformation examOrg = new ExamInformation();
                     examOrg.LoadXMLFile(listFileNames.Find(ExamInformation.IsXmlFile));
@@ -588,9 +597,15 @@ namespace IXSANIX.Core.Scan
             // The timer is stopped while the list is cleared and media info is reloaded, so no
             // tick sees a half-reset state.
             m_Timer.Stop();
-            m_ListExam.Clear();
-            this.InitMediaInfo();
-            m_Timer.Start();
+            try
+            {
+                m_ListExam.Clear();
+                this.InitMediaInfo();
+            }
+            finally
+            {
+                m_Timer.Start();
+            }
         }
 
         // 只上传文件，并不入库
@@ -893,7 +908,10 @@ namespace IXSANIX.Core.Scan
             // tick before any culture-dependent text is produced.
             Thread.CurrentThread.CurrentCulture = culture;
             Thread.CurrentThread.CurrentUICulture = culture;
-            this.ReadFiles();
+            lock (m_ReadFilesLock)
+            {
+                this.ReadFiles();
+            }
 
             m_Timer.Start();
         }
@@ -904,8 +922,21 @@ namespace IXSANIX.Core.Scan
             Thread.CurrentThread.CurrentCulture = culture;
             Thread.CurrentThread.CurrentUICulture = culture;
 
-            // Unlike the timer path, this runs ReadFiles without stopping the timer.
-            this.ReadFiles();
+            // Unlike the timer path, this runs ReadFiles without stopping the timer. A scan that
+            // is already running is not waited for (its events may wait for the UI thread that
+            // raised this one); the next scan takes the files it leaves.
+            if (!Monitor.TryEnter(m_ReadFilesLock))
+            {
+                return;
+            }
+            try
+            {
+                this.ReadFiles();
+            }
+            finally
+            {
+                Monitor.Exit(m_ReadFilesLock);
+            }
         }
 
         public void ReadFiles()
@@ -1714,11 +1745,12 @@ namespace IXSANIX.Core.Scan
         private MATCH_CODE MergeExamInformation(ExamInformation examInfoOrg, ref ExamInformation examInfoMerged, MATCH_TYPE matchType, bool bRecevingData)
         {
             MergeFiles mergeFile = new MergeFiles();
-            // The caller's reference is replaced by the merged object. A null merge is reported as
-            // updateDBFailed.
+            // The caller's reference is replaced by the merged object, or kept as the original
+            // when the merge gives null. A null merge is reported as updateDBFailed.
             examInfoMerged = mergeFile.DefaultMerge(examInfoOrg, matchType, bRecevingData);
             if (examInfoMerged == null)
             {
+                examInfoMerged = examInfoOrg;
                 mergeFile.ResultCode = MATCH_CODE.updateDBFailed;
             }
             return mergeFile.ResultCode;
