@@ -14,9 +14,9 @@ namespace IXSANIX.Core.Scan
     public class MergeFiles
     { 
         /// <summary>
-        /// This holds the latest match or failure code, and it is never reset between calls. A
-        /// successful call after a failed one leaves the old code in place unless a later step
-        /// overwrites it.
+        /// This holds the latest match or failure code. Only UpdateXmlToDb resets it before its
+        /// update. For other calls, a successful call after a failed one leaves the old code in
+        /// place unless a later step overwrites it.
         /// </summary>
         private AutoMatch.MATCH_CODE resultCode = AutoMatch.MATCH_CODE.OK;     
 
@@ -128,6 +128,7 @@ namespace IXSANIX.Core.Scan
         public AutoMatch.MATCH_CODE UpdateXmlToDb(ExamInformation examInfo)
         {
             // 更新檢查單基本資料
+            this.resultCode = AutoMatch.MATCH_CODE.OK;
             this.UpdateExamMasterTable(examInfo);
 
             return this.resultCode;
@@ -265,8 +266,10 @@ namespace IXSANIX.Core.Scan
 
 
                         // resultCode is passed by value. A failure inside UpdateLocalRecord is
-                        // logged but never reaches this instance's ResultCode.
-                        return MergeFiles.UpdateLocalRecord(forceDbToXml, dataCenter, tbInfo, examInfo, resultCode);
+                        // logged there and returns null, which sets this instance's ResultCode here.
+                        ExamInformation mergedInfo = MergeFiles.UpdateLocalRecord(forceDbToXml, dataCenter, tbInfo, examInfo, resultCode);
+                        if (mergedInfo == null) resultCode = AutoMatch.MATCH_CODE.updateExamInfoFailded;
+                        return mergedInfo;
                     }
                     else
                     {
@@ -846,6 +849,7 @@ namespace IXSANIX.Core.Scan
             {
                 resultCode = AutoMatch.MATCH_CODE.updateExamInfoFailded;
                 ErrorProcessing.WriteErrorLog("UpdateLocalRecord:" + ex.Message + ex.StackTrace);
+                return null;
             }
 
             return examInfo;
