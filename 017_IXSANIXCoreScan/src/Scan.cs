@@ -114,6 +114,7 @@ namespace IXSANIX.Core.Scan
 
         private static List<ExamInformation> listAutoMatchUploadingFile = new List<ExamInformation>();
         private static List<ExamInformation> listDiagUploadingFile = new List<ExamInformation>();
+        private static readonly object uploadListLock = new object();
 
         private static BackgroundUploadFile backgroundUpload = new BackgroundUploadFile();
         private static string errorFolder = IXSANIX.Core.Data.IXSANIXDataCenter.Default.SystemSetting.TranferFolder+"\\Error\\";
@@ -234,7 +235,10 @@ namespace IXSANIX.Core.Scan
                 BackUpladFileThread = new Thread(threadStart);
                 BackUpladFileThread.Name = examInfomation.ExamID;
                 BackUpladFileThread.Start();
-                ThreadList.Add(BackUpladFileThread);
+                lock (uploadListLock)
+                {
+                    ThreadList.Add(BackUpladFileThread);
+                }
             }
             catch (System.Exception ex)
             {
@@ -257,7 +261,10 @@ namespace IXSANIX.Core.Scan
                 BackUpladFileThread = new Thread(threadStart);
                 BackUpladFileThread.Name = examInfomation.ExamID;
                 BackUpladFileThread.Start();
-                ThreadList.Add(BackUpladFileThread);
+                lock (uploadListLock)
+                {
+                    ThreadList.Add(BackUpladFileThread);
+                }
             }
             catch (System.Exception ex)
             {
@@ -274,28 +281,31 @@ namespace IXSANIX.Core.Scan
         /// </summary>
         public static void StopBackgroundUpload()
         {
-            foreach (Thread th in ThreadList)
+            lock (uploadListLock)
             {
-                if (th != null && th.IsAlive)
+                foreach (Thread th in ThreadList)
                 {
-                    th.Abort();
+                    if (th != null && th.IsAlive)
+                    {
+                        th.Abort();
+                    }
                 }
+                foreach (ExamInformation examInfo in listAutoMatchUploadingFile)
+                {
+                    AcAutoMatch acAutoMatch = AcAutoMatch.GetAutoMatch();
+                    acAutoMatch.UpdateStatusByExamID(examInfo.ExamID, "1");
+                    MoveToErrorFolder(examInfo);
+                }
+                foreach (ExamInformation examInfo in listDiagUploadingFile)
+                {
+                    AcAutoMatch acAutoMatch = AcAutoMatch.GetAutoMatch();
+                    acAutoMatch.UpdateStatusByExamID(examInfo.ExamID, "4");
+                    MoveToErrorFolder(examInfo);
+                }
+                ThreadList.Clear();
+                listAutoMatchUploadingFile.Clear();
+                listDiagUploadingFile.Clear();
             }
-            foreach (ExamInformation examInfo in listAutoMatchUploadingFile)
-            {
-                AcAutoMatch acAutoMatch = AcAutoMatch.GetAutoMatch();
-                acAutoMatch.UpdateStatusByExamID(examInfo.ExamID, "1");
-                MoveToErrorFolder(examInfo);
-            }
-            foreach (ExamInformation examInfo in listDiagUploadingFile)
-            {
-                AcAutoMatch acAutoMatch = AcAutoMatch.GetAutoMatch();
-                acAutoMatch.UpdateStatusByExamID(examInfo.ExamID, "4");
-                MoveToErrorFolder(examInfo);
-            }
-            ThreadList.Clear();
-            listAutoMatchUploadingFile.Clear();
-            listDiagUploadingFile.Clear();
         }
 
         /// <summary>
@@ -304,12 +314,15 @@ namespace IXSANIX.Core.Scan
         public static List<string> GetLoaclUploadFileNames(string examID)
         {
             List<string> ret = null;
-            foreach (ExamInformation examInfo in listAutoMatchUploadingFile)
+            lock (uploadListLock)
             {
-                if (examInfo.ExamID == examID)
+                foreach (ExamInformation examInfo in listAutoMatchUploadingFile)
                 {
-                    ret = examInfo.ListFileNames;
-                    break;
+                    if (examInfo.ExamID == examID)
+                    {
+                        ret = examInfo.ListFileNames;
+                        break;
+                    }
                 }
             }
             return ret;
@@ -321,14 +334,17 @@ namespace IXSANIX.Core.Scan
         /// </summary>
         public static void StopBackgroundUpload(string strThreadName)
         {
-            foreach (Thread th in ThreadList)
+            lock (uploadListLock)
             {
-                if (th != null && th.IsAlive && th.Name == strThreadName)
+                foreach (Thread th in ThreadList)
                 {
-                    th.Abort();
-                    AcAutoMatch acAutoMatch = AcAutoMatch.GetAutoMatch();
-                    ThreadList.Remove(th);
-                    break;
+                    if (th != null && th.IsAlive && th.Name == strThreadName)
+                    {
+                        th.Abort();
+                        AcAutoMatch acAutoMatch = AcAutoMatch.GetAutoMatch();
+                        ThreadList.Remove(th);
+                        break;
+                    }
                 }
             }
         }
@@ -352,7 +368,10 @@ namespace IXSANIX.Core.Scan
                     // "/2024/03/07" style with a four-digit year and two-digit month and day.
                     strFileNameInServer = "/" + year + "/" + month + "/" + day;
                 }
-                listAutoMatchUploadingFile.Add(examInfomation);
+                lock (uploadListLock)
+                {
+                    listAutoMatchUploadingFile.Add(examInfomation);
+                }
                 IAccessFile accessFile = AccessFileBase.GetInstance();
                 int iUploadFilesResult = accessFile.UploadFiles(examInfomation.ListFileNames, strFileNameInServer);
                 if (iUploadFilesResult == 0)
@@ -380,6 +399,10 @@ namespace IXSANIX.Core.Scan
                 MoveToSaveFilePathECGData(examInfomation, "2");
                 ErrorProcessing.WriteErrorLog(webException.Message + "\r\n" + webException.StackTrace);
             }
+            catch (ThreadAbortException)
+            {
+                // StopBackgroundUpload resets the exam and moves its files.
+            }
             catch (System.Exception ex)
             {
                 // Any other failure marks the exam as status "1" and parks its files in the error
@@ -390,8 +413,11 @@ namespace IXSANIX.Core.Scan
             }
             // Runs whatever the outcome, so the exam no longer counts as uploading and the thread
             // leaves the shared list.
-            listAutoMatchUploadingFile.Remove(examInfomation);
-            ThreadList.Remove(BackUpladFileThread);
+            lock (uploadListLock)
+            {
+                listAutoMatchUploadingFile.Remove(examInfomation);
+                ThreadList.Remove(BackUpladFileThread);
+            }
         }
 
         /// <summary>
@@ -401,7 +427,10 @@ namespace IXSANIX.Core.Scan
         {
             // The diagnosis upload also registers in the auto-match list, so StopBackgroundUpload
             // treats it as an auto-match upload and resets it to status "1".
-            listAutoMatchUploadingFile.Add(examInfomation);
+            lock (uploadListLock)
+            {
+                listAutoMatchUploadingFile.Add(examInfomation);
+            }
             AccessFile.AccessFile access = new AccessFile.AccessFile();
             List<string> files = null;
             try
@@ -431,6 +460,10 @@ namespace IXSANIX.Core.Scan
                 MoveToSaveFilePathECGData(examInfomation, strResultStatus);
                 ErrorProcessing.WriteErrorLog(webException.Message + "\r\n" + webException.StackTrace);
             }
+            catch (ThreadAbortException)
+            {
+                // StopBackgroundUpload resets the exam and moves its files.
+            }
             catch (System.Exception ex)
             {
                 // Errors other than network errors move the files to the error folder, where they
@@ -438,8 +471,11 @@ namespace IXSANIX.Core.Scan
                 MoveToErrorFolder(examInfomation);
                 ErrorProcessing.WriteErrorLog(ex.Message + "\r\n" + ex.StackTrace);
             }
-            listAutoMatchUploadingFile.Remove(examInfomation);
-            ThreadList.Remove(BackUpladFileThread);
+            lock (uploadListLock)
+            {
+                listAutoMatchUploadingFile.Remove(examInfomation);
+                ThreadList.Remove(BackUpladFileThread);
+            }
         }
 
         public void ScanSaveFilePathECGData()
@@ -489,7 +525,16 @@ namespace IXSANIX.Core.Scan
                     AccessFile.AccessFile accessFile = new AccessFile.AccessFile();
                     List<string> listFileName = null;
                     int iUploadFilesResult = 0;
-                    iUploadFilesResult = accessFile.UploadFiles(examInfo.ExamID, examInfo.ListFileNames, out listFileName);
+                    try
+                    {
+                        iUploadFilesResult = accessFile.UploadFiles(examInfo.ExamID, examInfo.ListFileNames, out listFileName);
+                    }
+                    catch
+                    {
+                        examInfo.ExamID = examInfo.ExamID + "&" + strResultStatus;
+                        examInfo.SaveXMLFile();
+                        throw;
+                    }
                     if (iUploadFilesResult == 0)
                     {
                         AcAutoMatch acAutoMatch = AcAutoMatch.GetAutoMatch();
@@ -561,13 +606,18 @@ namespace IXSANIX.Core.Scan
         }
 
         /// <summary>
-        /// The error folder must exist; File.Move throws when the target folder is missing or a
-        /// file of that name is already there.
+        /// The error folder is created when missing and files no longer present are skipped;
+        /// File.Move throws when a file of that name is already there.
         /// </summary>
         private static void MoveToErrorFolder(ExamInformation examInfo)
         {
+            Directory.CreateDirectory(errorFolder);
             foreach (string file in examInfo.ListFileNames)
             {
+                if (!System.IO.File.Exists(file))
+                {
+                    continue;
+                }
                 System.IO.File.Move(file, errorFolder + Path.GetFileName(file));
             }
         }
