@@ -38,9 +38,8 @@ namespace IXSANIX.Core.SQLHelper
         /// <returns>0成功，-1失败</returns>
         public override int TestConnection(string strConnection)
         {
-            // Opens ConnectionString, not the strConnection argument, so the argument has no
-            // effect here.
-            using (OracleConnection connection = new OracleConnection(ConnectionString))
+            // Opens the strConnection argument, so the given string is the one tested.
+            using (OracleConnection connection = new OracleConnection(strConnection))
             {
                 try
                 {
@@ -80,7 +79,7 @@ namespace IXSANIX.Core.SQLHelper
                             for (int i = 0; i < dataTable.Rows.Count; i++)
                             {
                                 OracleParameter para = new OracleParameter();
-                                // Empty and null values become DBNull, and dates are sent as text.
+                                // Empty and null values become DBNull, and dates are sent as dates.
                                 para.Value = ParaValueTypeCast(dataTable.Rows[i]["value"]);
                                 para.ParameterName = ReplaceParaSign(dataTable.Rows[i]["param"].ToString());
                                 cmd.Parameters.Add(para);
@@ -443,7 +442,10 @@ namespace IXSANIX.Core.SQLHelper
                         {
                             Oup1.SourceVersion = System.Data.DataRowVersion.Original;
                         }
-                        da.UpdateCommand.Parameters.Add(Oup1);
+                        if (da.UpdateCommand.CommandText.Contains(Oup1.ParameterName))
+                        {
+                            da.UpdateCommand.Parameters.Add(Oup1);
+                        }
                         OracleParameter Oup2 = new OracleParameter();
                         Oup2.ParameterName = ReplaceParaSign(tableParam.Rows[i]["param"].ToString());
                         Oup2.SourceColumn = tableParam.Rows[i]["source"].ToString();
@@ -451,8 +453,8 @@ namespace IXSANIX.Core.SQLHelper
                         {
                             Oup2.SourceVersion = System.Data.DataRowVersion.Original;
                         }
-                        // This is a plain substring test, so ":id" also matches ":idx"; only the
-                        // insert command is filtered this way.
+                        // This is a plain substring test, so ":id" also matches ":idx"; the
+                        // update and delete commands are filtered the same way.
                         if (da.InsertCommand.CommandText.Contains(Oup2.ParameterName))
                         {
                             //控制param的个数与实际sql中param不一致
@@ -465,7 +467,10 @@ namespace IXSANIX.Core.SQLHelper
                         {
                             Oup3.SourceVersion = System.Data.DataRowVersion.Original;
                         }
-                        da.DeleteCommand.Parameters.Add(Oup3);
+                        if (da.DeleteCommand.CommandText.Contains(Oup3.ParameterName))
+                        {
+                            da.DeleteCommand.Parameters.Add(Oup3);
+                        }
                     }
                     result = da.Update(dataTable);
                 }
@@ -490,9 +495,8 @@ namespace IXSANIX.Core.SQLHelper
             {
                 if (obj is DateTime)
                 {
-                    // DateTime is turned into text in the current culture's format, so the
-                    // database must be able to parse that format.
-                    return obj.ToString();
+                    // DateTime is passed as is, so it binds as a date value.
+                    return obj;
                 }
                 else
                 {
