@@ -33,10 +33,10 @@ namespace IXSANIX.Core.SQLHelper
         /// <param name="strConnection">连接字符串</param>
         public override int TestConnection(string strConnection)
         {
-            // The connection string is always taken from the one read from configuration. Whether
+            // The connection string tested is the one passed in by the caller. Whether
             // the connection opened is reported as 0 for success and -1 for failure, and the
             // exception is swallowed.
-            using (SqlConnection Conn = new SqlConnection(ConnectionString))
+            using (SqlConnection Conn = new SqlConnection(strConnection))
             {
                 try
                 {
