@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Net;
 using System.Net.Sockets;
 using System.Xml;
+using System.IO;
 using IXSANIX.Core.Data;
 using IXSANIX.Core;
 using IXSANIX.Core.UI.CallNuberSystem;
@@ -30,8 +31,15 @@ namespace IXSANIX.Core.UI
         {
             s = ss.Accept();
             byte[] a=new byte[1024];
-            s.Receive(a);
-            return Encoding.UTF8.GetString(a);
+            MemoryStream ms = new MemoryStream();
+            int n = s.Receive(a);
+            ms.Write(a, 0, n);
+            while (n > 0 && s.Available > 0)
+            {
+                n = s.Receive(a);
+                ms.Write(a, 0, n);
+            }
+            return Encoding.UTF8.GetString(ms.ToArray());
         }
         public void returnSend(string RetrunSendContent)
         {
