@@ -134,19 +134,19 @@ namespace IXSANIX.Core.UI
         {
             get
             {
-                // decimal.ToString() uses the current culture, so a comma decimal separator would
-                // give values like "8,27in" in the XML.
+                // decimal.ToString() uses the current culture, so the invariant culture is passed
+                // to keep a dot as the decimal separator in the XML.
                 string strXml = string.Empty;
                 // Elements are written in a fixed order by string concatenation; values are not
                 // escaped, so OutputFormat must not contain XML markup.
                 strXml += "<DeviceInfo>" +
                      "  <OutputFormat>" + outputFormat + "</OutputFormat>";
-                strXml += "  <PageWidth>" + pageWidth.ToString() + "in</PageWidth>" +
-                     "  <PageHeight>" + pageHeight.ToString() + "in</PageHeight>";
-                strXml += "  <MarginTop>" + marginTop.ToString() + "in</MarginTop>" +
-                     "  <MarginLeft>" + marginLeft.ToString() + "in</MarginLeft>" +
-                     "  <MarginRight>" + marginRight.ToString() + "in</MarginRight>" +
-                     "  <MarginBottom>" + marginBottom.ToString() + "in</MarginBottom>";
+                strXml += "  <PageWidth>" + pageWidth.ToString(System.Globalization.CultureInfo.InvariantCulture) + "in</PageWidth>" +
+                     "  <PageHeight>" + pageHeight.ToString(System.Globalization.CultureInfo.InvariantCulture) + "in</PageHeight>";
+                strXml += "  <MarginTop>" + marginTop.ToString(System.Globalization.CultureInfo.InvariantCulture) + "in</MarginTop>" +
+                     "  <MarginLeft>" + marginLeft.ToString(System.Globalization.CultureInfo.InvariantCulture) + "in</MarginLeft>" +
+                     "  <MarginRight>" + marginRight.ToString(System.Globalization.CultureInfo.InvariantCulture) + "in</MarginRight>" +
+                     "  <MarginBottom>" + marginBottom.ToString(System.Globalization.CultureInfo.InvariantCulture) + "in</MarginBottom>";
                 strXml += "</DeviceInfo>";
                 return strXml;
             }
