@@ -41,7 +41,7 @@ namespace IXSANIX.Core.UI
             EMFDeviceInfo deviceInfo = new EMFDeviceInfo();
             PrintRegistReceipt printDoc = new PrintRegistReceipt();
             // An empty setting keeps the default of 0; a non-numeric one makes Convert.ToDecimal
-            // throw, which Export swallows.
+            // throw, which Export passes on to the caller.
             if (string.Empty != printDoc.PageHeight)
             {
                 deviceInfo.PageHeight = Convert.ToDecimal(printDoc.PageHeight) / 100;
@@ -90,8 +90,8 @@ namespace IXSANIX.Core.UI
         /// <param name="Report"></param>
         private void Export(LocalReport Report)
         {
-            // Any failure in reading settings or rendering is swallowed and leaves the stream list
-            // empty or partial; OnPrintPage then prints nothing.
+            // Any failure in reading settings or rendering drops the stream list and is passed on
+            // to the print job.
             try
             {
                 string deviceInfo = this.ReadSetting().DeviceInfoString;
@@ -106,7 +106,8 @@ namespace IXSANIX.Core.UI
             }
             catch (Exception)
             {             
-
+                listEMFStreams = null;
+                throw;
             }
         }      
         //打印事件  
