@@ -247,10 +247,10 @@ namespace IXSANIX.Core.UI
                         listUriInfo.Add(uriinfo);
                     }
                 }
-                // Clear is called on the previous table before the next query replaces it, so a
-                // null result from any query ends in a NullReferenceException here. That exception
-                // reaches the caller's catch, which logs it and returns false.
-                dt.Clear();
+                // Clear is called on the previous table before the next query replaces it, and is
+                // skipped when that query returned no table, so the remaining types are still
+                // queried.
+                if (dt != null) dt.Clear();
                 dt = acFtpDownload.GetMediaInfo(examID, "JPG", "");
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -263,7 +263,7 @@ namespace IXSANIX.Core.UI
                         listUriInfo.Add(uriinfo);
                     }
                 }
-                dt.Clear();
+                if (dt != null) dt.Clear();
                 dt = acFtpDownload.GetMediaInfo(examID, "BMP", "");
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -276,7 +276,7 @@ namespace IXSANIX.Core.UI
                         listUriInfo.Add(uriinfo);
                     }
                 }
-                dt.Clear();
+                if (dt != null) dt.Clear();
                 dt = acFtpDownload.GetMediaInfo(examID, "XML", "");
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -289,7 +289,7 @@ namespace IXSANIX.Core.UI
                         listUriInfo.Add(uriinfo);
                     }
                 }
-                dt.Clear();
+                if (dt != null) dt.Clear();
                 dt = acFtpDownload.GetMediaInfo(examID, "arc", "");
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -302,7 +302,7 @@ namespace IXSANIX.Core.UI
                         listUriInfo.Add(uriinfo);
                     }
                 }
-                dt.Clear();
+                if (dt != null) dt.Clear();
                 dt = acFtpDownload.GetMediaInfo(examID, "zarc", "");
                 if (dt != null && dt.Rows.Count > 0)
                 {
