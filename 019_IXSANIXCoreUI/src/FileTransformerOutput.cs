@@ -841,7 +841,7 @@ namespace IXSANIX.Core.UI
                                         ExportScp_DICOM_FDAXML(tmpFiles, "", outputTypes, exIDs, false);
                                         // This path must match the one the export just wrote,
                                         // apart from the letter case of the extension.
-                                        string filepath = sysSetting.FileOutputPath + "\\FDA-XML\\" + newFileName + ".xml";
+                                        string filepath = folder + "\\FDA-XML\\" + newFileName + ".xml";
 
 
                                         HL7Common.SendHL7Wave(sn,filepath);
