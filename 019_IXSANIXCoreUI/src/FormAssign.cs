@@ -472,8 +472,8 @@ namespace IXSANIX.Core.UI
                 examInfo.BirthDate = Common.ConvertToDateTime(dr["DATE_OF_BIRTH"]);
                 examInfo.Race = dr["RACE"].ToString();
                 examInfo.Age = Common.ConvertToInt32(dr["AGE"]);
-                // An empty unit name defaults to "Y".
-                examInfo.AgeUnit = Common.GetAgeUnitName(dr["age_unit"].ToString());
+                // An empty unit code defaults to "Y".
+                examInfo.AgeUnit = dr["age_unit"].ToString();
                 if (String.IsNullOrEmpty(examInfo.AgeUnit))
                 {
                     examInfo.AgeUnit = "Y";
