@@ -56,6 +56,7 @@ namespace IXSANIX.Core.UI
                 if (dgCompare.SelectedRows.Count >= 5)
                 {
                     ErrorProcessing.ShowErrorDialog(lblRemark.Text, "");
+                    return;
                 }
                 else
                 {
