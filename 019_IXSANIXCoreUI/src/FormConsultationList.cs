@@ -392,7 +392,14 @@ namespace IXSANIX.Core.UI
         private void CallBackData(IAsyncResult ar)
         {
             DelegateSearchData del = (DelegateSearchData)ar.AsyncState;
-            del.EndInvoke(ar);
+            try
+            {
+                del.EndInvoke(ar);
+            }
+            catch (Exception ex)
+            {
+                ErrorProcessing.WriteErrorLog(ex.ToString());
+            }
         }
 
         /// <summary>
@@ -550,7 +557,7 @@ namespace IXSANIX.Core.UI
 
                             StatusCode = "R";
                         }
-                        tsmDiagnosing.Enabled = true;
+                        tsmDiagnosing.Enabled = tmsPriority.Enabled = true;
                     }
                 }
 
