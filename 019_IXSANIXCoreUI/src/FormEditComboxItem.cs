@@ -671,10 +671,9 @@ namespace IXSANIX.Core.UI
                 {
                     dt.Rows.Add(0, "", "");
                 }
-                // Dependent lists are refreshed only when the row count differs from the count at
-                // load. For example, with 5 rows at load, deleting one and adding one leaves 5, so
-                // no refresh happens.
-                if (ReqCount != dt.Rows.Count)
+                // Dependent lists are refreshed when any entry was added, deleted or renamed, or
+                // when the row count differs from the count at load.
+                if (ReqCount != dt.Rows.Count || deletedtNo.Count > 0 || addedName.Count > 0)
                 {
                     DataDictionary.ReqDeptData = AcUcStatistic.GetAcUcStatisticInstance().GetReqDeptList();
                     UcSearchRetrieve.InvokingEvent();
