@@ -190,8 +190,9 @@ namespace IXSANIX.Core.UI
             this.btnOpenFolder.Enabled = false;
             this.outputType = this.comboBox1.Text;
             this.comboBox1.Enabled = false;
-            // Export runs on the calling UI thread. The window handle is passed as a string and
-            // handed on to the Holter exporter.
+            // Export runs on the calling UI thread and handles pending clicks, such as Cancel,
+            // before each exam. The window handle is passed as a string and handed on to the
+            // Holter exporter.
             Export(this.Handle.ToString());
         }
         #endregion
@@ -217,6 +218,7 @@ namespace IXSANIX.Core.UI
             for (int i = 0; i < examIDs.Length; i++)
             {
                 #region 用户Cancel
+                Application.DoEvents();
                 if (isCancel)
                 {
                     break;
