@@ -443,7 +443,7 @@ namespace IXSANIX.Core.UI
                 printContents.Add(new PrintContent(this.txtUserName.Text, text, (nLeft + 100), nY));
 
                 printContents.Add(new PrintContent(this.lblPassword.Text, text, (nLeft + 300), nY));
-                printContents.Add(new PrintContent(this.txtPassword.Text, text, (nLeft + 350), nY));
+                printContents.Add(new PrintContent("******", text, (nLeft + 350), nY));
                 nY = nY + nHeight;
             }
         }
