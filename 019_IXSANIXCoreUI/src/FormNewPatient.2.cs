@@ -417,6 +417,18 @@ namespace IXSANIX.Core.UI
             dt.Value = value;
         }
 
+        private void SetSexIndex(int index)
+        {
+            if (cbosex.InvokeRequired)
+            {
+                cbosex.Invoke(new MethodInvoker(() => cbosex.SelectedIndex = index));
+            }
+            else
+            {
+                cbosex.SelectedIndex = index;
+            }
+        }
+
         /// <summary>
         /// Fills patient fields from decoded barcode parts and may be called from a non-UI thread.
         /// Each text field is marshalled through Invoke when needed. An empty or null part leaves
@@ -514,22 +526,22 @@ namespace IXSANIX.Core.UI
                 // 2 is used for any other value and for empty input.
                 if (Sex.Trim() == MCode)
                 {
-                    // Unlike the other fields, the sex selection is set directly without an
-                    // InvokeRequired check.
-                    cbosex.SelectedIndex = 0;
+                    // Like the other fields, the sex selection is marshalled to the UI thread
+                    // when needed.
+                    SetSexIndex(0);
                 }
                 else if (Sex.Trim() == Fcode)
                 {
-                    cbosex.SelectedIndex = 1;
+                    SetSexIndex(1);
                 }
                 else
                 {
-                    cbosex.SelectedIndex = 2;
+                    SetSexIndex(2);
                 }
             }
             else
             {
-                cbosex.SelectedIndex = 2;
+                SetSexIndex(2);
             }
             //日期
             try
