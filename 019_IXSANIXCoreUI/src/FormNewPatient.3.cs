@@ -162,7 +162,7 @@ namespace IXSANIX.Core.UI
                     byte[] Binaryvalue = new byte[0];
 
                     TextBoxCrypto textboxcrypto = new TextBoxCrypto();
-                    textboxcrypto.Text = "braletia";
+                    textboxcrypto.Text = Guid.NewGuid().ToString("N");
                     // A null SelectedValue with non-blank text means the name was typed rather
                     // than picked from the list. Only such names are created as new local users.
                     if (this.cboTechnician.SelectedValue == null && this.cboTechnician.Text.Trim() != "")
