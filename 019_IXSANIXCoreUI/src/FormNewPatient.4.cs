@@ -631,8 +631,8 @@ namespace IXSANIX.Core.UI
                     {
                         this.tableLayoutPanel_LastName.Visible = true;
                         // Here a name without "^" goes into txtName, not the last-name box. The
-                        // branch below drops "^" without a space, so "Smith^John" becomes
-                        // "SmithJohn".
+                        // branch below shows "^" as a space, so "Smith^John" becomes
+                        // "Smith John".
                         string[] NameArray = name.Split('^');
                         if (NameArray.Length > 1)
                         {
@@ -650,7 +650,7 @@ namespace IXSANIX.Core.UI
                     else
                     {
                         this.tableLayoutPanel_LastName.Visible = false;
-                        this.txtName.Text = name.Replace("^", "");
+                        this.txtName.Text = name.Replace("^", " ");
                     }
                 }
                 string sex = resultDataTable.Rows[0]["sex"].ToString();
