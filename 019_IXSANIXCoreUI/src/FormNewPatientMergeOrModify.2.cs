@@ -572,7 +572,12 @@ namespace IXSANIX.Core.UI
                     AcUcServerConfig server = AcUcServerConfig.GetInstance();
                     byte[] bytepassw = new byte[0];
                     TextBoxCrypto txtboxcrypto = new TextBoxCrypto();
-                    txtboxcrypto.Text = "braletia";
+                    byte[] randomBytes = new byte[12];
+                    using (System.Security.Cryptography.RandomNumberGenerator rng = System.Security.Cryptography.RandomNumberGenerator.Create())
+                    {
+                        rng.GetBytes(randomBytes);
+                    }
+                    txtboxcrypto.Text = Convert.ToBase64String(randomBytes);
                     if (this.cboTechnician.SelectedValue == null && this.cboTechnician.Text.Trim() != "")
                     {
                         string technicianUserID = PatientInformation.GenerateUserID(this.cboTechnician.Text.Trim());
