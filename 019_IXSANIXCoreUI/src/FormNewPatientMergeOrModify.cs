@@ -496,9 +496,9 @@ namespace IXSANIX.Core.UI
                 this.InitInterface();
                 this.LoadLastOperation();
                 Common common3 = new Common();
-                // This branch is named for a patient ID, yet it looks the record up with
-                // GetPatientInfoByExamID, so the string passed in is used as an exam ID.
-                this.patientInfomation = common3.GetPatientInfoByExamID(patientIdOrExamId, true);
+                // This branch looks the record up with GetPatientInfoByPatientID, so the
+                // string passed in is used as a patient ID.
+                this.patientInfomation = common3.GetPatientInfoByPatientID(patientIdOrExamId, true);
                 this.Text = MultiLanguageSet.GetString("BtnModify", "修改");
                 this.LoadPatientInfo(this.patientInfomation);
                 this.chkPacemaker.Visible = false;
@@ -618,7 +618,7 @@ namespace IXSANIX.Core.UI
         private void FormNewPatient_Load(object sender, EventArgs e)
         {
             // Row heights are adjusted only when the skin font is Arial.
-            if (ControlsSkin.GetInstance.CommonSkin.FontEx.Name == "Arial")
+            if (ControlsSkin.GetInstance != null && ControlsSkin.GetInstance.CommonSkin.FontEx.Name == "Arial")
             {
                 UpdateControlHeight();
             }
