@@ -352,6 +352,18 @@ namespace IXSANIX.Core.UI
             dt.Value = value;
         }
 
+        private void SetSexIndex(int index)
+        {
+            if (this.cbosex.InvokeRequired)
+            {
+                this.cbosex.Invoke(new MethodInvoker(() => this.cbosex.SelectedIndex = index));
+            }
+            else
+            {
+                this.cbosex.SelectedIndex = index;
+            }
+        }
+
         /// <summary>
         /// Fills the form from a scanned barcode. Empty values leave their fields untouched, except
         /// sex, which falls back to the third entry. Text fields are set through Invoke when the
@@ -448,20 +460,20 @@ namespace IXSANIX.Core.UI
             {
                 if (Sex.Trim() == MCode)
                 {
-                    this.cbosex.SelectedIndex = 0;
+                    SetSexIndex(0);
                 }
                 else if (Sex.Trim() == Fcode)
                 {
-                    this.cbosex.SelectedIndex = 1;
+                    SetSexIndex(1);
                 }
                 else
                 {
-                    this.cbosex.SelectedIndex = 2;
+                    SetSexIndex(2);
                 }
             }
             else
             {
-                this.cbosex.SelectedIndex = 2;
+                SetSexIndex(2);
             }
             //出生日期
             try
