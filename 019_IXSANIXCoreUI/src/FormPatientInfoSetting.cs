@@ -62,7 +62,8 @@ namespace IXSANIX.Core.UI
             patientInfoSetting.PhoneNumber = chkPhoneNumber.Checked;
             patientInfoSetting.Pressure = chkPressure.Checked;
             patientInfoSetting.Race = chkRace.Checked;
-            patientInfoSetting.RegistDateTime = chkRegistDateTime.Checked;
+            if (!isNewPatientFlag)
+                patientInfoSetting.RegistDateTime = chkRegistDateTime.Checked;
             patientInfoSetting.Reporter = chkReporter.Checked;
             patientInfoSetting.ReqDeptName = chkReqDeptName.Checked;
             patientInfoSetting.ReqPhysician = chkReqPhysician.Checked;
