@@ -19,6 +19,7 @@ namespace IXSANIX.Core.UI
     public partial class FormRecordMerge : Form
     {
         Thread ThChangeEnable;
+        ManualResetEvent barShown;
         public FormRecordMerge(System.Data.DataTable data)
         {
             IXSANIXDataGridView.Skin = PcecgXml.CurrentSkin;
@@ -84,8 +85,10 @@ namespace IXSANIX.Core.UI
                 // below can block this thread while the bar stays responsive. The bar is created
                 // on that worker thread, so every close below goes through Invoke when
                 // InvokeRequired is set.
+                barShown = new ManualResetEvent(false);
                 ThChangeEnable = new System.Threading.Thread(OpenFormProcessBar);
                 ThChangeEnable.Start();
+                barShown.WaitOne();
                 StringBuilder strMergeInfo = new StringBuilder();
                 AccessFile.AccessFile FileRecord = new AccessFile.AccessFile();
                 strMergeInfo.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?><root>");
@@ -263,6 +266,8 @@ namespace IXSANIX.Core.UI
             Common.formBar.Height = 15;
             // Manual start position is required, or the Left and Top set above are ignored.
             Common.formBar.StartPosition = FormStartPosition.Manual;
+            ManualResetEvent shown = barShown;
+            Common.formBar.Shown += delegate { shown.Set(); };
             Common.formBar.ShowDialog();
         }
         private delegate void CloseForm();
