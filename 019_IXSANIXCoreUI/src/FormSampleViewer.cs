@@ -529,7 +529,7 @@ namespace IXSANIX.Core.UI
             // Defaults for empty fields: sex "O", race "UNKNOWN", age unit "Y", pacemaker "2",
             // device ID "1". A birth date of 5 March 1980 is sent as "19800305". The .dat and .xml
             // paths are TranferFolder\ExamID plus the extension.
-            string xml = string.Format(SampleXml,
+            string xml = string.Format(new XmlEscapeFormatter(), SampleXml,
                                         patientInfo.PatientID,
                                         patientInfo.PatientName,
                                         string.IsNullOrEmpty(patientInfo.PatientSex) ? "O" : patientInfo.PatientSex,
@@ -597,6 +597,20 @@ namespace IXSANIX.Core.UI
                                         string.IsNullOrEmpty(patientInfo.ScheduledProcedureStepID) ? "" : patientInfo.ScheduledProcedureStepID
                                         );
             return xml;
+        }
+
+        private class XmlEscapeFormatter : IFormatProvider, ICustomFormatter
+        {
+            public object GetFormat(Type formatType)
+            {
+                return formatType == typeof(ICustomFormatter) ? this : null;
+            }
+
+            public string Format(string format, object arg, IFormatProvider formatProvider)
+            {
+                string s = arg is IFormattable ? ((IFormattable)arg).ToString(format, null) : Convert.ToString(arg);
+                return System.Security.SecurityElement.Escape(s);
+            }
         }
 
         #region 样本采集事件.
@@ -893,11 +907,14 @@ namespace IXSANIX.Core.UI
             }
             finally
             {
-                // Runs even when the reset above fails, so ReceivingDataSetting is never left
-                // pointing at this exam after the window is gone.
-                IXSANIXDataCenter.Default.ReceivingDataSetting.bReceived = false;
-                IXSANIXDataCenter.Default.ReceivingDataSetting.strExamID = null;
-                IXSANIXDataCenter.Default.IsComeFromSampleDataOrReceived = false;//加入判断 因为取消可以再采集的权限
+                // Runs even when the reset above fails, so ReceivingDataSetting is not left
+                // pointing at this exam after the window is gone, unless the data was handed over.
+                if (!IXSANIXDataCenter.Default.IsComeFromSampleDataOrReceived)
+                {
+                    IXSANIXDataCenter.Default.ReceivingDataSetting.bReceived = false;
+                    IXSANIXDataCenter.Default.ReceivingDataSetting.strExamID = null;
+                    IXSANIXDataCenter.Default.IsComeFromSampleDataOrReceived = false;//加入判断 因为取消可以再采集的权限
+                }
 
                 this.Dispose(true);
             }
