@@ -475,7 +475,10 @@ namespace IXSANIX.Core.UI
                 // reports 3 successes and 2 errors.
                 this.ShowResultStatus(nImportCount, this.SelectedScanList.Count);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                IXSANIX.Core.Error.ErrorProcessing.ProcessError(ex.Message, ex);
+            }
             finally
             {
                 this.bIsReading = false;
