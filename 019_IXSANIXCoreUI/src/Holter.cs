@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -746,9 +747,8 @@ namespace IXSANIX.Core.UI
                     // within the same ten-thousandth of a second would share a temporary name.
                     string tmpFile = DateTime.Now.ToString("yyyymmddHHmmssffff") + ".arc";
                     // Replacing ".zarc" with the timestamped ".arc" name puts the intermediate
-                    // file beside the destination; a mixed-case extension leaves tmpDstFile equal
-                    // to dstFile.
-                    string tmpDstFile = dstFile.Replace(".zarc", tmpFile).Replace(".ZARC", tmpFile);
+                    // file beside the destination; the extension is matched regardless of case.
+                    string tmpDstFile = Regex.Replace(dstFile, Regex.Escape(".zarc"), tmpFile, RegexOptions.IgnoreCase);
                     // The intermediate conversion gets "0" instead of msgHandle, so progress is
                     // reported only by the compression step that follows.
                     ret = (uint)HolterTransformerDll.ConvertIXSANIXAchieveFileToAchieveFile(srcArcFile, srcXMLFile, tmpDstFile, "0");
@@ -793,10 +793,9 @@ namespace IXSANIX.Core.UI
                 // encodes year, minutes, hours, minutes, seconds and ten-thousandths, e.g. 2024,
                 // 05, 14, 05, 33, 1234 gives "2024051405331234.arc".
                 string tmpFile = DateTime.Now.ToString("yyyymmddHHmmssffff") + ".arc";
-                // Only the exact lowercase or uppercase ".zarc" is replaced; a mixed-case
-                // extension such as ".Zarc" leaves tmpSrcFile equal to the source, so
-                // decompression would target the source file itself.
-                string tmpSrcFile = srcFullFileName.Replace(".zarc", tmpFile).Replace(".ZARC", tmpFile);
+                // ".zarc" is replaced regardless of case, so a mixed-case extension such as
+                // ".Zarc" also yields a separate temporary file.
+                string tmpSrcFile = Regex.Replace(srcFullFileName, Regex.Escape(".zarc"), tmpFile, RegexOptions.IgnoreCase);
                 ret = (uint)HolterTransformerDll.ConvertCompressAchieveFileToAchieveFile(srcFullFileName, tmpSrcFile, "0");
                 if (ret == 0)
                 {
