@@ -545,21 +545,21 @@ namespace IXSANIX.Core.UI
                 ErrorProcessing.ShowErrorDialog(MultiLanguageSet.GetString("UpdateInfoFail", "更新数据库信息失败！"));
             }
 
-            // The upload result is ignored here, unlike in CompleteDiagnose.
-            UploadFile(xmlExamInfo);
+            // The upload result decides below whether the exam folder may be removed.
+            bool bUploaded = UploadFile(xmlExamInfo);
 
             UcSearchRetrieve.InvokingEvent();
 
             UcSearchRetrieve.InvokingRefreshPatientDataEvent();
             UcSearchRegister.InvokingEvent();
 
-            // Deletes the whole folder that holds the XML, recursively, after upload. Failures are
-            // ignored.
+            // Deletes the whole folder that holds the XML, recursively, after a successful upload.
+            // Failures are ignored.
             try
             {
                 FileInfo xmlf = new FileInfo(m_strXMLPath);
                 DirectoryInfo di = xmlf.Directory;
-                if (di.Exists)
+                if (bUploaded && di.Exists)
                 {
                     di.Delete(true);
                 }
