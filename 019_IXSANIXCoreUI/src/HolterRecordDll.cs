@@ -294,7 +294,8 @@ namespace IXSANIX.Core.UI
 
                 #region 起搏信息
 
-                pInfo.Pacemake = GetXmlNodeText(doc, @"root/ExamInfo/Pace/HasPaceQRS");
+                string hasPaceQRS = GetXmlNodeText(doc, @"root/ExamInfo/Pace/HasPaceQRS");
+                pInfo.Pacemake = string.Equals(hasPaceQRS, "TRUE", StringComparison.OrdinalIgnoreCase) ? "1" : hasPaceQRS;
                 string p1 = GetXmlNodeText(doc, @"root/ExamInfo/Pace/PaceNBG1");
                 string p2 = GetXmlNodeText(doc, @"root/ExamInfo/Pace/PaceNBG2");
                 string p3 = GetXmlNodeText(doc, @"root/ExamInfo/Pace/PaceNBG3");
@@ -517,8 +518,8 @@ namespace IXSANIX.Core.UI
             xmlNodePace = doc.CreateElement("Pace");
             xmlNodeExamInfo.AppendChild(xmlNodePace);
 
-            // Writes TRUE only when Pacemake is exactly "1". On read, HasPaceQRS is copied back as
-            // TRUE or FALSE rather than "1", so a second Save writes FALSE.
+            // Writes TRUE only when Pacemake is exactly "1". On read, a TRUE HasPaceQRS is mapped
+            // back to "1", so a second Save keeps the flag.
             AppendNode(doc, xmlNodePace, "HasPaceQRS", patInfo.Pacemake == "1" ? "TRUE" : "FALSE");
             AppendNode(doc, xmlNodePace, "PaceNBG1", patInfo.PaceNBG1.ToString());
             AppendNode(doc, xmlNodePace, "PaceNBG2", patInfo.PaceNBG2.ToString());
