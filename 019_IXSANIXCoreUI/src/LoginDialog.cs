@@ -907,8 +907,9 @@ namespace IXSANIX.Core.UI
             // 验证用户
             if (AcUcLogin.GetAcLoginInstance().GetUserStatus(username, password) == 0)
             {
-                LoginUser = this.textBox_userName.Text;
-                LoginPwd = this.textBox_password.Text;
+                this.textBox_userName.Text = username;
+                LoginUser = username;
+                LoginPwd = password;
             }
             else
             {
