@@ -175,19 +175,19 @@ namespace IXSANIX.Core.UI
             if (msgUnRead.Count > 0)
             {
                 // Unread windows open oldest first, one per double-click. Each move from msgUnRead
-                // to formList uses the same key scheme as the poll loop, and Hashtable.Add throws
-                // if that key is already present.
+                // to formList uses the same key scheme as the poll loop, and replaces any entry
+                // already present under that key.
                 MessageForm msgForm = msgUnRead[0];
                 //从新消息数组中删除消息窗口                                                                
                 msgUnRead.Remove(msgForm);
                 // Type 22 is handled as a group window and keyed by "Group:" + group id.
                 if (msgForm.msgType == 22)
                 {
-                    formList.Add("Group:" + msgForm.strGroupID, msgForm);
+                    formList["Group:" + msgForm.strGroupID] = msgForm;
                 }
                 else
                 {
-                    formList.Add(msgForm.DEST_USER_ID, msgForm);
+                    formList[msgForm.DEST_USER_ID] = msgForm;
                 }
                 // System windows open modally, so this handler does not return until the window is
                 // closed. The unread count is reset only after that.
@@ -350,9 +350,9 @@ namespace IXSANIX.Core.UI
                                 {
                                     curMsgForm = formList[msgSource] as MessageForm;
                                 }
-                                else if (msgUnRead.Exists((form) => { return form.DEST_USER_ID == msgSource; }))
+                                else if (msgUnRead.Exists((form) => { return form.DEST_USER_ID == msgSource && string.IsNullOrEmpty(form.strGroupID); }))
                                 {
-                                    curMsgForm = msgUnRead.Find((form) => { return form.DEST_USER_ID == msgSource; });
+                                    curMsgForm = msgUnRead.Find((form) => { return form.DEST_USER_ID == msgSource && string.IsNullOrEmpty(form.strGroupID); });
                                     curMsgForm.UnReadMessageCount++;                                    
                                 }
                                 else
