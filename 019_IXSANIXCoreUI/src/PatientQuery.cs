@@ -158,8 +158,8 @@ namespace IXSANIX.Core.UI
             // that would overwrite earlier values. The getters repeat these expressions
             // separately, so edit both places together.
             textBox1.PatternString = @"^[A-Z0-9][A-Z0-9_ \s]*$";
-            textBox2.PatternString = "^[^\\\\cx\\f\\n\\r\\s\t\\v]*$";
-            textBox3.PatternString = "^[^\\\\cx\\f\\n\\r\\s\t\\v]*$";
+            textBox2.PatternString = "^[^\\\\\\cx\\f\\n\\r\\s\t\\v]*$";
+            textBox3.PatternString = "^[^\\\\\\cx\\f\\n\\r\\s\t\\v]*$";
             textBox4.PatternString = @"^\d{4}-\d{1,2}-\d{1,2}|\d{4} \d{1,2} \d{1,2}";
  
         }
@@ -221,7 +221,7 @@ namespace IXSANIX.Core.UI
         public string getScheduledAETitle()
         {
             if (!string.IsNullOrEmpty(this.textBox2.Text.ToString())
-                && !Regex.IsMatch(this.textBox2.Text.ToString(), "^[^\\\\cx\\f\\n\\r\\s\t\\v]*$"))
+                && !Regex.IsMatch(this.textBox2.Text.ToString(), "^[^\\\\\\cx\\f\\n\\r\\s\t\\v]*$"))
             {
                 return "False";
             }
@@ -240,7 +240,7 @@ namespace IXSANIX.Core.UI
         public string getScheduledStation()
         {
             if (!string.IsNullOrEmpty(this.textBox3.Text.ToString())
-                && !Regex.IsMatch(this.textBox3.Text.ToString(), "^[^\\\\cx\\f\\n\\r\\s\t\\v]*$"))
+                && !Regex.IsMatch(this.textBox3.Text.ToString(), "^[^\\\\\\cx\\f\\n\\r\\s\t\\v]*$"))
             {
                 return "False";
             }
