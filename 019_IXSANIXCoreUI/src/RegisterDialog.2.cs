@@ -167,8 +167,8 @@ namespace IXSANIX.Core.UI
                     {
                         // Fields per row are the parent width divided by one field's width plus a
                         // 10-pixel gap. Example: parent 1200 wide and field 190 wide gives 1200 /
-                        // 200 = 6 fields per row. A parent narrower than one field gives 0.
-                        iPerRowCount = this.Parent.Width / (this.tbLpnlPtientID.Width + 10);
+                        // 200 = 6 fields per row. A parent narrower than one field still gets 1.
+                        iPerRowCount = Math.Max(1, this.Parent.Width / (this.tbLpnlPtientID.Width + 10));
                     }
                     else
                     {
