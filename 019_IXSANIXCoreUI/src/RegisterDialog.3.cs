@@ -441,7 +441,7 @@ namespace IXSANIX.Core.UI
 
             // The seconds are kept aside because the form only offers hour and minute fields for
             // the order time; the registering user, which the form doesn't show, likewise.
-            orderTimeSecond = p.OrderDatetime.Value.Second;
+            orderTimeSecond = p.OrderDatetime.GetValueOrDefault().Second;
             registUserID = p.RegistUserID;
             ExamID = examID;
             this.labelMultiResult.Text = string.Empty;
