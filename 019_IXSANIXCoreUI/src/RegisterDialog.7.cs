@@ -992,10 +992,10 @@ namespace IXSANIX.Core.UI
             {
                 cboTechnician.SelectedItem = null;
                 // The department value is passed so that the editor can scope the physician list.
-                // The dialog assumes comboBox_examDept has a selection. Focus then moves to the
-                // register button.
+                // An empty value is passed when comboBox_examDept has no selection. Focus then
+                // moves to the register button.
                 FormEditComboxItem form = new FormEditComboxItem(this.cboTechnician,
-                    this.cboTechnician.MaxLength, this.comboBox_examDept.SelectedValue.ToString());
+                    this.cboTechnician.MaxLength, Convert.ToString(this.comboBox_examDept.SelectedValue));
                 form.ShowDialog();
                 this.button_regist.Focus();
             }
@@ -1008,7 +1008,7 @@ namespace IXSANIX.Core.UI
             {
                 cboDiagPhysician.SelectedItem = null;
                 FormEditComboxItem form = new FormEditComboxItem(this.cboDiagPhysician,
-                    this.cboDiagPhysician.MaxLength, this.comboBox_examDept.SelectedValue.ToString());
+                    this.cboDiagPhysician.MaxLength, Convert.ToString(this.comboBox_examDept.SelectedValue));
                 form.ShowDialog();
                 this.button_regist.Focus();
             }
