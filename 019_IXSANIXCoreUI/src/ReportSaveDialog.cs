@@ -181,6 +181,11 @@ namespace IXSANIX.Core.UI
                 textBox_Path.Focus();
                 return;
             }
+            string trimmedPath = textBox_Path.Text.Trim();
+            if (!trimmedPath.EndsWith("\\") && !trimmedPath.EndsWith("/"))
+            {
+                textBox_Path.Text = trimmedPath + "\\";
+            }
             Setting.OutputFile outputFile = new Setting.OutputFile();
 
             if (comboBox_Format.Visible)
