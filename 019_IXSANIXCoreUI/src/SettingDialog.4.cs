@@ -503,9 +503,12 @@ namespace IXSANIX.Core.UI
             {
                 if (this.imagePath != null)
                 {
-                    FileStream fileStream = new FileStream(this.imagePath, FileMode.Open, FileAccess.Read);
-                    byte[] img = new byte[fileStream.Length];
-                    fileStream.Read(img, 0, (int)fileStream.Length);
+                    byte[] img;
+                    using (FileStream fileStream = new FileStream(this.imagePath, FileMode.Open, FileAccess.Read))
+                    {
+                        img = new byte[fileStream.Length];
+                        fileStream.Read(img, 0, (int)fileStream.Length);
+                    }
                     AcUserManagement.GetInstance().UpdateSignatureByUserId(img, IXSANIXDataCenter.Default.User);
                 }
             }
