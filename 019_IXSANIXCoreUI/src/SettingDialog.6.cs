@@ -435,6 +435,7 @@ namespace IXSANIX.Core.UI
             SetPrintContent();
 
             pd.PrintPage += new PrintPageEventHandler(MyPrintDocument_PrintPage);
+            pd.BeginPrint += (s, ev) => { index = 0; currentY = 0; };
 
             // The preview's scale dimensions are the default paper size, plus 80 in height and 20
             // in width.
