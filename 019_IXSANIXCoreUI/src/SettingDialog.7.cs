@@ -165,12 +165,12 @@ namespace IXSANIX.Core.UI
                 arrayfile[i] = filenames[i];
             }
             // The user config is copied next to the XML files under a fixed name so it can go into
-            // the archive with them. File.Copy is called without overwrite, so if a file by that
-            // name is left from an earlier export the copy throws, and nothing here catches it.
+            // the archive with them. A file by that name left from an earlier export is
+            // overwritten.
             string configuser = AppDomain.CurrentDomain.BaseDirectory + "importusersetting001.config";
             if (File.Exists(IXSANIXDataCenter.Default.UserConfigFilePath))
             {
-                File.Copy(IXSANIXDataCenter.Default.UserConfigFilePath, configuser);
+                File.Copy(IXSANIXDataCenter.Default.UserConfigFilePath, configuser, true);
             }
             //将配置文件作为导出文件 
             arrayfile[filenames.Length] = new System.IO.FileInfo(configuser);
