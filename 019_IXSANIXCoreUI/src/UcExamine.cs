@@ -27,6 +27,7 @@ namespace IXSANIX.Core.UI
         private static string[] searchString;
         private string patientName;
         private SEARCH_TYPE searchStatus;
+        private readonly object fileListLock = new object();
         /// <summary>
         /// Snapshot of every value shown in the request detail area, so one ChangeText call updates
         /// all of them together.
@@ -356,6 +357,7 @@ namespace IXSANIX.Core.UI
                     text.Clear();
                     ChangeText(ref text);
                     labelNotify.Text = string.Empty;
+                    searchType = SEARCH_TYPE.none;
                 }
                 else
                 {
@@ -365,8 +367,9 @@ namespace IXSANIX.Core.UI
                 }
                 
                 MakeDataGridView(list);
-                // searchStatus is updated even when the box is empty, so later file arrivals
-                // filter by this field's current text.
+                currentList = list;
+                // An empty box sets searchStatus to none, so later file arrivals list every
+                // recording. Otherwise they filter by this field's current text.
                 searchStatus = searchType;
             }
         }
@@ -449,28 +452,27 @@ namespace IXSANIX.Core.UI
 
         private void ListWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // Both workers call UpdateFileList. Each waits in 100 ms steps while the other is
-            // busy, so the two refreshes never run at the same time. Cancellation is requested but
-            // never checked inside either DoWork.
-            while (searchWorker.IsBusy)
+            // Both workers call UpdateFileList. Each takes the same lock, so the two refreshes
+            // never run at the same time. Cancellation is requested but never checked inside
+            // either DoWork.
+            lock (fileListLock)
             {
-                System.Threading.Thread.Sleep(100);
+                AutoMatch.Instance.UpdateFileList();
             }
-            AutoMatch.Instance.UpdateFileList();
         }
 
         private void ListWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             MakeDataGridView(AutoMatch.Instance.InfoList);
+            this.currentList = AutoMatch.Instance.InfoList;
         }
 
         private void SearchWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            while (listWorker.IsBusy)
+            lock (fileListLock)
             {
-                System.Threading.Thread.Sleep(100);
+                AutoMatch.Instance.UpdateFileList();
             }
-            AutoMatch.Instance.UpdateFileList();
         }
 
         private void SearchWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
