@@ -348,6 +348,17 @@ namespace IXSANIX.Core.UI
         {
             dt.Value = value;
         }
+        private void SetSexIndex(int index)
+        {
+            if (this.cbosex.InvokeRequired)
+            {
+                this.cbosex.Invoke((MethodInvoker)delegate { this.cbosex.SelectedIndex = index; });
+            }
+            else
+            {
+                this.cbosex.SelectedIndex = index;
+            }
+        }
         /// <summary>
         /// Fills fields from scanned barcode data. This can be called from a non-UI thread, so each
         /// text control is written through Invoke when InvokeRequired. Empty values leave the
@@ -445,26 +456,26 @@ namespace IXSANIX.Core.UI
                 }
             }
             // MCode and Fcode are the codes the caller passes for male and female. Any other
-            // value, and an empty one, selects index 2. This sex combo box is set directly,
-            // without Invoke, unlike the text fields above.
+            // value, and an empty one, selects index 2. This sex combo box is set through
+            // Invoke when needed, like the text fields above.
             if (!string.IsNullOrEmpty(Sex))
             {
                 if (Sex.Trim() == MCode)
                 {
-                    this.cbosex.SelectedIndex = 0;//设为男
+                    SetSexIndex(0);//设为男
                 }
                 else if (Sex.Trim() == Fcode)
                 {
-                    this.cbosex.SelectedIndex = 1;//设为女
+                    SetSexIndex(1);//设为女
                 }
                 else
                 {
-                    this.cbosex.SelectedIndex = 2;//设为未知
+                    SetSexIndex(2);//设为未知
                 }
             }
             else
             {
-                this.cbosex.SelectedIndex = 2;
+                SetSexIndex(2);
             }
             try
             {
