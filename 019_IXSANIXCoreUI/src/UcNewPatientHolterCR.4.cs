@@ -75,10 +75,9 @@ namespace IXSANIX.Core.UI
                 patientInfo.Priority = cbo_PRIORITY.SelectedValue.ToString();
             }
 
-            // SeverityCode is not read from the form until further down, so this test sees the
-            // severity already on the reused record. When that severity is "POSTIVECRITICAL",
+            // This test reads the severity selected on the form. When that severity is "POSTIVECRITICAL",
             // priority "E" overrides whatever the priority combo holds.
-            if (patientInfo.SeverityCode == "POSTIVECRITICAL")
+            if (this.comboBox_severity.SelectedValue != null && this.comboBox_severity.SelectedValue.ToString() == "POSTIVECRITICAL")
             {
                 patientInfo.Priority = "E";
             }
@@ -817,11 +816,14 @@ namespace IXSANIX.Core.UI
                     this.lblRateFeeUnit.Text = MultiLanguageLibrary.MultiLanguageSet.GetString("rmb_rmb", "元");
                     break;
             }
-            // Weight is filled only when present. A null weight leaves the previous text in the
-            // box, unlike height, which is cleared.
+            // Weight is filled when present. A null weight clears the box, like height.
             if (patientInfo.BodyWeight != null)
             {
                 this.txtWeight.Text = patientInfo.BodyWeight.ToString();
+            }
+            else
+            {
+                this.txtWeight.Text = null;
             }
             this.textBoxRequestID.Text = patientInfo.AppointID;
 
