@@ -70,6 +70,7 @@ namespace IXSANIX.Core.UI
                         else
                         {
                             strFirstName = NP[0].ToString();
+                            strLastName = string.Empty;
                         }
                         txtName.Text = strFirstName;//姓名
                         textBoxRegex_LastName.Text = strLastName;//姓名
