@@ -94,6 +94,13 @@ namespace IXSANIX.Core.UI
                     return true;
                 });
             }
+            catch (OperationCanceledException)
+            {
+            }
+            catch (Exception ex)
+            {
+                ErrorProcessing.WriteErrorLog(ex.Message);
+            }
 
             // On cancel the progress label stays shown with its last text and no dialog opens.
             if (taskScanRecord.IsCanceled)
