@@ -418,7 +418,10 @@ namespace IXSANIX.Core.UI
             if (Common.IsRegisterSuccess)
             {
                 Common.IsRegisterSuccess = false;
-                searchRegisteredList.RefreshDataInfo();
+                if (searchRegisteredList != null)
+                {
+                    searchRegisteredList.RefreshDataInfo();
+                }
             }
         }
 
