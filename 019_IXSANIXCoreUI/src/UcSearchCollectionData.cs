@@ -791,6 +791,11 @@ namespace IXSANIX.Core.UI
                 DataTable deptnoInfo = AcUcSearch.GetacUcSearchInstance().GetDeptNoByExamID_Collection( examId);
 
                 DataTable examInfo = AcUcSearch.GetacUcSearchInstance().GetExamInfoById( examId);
+                if (examInfo == null || examInfo.Rows.Count == 0)
+                {
+                    ErrorProcessing.ShowWarningDialog(MultiLanguageSet.GetString("FtpDownloadFail", "该检查号对应的数据不存在或不唯一！"), "Exam No.:" + examId);
+                    return;
+                }
                 string examItem = examInfo.Rows[0]["exam_item"].ToString();
 
                 ViewOcxTile deptNo = ViewOcxTile.GetObject(deptnoInfo);
