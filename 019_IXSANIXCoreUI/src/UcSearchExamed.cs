@@ -981,7 +981,7 @@ namespace IXSANIX.Core.UI
                 {
                     if (cmbCondition.SelectedValue.ToString() == "patient_name")
                     {
-                        condition.PatientName = textBoxValue.Text.Trim();
+                        condition.PatientName = textBoxValue.Text.Trim().Replace("'", "");
                     }
                     else
                     {
@@ -989,7 +989,7 @@ namespace IXSANIX.Core.UI
                     }
                     if (cmbCondition.SelectedValue.ToString() == "patient_id")
                     {
-                        condition.PatientID = textBoxValue.Text.Trim();
+                        condition.PatientID = textBoxValue.Text.Trim().Replace("'", "");
                     }
                     else
                     {
@@ -997,7 +997,7 @@ namespace IXSANIX.Core.UI
                     }
                     if (cmbCondition.SelectedValue.ToString() == "visit_id")
                     {
-                        condition.VisitID = textBoxValue.Text.Trim();
+                        condition.VisitID = textBoxValue.Text.Trim().Replace("'", "");
                     }
                     else
                     {
@@ -2155,6 +2155,8 @@ namespace IXSANIX.Core.UI
                         if (!dignoseRight)
                         {
                             ErrorProcessing.ShowErrorDialog(string.Format(UcSearchExamedRes.HaveNoDiagnoseRight, selectExamId), "");
+                            FPB.Close();
+                            RefreshData();
                             return;
                         }
 
@@ -3288,11 +3290,11 @@ namespace IXSANIX.Core.UI
         {
             try
             {
-                // The download runs on a background thread so the UI stays responsive.
-                // HolterDownload reads and writes grid cells from that thread.
+                // The download is started from a background thread. HolterDownload is run on the
+                // UI thread because it reads and writes grid cells.
                 Thread ListThread = new Thread(new ThreadStart(delegate
                 {
-                    this.HolterDownload();
+                    this.Invoke(new DelegateSearchData(this.HolterDownload));
                 }));
                 ListThread.IsBackground = true;
                 ListThread.Start();
