@@ -619,8 +619,12 @@ namespace IXSANIX.Core.UI {
         private void CallBackData(IAsyncResult ar) {
             DelegateSearchData sampleViewer_DelegateDissState = (DelegateSearchData)ar.AsyncState;
             // EndInvoke must be called for every BeginInvoke. It also rethrows any exception from
-            // the worker method on this callback thread.
-            sampleViewer_DelegateDissState.EndInvoke(ar);
+            // the worker method on this callback thread, where it is logged.
+            try {
+                sampleViewer_DelegateDissState.EndInvoke(ar);
+            } catch (Exception ex) {
+                ErrorProcessing.WriteErrorLog("CallBackData " + ex.ToString());
+            }
         }
 
         public void SearchData(int nCount) {
@@ -1021,8 +1025,8 @@ namespace IXSANIX.Core.UI {
                         // sits at 587.
                         this.splitContainer1.SplitterDistance = registerDialog.GetHeight + 240;
                     } else {
-                        // A saved position gets 280 added when it is restored.
-                        this.splitContainer1.SplitterDistance = customSetting.SpliterInstance + 280;
+                        // A saved position is restored as it was stored.
+                        this.splitContainer1.SplitterDistance = customSetting.SpliterInstance;
                     }
                 }
             }
@@ -1577,8 +1581,7 @@ namespace IXSANIX.Core.UI {
                 if (string.IsNullOrEmpty(dstPatientInfo.ClinDiag)) {
                     dstPatientInfo.ClinDiag = srcPatientInfo.ClinDiag;
                 }
-                // This tests ConsultationPurpose but fills ExamReason.
-                if (string.IsNullOrEmpty(dstPatientInfo.ConsultationPurpose)) {
+                if (string.IsNullOrEmpty(dstPatientInfo.ExamReason)) {
                     dstPatientInfo.ExamReason = srcPatientInfo.ExamReason;
                 }
                 if (string.IsNullOrEmpty(dstPatientInfo.AppointID)) {
