@@ -332,7 +332,7 @@ namespace IXSANIX.Core.UI
                 this.ixsanixDataGridView_dept.DataSource = dt;
                 this.dtExamdept = dt;
                 //显示记录条数
-                label_recordTotal_2.Text = string.Format(Str_Record, dt.Rows.Count.ToString());
+                label_recordTotal_2.Text = string.Format(Str_Record, dt != null ? dt.Rows.Count.ToString() : "0");
             }
             else if (comboBoxRegex_Select.SelectedItem.ToString() == MultiLanguageLibrary.MultiLanguageSet.GetString("Req_Dept_Name", "申请科室"))
             {
