@@ -123,6 +123,11 @@ namespace IXSANIX.Core.UI
                 // The count is the number of result rows returned, one per department.
                 label_recordTotal_2.Text = string.Format(Str_Record, resultTable.Rows.Count.ToString());
             }
+            else
+            {
+                ixsanixDataGridView_dept.DataSource = null;
+                label_recordTotal_2.Text = string.Format(Str_Record, 0);
+            }
 
             button_dept_statistic.Enabled = true;
         }
