@@ -174,6 +174,11 @@ namespace IXSANIX.Core.UI
         {
             //3、組合查詢條件
             LoadSearchCondition();
+            searchConditionForExcel = dateSelectorDept.Title + ":" + dateSelectorDept.StartDateTime + " ~ " + dateSelectorDept.EndDateTime;
+            for (int i = 0; i < this.dgCondition.Rows.Count; i++)
+                searchConditionForExcel += "  " + dgCondition.Rows[i].Cells[0].Value;
+            if (this.txtdiagnose.Text != "")
+                searchConditionForExcel += "  " + lbldiagnose.Text + ":" + this.txtdiagnose.Text;
 
 
             int count = acUcStatistic.GetStatisticMeasureTotalCount(dateSelectorDept.StartDateTime, this.dateSelectorDept.EndDateTime, searchCondition);
@@ -237,6 +242,7 @@ namespace IXSANIX.Core.UI
                 MessageBox.Show(MultiLanguageSet.GetString("NoResult", "没有存在符合条件的记录！"), MultiLanguageSet.GetString("Hint", "提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
+            percent = percentText;
             SearchData(count, percentText);
         }
 
