@@ -124,7 +124,7 @@ namespace IXSANIX.Core.UI
             this.checkedListBox_staff.ValueMember = "USER_ID";
             // staffAll holds row indexes, not user IDs. For example, 3 users give {0, 1, 2}.
             // Select All reuses this list.
-            for (int j = 0; j < userTable.Rows.Count; j++)
+            for (int j = 0; userTable != null && j < userTable.Rows.Count; j++)
             {
                 this.staffAll.Add(j);
             }
@@ -162,7 +162,7 @@ namespace IXSANIX.Core.UI
                 }
             }
             this.ixsanixDataGridView_staff.DataSource = statisticUser;
-            this.label_recordTotal_2.Text = string.Format(this.Str_Record, statisticUser.Rows.Count.ToString());
+            this.label_recordTotal_2.Text = string.Format(this.Str_Record, (statisticUser != null ? statisticUser.Rows.Count : 0).ToString());
             this.button_staff_statistic.Enabled = true;
         }
 
