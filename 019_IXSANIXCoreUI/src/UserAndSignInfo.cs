@@ -71,7 +71,11 @@ namespace IXSANIX.Core.UI
         {
             string strPath = string.Empty;
 
-            // The reporter is looked up from the exam, so a null exam throws here.
+            // The reporter is looked up from the exam, so a null exam returns an empty path.
+            if (m_objobjExamInfo == null)
+            {
+                return strPath;
+            }
             System.Data.DataTable dt = AcSystemSetting.GetInstance().GetUserData(m_objobjExamInfo.Reporter);
              // The signature column's string form is compared with empty; a missing or empty value
              // skips the write and returns an empty path.
