@@ -59,23 +59,23 @@ namespace IXSANIX.Core.UI
                         dropButton_dept_time.Text = toolStripMenuItem_dept_today.Text;
                         break;
                     case SEARCH_TIME_STATUS.OneWeek://本周
-                        dateTimePicker_dept_from.Value = DateTime.Now;
-                        // The range runs forward from now, not from the start of the calendar
-                        // week. For example, the 10th at 09:30 gives the 17th at 09:30.
-                        dateTimePicker_dept_to.Value = dateTimePicker_dept_from.Value.AddDays(7);
+                        dateTimePicker_dept_to.Value = DateTime.Now;
+                        // The range runs back from now, not from the start of the calendar
+                        // week. For example, the 17th at 09:30 gives the 10th at 09:30.
+                        dateTimePicker_dept_from.Value = dateTimePicker_dept_to.Value.AddDays(-7);
                         dropButton_dept_time.Text = toolStripMenuItem_dept_oneWeek.Text;
                         break;
                     case SEARCH_TIME_STATUS.OneMonth://本月
-                        dateTimePicker_dept_from.Value = DateTime.Now;
+                        dateTimePicker_dept_to.Value = DateTime.Now;
                         // AddMonths clamps to the last day of the target month. For example, 31
-                        // January gives 28 February, or 29 February in a leap year.
-                        dateTimePicker_dept_to.Value = dateTimePicker_dept_from.Value.AddMonths(1);
+                        // March gives 28 February, or 29 February in a leap year.
+                        dateTimePicker_dept_from.Value = dateTimePicker_dept_to.Value.AddMonths(-1);
                         dropButton_dept_time.Text = toolStripMenuItem_dept_oneMonth.Text;
                         break;
                     case SEARCH_TIME_STATUS.OneYear://今年
-                        dateTimePicker_dept_from.Value = DateTime.Now;
-                        // AddYears moves 29 February to 28 February of the following year.
-                        dateTimePicker_dept_to.Value = dateTimePicker_dept_from.Value.AddYears(1);
+                        dateTimePicker_dept_to.Value = DateTime.Now;
+                        // AddYears moves 29 February to 28 February of the previous year.
+                        dateTimePicker_dept_from.Value = dateTimePicker_dept_to.Value.AddYears(-1);
                         dropButton_dept_time.Text = toolStripMenuItem_dept_oneYear.Text;
                         break;
                     // All keeps whatever dates the pickers already hold, so only the caption
@@ -101,18 +101,18 @@ namespace IXSANIX.Core.UI
                         dropButton_staff_time.Text = toolStripMenuItem_staff_today.Text;
                         break;
                     case SEARCH_TIME_STATUS.OneWeek://本周
-                        dateTimePicker_staff_from.Value = DateTime.Now;
-                        dateTimePicker_staff_to.Value = dateTimePicker_staff_from.Value.AddDays(7);
+                        dateTimePicker_staff_to.Value = DateTime.Now;
+                        dateTimePicker_staff_from.Value = dateTimePicker_staff_to.Value.AddDays(-7);
                         dropButton_staff_time.Text = toolStripMenuItem_staff_oneWeek.Text;
                         break;
                     case SEARCH_TIME_STATUS.OneMonth://本月
-                        dateTimePicker_staff_from.Value = DateTime.Now;
-                        dateTimePicker_staff_to.Value = dateTimePicker_staff_from.Value.AddMonths(1);
+                        dateTimePicker_staff_to.Value = DateTime.Now;
+                        dateTimePicker_staff_from.Value = dateTimePicker_staff_to.Value.AddMonths(-1);
                         dropButton_staff_time.Text = toolStripMenuItem_staff_oneMonth.Text;
                         break;
                     case SEARCH_TIME_STATUS.OneYear://今年
-                        dateTimePicker_staff_from.Value = DateTime.Now;
-                        dateTimePicker_staff_to.Value = dateTimePicker_staff_from.Value.AddYears(1);
+                        dateTimePicker_staff_to.Value = DateTime.Now;
+                        dateTimePicker_staff_from.Value = dateTimePicker_staff_to.Value.AddYears(-1);
                         dropButton_staff_time.Text = toolStripMenuItem_staff_oneYear.Text;
                         break;
                     case SEARCH_TIME_STATUS.All://所有
