@@ -87,7 +87,7 @@ namespace IXSANIX.Core.UI
         {
             // Count equals the row count only after every row passed and the address has not
             // changed since, so a repeat test is skipped.
-            if (count == dataGridView_result.Rows.Count)
+            if (count == dataGridView_result.Rows.Count || (th != null && th.IsAlive))
             {
                 return;
             }
@@ -127,6 +127,19 @@ namespace IXSANIX.Core.UI
             }
         }
 
+        private delegate void resultSet(int i, string value);
+        private void SetResult(int i, string value)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new resultSet(SetResult), new object[] { i, value });
+            }
+            else
+            {
+                dataGridView_result.Rows[i].Cells["Col_Result"].Value = value;
+            }
+        }
+
         /// <summary>
         /// 连接测试
         /// </summary>
@@ -141,7 +154,7 @@ namespace IXSANIX.Core.UI
                 {
                     string uri = dataGridView_result.Rows[i].Cells["Col_Url"].Value.ToString();
                     bool webtestresult = false;
-                    dataGridView_result.Rows[i].Cells["Col_Result"].Value = IXSANIX.Core.UI.Resources.WebServiceSetting.Testing;
+                    SetResult(i, IXSANIX.Core.UI.Resources.WebServiceSetting.Testing);
 
                     // Each service gets up to three tries of at most 8000 ms each, with a 300 ms
                     // pause after a failed try.
@@ -183,16 +196,16 @@ namespace IXSANIX.Core.UI
 
                     if (webtestresult)
                     {
-                        dataGridView_result.Rows[i].Cells["Col_Result"].Value = IXSANIX.Core.UI.Resources.WebServiceSetting.Pass;
+                        SetResult(i, IXSANIX.Core.UI.Resources.WebServiceSetting.Pass);
                         count++;
                     }
                     else
                     {
-                        dataGridView_result.Rows[i].Cells["Col_Result"].Value = IXSANIX.Core.UI.Resources.WebServiceSetting.Failed;
+                        SetResult(i, IXSANIX.Core.UI.Resources.WebServiceSetting.Failed);
                         //测试失败则清零后面的项目
                         for (int j = (i + 1); j < dataGridView_result.Rows.Count; j++)
                         {
-                            dataGridView_result.Rows[j].Cells["Col_Result"].Value = "";
+                            SetResult(j, "");
                         }
 
                         break;
@@ -275,6 +288,7 @@ namespace IXSANIX.Core.UI
         private void textBox_URL_TextChanged(object sender, EventArgs e)
         {
             this.button_webServiceTest.Enabled = true;
+            this.button_ok.Enabled = false;
             string uri = String.Empty;
             // Resetting the pass count lets the test button run again after any edit of the
             // address.
