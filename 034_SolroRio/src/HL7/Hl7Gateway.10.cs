@@ -54,7 +54,9 @@ namespace SolroRio.HL7
                         // The parameter arrives as Varies, so its data is replaced with a CX bound
                         // to the same message before reading; GetContentFromField then reads the
                         // components from that CX rather than from the raw generic holder.
-                        pSegment.Data = new CX(pSegment.Message);
+                        CX cx = new CX(pSegment.Message);
+                        CopyFieldData(pSegment.Data, cx);
+                        pSegment.Data = cx;
                         List<string> itemValues = GetContentFromField(pSegment);
                         // An empty result leaves PatientId untouched, so a value set by the caller
                         // before this call survives.
@@ -84,7 +86,7 @@ namespace SolroRio.HL7
                     }
                     if (!string.IsNullOrEmpty(qpd.PatientLocation.Building.Value))
                     {
-                        queryParameter.PatientLocation.Region = qpd.PatientLocation.LocationDescription.Value;
+                        queryParameter.PatientLocation.Region = qpd.PatientLocation.Building.Value;
                     }
                 }
                 // The setting names which QPD field, QPD-6 or QPD-7, holds the device class. Any
@@ -210,6 +212,48 @@ namespace SolroRio.HL7
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Copies the values of a parsed field into a typed field, component by component.
+        /// </summary>
+        private static void CopyFieldData(IType source, IType target)
+        {
+            Varies varies = source as Varies;
+            if (varies != null)
+            {
+                source = varies.Data;
+            }
+            IPrimitive sourcePrimitive = source as IPrimitive;
+            IComposite sourceComposite = source as IComposite;
+            IPrimitive targetPrimitive = target as IPrimitive;
+            IComposite targetComposite = target as IComposite;
+            if (targetComposite != null && targetComposite.Components.Length > 0)
+            {
+                if (sourceComposite != null)
+                {
+                    int count = Math.Min(sourceComposite.Components.Length, targetComposite.Components.Length);
+                    for (int i = 0; i < count; i++)
+                    {
+                        CopyFieldData(sourceComposite.Components[i], targetComposite.Components[i]);
+                    }
+                }
+                else if (sourcePrimitive != null)
+                {
+                    CopyFieldData(sourcePrimitive, targetComposite.Components[0]);
+                }
+            }
+            else if (targetPrimitive != null)
+            {
+                if (sourcePrimitive != null)
+                {
+                    targetPrimitive.Value = sourcePrimitive.Value;
+                }
+                else if (sourceComposite != null && sourceComposite.Components.Length > 0)
+                {
+                    CopyFieldData(sourceComposite.Components[0], targetPrimitive);
+                }
+            }
         }
 
         /// <summary>
@@ -926,6 +970,7 @@ namespace SolroRio.HL7
                 msh.MessageType.MessageStructure.Value = "QBP_Q21";
             }
             SetContentInforToMSH(qbp.MSH, config.SendQueryPatient.Version);
+            condition.queryMessageId = qbp.MSH.MessageControlID.Value;
             qpd.MessageQueryName.Identifier.Value = "IHE PIX Query";
             // The tag joins the query id and the UTC time to the millisecond. For example query id
             // 42 at 2:05:09.123 pm on a given day gives "42_" followed by the year, month and day,
