@@ -158,14 +158,14 @@ namespace SolroRio.HL7
             }
             catch (Exception e)
             {
-                // After an exception, message stays null and execution falls through to the log
-                // line and the send below.
+                // After an exception, nothing is sent and false is returned.
                 query = null;
                 if (SendError != null)
                 {
                     SendError(ErrorType.SendMessageFailed, condition.queryId, GetEncodeExceptionInfo("QBP_Q21"));
                 }
                 logger.DataLog(GatewayLogLevels.errError, string.Format("send query message error:{0}", e.Message.ToString()));
+                return false;
             }
             // This line and the send both dereference condition, so a null condition throws here
             // instead of returning false.
@@ -201,6 +201,7 @@ namespace SolroRio.HL7
             // Version is passed as an empty string here, while the Q22 query passes
             // config.SendQueryPatient.Version.
             SetContentInforToMSH(query.MSH, "");
+            condition.queryMessageId = query.MSH.MessageControlID.Value;
 
             qpd.MessageQueryName.Identifier.Value = "IHE PDVQ Query";
             // The tag uses the QueryTime set above, formatted as queryId_yyyyMMddHHmmssfff.
@@ -293,8 +294,7 @@ namespace SolroRio.HL7
 
             message = parser.Encode(query);
 
-            // condition.queryMessageId is not assigned from MSH in this method. Whatever value the
-            // caller set is passed through unchanged.
+            // condition.queryMessageId holds the MSH control ID read back above.
             return SendHl7Message(messagEncoding.GetBytes(message), condition.queryMessageId, config.SendQueryPatient.Address );
         }
 
@@ -341,14 +341,16 @@ namespace SolroRio.HL7
                 queryMessage =parser.Encode(query);
                 
             }
-            catch (Exception)
+            catch (Exception e)
             {
                 if ( SendError != null ) 
                 {
-                    // On failure the caller is notified with an empty query ID, and queryMessage
-                    // stays null for the log and send lines.
+                    // On failure the caller is notified with an empty query ID, and nothing is
+                    // sent.
                     this.SendError(ErrorType.SendMessageFailed, "", "QRY_Q01");
                 }
+                logger.DataLog(GatewayLogLevels.errError, string.Format("Send QRY^Q01 message error,\n{0}", e.Message.ToString()));
+                return false;
             }
             // The full encoded message is logged at debug level.
             logger.DataLog(GatewayLogLevels.logDebug, string.Format("Send QRY^Q01\n{0}", queryMessage));
