@@ -207,10 +207,10 @@ namespace SolroRio.HL7
                 {
                     SendError(ErrorType.SendMessageFailed, string.Empty, "ADT_A01");
                 }
+                return false;
             }
 
-            // This log line and the send run after the try/catch, on both the success path and the
-            // exception path.
+            // This log line and the send run after the try/catch, on the success path only.
             logger.DataLog(GatewayLogLevels.logInfo, string.Format("Send ADT_A01\n{0}", msgId));
             return SendHl7Message(messagEncoding.GetBytes(msg), msgId, address);
         }
@@ -259,6 +259,7 @@ namespace SolroRio.HL7
                 {
                     SendError(ErrorType.SendMessageFailed, string.Empty, "ADT_A02");
                 }
+                return false;
             }
 
             logger.DataLog(GatewayLogLevels.logInfo, string.Format("Send ADT_A02\n{0}", msgId));
@@ -310,6 +311,7 @@ namespace SolroRio.HL7
                 {
                     SendError(ErrorType.SendMessageFailed, string.Empty, "ADT_A04");
                 }
+                return false;
             }
 
             logger.DataLog(GatewayLogLevels.logInfo, string.Format("Send ADT_A04\n{0}", msgId));
@@ -360,6 +362,7 @@ namespace SolroRio.HL7
                 {
                     SendError(ErrorType.SendMessageFailed, string.Empty, "ADT_A05");
                 }
+                return false;
             }
 
             logger.DataLog(GatewayLogLevels.logInfo, string.Format("Send ADT_A05\n{0}", msgId));
@@ -413,6 +416,7 @@ namespace SolroRio.HL7
                     // from GetEncodeExceptionInfo instead of only the message name.
                     SendError(ErrorType.SendMessageFailed, "SendADT_A08", GetEncodeExceptionInfo("ADT_A08"));
                 }
+                return false;
             }
 
             logger.DataLog(GatewayLogLevels.logInfo, string.Format("Send ADT_A08\n{0}", msgId));
@@ -464,6 +468,7 @@ namespace SolroRio.HL7
                 {
                     SendError(ErrorType.SendMessageFailed, string.Empty, "ADT_A13");
                 }
+                return false;
             }
 
             logger.DataLog(GatewayLogLevels.logInfo, string.Format("Send ADT_A13\n{0}", msgId));
@@ -515,6 +520,7 @@ namespace SolroRio.HL7
                 {
                     SendError(ErrorType.SendMessageFailed, string.Empty, "ADT_A11");
                 }
+                return false;
             }
 
             logger.DataLog(GatewayLogLevels.logInfo, string.Format("Send ADT_A11\n{0}", msgId));
@@ -565,6 +571,7 @@ namespace SolroRio.HL7
                 {
                     SendError(ErrorType.SendMessageFailed, string.Empty, "ADT_A31");
                 }
+                return false;
             }
 
             logger.DataLog(GatewayLogLevels.logInfo, string.Format("Send ADT_A31\n{0}", msgId));
@@ -616,6 +623,7 @@ namespace SolroRio.HL7
                 {
                     SendError(ErrorType.SendMessageFailed, string.Empty, "ADT_A38");
                 }
+                return false;
             }
 
             logger.DataLog(GatewayLogLevels.logInfo, string.Format("Send ADT_A38\n{0}", msgId));
@@ -715,6 +723,7 @@ namespace SolroRio.HL7
                 // log with the full exception text.
                 SendExceptionErrorNotify(ErrorType.SendMessageFailed, msgId, "Encode ORU_R01 with Error.");
                 logger.DataLog(GatewayLogLevels.errError, "Encode ORU^R01 with Error:" + ex.ToString());
+                return false;
             }
             logger.DataLog(GatewayLogLevels.logInfo, string.Format("Send ORU_R01\n{0}", msgId));
             return SendHl7Message(messagEncoding.GetBytes(msgStr), msgId, assignAddress);
