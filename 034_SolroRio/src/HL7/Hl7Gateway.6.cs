@@ -26,9 +26,13 @@ namespace SolroRio.HL7
         {
             bool ok = true;
             // The 65535 limit counts list entries, not characters. An empty list passes this
-            // check, but the single-value cases below then index [0] and throw.
+            // check; the single-value cases then leave the OBX untouched and return true.
             if (reportResult.ValueList.Count <= 65535)
             {
+                if (reportResult.ValueList.Count == 0 && reportResult.CharacterType != "WAV" && reportResult.CharacterType != "CE")
+                {
+                    return ok;
+                }
                 switch (reportResult.CharacterType)
                 {
                     case "NM":
@@ -819,9 +823,11 @@ namespace SolroRio.HL7
             catch (Exception er)
             {
                 errorInfor = string.Format("Parse SIU_S12 message syntax error");
-                // SendError is called without a null check here. If no handler is attached, this
-                // line throws out of the catch.
-                SendError(ErrorType.ReceiveMessageFailed, config.His_MessageControlID, errorInfor);
+                // SendError is called only when a handler is attached.
+                if (SendError != null)
+                {
+                    SendError(ErrorType.ReceiveMessageFailed, config.His_MessageControlID, errorInfor);
+                }
                 logger.DataLog(GatewayLogLevels.errError, string.Format("{0}\n{1}",
                         er.Message, er.StackTrace));
             }
