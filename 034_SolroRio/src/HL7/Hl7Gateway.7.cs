@@ -1089,9 +1089,9 @@ namespace SolroRio.HL7
                         isParseSucceed = ParsePatientInfor(pAdmitInfor.patientInfor, message.PID, message.PV1, ref errorInfor);
                     }
 
-                    // The merge parse runs after the patient parse and overwrites its result. When
-                    // MRG is present, only the merge outcome decides whether the host is called.
-                    if (message.MRG != null)
+                    // The merge parse runs only when the patient parse did not fail. When MRG is
+                    // present, both outcomes decide whether the host is called.
+                    if (message.MRG != null && (message.PID == null || isParseSucceed))
                     {
                         // The prior identifiers from MRG go into mrgPatInfor, separate from the
                         // surviving patient in patientInfor.
@@ -1220,9 +1220,9 @@ namespace SolroRio.HL7
                         isParseSucceed = ParsePatientInfor(pAdmitInfor.patientInfor, message.GetPATIENT().PID, message.GetPATIENT().PV1, ref errorInfor);
                     }
 
-                    // Overwrites the PID result, so the merge parse alone decides whether the host
-                    // is called.
-                    if (message.GetPATIENT().MRG != null)
+                    // Runs only when the PID parse did not fail, so both results decide whether
+                    // the host is called.
+                    if (message.GetPATIENT().MRG != null && (message.GetPATIENT().PID == null || isParseSucceed))
                     {
                         isParseSucceed = ParseMergePatientInfor(pAdmitInfor.mrgPatInfor, message.GetPATIENT().MRG, ref errorInfor);
                     }
