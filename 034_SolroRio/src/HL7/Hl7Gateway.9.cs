@@ -249,13 +249,19 @@ namespace SolroRio.HL7
                             // Convert.ToDateTime throws on text it cannot read, and the catch
                             // turns that into a failed parse.
                             patientInfor.DoB = Convert.ToDateTime(obj);
-                            // The age here is a plain year difference and ignores month and day.
-                            // For example, born 2000-12-31 and parsed in 2024-01-01 gives 24, not
-                            // 23. The DoB null check is always true right after the assignment.
+                            // The age here is the year difference, less one when this year's
+                            // birthday has not yet occurred. For example, born 2000-12-31 and
+                            // parsed in 2024-01-01 gives 23. The DoB null check is always true
+                            // right after the assignment.
                             // GetAgeFromDob is compared case-insensitively with "true".
                             if (patientInfor.DoB != null && PersonSettings.GetAgeFromDob.ToLower() == "true")
                             {
-                                patientInfor.Age = DateTime.Now.Year - patientInfor.DoB.Value.Year;
+                                int years = DateTime.Today.Year - patientInfor.DoB.Value.Year;
+                                if (DateTime.Today < patientInfor.DoB.Value.Date.AddYears(years))
+                                {
+                                    years--;
+                                }
+                                patientInfor.Age = years;
                             }
                         }
                     }
