@@ -435,10 +435,9 @@ namespace SolroRio.HL7
                 case "UTC":
                     if (value.Kind == DateTimeKind.Unspecified)
                     {
-                        // For a value with no Kind, this takes the local zone's standard offset
-                        // and ignores daylight saving. In summer the result can be an hour off
-                        // from what ToUniversalTime would give.
-                        changedDateTime = value.AddTicks(-TimeZoneInfo.Local.BaseUtcOffset.Ticks);
+                        // For a value with no Kind, this takes the local zone's offset in effect
+                        // at that time, daylight saving included.
+                        changedDateTime = value.AddTicks(-TimeZoneInfo.Local.GetUtcOffset(value).Ticks);
                     }
                     else
                     {
@@ -858,7 +857,7 @@ namespace SolroRio.HL7
                     break;                   
                 case OrderType.ModifyDC: //修改，订单终止
                     orc.OrderControl.Value = "SC";  
-                    orc.OrderStatus.Value = "OD";
+                    orc.OrderStatus.Value = "DC";
                     break;
             }
         }
