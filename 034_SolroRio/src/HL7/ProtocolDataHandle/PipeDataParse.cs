@@ -2,6 +2,7 @@ using SolroRio.ParameterDefine;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text;
 
 namespace SolroRio.HL7.ProtocolDataHandle
 {
@@ -576,7 +577,7 @@ namespace SolroRio.HL7.ProtocolDataHandle
             }
             if (usersetPostion.Length == 2)
             {
-                itemList[beginIdex - 1] = originalData;
+                itemList[beginIdex - 1] = EscapeSeparators(originalData);
             }
             else if (usersetPostion.Length > 2)
             {
@@ -599,6 +600,37 @@ namespace SolroRio.HL7.ProtocolDataHandle
             }
             itemList.Clear();
             return currentPipeInfo;
+        }
+
+        /// <summary>
+        /// Replaces the escape character and the field, component and subcomponent separators in a
+        /// value with HL7 escape sequences (\E\, \F\, \S\, \T\).
+        /// </summary>
+        private string EscapeSeparators(string value)
+        {
+            if (string.IsNullOrEmpty(value))
+            {
+                return value;
+            }
+            string escapeCodes = "FST";
+            StringBuilder builder = new StringBuilder();
+            foreach (char c in value)
+            {
+                int idx = parseSeparator.IndexOf(c);
+                if (c == '\\')
+                {
+                    builder.Append("\\E\\");
+                }
+                else if (idx >= 0 && idx < escapeCodes.Length)
+                {
+                    builder.Append('\\').Append(escapeCodes[idx]).Append('\\');
+                }
+                else
+                {
+                    builder.Append(c);
+                }
+            }
+            return builder.ToString();
         }
     }
 }
