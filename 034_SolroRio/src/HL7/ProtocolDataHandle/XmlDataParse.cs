@@ -56,7 +56,12 @@ namespace SolroRio.HL7.ProtocolDataHandle
             // Only the first group element whose name matches is filled, e.g.
             // "ORU_R01.ORDER_OBSERVATION" for an ORU_R01 root, or "ORF_R04.ORDER" for ORF_R04.
             // StructMakeGroupElementName returns null for any other root name.
-            XmlNodeList orderObslist = xmlDoc.GetElementsByTagName(StructMakeGroupElementName(xmlDoc.DocumentElement.Name));
+            string groupElementName = StructMakeGroupElementName(xmlDoc.DocumentElement.Name);
+            if (groupElementName == null)
+            {
+                return false;
+            }
+            XmlNodeList orderObslist = xmlDoc.GetElementsByTagName(groupElementName);
             if (orderObslist.Count > 0)
             {
                 XmlNode node = orderObslist.Item(0);
