@@ -143,12 +143,13 @@ namespace SolroRio.Net
                                         if (tailFlag[0] == templist[i + 1] && tailFlag[1] == templist[i + 2])
                                         {
                                             GatewayLog.Instance.DataLog(GatewayLogLevels.logInfo,"**************Run in mix mode");
-                                            // 2 + i is the length up to and including the end
+                                            // 3 + i is the length up to and including the end
                                             // bytes found at i+1 and i+2, e.g. an end pair at 5
-                                            // and 6 gives i = 4 and 6 bytes... i + 2 = 6 means the
+                                            // and 6 gives i = 4 and 7 bytes... i + 2 = 6 means the
                                             // bytes 0 to 6.
-                                            byte[] bTempList = templist.GetRange(0, 2 + i).ToArray();
-                                            templist.RemoveRange(0, 2 + i);
+                                            byte[] bTempList = templist.GetRange(0, 3 + i).ToArray();
+                                            templist.RemoveRange(0, 3 + i);
+                                            i = 1;
                                             string tempmsgids = carry.msgid == string.Empty ? string.Empty : ":" + carry.msgid;
                                             DataInfo dInfo = new DataInfo(this.strRemoteEndPoint + tempmsgids, bTempList, index++, ParentPort);
                                             OnSoceketDataReceiveHandlerFire(dInfo);
@@ -278,10 +279,10 @@ namespace SolroRio.Net
                     {
                         m_socket.Shutdown(SocketShutdown.Both);
                         m_socket.Disconnect(false);
-                        m_socket.Close();
-                        m_socket.Dispose();
-                        m_socket = null;
                     }   
+                    m_socket.Close();
+                    m_socket.Dispose();
+                    m_socket = null;
                 }
             }
             catch (Exception e)
