@@ -144,7 +144,8 @@ namespace SolroRio.Net
                     continue;
                 }
                 // Connects only once there is something to send.
-                if (m_socket == null) SocketOpen();
+                bool newConn = m_socket == null;
+                if (newConn) SocketOpen();
 
                 if (m_socket != null)
                 {
@@ -166,9 +167,9 @@ namespace SolroRio.Net
                             OnSoceketDataReceiveHandlerFire(mdinfo);
                         }
 
-                        // A read is started after every send, so replies are framed like server
-                        // data.
-                        BeginReceive();
+                        // A read is started after the first send on a connection and re-arms
+                        // itself, so replies are framed like server data.
+                        if (newConn) BeginReceive();
 
                     }
 
