@@ -79,7 +79,7 @@ namespace SolroRio.Net
                         }
 
                         //for tell caller
-                        DataInfo mdinfo = new DataInfo(this.serverIP, this.serverPort, null, 0, 0);//close
+                        DataInfo mdinfo = new DataInfo(this.serverIP, this.serverPort, null, 0, 1);//close
                         OnSoceketDataReceiveHandlerFire(mdinfo);
 
                         // The finally block also closes the socket, so this is a second Close on
