@@ -263,6 +263,8 @@ namespace SolroRio.Net
                 if ((Liten_port != null) && (Liten_port.Length > 1))
                 {
                     cserverList = new List<CreateServer>();
+                    mainLooplisten = true;
+                    stopChecklist = false;
                     for (int i = 0; i < Liten_port.Length; i++)
                     {
                         CreateServer Cserver = new CreateServer(currentSvrName, Liten_port[i]);
@@ -306,6 +308,7 @@ namespace SolroRio.Net
                 // The flag is set before the thread starts; if it were set afterwards,
                 // ConnetAccept could see false and exit at once after a restart.
                 mainLooplisten = true;
+                stopChecklist = false;
                 mainListenThead = new Thread(ConnetAccept);
                 mainListenThead.Start();
 
