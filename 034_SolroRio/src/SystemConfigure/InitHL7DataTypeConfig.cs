@@ -69,9 +69,9 @@ namespace SolroRio.SystemConfigure
             {
                 XmlDocument xml = new XmlDocument();
                 xml.Load(xmlPath);
-                // Takes the first child of the document, so an XML declaration or comment before
-                // the root element would be taken in its place.
-                XmlNode node = xml.ChildNodes.Item(0);
+                // Takes the root element of the document, passing over any XML declaration or
+                // comment before it.
+                XmlNode node = xml.DocumentElement;
                 foreach (XmlNode item in node.ChildNodes)
                 {
                     if (item.ChildNodes.Count > 0)
