@@ -57,8 +57,12 @@ namespace XDOP.DataTypes
                 index++;
             }
 
-            // The whole raw message, header included, is stored as Text.
-            return new DeviceDescriptionResponseMessage(getDeviceIndex(message), message, vendor_extensions);
+            // Only the part between the header's ':' and the vendor extensions or "*Z" is stored as Text.
+            int deviceIndex = getDeviceIndex(message);
+            int start = message.IndexOf(':', message.IndexOf("*D1")) + 1;
+            int end = index > -1 ? index : message.LastIndexOf("*Z");
+            if (end < start) end = message.Length;
+            return new DeviceDescriptionResponseMessage(deviceIndex, message.Substring(start, end - start), vendor_extensions);
         }
         /// <summary>
         /// Skips to the first '*' not followed by 'X', then requires "D1". If 'd' does not follow,
