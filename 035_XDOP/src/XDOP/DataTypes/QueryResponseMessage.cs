@@ -65,7 +65,7 @@ namespace XDOP.DataTypes
             // Service and device are always written, and sendDefaultIndices is ignored. The
             // terminator is the literal "*Z", not MessageEnd. Example: variable 3, service 0,
             // device 0, value "5" gives "*Q3s0d0:5*Z".
-            string erg = "*Q" + MyVariableIndex + "s" + MyServiceIndex + "d" + MyDeviceIndex + ":" + VariableWert;
+            string erg = "*Q" + MyVariableIndex + "s" + MyServiceIndex + "d" + MyDeviceIndex + ":" + (VariableWert == null ? null : VariableWert.Replace("*", "*X"));
             if (MyVendorExtensions != null)
             {
                 foreach (VendorExtension ve in MyVendorExtensions)
