@@ -45,6 +45,22 @@ namespace XDOP.DataTypes
       throw new XDOPAPIException(1012);
     }
 
+    // End of a field starting at start: the first vendor extension before "*Z", else "*Z".
+    internal static int findFieldEnd(string message, int start)
+    {
+      int end = message.IndexOf("*Z");
+      int pos = start;
+      while (end >= 0 && (pos = message.IndexOf("*", pos)) > -1 && pos < end)
+      {
+        if (message.Length > pos + 1 && !Enum.IsDefined(typeof(KnownUpperChars), (int)message[pos + 1]))
+        {
+          return pos;
+        }
+        pos++;
+      }
+      return end;
+    }
+
     /// <summary>
     /// Expects "*F0:&lt;code&gt;" and optionally "*F1:&lt;text&gt;", ended by "*Z". Any parse
     /// failure is logged and returned as an InvalidMessageMessage, not thrown.
@@ -80,12 +96,12 @@ namespace XDOP.DataTypes
           errorCodeString = XDOP.General.XDOPParser.deleteEscape(message.Substring(errorCodepos + 4, errorTextpos - (errorCodepos + 4)));
           // A missing "*Z" makes the length negative and Substring throw, which falls into the
           // catch.
-          errorTextString = XDOP.General.XDOPParser.deleteEscape(message.Substring(errorTextpos + 4, message.IndexOf("*Z") - (errorTextpos + 4)));
+          errorTextString = XDOP.General.XDOPParser.deleteEscape(message.Substring(errorTextpos + 4, findFieldEnd(message, errorTextpos + 4) - (errorTextpos + 4)));
         }
         //Case no errorText exists
         else
         {
-          errorCodeString = XDOP.General.XDOPParser.deleteEscape(message.Substring(errorCodepos + 4, message.IndexOf("*Z") - (errorCodepos + 4)));
+          errorCodeString = XDOP.General.XDOPParser.deleteEscape(message.Substring(errorCodepos + 4, findFieldEnd(message, errorCodepos + 4) - (errorCodepos + 4)));
           errorTextString = "";
         }
 
