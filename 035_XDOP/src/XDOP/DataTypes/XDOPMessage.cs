@@ -61,9 +61,8 @@ namespace XDOP.DataTypes
             }
             else
             {
-                // The loop stops at offset 0 as well, so a message beginning with '*' is taken as
-                // the start even when an 'X' follows it.
-                while (offset > 0)
+                // The loop also checks a '*' at offset 0, so a leading "*X" section is skipped too.
+                while (offset >= 0)
                 {
                     if (message.Length > offset + 1)
                     {
@@ -388,6 +387,8 @@ namespace XDOP.DataTypes
                         }
                         else
                         {
+                            if (index.Length == 0)
+                                throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.InvalidMainIndex, message);
                             return (int.Parse(index.ToString()));
                         }
                         break;
