@@ -114,6 +114,7 @@ namespace XDOP
                 int serviceIndex = 0;
                 string serviceType = "";
                 string serviceId = "";
+                bool serviceRead = false;
                 List<VendorExtensionDescription> vendorExtensions = new List<VendorExtensionDescription>();
                 List<Service> serviceList = new List<Service>();
                 List<VendorExtensionDescription> deviceVendorExtensions = new List<VendorExtensionDescription>();
@@ -225,6 +226,7 @@ namespace XDOP
                                             // A fresh list is made so the stored Service keeps its
                                             // own extensions.
                                             vendorExtensions = new List<VendorExtensionDescription>();
+                                            utv = "";
                                         }
                                         // Index 0 may follow only serviceList (12) or a complete
                                         // service. Anything else means the previous service was
@@ -240,6 +242,7 @@ namespace XDOP
                                                 throw new XDOPAPIException(1044, line);
                                         }
                                         lastLinenumber = 13;
+                                        serviceRead = true;
                                     }
                                     else if (descriptionLine.Index == 1)
                                     {
@@ -454,8 +457,8 @@ namespace XDOP
                 }
 
                 // The last service has no following index-0 line to close it, so it is added here.
-                // This also runs when state 9 was reached, even if no service was ever read.
-                if (state == 8 || state == 9)
+                // This also runs when state 9 was reached, but only if a service was read.
+                if ((state == 8 || state == 9) && serviceRead)
                 {
                     Service service = new Service(serviceIndex, serviceType, serviceId, utv, vendorExtensions);
                     serviceList.Add(service);
