@@ -1062,7 +1062,7 @@ namespace XDOP.General
                                 //add text to received items
                                 if (this.lvTraffic.InvokeRequired)
                                 {
-                                    this.lvTraffic.Invoke(new MyListView.addTextDelegate(lvTraffic.addText), new object[] { System.Text.Encoding.UTF8.GetBytes(send == true ? lastMessageSend.ToString() : lastMessageReceived.ToString()), send == true, DeviceId == -1 ? ExternColorMapping[ExtConnectionName + ExtProductName] : ColorMapping.ContainsKey(DeviceId) ? ColorMapping[DeviceId] : Color.Black });
+                                    this.lvTraffic.BeginInvoke(new MyListView.addTextDelegate(lvTraffic.addText), new object[] { System.Text.Encoding.UTF8.GetBytes(send == true ? lastMessageSend.ToString() : lastMessageReceived.ToString()), send == true, DeviceId == -1 ? ExternColorMapping[ExtConnectionName + ExtProductName] : ColorMapping.ContainsKey(DeviceId) ? ColorMapping[DeviceId] : Color.Black });
                                 }
                                 else
                                 {
@@ -1136,7 +1136,7 @@ namespace XDOP.General
                             //add text to received items
                             if (this.lvTraffic.InvokeRequired)
                             {
-                                this.lvTraffic.Invoke(new MyListView.addTextDelegate(lvTraffic.addText), new object[] { bytes, args[2].Equals("send"), DeviceId == -1 ? ExternColorMapping[ExtConnectionName + ExtProductName] : ColorMapping.ContainsKey(DeviceId) ? ColorMapping[DeviceId] : Color.Black });
+                                this.lvTraffic.BeginInvoke(new MyListView.addTextDelegate(lvTraffic.addText), new object[] { bytes, args[2].Equals("send"), DeviceId == -1 ? ExternColorMapping[ExtConnectionName + ExtProductName] : ColorMapping.ContainsKey(DeviceId) ? ColorMapping[DeviceId] : Color.Black });
                             }
                             else
                             {
@@ -1221,7 +1221,7 @@ namespace XDOP.General
                 {
                     XDOPCore.GetInstance().AddObserver(this);
                 }
-                else
+                else if (!this.lbConnectedId.Text.Contains("("))
                 {
                     XDOPCore.GetInstance().AddObserver(Int32.Parse(this.lbConnectedId.Text), this);
                 }
@@ -1246,7 +1246,7 @@ namespace XDOP.General
                 {
                     XDOPCore.GetInstance().RemoveObserver(this);
                 }
-                else
+                else if (!this.lbConnectedId.Text.Contains("("))
                 {
                     XDOPCore.GetInstance().RemoveObserver(Int32.Parse(this.lbConnectedId.Text), this);
                 }
@@ -1578,7 +1578,7 @@ namespace XDOP.General
         /// </summary>
         private void bvManual_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.lbConnectedId.Text == "all")
+            if (this.lbConnectedId.Text == "all" || this.lbConnectedId.Text.Contains("("))
             {
                 MessageBox.Show("This feature is only available for a indivdual connection. Please select a single connection first!");
                 this.rbApi.Checked = true;
@@ -1809,7 +1809,16 @@ namespace XDOP.General
         /// </summary>
         private void ExternDiagThread()
         {
-            System.Net.Sockets.UdpClient client = new System.Net.Sockets.UdpClient(60125);
+            System.Net.Sockets.UdpClient client;
+            try
+            {
+                client = new System.Net.Sockets.UdpClient(60125);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Exception occured in Diagnose Tool: " + ex.Message);
+                return;
+            }
             System.Net.IPEndPoint ep = new System.Net.IPEndPoint(System.Net.IPAddress.Parse("127.0.0.1"), 60125);
 
             try
@@ -1917,7 +1926,7 @@ namespace XDOP.General
                 MessageBox.Show("You must first connect to a service");
                 return;
             }
-            if (this.lbConnectedId.Text == "all")
+            if (this.lbConnectedId.Text == "all" || this.lbConnectedId.Text.Contains("("))
             {
                 MessageBox.Show("This feature is only available for a single connection");
                 return;
@@ -1967,7 +1976,7 @@ namespace XDOP.General
                 MessageBox.Show("You must first connect to a service");
                 return;
             }
-            if (this.lbConnectedId.Text == "all")
+            if (this.lbConnectedId.Text == "all" || this.lbConnectedId.Text.Contains("("))
             {
                 MessageBox.Show("This feature is only available for a single connection");
                 return;
@@ -2037,7 +2046,7 @@ namespace XDOP.General
                     MessageBox.Show("You must first connect to a service");
                     return;
                 }
-                if (this.lbConnectedId.Text == "all")
+                if (this.lbConnectedId.Text == "all" || this.lbConnectedId.Text.Contains("("))
                 {
                     MessageBox.Show("This feature is only available for a single connection");
                     return;
