@@ -216,7 +216,7 @@ namespace XDOP.General
 
 
                 // Characters outside 32..127 become '.'.
-                char[] mychars = Encoding.ASCII.GetChars(Encoding.Convert(Encoding.UTF8, Encoding.ASCII, bytes));
+                char[] mychars = bytes.Select(b => (char)b).ToArray();
                 for (int j = 0; j < mychars.Length; j++)
                 {
                     if (mychars[j] < 32 || mychars[j] > 127)
@@ -251,7 +251,7 @@ namespace XDOP.General
 
                 }
 
-                char[] mychars = Encoding.ASCII.GetChars(Encoding.Convert(Encoding.UTF8, Encoding.ASCII, bytes, 0, countcells - currentIndex));
+                char[] mychars = bytes.Take(countcells - currentIndex).Select(b => (char)b).ToArray();
                 for (int j = 0; j < mychars.Length; j++)
                 {
                     if (mychars[j] < 32 || mychars[j] > 127)
