@@ -15,17 +15,18 @@ namespace XDOP.General
     internal class Subject
     {
         /// <summary>
-        /// Guards only this instance; other Subject instances share the static table without using
-        /// this lock.
+        /// Shared by all Subject instances, because they all use the static table.
         /// </summary>
         private object syncob;
+
+        private static readonly object tableLock = new object();
 
         /// <summary>
         /// Subject constructor.
         /// </summary>        
         public Subject()
         {
-            syncob = new object();
+            syncob = tableLock;
         }
 
         public void Attach(XDOP.General.Observer observer, int transportIdentifier)
@@ -112,7 +113,7 @@ namespace XDOP.General
                 }
                 if (ObserverArrayLists.Contains(transportIdentifier))
                 {
-                    foreach (Observer observer in (ArrayList)ObserverArrayLists[transportIdentifier])
+                    foreach (Observer observer in (ArrayList)((ArrayList)ObserverArrayLists[transportIdentifier]).Clone())
                     {
                         try
                         {
@@ -120,9 +121,17 @@ namespace XDOP.General
                             {
                                 System.Windows.Forms.Control c = (System.Windows.Forms.Control)observer;
                                 // Control observers are marshalled to their UI thread with a
-                                // blocking Invoke while the lock is held, so a UI thread that is
-                                // attaching or detaching at the same moment deadlocks.
-                                c.Invoke(new delegateUpdate(observer.Update), new object[2] { args, bytes });
+                                // blocking Invoke while the lock is released, so that UI thread
+                                // can attach or detach meanwhile.
+                                System.Threading.Monitor.Exit(syncob);
+                                try
+                                {
+                                    c.Invoke(new delegateUpdate(observer.Update), new object[2] { args, bytes });
+                                }
+                                finally
+                                {
+                                    System.Threading.Monitor.Enter(syncob);
+                                }
                             }
                             else
                             {
@@ -164,14 +173,22 @@ namespace XDOP.General
                 }
                 else if (ObserverArrayLists.Contains("all"))
                 {
-                    foreach (Observer observer in (ArrayList)ObserverArrayLists["all"])
+                    foreach (Observer observer in (ArrayList)((ArrayList)ObserverArrayLists["all"]).Clone())
                     {
                         try
                         {
                             if (observer is System.Windows.Forms.Control)
                             {
                                 System.Windows.Forms.Control c = (System.Windows.Forms.Control)observer;
-                                c.Invoke(new delegateUpdate(observer.Update), new object[2] { args, bytes });
+                                System.Threading.Monitor.Exit(syncob);
+                                try
+                                {
+                                    c.Invoke(new delegateUpdate(observer.Update), new object[2] { args, bytes });
+                                }
+                                finally
+                                {
+                                    System.Threading.Monitor.Enter(syncob);
+                                }
                             }
                             else
                             {
