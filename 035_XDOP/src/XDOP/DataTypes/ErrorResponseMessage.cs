@@ -134,12 +134,12 @@ namespace XDOP.DataTypes
 
                 string message_errorCode;
                 string message_errorText;
-                // "*F1:" is optional. Without it the code runs up to "*Z" and the text becomes
-                // empty. A missing "*Z" makes IndexOf return -1, the Substring length goes
+                // "*F1:" is optional. Without it the code runs up to the vendor extensions or "*Z"
+                // and the text becomes empty. A missing "*Z" makes the Substring length go
                 // negative and an exception follows.
                 if (beginText < 0)
                 {
-                    message_errorCode = General.XDOPParser.deleteEscape(message.Substring(beginCode + 4, message.IndexOf("*Z") - (beginCode + 4)));
+                    message_errorCode = General.XDOPParser.deleteEscape(message.Substring(beginCode + 4, RejectedResponseMessage.findFieldEnd(message, beginCode + 4) - (beginCode + 4)));
                     message_errorText = "";
                 }
                 else
@@ -147,7 +147,7 @@ namespace XDOP.DataTypes
                     // The code runs from just after "*F0:" (4 chars) up to "*F1:". For example,
                     // with "*F0:" at 5 and "*F1:" at 12 the code is message[9..11].
                     message_errorCode = General.XDOPParser.deleteEscape(message.Substring(beginCode + 4, beginText - (beginCode + 4)));
-                    message_errorText = General.XDOPParser.deleteEscape(message.Substring(beginText + 4, message.IndexOf("*Z") - (beginText + 4)));
+                    message_errorText = General.XDOPParser.deleteEscape(message.Substring(beginText + 4, RejectedResponseMessage.findFieldEnd(message, beginText + 4) - (beginText + 4)));
                 }
 
                 //process vendor extensions

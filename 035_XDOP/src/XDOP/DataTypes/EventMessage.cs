@@ -168,13 +168,13 @@ namespace XDOP.DataTypes
     internal override string ToString( bool sendDefaultIndices )
     {
       // Produces the same layout that makeMessage reads, for example "*E3s1d0*V5:on*Z". Values are
-      // written as they are, without escaping.
+      // escaped as makeMessage unescapes them.
       string message = "*E" + MyMessageCountIndex + "s" + ServiceIndex + "d" + DeviceIndex;
       foreach( UpdatedVariable value in UpdatedVariables )
       {
         message += "*V";
 
-        message += value.Index + ":" + value.NewValue;
+        message += value.Index + ":" + XDOPParser.insertEscape(value.NewValue);
       }
       if( MyVendorExtensions != null )
       {

@@ -57,7 +57,7 @@ namespace XDOP.DataTypes
                 erg.Append("s" + ServiceIndex.ToString());
             if (DeviceIndex != 0 || sendDefaultIndices)
                 erg.Append("d" + DeviceIndex.ToString());
-            erg.Append(":" + VariableWert);
+            erg.Append(":" + XDOP.General.XDOPParser.insertEscape(VariableWert));
             if (MyVendorExtensions != null)
             {
                 foreach (VendorExtension ve in MyVendorExtensions)
