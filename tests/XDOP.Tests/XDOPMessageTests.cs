@@ -29,5 +29,60 @@ namespace XDOP.Tests
 
             Assert.Equal((int)XDOPException.ErrorCodes.QueryResponseParseError, e.ErrorCode);
         }
+
+        [Fact]
+        public void ReceivedDeviceDescriptionSerializesBackToTheSameFrame()
+        {
+            string text = "*D1d0:\r\n0:X_DeviceIndex=0\r\n1:deviceType=t\r\n*Z";
+
+            var decoded = Assert.IsType<DeviceDescriptionResponseMessage>(XDOPMessageFactory.createResponseMessage(text));
+
+            Assert.Equal(text, decoded.ToString(true));
+        }
+
+        [Fact]
+        public void QueryResponseValueWithStarDecodesBackUnchanged()
+        {
+            string text = new QueryResponseMessage(1, "a*b", 0, 0, null).ToString(true);
+
+            var decoded = Assert.IsType<QueryResponseMessage>(XDOPMessageFactory.createResponseMessage(text));
+
+            Assert.Equal("a*b", decoded.VariableWert);
+        }
+
+        [Fact]
+        public void RejectedResponseTextStopsBeforeVendorExtensions()
+        {
+            var decoded = Assert.IsType<RejectedResponseMessage>(XDOPMessageFactory.createResponseMessage("*R1*F0:110*F1:busy*K5:abc*Z"));
+
+            Assert.Equal("busy", decoded.ErrorText);
+        }
+
+        [Fact]
+        public void ChecksumOfMessageWithLeadingEscapedSectionIsAccepted()
+        {
+            string text = "*Xv*U1:5*Z";
+            string error = null;
+
+            Assert.True(XDOPMessage.AddChecksum(ref text));
+            Assert.True(XDOPMessage.CheckChecksum(ref text, ref error, false), error);
+        }
+
+        [Fact]
+        public void SecondServiceWithoutUtvDoesNotTakeTheFirstServicesUtv()
+        {
+            var description = DeviceDescription.FromString("*D1:\r\n0:X_DeviceIndex=0\r\n1:deviceType=t\r\n2:UDN=u\r\n3:friendlyName=f\r\n4:manufacturer=m\r\n6:modelName=n\r\n12:serviceList=\r\n"
+                + " 0:X_ServiceIndex=0\r\n 1:serviceType=a\r\n 2:serviceId=b\r\n 3:UTV=v1\r\n 0:X_ServiceIndex=1\r\n 1:serviceType=c\r\n 2:serviceId=d\r\n*Z", null);
+
+            Assert.Equal("", description.ServiceList[1].ServiceUTV);
+        }
+
+        [Fact]
+        public void DeviceVendorExtensionsWithoutServiceListAddNoService()
+        {
+            var description = DeviceDescription.FromString("*D1:\r\n0:X_DeviceIndex=0\r\n1:deviceType=t\r\n2:UDN=u\r\n3:friendlyName=f\r\n4:manufacturer=m\r\n6:modelName=n\r\n100:X_acme=1\r\n*Z", null);
+
+            Assert.Empty(description.ServiceList);
+        }
     }
 }
