@@ -20,9 +20,9 @@ namespace IXSANIX.Core.DbSql
         req_dept_name,sickbed_no,visit_id,req_physician,exam_item,
         exam_id,appoint_id,exam_result_status_name,upload_name,export_name,print_name,exam_class_name,exam_item_name,dept_name,
         device_name,TECHNICIAN_NAME,result_status,consultation_name,consultation_purpose,REQ_CONSULTATION_NAME,req_consultation_date_time, 
-        REPORTER_NAME,record_guid ,CUSTOM_1 ,CUSTOM_2 from ( select 'HR:'||CONVERT(varchar,heart_rate)||'bmp  P:'||CONVERT(varchar,P_DURATION)||'ms  PR:'||CONVERT(varchar,PR_INTERVAL)
-||'ms  QRS:'+CONVERT(varchar,QRS_DURATION)||'ms  QT/QTC:'||CONVERT(varchar,QT_INTERVAL)||'/'+CONVERT(varchar,QTc_INTERVAL)
-||'ms  P/QRS/T:'||CONVERT(varchar,P_AXIS)||'/'||CONVERT(varchar,QRS_AXIS)||'/'||CONVERT(varchar,T_AXIS)||'deg' as measure
+        REPORTER_NAME,record_guid ,CUSTOM_1 ,CUSTOM_2 from ( select 'HR:'||to_char(heart_rate)||'bmp  P:'||to_char(P_DURATION)||'ms  PR:'||to_char(PR_INTERVAL)
+||'ms  QRS:'||to_char(QRS_DURATION)||'ms  QT/QTC:'||to_char(QT_INTERVAL)||'/'||to_char(QTc_INTERVAL)
+||'ms  P/QRS/T:'||to_char(P_AXIS)||'/'||to_char(QRS_AXIS)||'/'||to_char(T_AXIS)||'deg' as measure
 ,filedelivery_name,patient_name,patient_id,report_date_time,disable_date_time,disable_user_name,reason, fee||CURRENCY_UNIT_NAME as fee1,fee,CURRENCY_UNIT_NAME
 ,DOCTOR_ADVICE, patient_source_name,severity_name,age||age_unit_name as age1,age,age_unit_name, priority_code,priority_name,exam_date_time,diag_result,
         req_dept_name,sickbed_no,visit_id,req_physician,PERFORMED_BY,exam_item,change_status_name,

@@ -147,9 +147,7 @@ namespace IXSANIX.Core.DbSql.Dictionary
             DataTable paraTable = CustomerDataTable.GetDataTable();
             try
             {
-                // This replaces the instance's helper, so after a sync this object's other methods
-                // also use the local database instead of the one given to the constructor.
-                helper = SQLHelperBase.GetHelper("Local");
+                SQLHelperBase localHelper = SQLHelperBase.GetHelper("Local");
                 foreach (DataRow dr in dataTable.Rows)
                 {
                     paraTable.Rows.Clear();
@@ -168,7 +166,7 @@ namespace IXSANIX.Core.DbSql.Dictionary
                         paraTable.Rows.Add(new object[] { "@memo", dr["memo"] });
                         paraTable.Rows.Add(new object[] { "@device_ip", dr["device_ip"] });
 
-                        result += helper.ExecuteSql(SqlContext.InsertEcgDevicesDictCommandText, paraTable);
+                        result += localHelper.ExecuteSql(SqlContext.InsertEcgDevicesDictCommandText, paraTable);
                     }
                     else
                     {
@@ -179,7 +177,7 @@ namespace IXSANIX.Core.DbSql.Dictionary
 
                         // As in UpdateAll, the update leaves memo and device_ip untouched on
                         // devices that already exist locally.
-                        result += helper.ExecuteSql(SqlContext.UpdateEcgDevicesDictCommandText, paraTable);
+                        result += localHelper.ExecuteSql(SqlContext.UpdateEcgDevicesDictCommandText, paraTable);
                     }
                 }
             }

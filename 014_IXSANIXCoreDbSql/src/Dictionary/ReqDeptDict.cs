@@ -113,7 +113,7 @@ namespace IXSANIX.Core.DbSql.Dictionary
             DataTable taleVar = CustomerDataTable.GetDataTable();
             try
             {
-                helper = SQLHelperBase.GetHelper("Local");
+                SQLHelperBase localHelper = SQLHelperBase.GetHelper("Local");
                 foreach (DataRow dr in dataTable.Rows)
                 {
                     taleVar.Rows.Clear();
@@ -124,14 +124,14 @@ namespace IXSANIX.Core.DbSql.Dictionary
                         taleVar.Rows.Add("@serial_no", dr["serial_no"]);                            
                         taleVar.Rows.Add("@dept_code", dr["dept_code"]);                                          
                         taleVar.Rows.Add("@dept_name", dr["dept_name"]); 
-                        iRes = iRes + helper.ExecuteSql(SqlContext.InsertReqDeptData, taleVar);
+                        iRes = iRes + localHelper.ExecuteSql(SqlContext.InsertReqDeptData, taleVar);
                     }
                     else
                     {                       
                         taleVar.Rows.Add("@serial_no", dr["serial_no"]);                                                    
                         taleVar.Rows.Add("@dept_code", dr["dept_code"]);
                         taleVar.Rows.Add("@dept_name", dr["dept_name"]); 
-                        iRes = iRes + helper.ExecuteSql(SqlContext.UpdateReqDeptDictCommandText, taleVar);
+                        iRes = iRes + localHelper.ExecuteSql(SqlContext.UpdateReqDeptDictCommandText, taleVar);
                     }
                 }
             }

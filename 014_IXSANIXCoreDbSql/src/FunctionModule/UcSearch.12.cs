@@ -228,7 +228,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
 
         public string GetRecordStatus(string examId)
         {
-            return helper.GetSingle(string.Format(SqlContext.GetRecordStatus, examId)).ToString();
+            return Convert.ToString(helper.GetSingle(string.Format(SqlContext.GetRecordStatus, EscapeSqlLiteral(examId))));
         }
 
         public string DataRegisterCount(string xml)

@@ -296,7 +296,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                 {
                     if (examId[i] != "")
                     {
-                        lstSql.Add(String.Format(SqlContext.DisableExamInfoById, examId[i]));
+                        lstSql.Add(String.Format(SqlContext.DisableExamInfoById, EscapeSqlLiteral(examId[i])));
                     }
                 }
                 int value = helper.ExecuteSqlTran(lstSql, null);
