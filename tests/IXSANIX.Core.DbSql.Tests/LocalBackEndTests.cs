@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using IXSANIX.Core.DbSql;
 using IXSANIX.Core.DbSql.FunctionModule;
 using IXSANIX.Core.SQLHelper;
@@ -23,7 +24,10 @@ namespace IXSANIX.Core.DbSql.Tests
             db.ExecuteSqlTran("CREATE DATABASE ixsanix_dbsql_test", Conn.Replace("Database=ixsanix_dbsql_test", "Database=postgres"));
             db.ExecuteSqlTran("create table if not exists exam_master (exam_id varchar(50) primary key, result_status varchar(2));"
                 + "create table if not exists in_diagnosing (exam_id varchar(50), user_id varchar(20), user_ip varchar(50), bak_status varchar(2));"
-                + "create table if not exists exam_master_item_data (serial_no serial primary key, exam_id varchar(50), media integer, path varchar(200), data_type varchar(10), guid varchar(50));", Conn);
+                + "create table if not exists exam_master_item_data (serial_no serial primary key, exam_id varchar(50), media integer, path varchar(200), data_type varchar(10), guid varchar(50));"
+                + "alter table exam_master add column if not exists consultation_status varchar(10), add column if not exists technician varchar(20), add column if not exists reporter varchar(20), add column if not exists performed_by varchar(20);"
+                + "create table if not exists users (user_id varchar(20) primary key, user_name varchar(50));"
+                + "create table if not exists dept_dict (dept_code varchar(20) primary key, dept_name varchar(50));", Conn);
         }
 
         public LocalBackEndTests()
@@ -85,6 +89,36 @@ namespace IXSANIX.Core.DbSql.Tests
             Assert.Single(found.Rows);
             Assert.Equal(1, found.Rows[0]["media"]);
             Assert.Equal(1, items.GetData("g-" + examId));
+        }
+
+        [Fact]
+        public void ConsultationStatusOfAnExistingExamIsUpdated()
+        {
+            Assert.Equal(1, new UcSearch("Local").UpdateConsultationStatus(examId, "1"));
+            Assert.Equal("1", Single("select consultation_status from exam_master where exam_id = @exam_id"));
+        }
+
+        [Fact]
+        public void DoctorListLeavesOutAdminButKeepsTheDoctorOfTheSameExam()
+        {
+            DataTable p = CustomerDataTable.GetDataTable();
+            p.Rows.Add("@exam_id", examId);
+            p.Rows.Add("@doctor", "U" + examId.Substring(1, 12));
+            p.Rows.Add("@dept", "D" + examId);
+            helper.ExecuteSql("insert into users values ('admin', 'Administrator') on conflict do nothing;"
+                + "insert into users values (@doctor, 'Dr');"
+                + "insert into dept_dict values (@exam_id, @dept);"
+                + "update exam_master set technician = 'admin', reporter = @doctor, performed_by = @exam_id where exam_id = @exam_id;", p);
+            try
+            {
+                DataRow row = Assert.Single(new UcSearch("Local").AllPatient(new[] { "D" + examId }).Rows.Cast<DataRow>());
+                Assert.Equal("", row["user_name"].ToString());
+                Assert.Equal("Dr", row["diagnoseDoctor"].ToString());
+            }
+            finally
+            {
+                helper.ExecuteSql("delete from users where user_id = @doctor; delete from dept_dict where dept_code = @exam_id;", p);
+            }
         }
 
         [Fact]
