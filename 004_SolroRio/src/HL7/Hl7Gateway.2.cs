@@ -521,11 +521,16 @@ namespace SolroRio.HL7
                 if (pid.DateTimeOfBirth !=null )        //Get DOB;
                 {
                     patientInfor.DoB = GetContentFromField(pid.DateTimeOfBirth) as DateTime?;
-                    // The age is a plain year difference. Someone born late in the previous year
-                    // gets 1 even if they are days old.
+                    // The age is the year difference, less one when this year's birthday has not
+                    // yet occurred. Someone born late in the previous year gets 0.
                     if (patientInfor.DoB.HasValue && patientInforSet.GetAgeFromDOB)
                     {
-                        patientInfor.Age = DateTime.Now.Year - patientInfor.DoB.Value.Year;
+                        int years = DateTime.Today.Year - patientInfor.DoB.Value.Year;
+                        if (DateTime.Today < patientInfor.DoB.Value.Date.AddYears(years))
+                        {
+                            years--;
+                        }
+                        patientInfor.Age = years;
                     }
                 }
 
