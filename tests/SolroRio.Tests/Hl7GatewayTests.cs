@@ -228,5 +228,68 @@ namespace SolroRio.Tests
             Assert.Contains("PID-8", Field(ack, "MSA", 3));
             Assert.False(handedOn);
         }
+        [Fact]
+        public void TwoFramesInOneReadAreBothAcknowledged()
+        {
+            int gatewayPort = FreePort(), hisPort = FreePort();
+            Configure(gatewayPort, hisPort);
+            var gateway = new Hl7Gateway();
+            gateway.GetPatientInfor = p => true;
+            gateway.Init();
+            string first, second;
+            try
+            {
+                using (var client = new TcpClient())
+                {
+                    client.Connect(IPAddress.Loopback, gatewayPort);
+                    NetworkStream stream = client.GetStream();
+                    string body = "|P|2.5\rEVN|A01|20240101120000\rPID|1|P400|||Zhao^Liu||19700101|M\rPV1|1|I\r";
+                    byte[] one = Encoding.UTF8.GetBytes(VT + "MSH|^~\\&|HIS|HOSP|ECG|ECG|20240101120000||ADT^A01^ADT_A01|M1" + body + FS + CR);
+                    byte[] two = Encoding.UTF8.GetBytes(VT + "MSH|^~\\&|HIS|HOSP|ECG|ECG|20240101120000||ADT^A01^ADT_A01|M2" + body + FS + CR);
+                    byte[] joined = one.Concat(two.Take(10)).ToArray();
+                    stream.Write(joined, 0, joined.Length);
+                    Thread.Sleep(500);
+                    stream.Write(two, 10, two.Length - 10);
+                    first = ReadFrame(stream);
+                    second = ReadFrame(stream);
+                }
+            }
+            finally
+            {
+                gateway.Stop();
+            }
+
+            Assert.Equal("AA|M1", Field(first, "MSA", 1) + "|" + Field(first, "MSA", 2));
+            Assert.Equal("AA|M2", Field(second, "MSA", 1) + "|" + Field(second, "MSA", 2));
+        }
+
+        [Fact]
+        public void DeviceQueryHandsOnThePatientIdOfQpd3()
+        {
+            int gatewayPort = FreePort(), hisPort = FreePort();
+            Configure(gatewayPort, hisPort);
+            var gateway = new Hl7Gateway();
+            string patientId = null;
+            gateway.GetDataSubscribeOrQuery = q => { patientId = q.PatientId; return true; };
+            gateway.Init();
+            try
+            {
+                using (var client = new TcpClient())
+                {
+                    client.Connect(IPAddress.Loopback, gatewayPort);
+                    NetworkStream stream = client.GetStream();
+                    WriteFrame(stream, "MSH|^~\\&|HIS|HOSP|ECG|ECG|20240101120000||QSB^Z02^QSB_Q16|Q9|P|2.5\r"
+                        + "QPD|Z02^Device Query|T1|P500\r"
+                        + "RCP|I||R\r");
+                    ReadFrame(stream);
+                }
+            }
+            finally
+            {
+                gateway.Stop();
+            }
+
+            Assert.Equal("P500", patientId);
+        }
     }
 }
