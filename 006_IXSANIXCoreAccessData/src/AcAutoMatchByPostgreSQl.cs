@@ -8,7 +8,7 @@ namespace IXSANIX.Core.AccessData
 {
     /// <summary>
     /// Data access that queries the database directly through the DbSql helper classes instead of
-    /// the web service. The database type is read once when the instance is created.
+    /// the web service. Its helpers always get "Local", the PostgreSQL type.
     /// </summary>
     public class AcAutoMatchByPostgreSQl : AcAutoMatch
     {
@@ -21,7 +21,7 @@ namespace IXSANIX.Core.AccessData
         /// Evaluated as a field initializer, so it runs before the constructor body; the
         /// constructor depends on this order to pass a set dbType to AutoMatch.
         /// </summary>
-        private string dbType = IXSANIX.Core.Data.DbType.GetDbType();
+        private string dbType = "Local";
         public AcAutoMatchByPostgreSQl()
         {
             // Builds the shared helper for the database type found above.
