@@ -1,7 +1,7 @@
 /* Stand-in for the card reader library dcrfrd.dll (a device driver library, used by 003
  * SocialSecurityCard). No reader is attached here: dc_init answers a negative handle, which
  * the caller reads as "no reader", and every other call fails. */
-int dc_init(short port, long long baud) { return -1; }
+int dc_init(short port, int baud) { return -1; }
 
 int dc_load_key(int icdev, int mode, int secnr, unsigned char *nkey) { return -1; }
 
