@@ -110,5 +110,35 @@ namespace IXSANIX.Core.AccessFile.Tests
             Assert.Equal(-1, AccessFileBase.GetInstance().DownloadFile(Path.Combine(root, "none.xml"), "/pub/2026/12/13/none.xml"));
             Assert.False(File.Exists(Path.Combine(root, "none.xml")));
         }
+
+        [Fact]
+        public void AnUploadOfAMissingLocalFileReportsMinusOne()
+        {
+            Assert.Equal(-1, AccessFileBase.GetInstance().UploadFile(Path.Combine(root, "none.dat"), "/pub/2026/12/13/none.dat"));
+        }
+
+        [Fact]
+        public void ASingleFileUploadRaisesCompleted()
+        {
+            string local = Path.Combine(root, "E101.dat");
+            File.WriteAllBytes(local, new byte[] { 1, 2, 3 });
+            IAccessFile store = AccessFileBase.GetInstance();
+            bool completed = false;
+            store.CompletedEvent += () => completed = true;
+
+            Assert.Equal(0, store.UploadFile(local, "/pub/2026/12/13/E101.dat"));
+            Assert.True(completed);
+        }
+
+        [Fact]
+        public void ResumingTheUploadOfAnUnchangedFileLeavesTheServerCopyWhole()
+        {
+            string local = Path.Combine(root, "E102.dat");
+            File.WriteAllBytes(local, new byte[] { 1, 2, 3, 4, 5 });
+
+            Assert.Equal(0, AccessFileBase.GetInstance().UploadFiles_BreakPoint(local, "/pub/2026/12/13/E102.dat"));
+            Assert.Equal(0, AccessFileBase.GetInstance().UploadFiles_BreakPoint(local, "/pub/2026/12/13/E102.dat"));
+            Assert.Equal(File.ReadAllBytes(local), File.ReadAllBytes(Path.Combine(root, "home/pub/2026/12/13/E102.dat.old")));
+        }
     }
 }
