@@ -111,6 +111,24 @@ namespace IXSANIX.Core.UI.Tests
             }
         }
 
+        [Fact]
+        public void TheCertificateLoginLogsInTheAccountItChecked()
+        {
+            using (LoginDialog login = new LoginDialog())
+            {
+                login.LoginTarget = LoginDialog.Target.Ecgnet;
+                // The password goes in as the password box encrypts it; the boxes then hold another account.
+                IXSANIX.Core.Controls.TextBoxCrypto password = Field<IXSANIX.Core.Controls.TextBoxCrypto>(login, "textBox_password");
+                password.Text = "admin";
+                string encrypted = password.TextEncrypt;
+                Field<TextBox>(login, "textBox_userName").Text = "ECG";
+                password.Text = "ECG";
+
+                Assert.True(login.CAValid("admin", encrypted));
+                Assert.Equal("admin", login.LoginUser);
+            }
+        }
+
         /// <summary>Shows a new settings dialog, sets the hospital name and presses OK; returns the dialogs' messages.</summary>
         private static string[] SaveHospitalName(string name)
         {

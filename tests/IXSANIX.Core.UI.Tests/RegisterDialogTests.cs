@@ -215,6 +215,31 @@ namespace IXSANIX.Core.UI.Tests
         }
 
         [Fact]
+        public void TheRegisterListsSplitterComesBackWhereItWasLeft()
+        {
+            Func<int?, int> open = distance =>
+            {
+                // Closing the screen keeps the splitter's place; the next screen restores it.
+                using (Form host = new Form { Width = 1280, Height = 860 })
+                {
+                    // The list has its full size before its Load restores the splitter.
+                    host.Show();
+                    UcSearchRegister list = new UcSearchRegister { Dock = DockStyle.Fill, Size = host.ClientSize };
+                    host.Controls.Add(list);
+                    Application.DoEvents();
+                    SplitContainer split = (SplitContainer)list.Controls.Find("splitContainer1", true).Single();
+                    Assert.False(split.Panel1Collapsed);
+                    if (distance.HasValue)
+                        split.SplitterDistance = distance.Value;
+                    return split.SplitterDistance;
+                }
+            };
+            int left = open(300);
+
+            Assert.Equal(left, open(null));
+        }
+
+        [Fact]
         public void TheRegisterListsModifyButtonIsPaintedOnTheListsBackground()
         {
             using (Form host = new Form { Width = 1280, Height = 860 })
@@ -259,6 +284,45 @@ namespace IXSANIX.Core.UI.Tests
             Assert.StartsWith("Moe", saved.PatientName);
             Assert.Equal(ordered, saved.OrderDatetime);
             Assert.Equal("admin", saved.RegistUserID);
+        }
+
+        [Fact]
+        public void ARegistrationWithoutAnOrderTimeOpensForModifying()
+        {
+            string examId = Common.AddNewRecord(new IXSANIX.Core.Data.PatientInformation
+            {
+                PatientID = "T" + Guid.NewGuid().ToString("N").Substring(0, 12), PatientName = "Roe^Ann", PatientSex = "F",
+                BirthDate = new DateTime(1980, 3, 5), ExamClass = "1", ExamItem = "1", PerformedDept = "1", AgeUnit = "Y", Age = 46,
+                ResultStatus = "1",
+            }).ExamID;
+            // Stored without an order time, as a registration from an older version is.
+            using (var db = new Npgsql.NpgsqlConnection(IXSANIX.Core.Data.DbType.GetConnectionStr()))
+            using (var clear = new Npgsql.NpgsqlCommand("UPDATE exam_master SET order_date_time = NULL WHERE exam_id = @id", db))
+            {
+                db.Open();
+                clear.Parameters.AddWithValue("id", examId);
+                clear.ExecuteNonQuery();
+            }
+            Assert.Null(new Common().GetPatientInfoByExamID(examId, true).OrderDatetime);
+            using (RegisterDialog dialog = new RegisterDialog(examId))
+            {
+                Assert.Empty(LoginAndSettingsTests.AnsweringDialogs(dialog, () => { dialog.Show(); Application.DoEvents(); }));
+                Assert.Equal("Roe", Field<TextBox>(dialog, "txtLastName").Text);
+            }
+        }
+
+        [Fact]
+        public void TheBroadQueryTakesAnAETitleAndStationWithTheLettersCAndX()
+        {
+            using (PatientQuery query = new PatientQuery())
+            {
+                Func<string, TextBox> box = name => (TextBox)typeof(PatientQuery).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(query);
+                box("textBox2").Text = "ECG_xc";
+                box("textBox3").Text = "cardiac";
+
+                Assert.Equal("ECG_xc", query.getScheduledAETitle());
+                Assert.Equal("cardiac", query.getScheduledStation());
+            }
         }
 
         [Fact]
