@@ -138,6 +138,22 @@ namespace IXSANIX.Core.CommonSettings.Tests
             Assert.Equal(0, AcUcLogin.GetAcLoginInstance().GetUserStatus("admin", Md5("admin")));
         }
 
+        [Fact]
+        public void EditingAUserTicksTheRoleOfThatExactName()
+        {
+            // "Senior" is a prefix of "Senior physician", which is listed before it.
+            AcUcServerConfig config = AcUcServerConfig.GetInstance();
+            config.InsertRoleClassTable("Senior", 1, "");
+            config.InsertUser("senior1", Md5("pw"), "Senior One", "1", "0", DateTime.Now, new byte[0]);
+            config.InsertRoleOfUser("senior1", Convert.ToInt32(config.GetRoleClassTableByClassName("Senior").Rows[0]["CLASS_ID"]));
+            using (AddModifyUserDialog dialog = new AddModifyUserDialog(true) { DialogType = AddModifyUserDialog.DialogClass.modify, UserID = "senior1" })
+            {
+                dialog.Show();
+
+                Assert.Equal(new[] { "Senior" }, Get<IXSANIXCheckListBox>(dialog, "checkedListBoxRole").GetSelectedItmes());
+            }
+        }
+
         private static void AddDept(ReqDeptSetting screen, string name)
         {
             WhenShown<ReqDept>(dialog =>

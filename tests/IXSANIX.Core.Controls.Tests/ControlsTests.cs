@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Reflection;
+using System.Windows.Forms;
 using IXSANIX.Core.Controls;
 using Xunit;
 
@@ -22,6 +24,17 @@ namespace IXSANIX.Core.Controls.Tests
 
             Assert.Equal(1, turns);
             Assert.Equal(3, pager.CurPageNumber);
+        }
+
+        [Fact]
+        public void IpBoxFieldPastedWithALetterBeforeADigitIsCleared()
+        {
+            IpBox box = new IpBox();
+            TextBox field = (TextBox)typeof(IpBox).GetField("txtIp1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+
+            field.Text = "a1";
+
+            Assert.Equal("", field.Text);
         }
 
         [Fact]
