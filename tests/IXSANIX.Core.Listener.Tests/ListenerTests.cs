@@ -84,6 +84,15 @@ namespace IXSANIX.Core.Listener.Tests
                     System.Threading.Thread.Sleep(200);
                     stream.Write(packet, 6, packet.Length - 6);
                     Assert.Equal("answer to <root><PatientID>P1</PatientID></root>", ReadAnswer(stream));
+                    // two packets that arrive in one piece are both answered
+                    byte[] first = Packet(CmdType.Appoint, "A");
+                    byte[] second = Packet(CmdType.Appoint, "B");
+                    byte[] both = new byte[first.Length + second.Length];
+                    first.CopyTo(both, 0);
+                    second.CopyTo(both, first.Length);
+                    stream.Write(both, 0, both.Length);
+                    Assert.Equal("answer to A", ReadAnswer(stream));
+                    Assert.Equal("answer to B", ReadAnswer(stream));
                 }
             }
             finally
