@@ -389,6 +389,10 @@ namespace IXSANIX.Core.UI
             {
                 txtWeight.Text = patientInfo.BodyWeight.ToString();
             }
+            else
+            {
+                txtWeight.Text = null;
+            }
             textBoxRequestID.Text = patientInfo.AppointID;
             //补充医嘱
 

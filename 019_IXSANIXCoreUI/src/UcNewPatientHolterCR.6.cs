@@ -378,7 +378,7 @@ namespace IXSANIX.Core.UI
             if (Visible && cboDiagPhysician.SelectedValue != null && cboDiagPhysician.SelectedValue.ToString() == "ComboBoxEdit")
             {
                 cboDiagPhysician.SelectedItem = null;
-                FormEditComboxItem frm = new FormEditComboxItem(cboDiagPhysician, cboDiagPhysician.MaxLength, comboBox_examDept.SelectedValue.ToString());
+                FormEditComboxItem frm = new FormEditComboxItem(cboDiagPhysician, cboDiagPhysician.MaxLength, Convert.ToString(comboBox_examDept.SelectedValue));
                 frm.ShowDialog();
             }
         }
@@ -437,7 +437,7 @@ namespace IXSANIX.Core.UI
                     // raises fails the guard above. It also means picking the edit row again fires
                     // the event anew.
                     cboTechnician.SelectedItem = null;
-                    FormEditComboxItem frm = new FormEditComboxItem(cboTechnician, cboTechnician.MaxLength, comboBox_examDept.SelectedValue.ToString());
+                    FormEditComboxItem frm = new FormEditComboxItem(cboTechnician, cboTechnician.MaxLength, Convert.ToString(comboBox_examDept.SelectedValue));
                     frm.ShowDialog();
                 }
 
