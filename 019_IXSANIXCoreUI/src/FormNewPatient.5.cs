@@ -1445,7 +1445,10 @@ namespace IXSANIX.Core.UI
             }
 
             //执行科室
-            info.PerformedDept = this.comboBox_examDept.SelectedValue.ToString();
+            if (this.comboBox_examDept.SelectedValue != null)
+            {
+                info.PerformedDept = this.comboBox_examDept.SelectedValue.ToString();
+            }
             info.PerformedDeptName = this.comboBox_examDept.Text;
 
             //检查状态设置

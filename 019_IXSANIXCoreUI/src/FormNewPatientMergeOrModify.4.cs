@@ -499,9 +499,9 @@ namespace IXSANIX.Core.UI
                     else//不分栏显示名和姓
                     {
                         tableLayoutPanel_LastName.Visible = false;
-                        // This branch removes '^' without inserting a space, so "Smith^John" shows
-                        // as "SmithJohn". That differs from the space used when loading a record.
-                        txtName.Text = name.Replace("^", "");
+                        // This branch shows '^' as a space, so "Smith^John" shows as "Smith John",
+                        // as when loading a record.
+                        txtName.Text = name.Replace("^", " ");
                     }
                 }
                 //性别

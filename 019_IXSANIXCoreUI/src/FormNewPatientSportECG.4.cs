@@ -1329,7 +1329,10 @@ namespace IXSANIX.Core.UI
             }
 
             //执行科室
-            info.PerformedDept = this.comboBox_examDept.SelectedValue.ToString();
+            if (this.comboBox_examDept.SelectedValue != null)
+            {
+                info.PerformedDept = this.comboBox_examDept.SelectedValue.ToString();
+            }
             info.PerformedDeptName = this.comboBox_examDept.Text;
 
             //检查状态设置
@@ -1754,9 +1757,9 @@ namespace IXSANIX.Core.UI
                     else//不分栏显示名和姓
                     {
                         tableLayoutPanel_LastName.Visible = false;
-                        // This branch removes '^' without inserting a space, so "Smith^John" shows
-                        // as "SmithJohn". That differs from the space used when loading a record.
-                        txtName.Text = name.Replace("^", "");
+                        // This branch shows '^' as a space, so "Smith^John" shows as "Smith John",
+                        // as when loading a record.
+                        txtName.Text = name.Replace("^", " ");
                     }
                 }
                 //性别
