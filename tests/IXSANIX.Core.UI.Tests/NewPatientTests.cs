@@ -111,6 +111,51 @@ namespace IXSANIX.Core.UI.Tests
         }
 
         [Fact]
+        public void TheRecordingControlGetsWellFormedXmlOfAPatientWithAnAmpersandInTheHistory()
+        {
+            IXSANIX.Core.Data.PatientInformation patient = Common.AddNewRecord(new IXSANIX.Core.Data.PatientInformation
+            {
+                PatientID = "A" + Guid.NewGuid().ToString("N").Substring(0, 12), PatientName = "Poe", PatientSex = "M",
+                ExamClass = "1", ExamItem = "1", PerformedDept = "1", DiseaseHistory = "Hypertension & diabetes", ResultStatus = "1",
+            });
+            try
+            {
+                using (FormSampleViewer viewer = new FormSampleViewer(patient, false))
+                {
+                    string xml = (string)typeof(FormSampleViewer).GetMethod("PatientInfoToXML", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(viewer, new object[] { patient });
+                    System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                    doc.LoadXml(xml);
+
+                    Assert.Equal("Hypertension & diabetes", doc.SelectSingleNode("/root/ExamInfo/Anamnesis").InnerText);
+                }
+            }
+            finally
+            {
+                Common.isSampleViewer = false;
+                IXSANIX.Core.Data.IXSANIXDataCenter.Default.ReceivingDataSetting.bReceived = false;
+                IXSANIX.Core.Data.IXSANIXDataCenter.Default.ReceivingDataSetting.strExamID = null;
+            }
+        }
+
+        [Fact]
+        public void TheNewPatientScreensFieldChoicesKeepTheAppointmentScreensOrderTimeChoice()
+        {
+            Setting.FormPatientInfoSetting stored = new Setting.FormPatientInfoSetting();
+            stored.RegistDateTime = true;
+            stored.Save();
+            // The new-patient screen's field choices, where the order time is not offered.
+            using (FormPatientInfoSetting dialog = new FormPatientInfoSetting(true))
+            {
+                dialog.Show();
+                Application.DoEvents();
+                Field<Button>(dialog, "btnOK").PerformClick();
+            }
+
+            Assert.True(new Setting.FormPatientInfoSetting().RegistDateTime);
+        }
+
+        [Fact]
         public void TheExerciseFormStoresItsItemAndFeeAndTheNextFormOffersItsTechnician()
         {
             ItemWithFee("2", "6", 30m);
