@@ -501,11 +501,14 @@ namespace IXSANIX.Core.UI
             else if (patientInfo.CURRENCY_UNIT == "HKD")
                 this.lblRateFeeUnit.Text = MultiLanguageSet.GetString("hkd_hkd", "港元");
 
-            // Weight is written only when present. Unlike height, a null weight does not clear the
-            // box.
+            // Weight is written when present. A null weight clears the box, like height.
             if (patientInfo.BodyWeight != null)
             {
                 this.txtWeight.Text = patientInfo.BodyWeight.ToString();
+            }
+            else
+            {
+                this.txtWeight.Text = null;
             }
             this.textBoxRequestID.Text = patientInfo.AppointID;
             this.textBox_DOCTORADVICE.Text = patientInfo.DoctorAdvice;

@@ -320,6 +320,17 @@ namespace IXSANIX.Core.UI
         {
             dt.Value = value;
         }
+        private void SetSexIndex(int index)
+        {
+            if (cbosex.InvokeRequired)
+            {
+                cbosex.Invoke(new MethodInvoker(() => cbosex.SelectedIndex = index));
+            }
+            else
+            {
+                cbosex.SelectedIndex = index;
+            }
+        }
 
         public void GetBarCodeData(string txtId, string FirstName, string LastName, string Sex, string Year, string Month, string Day, string MCode, string Fcode, string customer1, string customer2)
         {
@@ -404,20 +415,20 @@ namespace IXSANIX.Core.UI
             {
                 if (Sex.Trim() == MCode)
                 {
-                    cbosex.SelectedIndex = 0;
+                    SetSexIndex(0);
                 }
                 else if (Sex.Trim() == Fcode)
                 {
-                    cbosex.SelectedIndex = 1;
+                    SetSexIndex(1);
                 }
                 else
                 {
-                    cbosex.SelectedIndex = 2;
+                    SetSexIndex(2);
                 }
             }
             else
             {
-                this.cbosex.SelectedIndex = 2;
+                SetSexIndex(2);
             }
             try
             {
