@@ -1,7 +1,7 @@
 // Stand-in for Microsoft.Reporting.WinForms (Microsoft's report viewer and RDLC renderer, which
 // no package registry serves). It holds only the members the workstation calls (the offline
 // print of EMFStreamPrintDocument). There is no report renderer here: Render says so, and the
-// caller prints nothing.
+// caller passes that error on to its print job.
 using System;
 using System.IO;
 using System.Text;
