@@ -84,6 +84,30 @@ namespace SolroRio.Tests
             return segment == "MSH" ? fields[number - 1] : fields[number];
         }
 
+        /// <summary>Starts a gateway with the given handlers, sends it one message and returns its answer.</summary>
+        private static string Exchange(Action<Hl7Gateway> handlers, string message)
+        {
+            int gatewayPort = FreePort(), hisPort = FreePort();
+            Configure(gatewayPort, hisPort);
+            var gateway = new Hl7Gateway();
+            handlers(gateway);
+            gateway.Init();
+            try
+            {
+                using (var client = new TcpClient())
+                {
+                    client.Connect(IPAddress.Loopback, gatewayPort);
+                    NetworkStream stream = client.GetStream();
+                    WriteFrame(stream, message);
+                    return ReadFrame(stream);
+                }
+            }
+            finally
+            {
+                gateway.Stop();
+            }
+        }
+
         [Fact]
         public void PatientQueryIsAnsweredAndTheHisPatientReachesGetQueryResult()
         {
@@ -197,30 +221,12 @@ namespace SolroRio.Tests
         [Fact]
         public void MalformedPatientMessageIsRefusedWithAnErrorAck()
         {
-            int gatewayPort = FreePort(), hisPort = FreePort();
-            Configure(gatewayPort, hisPort);
-            var gateway = new Hl7Gateway();
             bool handedOn = false;
-            gateway.GetPatientInfor = p => handedOn = true;
-            gateway.Init();
-            string ack;
-            try
-            {
-                using (var client = new TcpClient())
-                {
-                    client.Connect(IPAddress.Loopback, gatewayPort);
-                    NetworkStream stream = client.GetStream();
-                    WriteFrame(stream, "MSH|^~\\&|HIS|HOSP|ECG|ECG|20240101120000||ADT^A01^ADT_A01|M42|P|2.5\r"
-                        + "EVN|A01|20240101120000\r"
-                        + "PID|1|P300|||Wang^Wu||19700101|X\r"
-                        + "PV1|1|I\r");
-                    ack = ReadFrame(stream);
-                }
-            }
-            finally
-            {
-                gateway.Stop();
-            }
+            string ack = Exchange(gateway => gateway.GetPatientInfor = p => handedOn = true,
+                "MSH|^~\\&|HIS|HOSP|ECG|ECG|20240101120000||ADT^A01^ADT_A01|M42|P|2.5\r"
+                + "EVN|A01|20240101120000\r"
+                + "PID|1|P300|||Wang^Wu||19700101|X\r"
+                + "PV1|1|I\r");
 
             Assert.StartsWith("ACK", Field(ack, "MSH", 9));
             Assert.Equal("AE", Field(ack, "MSA", 1));
@@ -266,28 +272,11 @@ namespace SolroRio.Tests
         [Fact]
         public void DeviceQueryHandsOnThePatientIdOfQpd3()
         {
-            int gatewayPort = FreePort(), hisPort = FreePort();
-            Configure(gatewayPort, hisPort);
-            var gateway = new Hl7Gateway();
             string patientId = null;
-            gateway.GetDataSubscribeOrQuery = q => { patientId = q.PatientId; return true; };
-            gateway.Init();
-            try
-            {
-                using (var client = new TcpClient())
-                {
-                    client.Connect(IPAddress.Loopback, gatewayPort);
-                    NetworkStream stream = client.GetStream();
-                    WriteFrame(stream, "MSH|^~\\&|HIS|HOSP|ECG|ECG|20240101120000||QSB^Z02^QSB_Q16|Q9|P|2.5\r"
-                        + "QPD|Z02^Device Query|T1|P500\r"
-                        + "RCP|I||R\r");
-                    ReadFrame(stream);
-                }
-            }
-            finally
-            {
-                gateway.Stop();
-            }
+            Exchange(gateway => gateway.GetDataSubscribeOrQuery = q => { patientId = q.PatientId; return true; },
+                "MSH|^~\\&|HIS|HOSP|ECG|ECG|20240101120000||QSB^Z02^QSB_Q16|Q9|P|2.5\r"
+                + "QPD|Z02^Device Query|T1|P500\r"
+                + "RCP|I||R\r");
 
             Assert.Equal("P500", patientId);
         }
