@@ -304,8 +304,12 @@ throw new InvalidArgumentException("string 'message' must be present");
 
 								// This moves position forward by ref and leaves character on the
 								// '*' that ends the index, so the '*' check below sees that
-								// terminator and not the 's' or 'd'.
-								parseServiceAndDeviceIndex(message, ref character, ref position, ref errorMessage);
+								// terminator and not the 's' or 'd'. An index that ends with ':'
+								// fails here but leaves character on the ':', which is accepted below.
+								if (!parseServiceAndDeviceIndex(message, ref character, ref position, ref errorMessage) && character != ':')
+								{
+									return false;
+								}
 
 							}
 
@@ -679,7 +683,10 @@ throw new InvalidArgumentException("string 'message' must be present");
 
 							{
 
-								parseServiceAndDeviceIndex(message, ref character, ref position, ref errorMessage);
+								if (!parseServiceAndDeviceIndex(message, ref character, ref position, ref errorMessage))
+								{
+									return false;
+								}
 
 							}
 
@@ -856,7 +863,10 @@ throw new InvalidArgumentException("string 'message' must be present");
 
 						{
 
-							parseServiceAndDeviceIndex(message, ref character, ref position, ref errorMessage);
+							if (!parseServiceAndDeviceIndex(message, ref character, ref position, ref errorMessage))
+							{
+								return false;
+							}
 
 						}
 
@@ -1463,7 +1473,10 @@ throw new InvalidArgumentException("string 'message' must be present");
 
 							{
 
-								parseServiceAndDeviceIndex(message, ref character, ref position, ref errorMessage);
+								if (!parseServiceAndDeviceIndex(message, ref character, ref position, ref errorMessage) && character != ':')
+								{
+									return false;
+								}
 
 							}
 
@@ -2072,7 +2085,10 @@ throw new InvalidArgumentException("string 'message' must be present");
 
 							{
 
-								parseServiceAndDeviceIndex(message, ref character, ref position, ref errorMessage);
+								if (!parseServiceAndDeviceIndex(message, ref character, ref position, ref errorMessage))
+								{
+									return false;
+								}
 
 							}
 
@@ -2844,7 +2860,7 @@ throw new InvalidArgumentException("string 'message' must be present");
 
 						}
 
-						state = 0;
+						state = (character == '*') ? 1 : 0;
 
 						break;
 
