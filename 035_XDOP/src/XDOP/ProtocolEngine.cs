@@ -460,9 +460,10 @@ namespace XDOP
                     return;
                 }
                 InvalidMessageCallbacks.Remove(callback);
-                if (InvalidMessageCallbacks.Count == 1 || T_InvalidMessage == null)
+                if (InvalidMessageCallbacks.Count == 0)
                 {
                     AbortInvalidMessageThread = true;
+                    T_InvalidMessage = null;
                 }
             }
         }
@@ -479,7 +480,7 @@ namespace XDOP
             while (Thread.CurrentThread.ThreadState.Equals(ThreadState.Running))
             {
                 InvalidMessageMessage invMessage = null;
-                if (AbortInvalidMessageThread)
+                if (AbortInvalidMessageThread || T_InvalidMessage != Thread.CurrentThread)
                 {
                     return;
                 }
@@ -491,7 +492,7 @@ namespace XDOP
                         {
                             while (!Monitor.Wait(IncorrectMessages, 1000))
                             {
-                                if (AbortInvalidMessageThread)
+                                if (AbortInvalidMessageThread || T_InvalidMessage != Thread.CurrentThread)
                                 {
                                     return;
                                 }
@@ -512,9 +513,9 @@ namespace XDOP
                         invMessage = (InvalidMessageMessage)IncorrectMessages.Dequeue();
                     }
                 }
-                lock (InvalidMessageCallbacks)
+                lock (LockInvalidMessage)
                 {
-                    foreach (InvalidMessageCallback callback in InvalidMessageCallbacks)
+                    foreach (InvalidMessageCallback callback in InvalidMessageCallbacks.ToArray())
                     {
                         if (AbortInvalidMessageThread)
                         {
@@ -549,9 +550,12 @@ namespace XDOP
                 }
                 if (removeList != null)
                 {
-                    foreach (InvalidMessageCallback item in removeList)
+                    lock (LockInvalidMessage)
                     {
-                        InvalidMessageCallbacks.Remove(item);
+                        foreach (InvalidMessageCallback item in removeList)
+                        {
+                            InvalidMessageCallbacks.Remove(item);
+                        }
                     }
                     removeList.Clear();
                     removeList = null;
@@ -650,10 +654,6 @@ namespace XDOP
                     EventThread thread = (EventThread)threadenum.Current;
                     thread.Abort();
                     thread.Join();
-                }
-                if (TransportParameters.Count == 0)
-                {
-                    return;
                 }
                 IDictionaryEnumerator enumerator = (IDictionaryEnumerator)this.TransportParameters.GetEnumerator();
                 lock (TransportParameters)
@@ -1184,7 +1184,12 @@ namespace XDOP
                     catch (Exception exception)
                     {
                         Log.Error("sending second time failed: ", exception);
-                        throw new RejectedMessageException(int.Parse(response.ErrorCode), response.ErrorText);
+                        int errorCode;
+                        if (Int32.TryParse(response.ErrorCode, out errorCode))
+                        {
+                            throw new RejectedMessageException(errorCode, response.ErrorText);
+                        }
+                        throw new RejectedMessageException(response.ErrorText);
                     }
                 // This reply type is set by CancelWaitForResponse. It turns a cancelled wait into
                 // a CancelWaitingException for the caller.
@@ -1508,15 +1513,31 @@ namespace XDOP
             }
             // The PurgingConnection status is not ConnectedToDevice or ConnectionEstablished. The
             // reset request is still let through because of its exemption in SendAndReceive.
+            ConnectionStatus.ConnectionStatusFlag previousStatus = tp.Status.Status;
             tp.Status.Status = ConnectionStatus.ConnectionStatusFlag.PurgingConnection;
             bool defaultIndexExpected = tp.MyProtocolParameter.SendDefaultIndices;
             // The reset is sent without default indices. The caller's setting is put back once the
-            // reply arrives.
+            // exchange ends.
             tp.MyProtocolParameter.SendDefaultIndices = false;
             XDOPMessage message = new ResetRequestMessage(vendorExtensionIn);
-            XDOPMessage response = SendAndReceive(transportIdentifier, message);
+            XDOPMessage response;
+            try
+            {
+                response = SendAndReceive(transportIdentifier, message);
+            }
+            catch (Exception)
+            {
+                if (tp.Status.Status == ConnectionStatus.ConnectionStatusFlag.PurgingConnection)
+                {
+                    tp.Status.Status = previousStatus;
+                }
+                throw;
+            }
+            finally
+            {
+                tp.MyProtocolParameter.SendDefaultIndices = defaultIndexExpected;
+            }
             vendorExtensionOut = response.VendorExtensions;
-            tp.MyProtocolParameter.SendDefaultIndices = defaultIndexExpected;
             lock (TransportParameters)
             {
                 tp.Status.Status = ConnectionStatus.ConnectionStatusFlag.ConnectedToDevice;
