@@ -410,11 +410,12 @@ namespace XDOP
         public void Join()
         {
             Log.Info("Join start");
-            if (T_Receive != null)
+            Thread localReceive = T_Receive;
+            if (localReceive != null)
             {
                 // Polls every 300 ms with no timeout, so a thread that never ends blocks the
                 // caller forever.
-                while (T_Receive.IsAlive)
+                while (localReceive.IsAlive)
                 {
                     System.Threading.Thread.Sleep(300);
                 }
