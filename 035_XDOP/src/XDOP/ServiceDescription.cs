@@ -85,6 +85,7 @@ namespace XDOP
             string Vtype = "";
             string defaultValue = null;
             string Vflaging = "";
+            bool argPending = false;
             // NaN marks a range bound that was not given; the same sentinel is used wherever
             // minimum, maximum or step is empty.
             AllowedValueRange Va = new AllowedValueRange(Double.NaN, Double.NaN, Double.NaN, null);
@@ -209,11 +210,12 @@ namespace XDOP
                                 {
                                     if (prodLine.Index.Equals(0))
                                     {
-                                        // States 13 to 16 mean an argument has been read at least
+                                        // States 13 to 15, and 16 while an argument is pending,
+                                        // mean an argument has been read at least
                                         // up to its related variable, datatype or vendor
                                         // extensions. A new action index closes that argument
                                         // before the action itself is closed.
-                                        if (currentIndex == 13 || currentIndex == 14 || currentIndex == 15 || currentIndex == 16)
+                                        if (currentIndex == 13 || currentIndex == 14 || currentIndex == 15 || (currentIndex == 16 && argPending))
                                         {
                                             /*package argument*/
                                             Argument a = new Argument(argIndex, argName, argDirection, retVal,
@@ -258,6 +260,7 @@ namespace XDOP
                                             else
                                             {
                                                 actions.Add(act);
+                                                argPending = false;
                                                 // New lists again keep the packaged Action's
                                                 // arguments and extensions from being altered by the
                                                 // next action.
@@ -330,6 +333,7 @@ namespace XDOP
                                                 throw new XDOPAPIException(1044, line);
                                             }
                                         }
+                                        argPending = true;
                                         // In state 8 there is no earlier argument yet, so nothing
                                         // is packaged.
                                         if (currentIndex != 8)
@@ -417,7 +421,7 @@ namespace XDOP
                                 else if (prodLine.Level.Equals(0))
                                 {/*no longer within an argument section*/
                                     if (currentIndex == 13 || currentIndex == 14 || currentIndex == 15||
-                                        currentIndex == 16)
+                                        (currentIndex == 16 && argPending))
                                     {
                                         /*package argument*/
                                         Argument a = new Argument(argIndex, argName, argDirection, retVal,
@@ -1163,6 +1167,7 @@ namespace XDOP
             string Vtype = "";
             string defaultValue = null;
             string Vflaging = "";
+            bool argPending = false;
             AllowedValueRange Va = new AllowedValueRange(Double.NaN, Double.NaN, Double.NaN,null);
             string minimum = "";
             string maximum = "";
@@ -1296,7 +1301,7 @@ namespace XDOP
                                 {
                                     if (prodLine.Index.Equals(0))
                                     {
-                                        if (currentIndex == 13 || currentIndex == 14 || currentIndex == 15 || currentIndex == 16)
+                                        if (currentIndex == 13 || currentIndex == 14 || currentIndex == 15 || (currentIndex == 16 && argPending))
                                         {
                                             /*package argument*/
                                             Argument a = new Argument(argIndex, argName, argDirection, retVal,
@@ -1329,6 +1334,7 @@ namespace XDOP
                                             else
                                             {
                                                 actions.Add(act);
+                                                argPending = false;
                                                 arguments = new List<Argument>();
                                                 actionVendor = new List<VendorExtensionDescription>();
                                                 argVendor = new List<VendorExtensionDescription>();
@@ -1384,6 +1390,7 @@ namespace XDOP
                                                 throw new XDOPAPIException(1044, line);
                                             }
                                         }
+                                        argPending = true;
                                         if (currentIndex != 8)
                                         {
                                             /*package argument*/
@@ -1460,7 +1467,7 @@ namespace XDOP
                                 else if (prodLine.Level.Equals(0))
                                 {/*no longer within an argument section*/
                                     if (currentIndex == 13 || currentIndex == 14 || currentIndex == 15 ||
-                                        currentIndex == 16)
+                                        (currentIndex == 16 && argPending))
                                     {
                                         /*package argument*/
                                         Argument a = new Argument(argIndex, argName, argDirection, retVal,
