@@ -266,9 +266,9 @@ namespace XDOP
 							throw new ConnectionException("Receive comport failed,port was diposed earlier: " + ((this.Parameter == null) ? "" : this.COMParameter.Port));
 						}
 					}
-					// This takes the lock Close holds first, so the port cannot be closed and
-					// disposed in the middle of a read.
-					obj2 = this.lockCloseMethod;
+					// Close also needs the receive lock, which this thread already holds, so the
+					// port cannot be closed and disposed in the middle of a read.
+					obj2 = this.lockReceive;
 					lock (obj2)
 					{
 						if (this.disposed)
