@@ -108,8 +108,8 @@ namespace XDOP
                     }
                 }
                 bytes_to_read = new byte[bytes_available];
-                // Read may return fewer bytes than requested, and only the count is checked, so
-                // the tail of the array may be zeros.
+                // Read may return fewer bytes than requested, so the array is trimmed to the count
+                // actually read.
                 int bytesRead = this.MyStream.Read(bytes_to_read, 0, bytes_to_read.Length);
                 // A zero-byte read is reported the same as "no data", so a closed peer is not told
                 // apart here.
@@ -117,6 +117,10 @@ namespace XDOP
                 {
 
                     return (new byte[0]);
+                }
+                if (bytesRead < bytes_to_read.Length)
+                {
+                    Array.Resize(ref bytes_to_read, bytesRead);
                 }
             }
             catch (SocketException e)
