@@ -142,6 +142,10 @@ namespace XDOP
                 {
                     return new Byte[] { };
                 }
+                if (numb < array.Length)
+                {
+                    Array.Resize(ref array, numb);
+                }
             }
             catch (SocketException se)
             {
@@ -171,7 +175,7 @@ namespace XDOP
             {
                 // A second Open on a connection that is already open has no effect, so no second
                 // listener is bound to the same port.
-                if (IsOpen()) return;
+                if (IsOpen() || MyListener != null) return;
 
                 MyListener = new TcpListener(MyParameter.Address, MyParameter.Port);
                 MyListener.Start();
