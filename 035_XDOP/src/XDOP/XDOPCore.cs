@@ -67,18 +67,21 @@ namespace XDOP
         }
 
         /// <summary>
-        /// An unknown id is ignored. The dictionary is not locked, so calls from several threads at
-        /// once can corrupt it.
+        /// An unknown id is ignored. The dictionary is locked, so calls from several threads at
+        /// once are safe.
         /// </summary>
         public void StopSearch(int threadId)
         {
-            if (SearchThreads.ContainsKey(threadId))
+            lock (SearchThreads)
             {
-                // Aborting makes the blocked Join in the Find methods return, after which they
-                // read whatever result the search has.
-                ActualSearch search = SearchThreads[threadId];
-                search.Abort();
-                SearchThreads.Remove(threadId);
+                if (SearchThreads.ContainsKey(threadId))
+                {
+                    // Aborting makes the blocked Join in the Find methods return, after which they
+                    // read whatever result the search has.
+                    ActualSearch search = SearchThreads[threadId];
+                    search.Abort();
+                    SearchThreads.Remove(threadId);
+                }
             }
         }
 
@@ -366,14 +369,17 @@ namespace XDOP
                 // from another thread needs that caller's id. A second FindByType on the same
                 // thread while the first is still running would make Add throw.
                 int id = Thread.CurrentThread.ManagedThreadId;
-                SearchThreads.Add(id, searcher);
+                lock (SearchThreads) SearchThreads.Add(id, searcher);
                 searcher.Start();
                 // Blocks the caller until the search ends or is aborted.
                 searcher.Join();
                 // Checked first because StopSearch may already have removed the entry.
-                if (SearchThreads.ContainsKey(id))
+                lock (SearchThreads)
                 {
-                    SearchThreads.Remove(id);
+                    if (SearchThreads.ContainsKey(id))
+                    {
+                        SearchThreads.Remove(id);
+                    }
                 }
                 return searcher.Result;
             }
@@ -395,11 +401,14 @@ namespace XDOP
             // that id. The search is already running before it is registered, so a StopSearch
             // issued in between finds nothing.
             int id = searcher.Start();
-            SearchThreads.Add(id, searcher);
+            lock (SearchThreads) SearchThreads.Add(id, searcher);
             searcher.Join();
-            if (SearchThreads.ContainsKey(id))
+            lock (SearchThreads)
             {
-                SearchThreads.Remove(id);
+                if (SearchThreads.ContainsKey(id))
+                {
+                    SearchThreads.Remove(id);
+                }
             }
             return searcher.Result;
 
@@ -415,11 +424,14 @@ namespace XDOP
                 ActualSearch searcher = new ActualSearch(searcherParameter);
 
                 int id = searcher.Start();
-                SearchThreads.Add(id, searcher);
+                lock (SearchThreads) SearchThreads.Add(id, searcher);
                 searcher.Join();
-                if (SearchThreads.ContainsKey(id))
+                lock (SearchThreads)
                 {
-                    SearchThreads.Remove(id);
+                    if (SearchThreads.ContainsKey(id))
+                    {
+                        SearchThreads.Remove(id);
+                    }
                 }
                 // Returns only the first match. An empty result throws IndexOutOfRangeException,
                 // which is logged and rethrown.
