@@ -484,13 +484,12 @@ namespace XDOPLib
                     case dataTypes.dt_number:
                     case dataTypes.dt_float:
                     case dataTypes.dt_char:
-                        // These types use plain ToString, which follows the current culture and
-                        // not the info given.
-                        retVal = Value.ToString();
+                        // These types are formatted with the info given.
+                        retVal = Convert.ToString(Value, info);
                         break;
                     case dataTypes.dt_fixed_14_4:
 
-                        retVal = Value.ToString();
+                        retVal = Convert.ToString(Value, info);
                         break;
                     case dataTypes.dt_r4:
                         // r4 also accepts a boxed double, which is narrowed to float before
@@ -747,18 +746,17 @@ namespace XDOPLib
                     case dataTypes.dt_r8:
                         retVal = Double.Parse(newValue, cultureInfo);
                         break;
-                    // number, fixed.14.4 and float are returned as the raw string, not parsed, so
-                    // the result does not pass CheckValueType for number (Double) or fixed.14.4
-                    // (Decimal).
+                    // number and float are parsed as Double and fixed.14.4 as Decimal, matching
+                    // CheckValueType.
                     case dataTypes.dt_number:
-                        retVal = newValue;
+                        retVal = Double.Parse(newValue, cultureInfo);
                         break;
                     case dataTypes.dt_fixed_14_4:
 
-                        retVal = newValue;
+                        retVal = Decimal.Parse(newValue, cultureInfo);
                         break;
                     case dataTypes.dt_float:
-                        retVal = newValue;
+                        retVal = Double.Parse(newValue, cultureInfo);
                         break;
                     case dataTypes.dt_char:
                         // A wrong length is only logged; the first character is still used, and an
@@ -948,8 +946,7 @@ namespace XDOPLib
                 MyDataType = DataType;
             }
 
-            // Stores the parsed value without CheckValueType; for number, fixed.14.4 and float
-            // this is the raw string.
+            // Stores the parsed value without CheckValueType.
             MyValue = ValueFromDisplayString(MyDataType, newValue);
             return MyValue;
         }
