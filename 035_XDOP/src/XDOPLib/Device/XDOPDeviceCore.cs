@@ -201,10 +201,11 @@ namespace XDOPLib.Device
             Receiver receiver = ProtocolEngine.GetInstance().GetReceiver(ConId);
             while (!Abort)
             {
+                XDOPMessage msg = null;
                 lock (receiver.SyncObjectMessageReceive)
                 {
-                    // The wait happens under the receiver lock. The queue is read after the lock
-                    // is released, so a wake-up with an empty queue would throw on Dequeue.
+                    // The wait happens under the receiver lock. The queue is also read under the
+                    // lock, and a wake-up with an empty queue starts the loop again.
                     if (receiver.CurrentMessageRequests.Count <= 0)
                     {
                         //Warten bis eine Nachricht empfangen wurde
@@ -217,12 +218,19 @@ namespace XDOPLib.Device
                             }
                         }
                     }
+
+                    //Nachricht aus der Datenstruktur holen
+                    if (receiver.CurrentMessageRequests.Count > 0)
+                    {
+                        msg = receiver.CurrentMessageRequests.Dequeue();
+                    }
+                }
+                if (msg == null)
+                {
+                    continue;
                 }
 
                 XDOPMessage returnMessage = null;
-
-                //Nachricht aus der Datenstruktur holen
-                XDOPMessage msg = receiver.CurrentMessageRequests.Dequeue();
 
                 if (msg is ServiceDescriptionRequestMessage)
                 {
@@ -263,11 +271,14 @@ namespace XDOPLib.Device
                     // Any subscription request, including an unsubscribe, resets this service's
                     // event counter to 0.
                     String tmp = ((SubscriptionRequestMessage)msg).DeviceIndex + "" + ((SubscriptionRequestMessage)msg).ServiceIndex;
-                    if (CountEvents.ContainsKey(tmp + ""))
+                    lock (CountEvents)
                     {
-                        CountEvents.Remove(tmp + "");
+                        if (CountEvents.ContainsKey(tmp + ""))
+                        {
+                            CountEvents.Remove(tmp + "");
+                        }
+                        CountEvents.Add(tmp + "", 0);
                     }
-                    CountEvents.Add(tmp + "", 0);
                 }
 
                 else if (msg is ResetRequestMessage)
@@ -360,12 +371,27 @@ namespace XDOPLib.Device
                 return;
             }
 
-            if (!CountEvents.ContainsKey(k))
+            int count;
+            lock (CountEvents)
             {
-                CountEvents.Add(k, 0);
-            }
+                if (!CountEvents.ContainsKey(k))
+                {
+                    CountEvents.Add(k, 0);
+                }
 
-            int count = CountEvents[k];
+                count = CountEvents[k];
+
+                // The counter cycles 1..9 after the first event and never returns to 0, which only a
+                // new subscription sets. For example, after 8 comes 9, then 1.
+                int next = (count + 1) % 10;
+
+                if (next == 0)
+                {
+                    next = 1;
+                }
+                CountEvents.Remove(k);
+                CountEvents.Add(k, next);
+            }
 
             ConnectionStatus c = ProtocolEngine.GetInstance().GetConnectionStatus(ConId);
             // When the connection is aborted or disturbed, the event is not sent but the counter
@@ -375,18 +401,6 @@ namespace XDOPLib.Device
                 EventMessage em = new EventMessage(updatedVariables, serviceIndex, deviceindex, null, count);
                 ProtocolEngine.GetInstance().SendXDOPMessageFromDeviceToClient(ConId, em);
             }
-
-            // The counter cycles 1..9 after the first event and never returns to 0, which only a
-            // new subscription sets. For example, after 8 comes 9, then 1.
-            count++;
-            count %= 10;
-
-            if (count == 0)
-            {
-                count = 1;
-            }
-            CountEvents.Remove(k);
-            CountEvents.Add(k, count);
         }
     }
 }
