@@ -342,14 +342,14 @@ namespace XDOPLib
 
 
     /// <summary>
-    /// Each pass calls Purge on the transport. The loop stops when a purge reports done, or when
-    /// the transport reports ObjectDisposed. MyPurgeThread is cleared on every exit so a later
-    /// timeout can start a new thread.
+    /// Each pass calls Purge on the transport. The loop stops when a purge reports done, when the
+    /// transport reports ObjectDisposed, or after three passes. MyPurgeThread is cleared on every
+    /// exit so a later timeout can start a new thread.
     /// </summary>
     private void PurgeServiceConnection()
     {
       bool done = false;
-      for( int i = 0; i < 0; i++ )
+      for( int i = 0; i < 3; i++ )
       {
         System.Console.Out.WriteLine( "Start Purging number : " + i );
         try
