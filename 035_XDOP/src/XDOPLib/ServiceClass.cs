@@ -584,6 +584,7 @@ namespace XDOPLib
                     throw new XDOPAPIException(1068);
                 }
 
+                lock (action.InArgs)
                 foreach (Argument arg in action.InArgs)
                 {
                     if (!argumentsIn.ContainsKey(arg.Name))
@@ -639,8 +640,8 @@ namespace XDOPLib
                             if (!arg.RelatedStateVariable.ValueRange.Step.Equals(double.NaN))
                             {
                                 // testen ob der StepSize überstimmt
-                                double div = (arg.RelatedStateVariable.ValueRange.Minimum + value) % arg.RelatedStateVariable.ValueRange.Step;
-                                // The step check takes (Minimum + value) % Step. For example, with
+                                double div = (value - arg.RelatedStateVariable.ValueRange.Minimum) % arg.RelatedStateVariable.ValueRange.Step;
+                                // The step check takes (value - Minimum) % Step. For example, with
                                 // min 0, step 5 and value 12, 12 % 5 = 2, so 1071 is raised.
                                 if (!div.Equals(0.0))
                                     throw new XDOPAPIException(1071);
@@ -698,6 +699,7 @@ namespace XDOPLib
 
                 List<Argument> temp = action.OutArgs;
 
+                lock (temp)
                 foreach (Argument arg in temp)
                 {
                     // Out arguments are assumed to have indices after the in arguments. For
@@ -871,7 +873,7 @@ namespace XDOPLib
             {
                 Log.Debug("Count Of Subscriptions: " + Subscriptions.Count);
 
-                foreach (IServiceCallback x in Subscriptions)
+                foreach (IServiceCallback x in new List<IServiceCallback>(Subscriptions))
                 {
                     // prüfen ob es funktioniert das Argument einfach so zu filtern...
                     try
@@ -905,9 +907,7 @@ namespace XDOPLib
                     }
                     catch (TargetException ex)
                     {
-                        // A subscriber that raised TargetException or TargetInvocationException is
-                        // removed after the loop, since the list cannot be changed while it is
-                        // being walked.
+                        // A subscriber that raised an exception is removed after the loop.
                         Log.Error("Event Callback cause a Exception", ex);
                         if (RemovableSubscriptions == null)
                             RemovableSubscriptions = new List<IServiceCallback>();
@@ -915,7 +915,7 @@ namespace XDOPLib
                         // liste einfügen von denen wir uns abmelden müssen
                         RemovableSubscriptions.Add(x);
                     }
-                    catch (TargetInvocationException ex)
+                    catch (Exception ex)
                     {
                         // tritt auf wenn das delegate das gefeuert wird eine Exception schmeißt
                         Log.Error("Event Callback cause a Exception", ex);
@@ -945,7 +945,19 @@ namespace XDOPLib
 
             // wird für eine Variable immer gefeuert
             if (this.c != null)
-                this.c(reason, this, variable.Name, variable.MakeNewValue(varValue));
+            {
+                object newValue;
+                try
+                {
+                    newValue = variable.MakeNewValue(varValue);
+                }
+                catch (XDOP.InvalidArgumentException ex)
+                {
+                    Log.Error("Event Callback cause a Exception because of bad parameter, service index: " + serviceIndex + " variableIndex: " + varIndex + ", variable value: '" + varValue + "'", ex);
+                    return;
+                }
+                this.c(reason, this, variable.Name, newValue);
+            }
         }
 
         /// <summary>
