@@ -28,7 +28,7 @@ namespace XDOPLib.Threads
         private Connection transportParameter;
 
         /// <summary>
-        /// Never assigned; Start uses a local thread, so Join never waits.
+        /// The thread created by Start; Join waits on it.
         /// </summary>
         private Thread t;
 
@@ -240,7 +240,7 @@ namespace XDOPLib.Threads
 						//invoke all functions in events list
 						lock (transportParameter.Subscriptions)
 						{
-							IEnumerator iter = transportParameter.Subscriptions.GetEnumerator();
+							IEnumerator iter = new List<Subscription>(transportParameter.Subscriptions).GetEnumerator();
 							while (iter.MoveNext())
 							{
 								Subscription subscriber = (Subscription)iter.Current;
@@ -260,6 +260,10 @@ namespace XDOPLib.Threads
 									{
 										log.Error("Event callback exception: ", e);
 										toRemove.Add(subscriber);
+									}
+									catch (Exception e)
+									{
+										log.Error("Event callback exception: ", e);
 									}
 								}
 							}
@@ -302,17 +306,18 @@ namespace XDOPLib.Threads
 
         public void Start()
         {
-            // Clears any earlier abort so the instance can be restarted, but the new thread is not
-            // stored in t.
+            // Clears any earlier abort so the instance can be restarted; the new thread is stored
+            // in t.
             AbortRequested = false;
             Thread theThread = new Thread(EventThreadMethod);
+            t = theThread;
             theThread.Start();
         }
 
 
         public void Join()
         {
-			if (t != null)
+			if (t != null && t != Thread.CurrentThread)
 			{
 				t.Join();
 			}
