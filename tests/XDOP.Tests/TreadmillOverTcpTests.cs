@@ -14,7 +14,7 @@ namespace XDOP.Tests
 {
     public class TreadmillOverTcpTests
     {
-        private static int FreePort()
+        internal static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -97,6 +97,23 @@ namespace XDOP.Tests
             {
                 mcu5.Disconnect();
                 device.Dispose();
+            }
+        }
+
+        // Opening the device's TCP server twice before a client connects must not bind the port a second time.
+        [Fact]
+        public void TcpServerOpenedTwiceBeforeAClientKeepsOneListener()
+        {
+            int port = FreePort();
+            var server = new TransportObjectTCPServer { TCPParameter = new ConnectionParameterTCP(IPAddress.Loopback, port) };
+            try
+            {
+                server.Open();
+                server.Open();
+            }
+            finally
+            {
+                server.Close();
             }
         }
     }

@@ -84,5 +84,32 @@ namespace XDOP.Tests
 
             Assert.Empty(description.ServiceList);
         }
+
+        [Fact]
+        public void EventWithServiceIndexWithoutDigitsIsRejected()
+        {
+            string text = "*E0s*V1:on*Z";
+            string error;
+
+            Assert.False(XDOP.General.XDOPParser.parseMessage(ref text, out error, false));
+        }
+
+        [Fact]
+        public void TextWithDoubleStarBeforeUppercaseSurvivesEscapeRoundTrip()
+        {
+            string escaped = XDOP.General.XDOPParser.insertEscape("**Bold**");
+
+            Assert.Equal("**Bold**", XDOP.General.XDOPParser.deleteEscape(escaped));
+        }
+
+        [Fact]
+        public void ActionWithVendorExtensionsButNoArgumentListGetsNoArgument()
+        {
+            var description = ServiceDescription.FromString("*D1d0s0:\r\n0:X_ServiceIndex=0\r\n1:serviceType=t\r\n2:serviceId=i\r\n4:majorVersion=1\r\n5:minorVersion=0\r\n"
+                + "6:actionList=\r\n 0:X_ActionIndex=0\r\n 1:name=Reset\r\n 100:X_acme=1\r\n 0:X_ActionIndex=1\r\n 1:name=Stop\r\n"
+                + "7:variableList=\r\n 0:X_VariableIndex=0\r\n 1:name=Speed\r\n 2:dataType=r4\r\n 3:defaultValue=0\r\n 4:flags=\r\n*Z", new ProtocolParameter(false, false, 1000, 1000, 1000, 0, 0));
+
+            Assert.Empty(description.ActionList[0].ArgumentList);
+        }
     }
 }
