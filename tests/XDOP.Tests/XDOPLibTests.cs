@@ -56,29 +56,14 @@ namespace XDOP.Tests
         }
 
         [Fact]
-        public void SubscriberAfterAFailingOneStillGetsTheEvent()
-        {
-            WithMeasuresService((device, measures) =>
-            {
-                var got = new BlockingCollection<object>();
-                measures.AddCallback((reason, service, name, value) => { throw new InvalidOperationException("subscriber fails"); });
-                measures.AddCallback((reason, service, name, value) => got.Add(value));
-
-                device.Speed = 4.5f;
-
-                Assert.True(got.TryTake(out object speed, 5000));
-                Assert.Equal(4.5f, speed);
-            });
-        }
-
-        [Fact]
-        public void SubscriberAfterOneThatUnsubscribesItselfStillGetsTheEvent()
+        public void SubscriberAfterAFailingOneAndOneThatUnsubscribesItselfStillGetsTheEvent()
         {
             WithMeasuresService((device, measures) =>
             {
                 var got = new BlockingCollection<object>();
                 IServiceCallback once = null;
                 once = (reason, service, name, value) => measures.RemoveCallback(once);
+                measures.AddCallback((reason, service, name, value) => { throw new InvalidOperationException("subscriber fails"); });
                 measures.AddCallback(once);
                 measures.AddCallback((reason, service, name, value) => got.Add(value));
 
