@@ -23,12 +23,27 @@ namespace IXSANIX.Core.UI.Tests
         static RegisterDialogTests()
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TestDatabase).TypeHandle);
-            // Logged in as the program logs in (its departments and devices fill the dialog).
+            LogIn();
+            // The program's own skin file (002_IXSANIX/Skins), from the test's output folder.
+            Assert.NotNull(ControlsSkin.CreateInstance(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "002_IXSANIX", "Skins", "lightColor.Skin")));
+        }
+
+        public RegisterDialogTests()
+        {
+            // Another class's test may have logged in another account since.
+            LogIn();
+        }
+
+        /// <summary>
+        /// Logs in as the program logs in (its departments and devices fill the dialog); the
+        /// register right is then asked afresh, as MainFrame asks it after a login.
+        /// </summary>
+        private static void LogIn()
+        {
             IXSANIX.Core.Data.IXSANIXDataCenter.Default.User = "ECG";
             IXSANIX.Core.Data.IXSANIXDataCenter.Default.UserPwd = "ECG";
             Assert.True(new LoginDialog().Login(true));
-            // The program's own skin file (002_IXSANIX/Skins), from the test's output folder.
-            Assert.NotNull(ControlsSkin.CreateInstance(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "002_IXSANIX", "Skins", "lightColor.Skin")));
+            RightManage.Regist = 0;
         }
 
         private static T Field<T>(object form, string name)
