@@ -34,7 +34,7 @@ namespace IXSANIX.Core.AccessData.Tests
             string exe = Path.Combine(folder, "ECG Workstation.exe");
             Assert.False(new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
                 new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe }, "static class P { static void Main() { } }").Errors.HasErrors);
-            string shipped = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_IXSANIX/App.config"));
+            string shipped = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../IXSANIX/App.config"));
             File.WriteAllText(exe + ".config", shipped.Replace("<value>False</value>", "<value>True</value>").Replace("<value>9100</value>", "<value>9123</value>"));
             AppDomain program = AppDomain.CreateDomain("program", null, AppDomain.CurrentDomain.SetupInformation);
             try

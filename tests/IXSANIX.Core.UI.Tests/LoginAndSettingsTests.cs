@@ -25,7 +25,7 @@ namespace IXSANIX.Core.UI.Tests
             string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ECG Workstation.exe.config");
             if (!File.Exists(config))
             {
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_IXSANIX/App.config"), config);
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../IXSANIX/App.config"), config);
             }
         }
 

@@ -24,8 +24,8 @@ namespace IXSANIX.Core.UI.Tests
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TestDatabase).TypeHandle);
             LogIn();
-            // The program's own skin file (002_IXSANIX/Skins), from the test's output folder.
-            Assert.NotNull(ControlsSkin.CreateInstance(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "002_IXSANIX", "Skins", "lightColor.Skin")));
+            // The program's own skin file (IXSANIX/Skins), from the test's output folder.
+            Assert.NotNull(ControlsSkin.CreateInstance(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "IXSANIX", "Skins", "lightColor.Skin")));
         }
 
         public RegisterDialogTests()
