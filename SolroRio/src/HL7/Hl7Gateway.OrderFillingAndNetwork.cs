@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using SolroRio;
 using SolroRio.Net;
+using SolroRio.Const;
 using NHapi.Base.Parser;
 using SolroRio.ParameterDefine;
 using SolroRio.SystemConfigure;
@@ -739,7 +740,7 @@ namespace SolroRio.HL7
                 // The socket layer is told the MLLP framing bytes: 11 (0x0B) starts a block and
                 // 28, 13 (0x1C, 0x0D) end it. These must match the checks in
                 // _serverSocket_OnSoceketConnect.
-                serverSocket.SetHL7PacketFlag(11, new byte[] { 28, 13 });
+                serverSocket.SetHL7PacketFlag(Hl7ConstData.VT, new byte[] { Hl7ConstData.FS, Hl7ConstData.CR });
 
                 // With several configured ports all of them are opened in one call. A single port
                 // uses the single-port overload. With no ports configured, no listening socket is
@@ -874,8 +875,8 @@ namespace SolroRio.HL7
                         // Only a complete MLLP frame is parsed: start block 0x0B first, then 0x1C
                         // and 0x0D as the last two bytes. A buffer that fails this check is
                         // dropped without a log entry or a reply.
-                        if (rcvData.Original_Buff[0] == 0x0b && rcvData.Original_Buff[rcvData.Original_Buff.Length - 2] == 0x1c
-                            && rcvData.Original_Buff[rcvData.Original_Buff.Length - 1] == 0x0d)
+                        if (rcvData.Original_Buff[0] == Hl7ConstData.VT && rcvData.Original_Buff[rcvData.Original_Buff.Length - 2] == Hl7ConstData.FS
+                            && rcvData.Original_Buff[rcvData.Original_Buff.Length - 1] == Hl7ConstData.CR)
                         {
                             // The MLLP frame is one start byte (0x0B) plus two end bytes (0x1C,
                             // 0x0D), so the payload starts at index 1 and is three bytes shorter

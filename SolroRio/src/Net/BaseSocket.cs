@@ -3,6 +3,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Collections;
 using System.Collections.Generic;
+using SolroRio.Const;
 
 
 namespace SolroRio.Net
@@ -41,12 +42,12 @@ namespace SolroRio.Net
         /// <summary>
         /// Frame start byte that every complete message must begin with.
         /// </summary>
-        public int headFlag = 0x0b;
+        public int headFlag = Hl7ConstData.VT;
         /// <summary>
         /// Frame end bytes. A buffer counts as a complete message only when its last two bytes
         /// match these.
         /// </summary>
-        public byte[] tailFlag = { 0x1c, 0x0d };
+        public byte[] tailFlag = { Hl7ConstData.FS, Hl7ConstData.CR };
         public Queue tempDataList = null;
 
         /// <summary>

@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Linq;
 using SolroRio;
+using SolroRio.Const;
 
 namespace SolroRio.Net
 {
@@ -19,12 +20,12 @@ namespace SolroRio.Net
         /// afterwards; changing it later through SetHL7PacketFlag does not reach connections that
         /// already exist.
         /// </summary>
-        private int headFlag = 0x0B;                                   // begin
+        private int headFlag = Hl7ConstData.VT;                                  // begin
         /// <summary>
         /// End-of-frame marker, always exactly two bytes, because SetHL7PacketFlag ignores any
         /// replacement of a different length.
         /// </summary>
-        private byte[] tailFlag = { 0x1C, 0x0D };                      // end
+        private byte[] tailFlag = { Hl7ConstData.FS, Hl7ConstData.CR };                     // end
 
         /// <summary>
         /// Outgoing TCP command connections; an entry leaves the list on its idle timeout or
