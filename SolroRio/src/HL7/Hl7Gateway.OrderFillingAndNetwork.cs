@@ -248,8 +248,7 @@ namespace SolroRio.HL7
             // The NHapi message is first encoded to text. The observation data is then merged into
             // that text, and null signals that the merge failed.
             string source = parser.Encode(message);
-            bool ret = parse.DoEncodeObservData(ref source, originalData);
-            if (!ret)
+            if (!parse.DoEncodeObservData(ref source, originalData))
             {
                 return null;
             }
@@ -276,8 +275,7 @@ namespace SolroRio.HL7
             // Same as ORF_R04: the encoded message text is extended with the observation data, and
             // null is returned on failure.
             string source = parser.Encode(message);
-            bool ret = parse.DoEncodeObservData(ref source, originalData);
-            if (!ret)
+            if (!parse.DoEncodeObservData(ref source, originalData))
             {
                 return null;
             }

@@ -32,8 +32,7 @@ namespace SolroRio.HL7
                         for (int i = 0; i < mrg.PriorPatientIdentifierListRepetitionsUsed; i++)
                         {
                             PatientIdentifier patientID = new PatientIdentifier();
-                            bool b = GetPatientIDListFromCX(ref patientID, mrg.GetPriorPatientIdentifierList(i));
-                            if (b)
+                            if (GetPatientIDListFromCX(ref patientID, mrg.GetPriorPatientIdentifierList(i)))
                             {
                                 mergePatientInfor.PatientIDList.Add(patientID);
                             }
@@ -48,8 +47,7 @@ namespace SolroRio.HL7
                         for (int i = 0; i < mrg.PriorAlternatePatientIDRepetitionsUsed; i++)
                         {
                             PatientIdentifier patientID = new PatientIdentifier();
-                            bool b = GetPatientIDListFromCX(ref patientID, mrg.GetPriorAlternatePatientID(i));
-                            if (b)
+                            if (GetPatientIDListFromCX(ref patientID, mrg.GetPriorAlternatePatientID(i)))
                             {
                                 mergePatientInfor.AlterPatientIDList.Add(patientID);
                             }
@@ -173,8 +171,7 @@ namespace SolroRio.HL7
                     for (int i = 0; i < pid.PatientIdentifierListRepetitionsUsed; i++)
                     {
                         PatientIdentifier patientID = new PatientIdentifier();
-                        bool bb = GetPatientIDListFromCX(ref patientID, pid.GetPatientIdentifierList(i));
-                        if (bb)
+                        if (GetPatientIDListFromCX(ref patientID, pid.GetPatientIdentifierList(i)))
                         {
                             patientInfor.PatientIDList.Add(patientID);
                         }

@@ -645,8 +645,7 @@ namespace SolroRio.HL7
                         {
                             deviceInforList.otherInfor = queryParameter.messageData;
                             // GetQRF(0) is passed even though no QRF repetition was used.
-                            bool sendRointCount = SendORF_R04(destInfor, message.QRD, message.GetQRF(0), deviceInforList);
-                            if (sendRointCount)
+                            if (SendORF_R04(destInfor, message.QRD, message.GetQRF(0), deviceInforList))
                             {
                                 ret = AcknownledgemenType.Accept;
                             }
@@ -718,8 +717,7 @@ namespace SolroRio.HL7
                                 if (deviceInforList.lstDevice.Count > 0)
                                 {
                                     deviceInforList.otherInfor = queryParameter.messageData;
-                                    bool sendRointCount = SendORF_R04(destInfor, message.QRD, message.GetQRF(0), deviceInforList);
-                                    if (sendRointCount)
+                                    if (SendORF_R04(destInfor, message.QRD, message.GetQRF(0), deviceInforList))
                                     {
                                         ret = AcknownledgemenType.Accept;
                                     }
