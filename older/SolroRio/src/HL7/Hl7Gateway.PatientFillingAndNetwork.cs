@@ -658,7 +658,7 @@ namespace SolroRio.HL7
                 }
                 // The listener is given the same start byte (11) and closing pair (0x1C, 0x0D)
                 // that the framing code in this file adds and strips.
-                _serverSocket.SetHL7PacketFlag(11, new Byte[] { 0x1C, (byte)0x0D });
+                _serverSocket.SetHL7PacketFlag(11, new Byte[] { 0x1C, 0x0D });
                 _serverSocket.OpenServerListening(_config.LocalPort);            
             }
             catch (Exception ex)
