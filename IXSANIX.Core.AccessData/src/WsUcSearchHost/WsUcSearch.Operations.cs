@@ -3,113 +3,113 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
     
     public partial class WsUcSearch : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private GetElectronicStampCompletedEventHandler bt;
+        private GetElectronicStampCompletedEventHandler getElectronicStampCompleted;
         
-        private GetRegistedExamTableMoreCompletedEventHandler bu;
+        private GetRegistedExamTableMoreCompletedEventHandler getRegistedExamTableMoreCompleted;
         
-        private GetAssignRegistedCompletedEventHandler bv;
+        private GetAssignRegistedCompletedEventHandler getAssignRegistedCompleted;
         
-        private GetRegistedExamTableCountCompletedEventHandler bw;
+        private GetRegistedExamTableCountCompletedEventHandler getRegistedExamTableCountCompleted;
         
-        private GetRegistedTableByExamIDCompletedEventHandler bx;
+        private GetRegistedTableByExamIDCompletedEventHandler getRegistedTableByExamIDCompleted;
         
-        private GetHistoryDataByPatient_IDCompletedEventHandler bz;
+        private GetHistoryDataByPatient_IDCompletedEventHandler getHistoryDataByPatient_IDCompleted;
         
-        private GetExamStatusByNameCompletedEventHandler ca;
+        private GetExamStatusByNameCompletedEventHandler getExamStatusByNameCompleted;
         
-        private GetRequestTableCompletedEventHandler cb;
+        private GetRequestTableCompletedEventHandler getRequestTableCompleted;
         
-        private GetExamedTableByMoreCompletedEventHandler cc;
+        private GetExamedTableByMoreCompletedEventHandler getExamedTableByMoreCompleted;
         
-        private GetExamedTableByExamIDCompletedEventHandler cd;
+        private GetExamedTableByExamIDCompletedEventHandler getExamedTableByExamIDCompleted;
         
-        private GetPatientInfoAndExamTableCompletedEventHandler ce;
+        private GetPatientInfoAndExamTableCompletedEventHandler getPatientInfoAndExamTableCompleted;
         
-        private GetRetrieveTableCompletedEventHandler cf;
+        private GetRetrieveTableCompletedEventHandler getRetrieveTableCompleted;
         
-        private GetExamDataByPatientIdCompletedEventHandler cg;
+        private GetExamDataByPatientIdCompletedEventHandler getExamDataByPatientIdCompleted;
         
-        private GetPatientInfoCompletedEventHandler ch;
+        private GetPatientInfoCompletedEventHandler getPatientInfoCompleted;
         
-        private GetPatientInfoExamCountCompletedEventHandler ci;
+        private GetPatientInfoExamCountCompletedEventHandler getPatientInfoExamCountCompleted;
         
-        private PatientInfoCompletedEventHandler cj;
+        private PatientInfoCompletedEventHandler patientInfoCompleted;
         
-        private PatientInfoAdvancedSearchCompletedEventHandler ck;
+        private PatientInfoAdvancedSearchCompletedEventHandler patientInfoAdvancedSearchCompleted;
         
-        private GetPatientInfoCountCompletedEventHandler cl;
+        private GetPatientInfoCountCompletedEventHandler getPatientInfoCountCompleted;
         
-        private GetExamInfoByPatientIDCompletedEventHandler cm;
+        private GetExamInfoByPatientIDCompletedEventHandler getExamInfoByPatientIDCompleted;
         
-        private GetPatientInfoExamCountByMoreCompletedEventHandler cn;
+        private GetPatientInfoExamCountByMoreCompletedEventHandler getPatientInfoExamCountByMoreCompleted;
         
-        private GetExamedTableCountCompletedEventHandler co;
+        private GetExamedTableCountCompletedEventHandler getExamedTableCountCompleted;
         
-        private GetViewPatientinfoExammasterByExamIdCompletedEventHandler cp;
+        private GetViewPatientinfoExammasterByExamIdCompletedEventHandler getViewPatientinfoExammasterByExamIdCompleted;
         
-        private GetRetrieveTableCountCompletedEventHandler cq;
+        private GetRetrieveTableCountCompletedEventHandler getRetrieveTableCountCompleted;
         
-        private GetRetrieveTableCount2CompletedEventHandler cr;
+        private GetRetrieveTableCount2CompletedEventHandler getRetrieveTableCount2Completed;
         
-        private GetDeptListTableCompletedEventHandler cs;
+        private GetDeptListTableCompletedEventHandler getDeptListTableCompleted;
         
-        private GetExamIdByPatientIdCompletedEventHandler ct;
+        private GetExamIdByPatientIdCompletedEventHandler getExamIdByPatientIdCompleted;
         
-        private GetExamClassListTableCompletedEventHandler cu;
+        private GetExamClassListTableCompletedEventHandler getExamClassListTableCompleted;
         
-        private GetPatientSourceTableCompletedEventHandler cv;
+        private GetPatientSourceTableCompletedEventHandler getPatientSourceTableCompleted;
         
-        private GetExamResultStatusTableCompletedEventHandler cw;
+        private GetExamResultStatusTableCompletedEventHandler getExamResultStatusTableCompleted;
         
-        private GetDeviceListTableCompletedEventHandler cx;
+        private GetDeviceListTableCompletedEventHandler getDeviceListTableCompleted;
         
-        private DeletePatientInfoCompletedEventHandler cy;
+        private DeletePatientInfoCompletedEventHandler deletePatientInfoCompleted;
         
-        private GetPrintStatusTableCompletedEventHandler cz;
+        private GetPrintStatusTableCompletedEventHandler getPrintStatusTableCompleted;
         
-        private DeleteExamInfoByIdCompletedEventHandler da;
+        private DeleteExamInfoByIdCompletedEventHandler deleteExamInfoByIdCompleted;
         
-        private GetUploadStatusTableCompletedEventHandler db;
+        private GetUploadStatusTableCompletedEventHandler getUploadStatusTableCompleted;
         
-        private GetExportStatusTableCompletedEventHandler dc;
+        private GetExportStatusTableCompletedEventHandler getExportStatusTableCompleted;
         
-        private GetSexTableCompletedEventHandler dd;
+        private GetSexTableCompletedEventHandler getSexTableCompleted;
         
-        private CancelRecordsCompletedEventHandler de;
+        private CancelRecordsCompletedEventHandler cancelRecordsCompleted;
         
-        private XmlToExam_masterCompletedEventHandler df;
+        private XmlToExam_masterCompletedEventHandler xmlToExam_masterCompleted;
         
-        private XmlToExam_masterforSignatureCompletedEventHandler dg;
+        private XmlToExam_masterforSignatureCompletedEventHandler xmlToExam_masterforSignatureCompleted;
         
-        private GetComparisonRecordCompletedEventHandler dh;
+        private GetComparisonRecordCompletedEventHandler getComparisonRecordCompleted;
         
-        private DeletePatientInfoByIdCompletedEventHandler di;
+        private DeletePatientInfoByIdCompletedEventHandler deletePatientInfoByIdCompleted;
         
-        private GetSeverityTableCompletedEventHandler dj;
+        private GetSeverityTableCompletedEventHandler getSeverityTableCompleted;
         
-        private DisableExamItemCompletedEventHandler dk;
+        private DisableExamItemCompletedEventHandler disableExamItemCompleted;
         
-        private UpdateResultStatusToRegisterCompletedEventHandler dl;
+        private UpdateResultStatusToRegisterCompletedEventHandler updateResultStatusToRegisterCompleted;
         
-        private UpdateResultStatusToExamedCompletedEventHandler dm;
+        private UpdateResultStatusToExamedCompletedEventHandler updateResultStatusToExamedCompleted;
         
-        private GetDataByExamidAndStatusCompletedEventHandler dn;
+        private GetDataByExamidAndStatusCompletedEventHandler getDataByExamidAndStatusCompleted;
         
-        private UpdateConsultationCompletedEventHandler dp;
+        private UpdateConsultationCompletedEventHandler updateConsultationCompleted;
         
-        private GetExamInfoByExamIdCompletedEventHandler dq;
+        private GetExamInfoByExamIdCompletedEventHandler getExamInfoByExamIdCompleted;
         
-        private GetExamInfoByGUIDCompletedEventHandler dr;
+        private GetExamInfoByGUIDCompletedEventHandler getExamInfoByGUIDCompleted;
         
-        private GetExamInfoByPatientIdAndExamDateCompletedEventHandler ds;
+        private GetExamInfoByPatientIdAndExamDateCompletedEventHandler getExamInfoByPatientIdAndExamDateCompleted;
         
-        private UpdateResultStatusToDiagnosedCompletedEventHandler du;
+        private UpdateResultStatusToDiagnosedCompletedEventHandler updateResultStatusToDiagnosedCompleted;
         
-        private GetDiagnoseCompletedEventHandler dv;
+        private GetDiagnoseCompletedEventHandler getDiagnoseCompleted;
         
-        private UpdateRecordStatusCompletedEventHandler ew;
+        private UpdateRecordStatusCompletedEventHandler updateRecordStatusCompleted;
         
-        private UpdateAppointRecordStatusCompletedEventHandler ex;
+        private UpdateAppointRecordStatusCompletedEventHandler updateAppointRecordStatusCompleted;
         
         /// <remarks/>
         public event GetConsultationListCount2CompletedEventHandler GetConsultationListCount2Completed;

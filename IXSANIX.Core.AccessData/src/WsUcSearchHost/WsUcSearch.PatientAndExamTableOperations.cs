@@ -72,9 +72,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         private void OnGetRequestTableOperationCompleted(object arg) {
             // When cb is null the finished result is dropped, and nothing else reports the
             // outcome.
-            if ((this.cb != null)) {
+            if ((this.getRequestTableCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb(this, new GetRequestTableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getRequestTableCompleted(this, new GetRequestTableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -125,9 +125,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         
         private void OnGetExamedTableByMoreOperationCompleted(object arg) {
             // Without cc the reply is received and then discarded.
-            if ((this.cc != null)) {
+            if ((this.getExamedTableByMoreCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cc(this, new GetExamedTableByMoreCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getExamedTableByMoreCompleted(this, new GetExamedTableByMoreCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -159,9 +159,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         
         private void OnGetExamedTableByExamIDOperationCompleted(object arg) {
             // If cd is null, neither the result nor any Error is reported anywhere.
-            if ((this.cd != null)) {
+            if ((this.getExamedTableByExamIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cd(this, new GetExamedTableByExamIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getExamedTableByExamIDCompleted(this, new GetExamedTableByExamIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -189,9 +189,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         
         private void OnGetPatientInfoAndExamTableOperationCompleted(object arg) {
             // Both results and failures reach the caller only through ce.
-            if ((this.ce != null)) {
+            if ((this.getPatientInfoAndExamTableCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ce(this, new GetPatientInfoAndExamTableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPatientInfoAndExamTableCompleted(this, new GetPatientInfoAndExamTableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -284,9 +284,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         
         private void OnGetRetrieveTableOperationCompleted(object arg) {
             // When cf is null the table is received and then thrown away.
-            if ((this.cf != null)) {
+            if ((this.getRetrieveTableCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cf(this, new GetRetrieveTableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getRetrieveTableCompleted(this, new GetRetrieveTableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -318,9 +318,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         
         private void OnGetExamDataByPatientIdOperationCompleted(object arg) {
             // cg decides whether the outcome is delivered.
-            if ((this.cg != null)) {
+            if ((this.getExamDataByPatientIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cg(this, new GetExamDataByPatientIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getExamDataByPatientIdCompleted(this, new GetExamDataByPatientIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -381,9 +381,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         
         private void OnGetPatientInfoOperationCompleted(object arg) {
             // Results and errors for GetPatientInfo reach the caller only through ch.
-            if ((this.ch != null)) {
+            if ((this.getPatientInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ch(this, new GetPatientInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPatientInfoCompleted(this, new GetPatientInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -436,9 +436,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         
         private void OnGetPatientInfoExamCountOperationCompleted(object arg) {
             // If ci is null, the count is lost.
-            if ((this.ci != null)) {
+            if ((this.getPatientInfoExamCountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ci(this, new GetPatientInfoExamCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPatientInfoExamCountCompleted(this, new GetPatientInfoExamCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -485,9 +485,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         
         private void OnPatientInfoOperationCompleted(object arg) {
             // cj gates delivery of the PatientInfo outcome.
-            if ((this.cj != null)) {
+            if ((this.patientInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cj(this, new PatientInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.patientInfoCompleted(this, new PatientInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -529,9 +529,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         
         private void OnPatientInfoAdvancedSearchOperationCompleted(object arg) {
             // Without ck the reply is dropped.
-            if ((this.ck != null)) {
+            if ((this.patientInfoAdvancedSearchCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ck(this, new PatientInfoAdvancedSearchCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.patientInfoAdvancedSearchCompleted(this, new PatientInfoAdvancedSearchCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -573,9 +573,9 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         
         private void OnGetPatientInfoCountOperationCompleted(object arg) {
             // cl decides whether the count reaches the caller.
-            if ((this.cl != null)) {
+            if ((this.getPatientInfoCountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cl(this, new GetPatientInfoCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPatientInfoCountCompleted(this, new GetPatientInfoCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -14,12 +14,12 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         /// </summary>
         public event UpdateRecordStatusCompletedEventHandler UpdateRecordStatusCompleted {
             add {
-                this.ew = ((UpdateRecordStatusCompletedEventHandler)(System.Delegate.Combine(this.ew, value)));
+                this.updateRecordStatusCompleted = ((UpdateRecordStatusCompletedEventHandler)(System.Delegate.Combine(this.updateRecordStatusCompleted, value)));
             }
             remove {
                 // Remove takes out only the last matching entry. Removing a handler that was never
                 // added changes nothing, and removing the last handler leaves the delegate null.
-                this.ew = ((UpdateRecordStatusCompletedEventHandler)(System.Delegate.Remove(this.ew, value)));
+                this.updateRecordStatusCompleted = ((UpdateRecordStatusCompletedEventHandler)(System.Delegate.Remove(this.updateRecordStatusCompleted, value)));
             }
         }
         
@@ -29,10 +29,10 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         /// </summary>
         public event UpdateAppointRecordStatusCompletedEventHandler UpdateAppointRecordStatusCompleted {
             add {
-                this.ex = ((UpdateAppointRecordStatusCompletedEventHandler)(System.Delegate.Combine(this.ex, value)));
+                this.updateAppointRecordStatusCompleted = ((UpdateAppointRecordStatusCompletedEventHandler)(System.Delegate.Combine(this.updateAppointRecordStatusCompleted, value)));
             }
             remove {
-                this.ex = ((UpdateAppointRecordStatusCompletedEventHandler)(System.Delegate.Remove(this.ex, value)));
+                this.updateAppointRecordStatusCompleted = ((UpdateAppointRecordStatusCompletedEventHandler)(System.Delegate.Remove(this.updateAppointRecordStatusCompleted, value)));
             }
         }
         

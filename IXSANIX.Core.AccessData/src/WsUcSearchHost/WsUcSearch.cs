@@ -14,14 +14,14 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
             add {
                 // Combine builds a new invocation list rather than changing the old one. A raise
                 // that has already read the list keeps the handlers it saw.
-                this.bt = ((GetElectronicStampCompletedEventHandler)(System.Delegate.Combine(this.bt, value)));
+                this.getElectronicStampCompleted = ((GetElectronicStampCompletedEventHandler)(System.Delegate.Combine(this.getElectronicStampCompleted, value)));
             }
             // Delegate.Remove takes out the last matching occurrence only. A handler added twice
             // has to be removed twice before it stops being called.
             remove {
                 // Removing the only remaining handler makes the result null. Removing a handler
                 // that was never added returns the list unchanged and throws nothing.
-                this.bt = ((GetElectronicStampCompletedEventHandler)(System.Delegate.Remove(this.bt, value)));
+                this.getElectronicStampCompleted = ((GetElectronicStampCompletedEventHandler)(System.Delegate.Remove(this.getElectronicStampCompleted, value)));
             }
         }
 
@@ -30,12 +30,12 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
             // Adding the same handler twice is not rejected. It is then called twice for each
             // completion.
             add {
-                this.bu = ((GetRegistedExamTableMoreCompletedEventHandler)(System.Delegate.Combine(this.bu, value)));
+                this.getRegistedExamTableMoreCompleted = ((GetRegistedExamTableMoreCompletedEventHandler)(System.Delegate.Combine(this.getRegistedExamTableMoreCompleted, value)));
             }
             // Removal matches on both target and method. A new delegate over the same instance
             // method removes the earlier subscription, but a separately created lambda does not.
             remove {
-                this.bu = ((GetRegistedExamTableMoreCompletedEventHandler)(System.Delegate.Remove(this.bu, value)));
+                this.getRegistedExamTableMoreCompleted = ((GetRegistedExamTableMoreCompletedEventHandler)(System.Delegate.Remove(this.getRegistedExamTableMoreCompleted, value)));
             }
         }
 
@@ -45,12 +45,12 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
             // The cast back from Delegate cannot fail here. Combine of two delegates of the same
             // type returns that type.
             add {
-                this.bv = ((GetAssignRegistedCompletedEventHandler)(System.Delegate.Combine(this.bv, value)));
+                this.getAssignRegistedCompleted = ((GetAssignRegistedCompletedEventHandler)(System.Delegate.Combine(this.getAssignRegistedCompleted, value)));
             }
             // The stored list goes back to null once every subscriber is removed, so any code that
             // reads it must treat null as "no subscribers".
             remove {
-                this.bv = ((GetAssignRegistedCompletedEventHandler)(System.Delegate.Remove(this.bv, value)));
+                this.getAssignRegistedCompleted = ((GetAssignRegistedCompletedEventHandler)(System.Delegate.Remove(this.getAssignRegistedCompleted, value)));
             }
         }
 
@@ -59,11 +59,11 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
             // Like the other events in this class, this one stores its handlers through the same
             // Combine and Remove pattern.
             add {
-                this.bw = ((GetRegistedExamTableCountCompletedEventHandler)(System.Delegate.Combine(this.bw, value)));
+                this.getRegistedExamTableCountCompleted = ((GetRegistedExamTableCountCompletedEventHandler)(System.Delegate.Combine(this.getRegistedExamTableCountCompleted, value)));
             }
             // Unsubscribing with null leaves the subscriber list as it is.
             remove {
-                this.bw = ((GetRegistedExamTableCountCompletedEventHandler)(System.Delegate.Remove(this.bw, value)));
+                this.getRegistedExamTableCountCompleted = ((GetRegistedExamTableCountCompletedEventHandler)(System.Delegate.Remove(this.getRegistedExamTableCountCompleted, value)));
             }
         }
 
@@ -72,12 +72,12 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
             // Handlers run in the order they were added, because Combine appends the new handler
             // to the end of the invocation list.
             add {
-                this.bx = ((GetRegistedTableByExamIDCompletedEventHandler)(System.Delegate.Combine(this.bx, value)));
+                this.getRegistedTableByExamIDCompleted = ((GetRegistedTableByExamIDCompletedEventHandler)(System.Delegate.Combine(this.getRegistedTableByExamIDCompleted, value)));
             }
             // Removing a handler that appears in the middle of the list keeps the others in their
             // original order.
             remove {
-                this.bx = ((GetRegistedTableByExamIDCompletedEventHandler)(System.Delegate.Remove(this.bx, value)));
+                this.getRegistedTableByExamIDCompleted = ((GetRegistedTableByExamIDCompletedEventHandler)(System.Delegate.Remove(this.getRegistedTableByExamIDCompleted, value)));
             }
         }
 
@@ -86,10 +86,10 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
             // Each event has its own handler list. Subscribing here does not affect the other
             // completion events.
             add {
-                this.bz = ((GetHistoryDataByPatient_IDCompletedEventHandler)(System.Delegate.Combine(this.bz, value)));
+                this.getHistoryDataByPatient_IDCompleted = ((GetHistoryDataByPatient_IDCompletedEventHandler)(System.Delegate.Combine(this.getHistoryDataByPatient_IDCompleted, value)));
             }
             remove {
-                this.bz = ((GetHistoryDataByPatient_IDCompletedEventHandler)(System.Delegate.Remove(this.bz, value)));
+                this.getHistoryDataByPatient_IDCompleted = ((GetHistoryDataByPatient_IDCompletedEventHandler)(System.Delegate.Remove(this.getHistoryDataByPatient_IDCompleted, value)));
             }
         }
 
@@ -98,12 +98,12 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
             // Combine accepts a multicast value as well, and its handlers are appended in their
             // own order.
             add {
-                this.ca = ((GetExamStatusByNameCompletedEventHandler)(System.Delegate.Combine(this.ca, value)));
+                this.getExamStatusByNameCompleted = ((GetExamStatusByNameCompletedEventHandler)(System.Delegate.Combine(this.getExamStatusByNameCompleted, value)));
             }
             // Passing a multicast value removes it only if its whole sequence appears contiguously
             // in the current list. Otherwise nothing changes.
             remove {
-                this.ca = ((GetExamStatusByNameCompletedEventHandler)(System.Delegate.Remove(this.ca, value)));
+                this.getExamStatusByNameCompleted = ((GetExamStatusByNameCompletedEventHandler)(System.Delegate.Remove(this.getExamStatusByNameCompleted, value)));
             }
         }
 
@@ -112,40 +112,40 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
             // This follows the same add pattern as the other events. The list is replaced on each
             // add and never modified in place.
             add {
-                this.cb = ((GetRequestTableCompletedEventHandler)(System.Delegate.Combine(this.cb, value)));
+                this.getRequestTableCompleted = ((GetRequestTableCompletedEventHandler)(System.Delegate.Combine(this.getRequestTableCompleted, value)));
             }
             remove {
-                this.cb = ((GetRequestTableCompletedEventHandler)(System.Delegate.Remove(this.cb, value)));
+                this.getRequestTableCompleted = ((GetRequestTableCompletedEventHandler)(System.Delegate.Remove(this.getRequestTableCompleted, value)));
             }
         }
 
         /// <remarks/>
         public event GetExamedTableByMoreCompletedEventHandler GetExamedTableByMoreCompleted {
             add {
-                this.cc = ((GetExamedTableByMoreCompletedEventHandler)(System.Delegate.Combine(this.cc, value)));
+                this.getExamedTableByMoreCompleted = ((GetExamedTableByMoreCompletedEventHandler)(System.Delegate.Combine(this.getExamedTableByMoreCompleted, value)));
             }
             remove {
-                this.cc = ((GetExamedTableByMoreCompletedEventHandler)(System.Delegate.Remove(this.cc, value)));
+                this.getExamedTableByMoreCompleted = ((GetExamedTableByMoreCompletedEventHandler)(System.Delegate.Remove(this.getExamedTableByMoreCompleted, value)));
             }
         }
 
         /// <remarks/>
         public event GetExamedTableByExamIDCompletedEventHandler GetExamedTableByExamIDCompleted {
             add {
-                this.cd = ((GetExamedTableByExamIDCompletedEventHandler)(System.Delegate.Combine(this.cd, value)));
+                this.getExamedTableByExamIDCompleted = ((GetExamedTableByExamIDCompletedEventHandler)(System.Delegate.Combine(this.getExamedTableByExamIDCompleted, value)));
             }
             remove {
-                this.cd = ((GetExamedTableByExamIDCompletedEventHandler)(System.Delegate.Remove(this.cd, value)));
+                this.getExamedTableByExamIDCompleted = ((GetExamedTableByExamIDCompletedEventHandler)(System.Delegate.Remove(this.getExamedTableByExamIDCompleted, value)));
             }
         }
 
         /// <remarks/>
         public event GetPatientInfoAndExamTableCompletedEventHandler GetPatientInfoAndExamTableCompleted {
             add {
-                this.ce = ((GetPatientInfoAndExamTableCompletedEventHandler)(System.Delegate.Combine(this.ce, value)));
+                this.getPatientInfoAndExamTableCompleted = ((GetPatientInfoAndExamTableCompletedEventHandler)(System.Delegate.Combine(this.getPatientInfoAndExamTableCompleted, value)));
             }
             remove {
-                this.ce = ((GetPatientInfoAndExamTableCompletedEventHandler)(System.Delegate.Remove(this.ce, value)));
+                this.getPatientInfoAndExamTableCompleted = ((GetPatientInfoAndExamTableCompletedEventHandler)(System.Delegate.Remove(this.getPatientInfoAndExamTableCompleted, value)));
             }
         }
 
@@ -154,40 +154,40 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
             // Retrieval completions are delivered only to handlers that were present when the list
             // was read for the raise.
             add {
-                this.cf = ((GetRetrieveTableCompletedEventHandler)(System.Delegate.Combine(this.cf, value)));
+                this.getRetrieveTableCompleted = ((GetRetrieveTableCompletedEventHandler)(System.Delegate.Combine(this.getRetrieveTableCompleted, value)));
             }
             remove {
-                this.cf = ((GetRetrieveTableCompletedEventHandler)(System.Delegate.Remove(this.cf, value)));
+                this.getRetrieveTableCompleted = ((GetRetrieveTableCompletedEventHandler)(System.Delegate.Remove(this.getRetrieveTableCompleted, value)));
             }
         }
 
         /// <remarks/>
         public event GetExamDataByPatientIdCompletedEventHandler GetExamDataByPatientIdCompleted {
             add {
-                this.cg = ((GetExamDataByPatientIdCompletedEventHandler)(System.Delegate.Combine(this.cg, value)));
+                this.getExamDataByPatientIdCompleted = ((GetExamDataByPatientIdCompletedEventHandler)(System.Delegate.Combine(this.getExamDataByPatientIdCompleted, value)));
             }
             remove {
-                this.cg = ((GetExamDataByPatientIdCompletedEventHandler)(System.Delegate.Remove(this.cg, value)));
+                this.getExamDataByPatientIdCompleted = ((GetExamDataByPatientIdCompletedEventHandler)(System.Delegate.Remove(this.getExamDataByPatientIdCompleted, value)));
             }
         }
 
         /// <remarks/>
         public event GetPatientInfoCompletedEventHandler GetPatientInfoCompleted {
             add {
-                this.ch = ((GetPatientInfoCompletedEventHandler)(System.Delegate.Combine(this.ch, value)));
+                this.getPatientInfoCompleted = ((GetPatientInfoCompletedEventHandler)(System.Delegate.Combine(this.getPatientInfoCompleted, value)));
             }
             remove {
-                this.ch = ((GetPatientInfoCompletedEventHandler)(System.Delegate.Remove(this.ch, value)));
+                this.getPatientInfoCompleted = ((GetPatientInfoCompletedEventHandler)(System.Delegate.Remove(this.getPatientInfoCompleted, value)));
             }
         }
 
         /// <remarks/>
         public event GetPatientInfoExamCountCompletedEventHandler GetPatientInfoExamCountCompleted {
             add {
-                this.ci = ((GetPatientInfoExamCountCompletedEventHandler)(System.Delegate.Combine(this.ci, value)));
+                this.getPatientInfoExamCountCompleted = ((GetPatientInfoExamCountCompletedEventHandler)(System.Delegate.Combine(this.getPatientInfoExamCountCompleted, value)));
             }
             remove {
-                this.ci = ((GetPatientInfoExamCountCompletedEventHandler)(System.Delegate.Remove(this.ci, value)));
+                this.getPatientInfoExamCountCompleted = ((GetPatientInfoExamCountCompletedEventHandler)(System.Delegate.Remove(this.getPatientInfoExamCountCompleted, value)));
             }
         }
 
@@ -196,80 +196,80 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
             // The event name has no "Get" prefix, but the accessors work exactly like those of the
             // other events.
             add {
-                this.cj = ((PatientInfoCompletedEventHandler)(System.Delegate.Combine(this.cj, value)));
+                this.patientInfoCompleted = ((PatientInfoCompletedEventHandler)(System.Delegate.Combine(this.patientInfoCompleted, value)));
             }
             remove {
-                this.cj = ((PatientInfoCompletedEventHandler)(System.Delegate.Remove(this.cj, value)));
+                this.patientInfoCompleted = ((PatientInfoCompletedEventHandler)(System.Delegate.Remove(this.patientInfoCompleted, value)));
             }
         }
 
         /// <remarks/>
         public event PatientInfoAdvancedSearchCompletedEventHandler PatientInfoAdvancedSearchCompleted {
             add {
-                this.ck = ((PatientInfoAdvancedSearchCompletedEventHandler)(System.Delegate.Combine(this.ck, value)));
+                this.patientInfoAdvancedSearchCompleted = ((PatientInfoAdvancedSearchCompletedEventHandler)(System.Delegate.Combine(this.patientInfoAdvancedSearchCompleted, value)));
             }
             remove {
-                this.ck = ((PatientInfoAdvancedSearchCompletedEventHandler)(System.Delegate.Remove(this.ck, value)));
+                this.patientInfoAdvancedSearchCompleted = ((PatientInfoAdvancedSearchCompletedEventHandler)(System.Delegate.Remove(this.patientInfoAdvancedSearchCompleted, value)));
             }
         }
 
         /// <remarks/>
         public event GetPatientInfoCountCompletedEventHandler GetPatientInfoCountCompleted {
             add {
-                this.cl = ((GetPatientInfoCountCompletedEventHandler)(System.Delegate.Combine(this.cl, value)));
+                this.getPatientInfoCountCompleted = ((GetPatientInfoCountCompletedEventHandler)(System.Delegate.Combine(this.getPatientInfoCountCompleted, value)));
             }
             remove {
-                this.cl = ((GetPatientInfoCountCompletedEventHandler)(System.Delegate.Remove(this.cl, value)));
+                this.getPatientInfoCountCompleted = ((GetPatientInfoCountCompletedEventHandler)(System.Delegate.Remove(this.getPatientInfoCountCompleted, value)));
             }
         }
 
         /// <remarks/>
         public event GetExamInfoByPatientIDCompletedEventHandler GetExamInfoByPatientIDCompleted {
             add {
-                this.cm = ((GetExamInfoByPatientIDCompletedEventHandler)(System.Delegate.Combine(this.cm, value)));
+                this.getExamInfoByPatientIDCompleted = ((GetExamInfoByPatientIDCompletedEventHandler)(System.Delegate.Combine(this.getExamInfoByPatientIDCompleted, value)));
             }
             remove {
-                this.cm = ((GetExamInfoByPatientIDCompletedEventHandler)(System.Delegate.Remove(this.cm, value)));
+                this.getExamInfoByPatientIDCompleted = ((GetExamInfoByPatientIDCompletedEventHandler)(System.Delegate.Remove(this.getExamInfoByPatientIDCompleted, value)));
             }
         }
 
         /// <remarks/>
         public event GetPatientInfoExamCountByMoreCompletedEventHandler GetPatientInfoExamCountByMoreCompleted {
             add {
-                this.cn = ((GetPatientInfoExamCountByMoreCompletedEventHandler)(System.Delegate.Combine(this.cn, value)));
+                this.getPatientInfoExamCountByMoreCompleted = ((GetPatientInfoExamCountByMoreCompletedEventHandler)(System.Delegate.Combine(this.getPatientInfoExamCountByMoreCompleted, value)));
             }
             remove {
-                this.cn = ((GetPatientInfoExamCountByMoreCompletedEventHandler)(System.Delegate.Remove(this.cn, value)));
+                this.getPatientInfoExamCountByMoreCompleted = ((GetPatientInfoExamCountByMoreCompletedEventHandler)(System.Delegate.Remove(this.getPatientInfoExamCountByMoreCompleted, value)));
             }
         }
 
         /// <remarks/>
         public event GetExamedTableCountCompletedEventHandler GetExamedTableCountCompleted {
             add {
-                this.co = ((GetExamedTableCountCompletedEventHandler)(System.Delegate.Combine(this.co, value)));
+                this.getExamedTableCountCompleted = ((GetExamedTableCountCompletedEventHandler)(System.Delegate.Combine(this.getExamedTableCountCompleted, value)));
             }
             remove {
-                this.co = ((GetExamedTableCountCompletedEventHandler)(System.Delegate.Remove(this.co, value)));
+                this.getExamedTableCountCompleted = ((GetExamedTableCountCompletedEventHandler)(System.Delegate.Remove(this.getExamedTableCountCompleted, value)));
             }
         }
 
         /// <remarks/>
         public event GetViewPatientinfoExammasterByExamIdCompletedEventHandler GetViewPatientinfoExammasterByExamIdCompleted {
             add {
-                this.cp = ((GetViewPatientinfoExammasterByExamIdCompletedEventHandler)(System.Delegate.Combine(this.cp, value)));
+                this.getViewPatientinfoExammasterByExamIdCompleted = ((GetViewPatientinfoExammasterByExamIdCompletedEventHandler)(System.Delegate.Combine(this.getViewPatientinfoExammasterByExamIdCompleted, value)));
             }
             remove {
-                this.cp = ((GetViewPatientinfoExammasterByExamIdCompletedEventHandler)(System.Delegate.Remove(this.cp, value)));
+                this.getViewPatientinfoExammasterByExamIdCompleted = ((GetViewPatientinfoExammasterByExamIdCompletedEventHandler)(System.Delegate.Remove(this.getViewPatientinfoExammasterByExamIdCompleted, value)));
             }
         }
 
         /// <remarks/>
         public event GetRetrieveTableCountCompletedEventHandler GetRetrieveTableCountCompleted {
             add {
-                this.cq = ((GetRetrieveTableCountCompletedEventHandler)(System.Delegate.Combine(this.cq, value)));
+                this.getRetrieveTableCountCompleted = ((GetRetrieveTableCountCompletedEventHandler)(System.Delegate.Combine(this.getRetrieveTableCountCompleted, value)));
             }
             remove {
-                this.cq = ((GetRetrieveTableCountCompletedEventHandler)(System.Delegate.Remove(this.cq, value)));
+                this.getRetrieveTableCountCompleted = ((GetRetrieveTableCountCompletedEventHandler)(System.Delegate.Remove(this.getRetrieveTableCountCompleted, value)));
             }
         }
 
@@ -278,10 +278,10 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
             // This event is separate from GetRetrieveTableCountCompleted. Handlers for one are not
             // called for the other.
             add {
-                this.cr = ((GetRetrieveTableCount2CompletedEventHandler)(System.Delegate.Combine(this.cr, value)));
+                this.getRetrieveTableCount2Completed = ((GetRetrieveTableCount2CompletedEventHandler)(System.Delegate.Combine(this.getRetrieveTableCount2Completed, value)));
             }
             remove {
-                this.cr = ((GetRetrieveTableCount2CompletedEventHandler)(System.Delegate.Remove(this.cr, value)));
+                this.getRetrieveTableCount2Completed = ((GetRetrieveTableCount2CompletedEventHandler)(System.Delegate.Remove(this.getRetrieveTableCount2Completed, value)));
             }
         }
 
@@ -290,10 +290,10 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
             // A subscriber that is never removed stays referenced by this proxy for as long as the
             // proxy instance is alive.
             add {
-                this.cs = ((GetDeptListTableCompletedEventHandler)(System.Delegate.Combine(this.cs, value)));
+                this.getDeptListTableCompleted = ((GetDeptListTableCompletedEventHandler)(System.Delegate.Combine(this.getDeptListTableCompleted, value)));
             }
             remove {
-                this.cs = ((GetDeptListTableCompletedEventHandler)(System.Delegate.Remove(this.cs, value)));
+                this.getDeptListTableCompleted = ((GetDeptListTableCompletedEventHandler)(System.Delegate.Remove(this.getDeptListTableCompleted, value)));
             }
         }
 
@@ -302,10 +302,10 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
             // This is the last of the completion events. Each event's accessors read and write
             // only their own backing list.
             add {
-                this.ct = ((GetExamIdByPatientIdCompletedEventHandler)(System.Delegate.Combine(this.ct, value)));
+                this.getExamIdByPatientIdCompleted = ((GetExamIdByPatientIdCompletedEventHandler)(System.Delegate.Combine(this.getExamIdByPatientIdCompleted, value)));
             }
             remove {
-                this.ct = ((GetExamIdByPatientIdCompletedEventHandler)(System.Delegate.Remove(this.ct, value)));
+                this.getExamIdByPatientIdCompleted = ((GetExamIdByPatientIdCompletedEventHandler)(System.Delegate.Remove(this.getExamIdByPatientIdCompleted, value)));
             }
         }
     }
