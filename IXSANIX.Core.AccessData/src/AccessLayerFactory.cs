@@ -322,10 +322,7 @@ namespace IXSANIX.Core.AccessData
         {
             // model is not read; this overload always returns a new PostgreSQL-backed instance,
             // whatever DbType reports.
-            AcServerConfigBaseSettingByPostgreSQL acscbs = new AcServerConfigBaseSettingByPostgreSQL(); 
-            AcServerConfigBaseSetting acServerConfigBaseSetting;
-            acServerConfigBaseSetting = acscbs;
-            return acServerConfigBaseSetting;
+            return new AcServerConfigBaseSettingByPostgreSQL();
         }
         
     }
