@@ -70,7 +70,7 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         /// Error or Cancelled set instead of a usable result.
         /// </summary>
         private void OnGetRequestTableOperationCompleted(object arg) {
-            // When cb is null the finished result is dropped, and nothing else reports the
+            // When getRequestTableCompleted is null the finished result is dropped, and nothing else reports the
             // outcome.
             if ((this.getRequestTableCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -124,7 +124,7 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnGetExamedTableByMoreOperationCompleted(object arg) {
-            // Without cc the reply is received and then discarded.
+            // Without getExamedTableByMoreCompleted the reply is received and then discarded.
             if ((this.getExamedTableByMoreCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getExamedTableByMoreCompleted(this, new GetExamedTableByMoreCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -158,7 +158,7 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnGetExamedTableByExamIDOperationCompleted(object arg) {
-            // If cd is null, neither the result nor any Error is reported anywhere.
+            // If getExamedTableByExamIDCompleted is null, neither the result nor any Error is reported anywhere.
             if ((this.getExamedTableByExamIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getExamedTableByExamIDCompleted(this, new GetExamedTableByExamIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -188,7 +188,7 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnGetPatientInfoAndExamTableOperationCompleted(object arg) {
-            // Both results and failures reach the caller only through ce.
+            // Both results and failures reach the caller only through getPatientInfoAndExamTableCompleted.
             if ((this.getPatientInfoAndExamTableCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getPatientInfoAndExamTableCompleted(this, new GetPatientInfoAndExamTableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -283,7 +283,7 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnGetRetrieveTableOperationCompleted(object arg) {
-            // When cf is null the table is received and then thrown away.
+            // When getRetrieveTableCompleted is null the table is received and then thrown away.
             if ((this.getRetrieveTableCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getRetrieveTableCompleted(this, new GetRetrieveTableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -317,7 +317,7 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnGetExamDataByPatientIdOperationCompleted(object arg) {
-            // cg decides whether the outcome is delivered.
+            // getExamDataByPatientIdCompleted decides whether the outcome is delivered.
             if ((this.getExamDataByPatientIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getExamDataByPatientIdCompleted(this, new GetExamDataByPatientIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -380,7 +380,7 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnGetPatientInfoOperationCompleted(object arg) {
-            // Results and errors for GetPatientInfo reach the caller only through ch.
+            // Results and errors for GetPatientInfo reach the caller only through getPatientInfoCompleted.
             if ((this.getPatientInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getPatientInfoCompleted(this, new GetPatientInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -435,7 +435,7 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnGetPatientInfoExamCountOperationCompleted(object arg) {
-            // If ci is null, the count is lost.
+            // If getPatientInfoExamCountCompleted is null, the count is lost.
             if ((this.getPatientInfoExamCountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getPatientInfoExamCountCompleted(this, new GetPatientInfoExamCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -484,7 +484,7 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnPatientInfoOperationCompleted(object arg) {
-            // cj gates delivery of the PatientInfo outcome.
+            // patientInfoCompleted gates delivery of the PatientInfo outcome.
             if ((this.patientInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.patientInfoCompleted(this, new PatientInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -528,7 +528,7 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnPatientInfoAdvancedSearchOperationCompleted(object arg) {
-            // Without ck the reply is dropped.
+            // Without patientInfoAdvancedSearchCompleted the reply is dropped.
             if ((this.patientInfoAdvancedSearchCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.patientInfoAdvancedSearchCompleted(this, new PatientInfoAdvancedSearchCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -572,7 +572,7 @@ namespace IXSANIX.Core.AccessData.WsUcSearchHost {
         }
         
         private void OnGetPatientInfoCountOperationCompleted(object arg) {
-            // cl decides whether the count reaches the caller.
+            // getPatientInfoCountCompleted decides whether the count reaches the caller.
             if ((this.getPatientInfoCountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getPatientInfoCountCompleted(this, new GetPatientInfoCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
