@@ -10,7 +10,7 @@ namespace IXSANIX.Core.DbSql.Tests
 {
     /// <summary>
     /// The Local back end as the program runs it: DbType.xml beside the tests says Local and names
-    /// the ixsanix_dbsql_test database on this machine; the 014 classes take "Local".
+    /// the ixsanix_dbsql_test database on this machine; the DbSql classes take "Local".
     /// </summary>
     public class LocalBackEndTests : IDisposable
     {
