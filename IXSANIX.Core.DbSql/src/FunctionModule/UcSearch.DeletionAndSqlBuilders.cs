@@ -113,17 +113,17 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                     {
                         if (dtSelectTable.Rows.Count > 0)
                         {
-                            int xx = 0;
+                            int allowedExamCount = 0;
                             for (int kp = 0; kp < dtSelectTable.Rows.Count; kp++)
                             {
                                 DataRow[] rows = userdata.Select(string.Format("user_id ='{0}' and dept_code ='{1}' and right_id ={2}", userId, dtSelectTable.Rows[kp]["PERFORMED_BY"].ToString(), 21));
                                 if (rows.Length > 0)
                                 {
                                     strhint = "1";
-                                    string strtest = dtSelectTable.Rows[kp]["exam_id"].ToString();
+                                    string examId = dtSelectTable.Rows[kp]["exam_id"].ToString();
                                     if (isDelete)
                                     {
-                                        dtmedia = ftp.GetMediaInfoByExamID(strtest,"download");
+                                        dtmedia = ftp.GetMediaInfoByExamID(examId,"download");
                                         if (dtmedia != null)
                                         {
                                             for (int j = 0; j < dtmedia.Rows.Count; j++)
@@ -131,26 +131,26 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                                                 strPath.Add(dtmedia.Rows[j]["PATH"]);
                                             }
                                         }
-                                        lstSql.Add(String.Format(SqlContext.DeleteExam_masterItem_Data, strtest));
-                                        lstSql.Add(String.Format(SqlContext.DeleteExam_manually_match, strtest));
-                                        lstSql.Add(String.Format(SqlContext.DeleteIn_diagnosing, strtest));
-                                        lstSql.Add(String.Format(SqlContext.DeleteExam_patient_history, strtest));
-                                        lstSql.Add(String.Format(SqlContext.DeleteExam_measure_history, strtest));
-                                        lstSql.Add(String.Format(SqlContext.DeleteExam_reason_history, strtest));
-                                        lstSql.Add(String.Format(SqlContext.DeleteExam_diagnosis_history, strtest));
-                                        lstSql.Add(String.Format(SqlContext.DeleteExam_upload_history, strtest));
-                                        lstSql.Add(String.Format(SqlContext.DeleteExam_download_history, strtest));
-                                        lstSql.Add(String.Format(SqlContext.DeleteExam_disable_history, strtest));
-                                        lstSql.Add(String.Format(SqlContext.DeleteExam_print_history, strtest));
-                                        lstSql.Add(String.Format(SqlContext.DeleteExam_reading_history, strtest));
-                                        lstSql.Add(String.Format(SqlContext.DeleteExam_export_history, strtest));
-                                        lstSql.Add(String.Format(SqlContext.DeleteExam_savereport_history, strtest));
-                                        lstSql.Add(String.Format(SqlContext.DeleteConsult_exam_id_of_users, strtest));
-                                        lstSql.Add(String.Format(SqlContext.DeleteExam_master, strtest));
+                                        lstSql.Add(String.Format(SqlContext.DeleteExam_masterItem_Data, examId));
+                                        lstSql.Add(String.Format(SqlContext.DeleteExam_manually_match, examId));
+                                        lstSql.Add(String.Format(SqlContext.DeleteIn_diagnosing, examId));
+                                        lstSql.Add(String.Format(SqlContext.DeleteExam_patient_history, examId));
+                                        lstSql.Add(String.Format(SqlContext.DeleteExam_measure_history, examId));
+                                        lstSql.Add(String.Format(SqlContext.DeleteExam_reason_history, examId));
+                                        lstSql.Add(String.Format(SqlContext.DeleteExam_diagnosis_history, examId));
+                                        lstSql.Add(String.Format(SqlContext.DeleteExam_upload_history, examId));
+                                        lstSql.Add(String.Format(SqlContext.DeleteExam_download_history, examId));
+                                        lstSql.Add(String.Format(SqlContext.DeleteExam_disable_history, examId));
+                                        lstSql.Add(String.Format(SqlContext.DeleteExam_print_history, examId));
+                                        lstSql.Add(String.Format(SqlContext.DeleteExam_reading_history, examId));
+                                        lstSql.Add(String.Format(SqlContext.DeleteExam_export_history, examId));
+                                        lstSql.Add(String.Format(SqlContext.DeleteExam_savereport_history, examId));
+                                        lstSql.Add(String.Format(SqlContext.DeleteConsult_exam_id_of_users, examId));
+                                        lstSql.Add(String.Format(SqlContext.DeleteExam_master, examId));
                                     }
                                     else
                                     {
-                                        lstSql.Add(String.Format(SqlContext.DisableExamInfoById, strtest));
+                                        lstSql.Add(String.Format(SqlContext.DisableExamInfoById, examId));
                                         IXSANIX.Core.DbSql.FunctionModule.SystemSetting setting = new SystemSetting(DbType);
                                         try
                                         {
@@ -158,10 +158,10 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                                         }
                                         catch { }
                                     }
-                                    xx++;
+                                    allowedExamCount++;
                                 }
                             }
-                            if (xx == dtSelectTable.Rows.Count)
+                            if (allowedExamCount == dtSelectTable.Rows.Count)
                             {
                                 if (isDelete)
                                 {
@@ -230,23 +230,23 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             {
                 for (int i = 0; i < dtSelectTable.Rows.Count; i++)
                 {
-                    string strtest = dtSelectTable.Rows[i]["exam_id"].ToString();
-                    lstSql.Add(String.Format(SqlContext.DeleteExam_masterItem_Data, strtest));
-                    lstSql.Add(String.Format(SqlContext.DeleteExam_manually_match, strtest));
-                    lstSql.Add(String.Format(SqlContext.DeleteIn_diagnosing, strtest));
-                    lstSql.Add(String.Format(SqlContext.DeleteExam_patient_history, strtest));
-                    lstSql.Add(String.Format(SqlContext.DeleteExam_measure_history, strtest));
-                    lstSql.Add(String.Format(SqlContext.DeleteExam_reason_history, strtest));
-                    lstSql.Add(String.Format(SqlContext.DeleteExam_diagnosis_history, strtest));
-                    lstSql.Add(String.Format(SqlContext.DeleteExam_upload_history, strtest));
-                    lstSql.Add(String.Format(SqlContext.DeleteExam_download_history, strtest));
-                    lstSql.Add(String.Format(SqlContext.DeleteExam_disable_history, strtest));
-                    lstSql.Add(String.Format(SqlContext.DeleteExam_print_history, strtest));
-                    lstSql.Add(String.Format(SqlContext.DeleteExam_reading_history, strtest));
-                    lstSql.Add(String.Format(SqlContext.DeleteExam_export_history, strtest));
-                    lstSql.Add(String.Format(SqlContext.DeleteExam_savereport_history, strtest));
-                    lstSql.Add(String.Format(SqlContext.DeleteConsult_exam_id_of_users, strtest));
-                    lstSql.Add(String.Format(SqlContext.DeleteExam_master, strtest));
+                    string examId = dtSelectTable.Rows[i]["exam_id"].ToString();
+                    lstSql.Add(String.Format(SqlContext.DeleteExam_masterItem_Data, examId));
+                    lstSql.Add(String.Format(SqlContext.DeleteExam_manually_match, examId));
+                    lstSql.Add(String.Format(SqlContext.DeleteIn_diagnosing, examId));
+                    lstSql.Add(String.Format(SqlContext.DeleteExam_patient_history, examId));
+                    lstSql.Add(String.Format(SqlContext.DeleteExam_measure_history, examId));
+                    lstSql.Add(String.Format(SqlContext.DeleteExam_reason_history, examId));
+                    lstSql.Add(String.Format(SqlContext.DeleteExam_diagnosis_history, examId));
+                    lstSql.Add(String.Format(SqlContext.DeleteExam_upload_history, examId));
+                    lstSql.Add(String.Format(SqlContext.DeleteExam_download_history, examId));
+                    lstSql.Add(String.Format(SqlContext.DeleteExam_disable_history, examId));
+                    lstSql.Add(String.Format(SqlContext.DeleteExam_print_history, examId));
+                    lstSql.Add(String.Format(SqlContext.DeleteExam_reading_history, examId));
+                    lstSql.Add(String.Format(SqlContext.DeleteExam_export_history, examId));
+                    lstSql.Add(String.Format(SqlContext.DeleteExam_savereport_history, examId));
+                    lstSql.Add(String.Format(SqlContext.DeleteConsult_exam_id_of_users, examId));
+                    lstSql.Add(String.Format(SqlContext.DeleteExam_master, examId));
                 }
                 return helper.ExecuteSqlTran(lstSql, null);
             }
