@@ -38,7 +38,7 @@ namespace IXSANIX.Core.DataSync
                     DataTable _parm = IXSANIX.Core.DbSql.CustomerDataTable.GetDataTable();
                     for (int j = 0; j < datatable.Columns.Count; j++)
                     {
-                        _parm.Rows.Add(new object[] { "@" + datatable.Columns[j].ColumnName.ToString(), datatable.Rows[i][j].ToString().Trim() });
+                        _parm.Rows.Add(new object[] { "@" + datatable.Columns[j].ColumnName, datatable.Rows[i][j].ToString().Trim() });
                     }
                     tablelist.Add(_parm);
                 }
@@ -216,7 +216,7 @@ namespace IXSANIX.Core.DataSync
                                 // The update sets every column from the incoming row, including
                                 // USER_ID in the WHERE clause, so the service table must carry
                                 // exactly the columns the update names.
-                                _parm.Rows.Add(new object[] { "@" + newtable.Columns[k].ColumnName.ToString(), newtable.Rows[i][k].ToString().Trim() });
+                                _parm.Rows.Add(new object[] { "@" + newtable.Columns[k].ColumnName, newtable.Rows[i][k].ToString().Trim() });
                             }
                             paramlist.Add(_parm);
                             break;
@@ -228,7 +228,7 @@ namespace IXSANIX.Core.DataSync
                         DataTable _parm = IXSANIX.Core.DbSql.CustomerDataTable.GetDataTable();
                         for (int l = 0; l < newtable.Columns.Count; l++)
                         {
-                            _parm.Rows.Add(new object[] { "@" + newtable.Columns[l].ColumnName.ToString(), newtable.Rows[i][l].ToString().Trim() });
+                            _parm.Rows.Add(new object[] { "@" + newtable.Columns[l].ColumnName, newtable.Rows[i][l].ToString().Trim() });
                         }
                         paramlist.Add(_parm);
                     }
