@@ -721,7 +721,7 @@ namespace XDOP
                                 // thrown otherwise.
                                 if (prodLine.Value != "")
                                 {
-                                    throw new XDOPAPIException(1060);
+                                    throw new XDOPAPIException(XDOPAPIException.ErrorCodes.DescriptionLineValueError);
                                 }
                                 break;
                             case 6:
@@ -747,7 +747,7 @@ namespace XDOP
                                 }
                                 if (prodLine.Value != "")
                                 {
-                                    throw new XDOPAPIException(1060);
+                                    throw new XDOPAPIException(XDOPAPIException.ErrorCodes.DescriptionLineValueError);
                                 }
                                 break;
                             case 9:
@@ -882,7 +882,7 @@ namespace XDOP
                                 }
                                 if (prodLine.Value != "")
                                 {//list has no tokens?
-                                    throw new XDOPAPIException(1060, line);
+                                    throw new XDOPAPIException(XDOPAPIException.ErrorCodes.DescriptionLineValueError, line);
                                 }
                                 break;
                             case 24: // is also important for UPnP description creation
@@ -913,7 +913,7 @@ namespace XDOP
                                 }
                                 if (prodLine.Value != "")
                                 {//list has no tokens?
-                                    throw new XDOPAPIException(1060, line);
+                                    throw new XDOPAPIException(XDOPAPIException.ErrorCodes.DescriptionLineValueError, line);
                                 }
                                 break;
                             case 27:
@@ -1727,7 +1727,7 @@ namespace XDOP
                                 }
                                 if (prodLine.Value != "")
                                 {
-                                    throw new XDOPAPIException(1060);
+                                    throw new XDOPAPIException(XDOPAPIException.ErrorCodes.DescriptionLineValueError);
                                 }
                                 break;
                             case 6:
@@ -1751,7 +1751,7 @@ namespace XDOP
                                 }
                                 if (prodLine.Value != "")
                                 {
-                                    throw new XDOPAPIException(1060);
+                                    throw new XDOPAPIException(XDOPAPIException.ErrorCodes.DescriptionLineValueError);
                                 }
                                 break;
                             case 9:
@@ -1873,7 +1873,7 @@ namespace XDOP
                                 }
                                 if (prodLine.Value != "")
                                 {//list has no tokens?
-                                    throw new XDOPAPIException(1060, line);
+                                    throw new XDOPAPIException(XDOPAPIException.ErrorCodes.DescriptionLineValueError, line);
                                 }
                                 break;
                             case 24: // is also important for UPnP description creation
@@ -1902,7 +1902,7 @@ namespace XDOP
                                 }
                                 if (prodLine.Value != "")
                                 {//list has no tokens?
-                                    throw new XDOPAPIException(1060, line);
+                                    throw new XDOPAPIException(XDOPAPIException.ErrorCodes.DescriptionLineValueError, line);
                                 }
                                 break;
                             case 27:

@@ -55,7 +55,7 @@ namespace XDOP.DataTypes
     {
       if( updatedVariables == null || serviceIndex < 0 || deviceIndex < 0 )
       {
-        throw new XDOPAPIException( 1009 );
+        throw new XDOPAPIException( XDOPAPIException.ErrorCodes.ArgumentNullOrEmpty );
       }
 
       MyUpdates = updatedVariables;

@@ -61,7 +61,7 @@ namespace XDOP.DataTypes
 
     internal override string ToString(bool sendDefaultIndices)
     {
-      throw new XDOPAPIException(1012);
+      throw new XDOPAPIException(XDOPAPIException.ErrorCodes.MessageNotSendable);
     }
   }
 }

@@ -70,7 +70,7 @@ namespace XDOP.DataTypes
         /// </summary>
         internal override string ToString(bool sendDefaultIndices)
         {
-            throw new XDOPAPIException(1012);
+            throw new XDOPAPIException(XDOPAPIException.ErrorCodes.MessageNotSendable);
         }
 
     }

@@ -42,7 +42,7 @@ namespace XDOP.DataTypes
     /// </summary>
     internal override string ToString(bool sendDefaultIndices)
     {
-      throw new XDOPAPIException(1012);
+      throw new XDOPAPIException(XDOPAPIException.ErrorCodes.MessageNotSendable);
     }
 
     // End of a field starting at start: the first vendor extension before "*Z", else "*Z".

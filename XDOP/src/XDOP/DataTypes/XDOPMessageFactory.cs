@@ -126,7 +126,7 @@ namespace XDOP.DataTypes
             }
 
             // Reached when the text holds no command, e.g. only vendor extensions.
-            throw new XDOPAPIException(1002);
+            throw new XDOPAPIException(XDOPAPIException.ErrorCodes.MessageNotValid);
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace XDOP.DataTypes
 
             }
 
-            throw new XDOPAPIException(1002);
+            throw new XDOPAPIException(XDOPAPIException.ErrorCodes.MessageNotValid);
         }
 
     }
