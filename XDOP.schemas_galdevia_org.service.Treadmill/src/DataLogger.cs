@@ -54,17 +54,17 @@ namespace XDOP.schemas_galdevia_org.service {
         public DataLogger(XDOPLib.IService service) {
             int max_version;
             if (!service.ServiceTypeIdentifier.Substring(0, service.ServiceTypeIdentifier.LastIndexOf(":")).Equals("urn:schemas-galdevia-org:service:DataLogger")) {
-                throw new XDOPAPIException(1062);
+                throw new XDOPAPIException(Result.SERVICE_NOT_COMPATIBLE);
             }
             if (!(int.TryParse(service.ServiceTypeIdentifier.Substring(service.ServiceTypeIdentifier.LastIndexOf(":") + 1), out max_version))) {
-                throw new XDOPAPIException(1062);
+                throw new XDOPAPIException(Result.SERVICE_NOT_COMPATIBLE);
             }
             if (majorVersion <= max_version) {
                 MyService = service;
                 MyService.ServiceLoading += MyLoadServiceCallback;
             }
             else {
-                throw new XDOPAPIException(1062);
+                throw new XDOPAPIException(Result.SERVICE_NOT_COMPATIBLE);
             }
         }
 

@@ -85,10 +85,10 @@ namespace XDOP.schemas_galdevia_org.service {
         public TreadmillMeasures(XDOPLib.IService service) {
             int max_version;
             if (!service.ServiceTypeIdentifier.Substring(0, service.ServiceTypeIdentifier.LastIndexOf(":")).Equals("urn:schemas-galdevia-org:service:TreadmillMeasures")) {
-                throw new XDOPAPIException(1062);
+                throw new XDOPAPIException(Result.SERVICE_NOT_COMPATIBLE);
             }
             if (!(int.TryParse(service.ServiceTypeIdentifier.Substring(service.ServiceTypeIdentifier.LastIndexOf(":") + 1), out max_version))) {
-                throw new XDOPAPIException(1062);
+                throw new XDOPAPIException(Result.SERVICE_NOT_COMPATIBLE);
             }
             // ServiceLoading is forwarded only after every check passes, so a rejected service
             // never gets a handler from this object.
@@ -97,7 +97,7 @@ namespace XDOP.schemas_galdevia_org.service {
                 MyService.ServiceLoading += MyLoadServiceCallback;
             }
             else {
-                throw new XDOPAPIException(1062);
+                throw new XDOPAPIException(Result.SERVICE_NOT_COMPATIBLE);
             }
         }
         /// <summary>
