@@ -137,7 +137,7 @@ namespace XDOP
                             goto case 4;
                         case 4:
                             dline = new DescriptionLine(nextLine, 4, 0, "rootDevice", true, line_nr);
-                            if (dline.Value != "") throw new XDOPAPIException((int)ErrorCodes.DescriptionLineValueError, "deviceList item mustn't have a value");
+                            if (dline.Value != "") throw new XDOPAPIException(ErrorCodes.DescriptionLineValueError, "deviceList item mustn't have a value");
                             state++;
                             break;
                         case 5:
@@ -166,7 +166,7 @@ namespace XDOP
                 // Input must end right after rootDevice or after a complete device triple. A root
                 // with no devices gives an empty list, and a partial triple is rejected.
                 if (state != 5)
-                    throw new XDOPAPIException((int)ErrorCodes.RootDescriptionMakingError);
+                    throw new XDOPAPIException(ErrorCodes.RootDescriptionMakingError);
                 // The stored message is the trimmed body, without the first line or the end
                 // marker, and XDOPMessage returns it.
                 return new RootDescription(MyDescriptionType, majorversion, minorversion,

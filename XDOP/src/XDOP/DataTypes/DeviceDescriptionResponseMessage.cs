@@ -90,13 +90,13 @@ namespace XDOP.DataTypes
                         break;
                     case 1:
                         if (c != 'D')
-                            throw new XDOPAPIException((int)ErrorCodes
+                            throw new XDOPAPIException(ErrorCodes
                                 .DeviceDescriptionResponseMessageParseError, "Expected *D..., but was '" + message + "'");
                         state = 2;
                         break;
                     case 2:
                         if (c != '1')
-                            throw new XDOPAPIException((int)ErrorCodes
+                            throw new XDOPAPIException(ErrorCodes
                                 .DeviceDescriptionResponseMessageParseError, "Expected *D1..., but was '" + message + "'");
                         state = 4;
                         break;
@@ -106,17 +106,17 @@ namespace XDOP.DataTypes
                         break;
                     // Example: "*D1d12:..." gives 12. A 'd' with no digits is a parse error. A
                     // digit run beyond int range makes int.Parse throw OverflowException.
-                    case 5: if (c >= '0' && c <= '9') sb.Append(c); else { if (sb.Length == 0) throw new XDOPAPIException((int)ErrorCodes.DeviceDescriptionResponseMessageParseError, message); return int.Parse(sb.ToString()); };
+                    case 5: if (c >= '0' && c <= '9') sb.Append(c); else { if (sb.Length == 0) throw new XDOPAPIException(ErrorCodes.DeviceDescriptionResponseMessageParseError, message); return int.Parse(sb.ToString()); };
                         break;
                     default:
-                        throw new XDOPAPIException((int)ErrorCodes
+                        throw new XDOPAPIException(ErrorCodes
                             .DeviceDescriptionResponseMessageParseError, message);
                 }
                 index++;
             }
             // Running out of characters in any state is an error, including "*D1d12" with nothing
             // after the digits.
-            throw new XDOPAPIException((int)ErrorCodes.DeviceDescriptionResponseMessageParseError,
+            throw new XDOPAPIException(ErrorCodes.DeviceDescriptionResponseMessageParseError,
                 message);
 
         }

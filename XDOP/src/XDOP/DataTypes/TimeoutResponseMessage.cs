@@ -9,7 +9,7 @@ namespace XDOP.DataTypes
         internal override string ToString(bool sendDefaultIndices)
         {
             // A timeout is a local marker and is never sent.
-            throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.MessageNotSendable);
+            throw new XDOPAPIException(XDOPAPIException.ErrorCodes.MessageNotSendable);
         }
     }
 }

@@ -93,7 +93,7 @@ namespace XDOP.DataTypes
                 {
                     end_message_value = message.IndexOf("*", end_message_value + 1);
                     if (end_message_value == -1)
-                        throw new XDOPAPIException((int)ErrorCodes.MessageParseError,
+                        throw new XDOPAPIException(ErrorCodes.MessageParseError,
                             message);
                 }
 

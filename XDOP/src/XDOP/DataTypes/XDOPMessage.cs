@@ -149,7 +149,7 @@ namespace XDOP.DataTypes
             }
             if (BeginOfChecksum < 0)
             {
-                throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.MainDataTypeNotFound);
+                throw new XDOPAPIException(XDOPAPIException.ErrorCodes.MainDataTypeNotFound);
             }
 
             // The sum runs from the first known main tag up to "*Y0:" and must match the range
@@ -189,11 +189,11 @@ namespace XDOP.DataTypes
 
             if (message == null)
             {
-                throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.ArgumentNullOrEmpty, "Message must be present getting service and device index");
+                throw new XDOPAPIException(XDOPAPIException.ErrorCodes.ArgumentNullOrEmpty, "Message must be present getting service and device index");
             }
             if (message.Length == 0)
             {
-                throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.ArgumentNullOrEmpty, "Message must be present getting service and device index");
+                throw new XDOPAPIException(XDOPAPIException.ErrorCodes.ArgumentNullOrEmpty, "Message must be present getting service and device index");
             }
 
             StringBuilder device = new StringBuilder();
@@ -231,7 +231,7 @@ namespace XDOP.DataTypes
                         {
                             // Only U, D, E, A, Q or S may follow the first '*' not followed by
                             // 'X'; any other character throws.
-                            throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.MessageNotValid, "but was '" + message + "'");
+                            throw new XDOPAPIException(XDOPAPIException.ErrorCodes.MessageNotValid, "but was '" + message + "'");
                         }
                         break;
                     case 2:
@@ -290,13 +290,13 @@ namespace XDOP.DataTypes
                         }
                         break;
                     default:
-                        throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.InvalidServiceOrDeviceIndex, message);
+                        throw new XDOPAPIException(XDOPAPIException.ErrorCodes.InvalidServiceOrDeviceIndex, message);
 
                 }//End Switch
             }
             // Reached when the message ends while still reading digits, so a trailing delimiter is
             // required.
-            throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.InvalidServiceOrDeviceIndex, message);
+            throw new XDOPAPIException(XDOPAPIException.ErrorCodes.InvalidServiceOrDeviceIndex, message);
         }
 
         /// <summary>
@@ -308,18 +308,18 @@ namespace XDOP.DataTypes
         {
             if (message == null)
             {
-                throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.MessageNullOrEmpty);
+                throw new XDOPAPIException(XDOPAPIException.ErrorCodes.MessageNullOrEmpty);
             }
             if (message.Length == 0)
             {
-                throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.MessageNullOrEmpty);
+                throw new XDOPAPIException(XDOPAPIException.ErrorCodes.MessageNullOrEmpty);
             }
 
             /* find offset */
             int offset = message.IndexOf("*");
             if (offset == -1)
             {
-                throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.MainCharNotFound);
+                throw new XDOPAPIException(XDOPAPIException.ErrorCodes.MainCharNotFound);
             }
             while (offset >= 0 && (message.Length > offset + 1))
             {
@@ -329,7 +329,7 @@ namespace XDOP.DataTypes
                 }
                 offset = message.IndexOf("*", offset + 1);
             }
-            throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.MainCharNotFound);
+            throw new XDOPAPIException(XDOPAPIException.ErrorCodes.MainCharNotFound);
         }
 
         /// <summary>
@@ -341,11 +341,11 @@ namespace XDOP.DataTypes
         {
             if (message == null)
             {
-                throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.MessageNullOrEmpty);
+                throw new XDOPAPIException(XDOPAPIException.ErrorCodes.MessageNullOrEmpty);
             }
             if (message.Length == 0)
             {
-                throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.MessageNullOrEmpty);
+                throw new XDOPAPIException(XDOPAPIException.ErrorCodes.MessageNullOrEmpty);
             }
             StringBuilder index = new StringBuilder();
             int state = 0;
@@ -376,7 +376,7 @@ namespace XDOP.DataTypes
                         }
                         else
                         {
-                            throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.MessageNotValid, "but was '" + message + "'");
+                            throw new XDOPAPIException(XDOPAPIException.ErrorCodes.MessageNotValid, "but was '" + message + "'");
                         }
                         break;
                     case 2:
@@ -388,15 +388,15 @@ namespace XDOP.DataTypes
                         else
                         {
                             if (index.Length == 0)
-                                throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.InvalidMainIndex, message);
+                                throw new XDOPAPIException(XDOPAPIException.ErrorCodes.InvalidMainIndex, message);
                             return (int.Parse(index.ToString()));
                         }
                         break;
                     default:
-                        throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.InvalidMainIndex, message);
+                        throw new XDOPAPIException(XDOPAPIException.ErrorCodes.InvalidMainIndex, message);
                 }//End Switch
             }
-            throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.InvalidMainIndex, message);
+            throw new XDOPAPIException(XDOPAPIException.ErrorCodes.InvalidMainIndex, message);
         }
 
         /// <summary>
@@ -420,7 +420,7 @@ namespace XDOP.DataTypes
                 // "*Z", unless it is the final segment.
                 if (Enum.IsDefined(typeof(XDOP.General.KnownUpperChars), (int)messageEnd[lastOffset + 1]))
                 {
-                    throw new XDOPAPIException((int)XDOPAPIException.ErrorCodes.InvalidArgument);
+                    throw new XDOPAPIException(XDOPAPIException.ErrorCodes.InvalidArgument);
                 }
 
                 // No colon check is made: a missing or later colon makes Substring or int.Parse
