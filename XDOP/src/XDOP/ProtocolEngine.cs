@@ -978,7 +978,7 @@ namespace XDOP
                     // The wait is skipped once the remainder is zero or less.
                     if (tp.Status.SendAndReceiveWasAbortedBefore && tp.Receive.CurrentMessageResponse == null)
                     {
-                        double remainingTimeout = ((double)tp.MyProtocolParameter.GeneralTimeout - (DateTime.Now.Subtract(tp.Status.LastMessageSent)).TotalMilliseconds);
+                        double remainingTimeout = (tp.MyProtocolParameter.GeneralTimeout - (DateTime.Now.Subtract(tp.Status.LastMessageSent)).TotalMilliseconds);
                         if (remainingTimeout > 0)
                         {
                             // Monitor.Wait gives up SyncObjectMessageReceive while waiting. The

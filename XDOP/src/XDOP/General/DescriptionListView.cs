@@ -50,9 +50,8 @@ namespace XDOP.General
             XDOPCore core = XDOPCore.GetInstance();
             if (serviceIndex < 0 && deviceIndex < 0)
             {
-                // The cast goes through object, so a returned description of the wrong type throws
-                // InvalidCastException here.
-                XDOP.RootDescription rdes =(XDOP.RootDescription)(object) core.GetDescription(comIdentifier, deviceIndex, serviceIndex, global::XDOP.Description.DescriptionTypes.RootDescription, null, null);
+                // A returned description of the wrong type throws InvalidCastException here.
+                XDOP.RootDescription rdes =(XDOP.RootDescription) core.GetDescription(comIdentifier, deviceIndex, serviceIndex, global::XDOP.Description.DescriptionTypes.RootDescription, null, null);
                 this.addLine(1, "DescriptionType", rdes.DescriptionType);
                 this.addLine(1, "MajorVersion", rdes.MajorVersion);
                 this.addLine(1, "MinorVersion", rdes.MinorVersion);
@@ -67,7 +66,7 @@ namespace XDOP.General
             }
             else if (serviceIndex < 0 && deviceIndex >= 0)
             {
-                XDOP.DeviceDescription ddes =(XDOP.DeviceDescription)(object) core.GetDescription(comIdentifier, deviceIndex, serviceIndex, global::XDOP.Description.DescriptionTypes.DeviceDescription, null, null);
+                XDOP.DeviceDescription ddes =(XDOP.DeviceDescription) core.GetDescription(comIdentifier, deviceIndex, serviceIndex, global::XDOP.Description.DescriptionTypes.DeviceDescription, null, null);
                 this.addLine(1, "DeviceType", ddes.DeviceType);
                 this.addLine(1, "EPC", ddes.EPC);
                 this.addLine(1, "FriendlyName", ddes.FriendlyName);
@@ -93,7 +92,7 @@ namespace XDOP.General
             else
             {
                 XDOP.ServiceDescription des2 = null;
-                des2 = (XDOP.ServiceDescription)(object)core.GetDescription(comIdentifier, deviceIndex, serviceIndex, global::XDOP.Description.DescriptionTypes.ServiceDescription, null, null);
+                des2 = (XDOP.ServiceDescription)core.GetDescription(comIdentifier, deviceIndex, serviceIndex, global::XDOP.Description.DescriptionTypes.ServiceDescription, null, null);
 
                 this.addLine(1, "MajorVersion", des2.MajorVersion);
                 this.addLine(1, "MinorVersion", des2.MinorVersion);

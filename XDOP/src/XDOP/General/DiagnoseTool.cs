@@ -1305,7 +1305,7 @@ namespace XDOP.General
                 }
                 else
                 {
-                    this.lbConnectedId.Text = (string)this.cbAvailableServices.Text;
+                    this.lbConnectedId.Text = this.cbAvailableServices.Text;
                     this.MyDescriptionTreeView.Nodes.Clear();
                     if (!this.lbConnectedId.Text.Contains("("))
                     {
@@ -1592,7 +1592,7 @@ namespace XDOP.General
             }
             int conident = Int32.Parse(this.lbConnectedId.Text);
 
-            ProtocolEngine.GetInstance().GetProtocolParameter(conident).IgnoreResponse = (bool)this.rbManual.Checked;
+            ProtocolEngine.GetInstance().GetProtocolParameter(conident).IgnoreResponse = this.rbManual.Checked;
             this.tbOwnMessage.Enabled = this.cbPattern.Enabled = this.btSendOwn.Enabled = this.btSendPattern.Enabled = this.rbManual.Checked;
 
         }

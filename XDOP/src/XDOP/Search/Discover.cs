@@ -92,7 +92,7 @@ namespace XDOP.Search
                     // A connection created here and failing below is disposed; one that already
                     // existed is left open because this call does not own it.
                     transportId = ProtocolEngine.GetInstance().CreateNewConnection(transportObject, out newCreated, protocolParameter, true);
-                    XDOPCore.GetInstance().GetDescription(transportId, 0, 0, Description.DescriptionTypes.RootDescription, (string)null, (string)null);
+                    XDOPCore.GetInstance().GetDescription(transportId, 0, 0, Description.DescriptionTypes.RootDescription, null, null);
                     transportIds.Add(transportId);
 
                 }
