@@ -1370,7 +1370,7 @@ namespace XDOP.General
 
                 while (this.lvTraffic.Items.Count >= i + 1)
                 {
-                    ListViewItem lvi = (ListViewItem)this.lvTraffic.Items[i];
+                    ListViewItem lvi = this.lvTraffic.Items[i];
 
                     while (lvi.SubItems[z + 1].Text != "" && z != 16)
                     {
@@ -1462,7 +1462,7 @@ namespace XDOP.General
             int z = 0;
             while (this.lvTraffic.Items.Count >= i + 1)
             {
-                ListViewItem lvi = (ListViewItem)this.lvTraffic.Items[i];
+                ListViewItem lvi = this.lvTraffic.Items[i];
 
                 while (lvi.SubItems[z + 1].Text != "" && z != 16)
                 {
