@@ -80,9 +80,9 @@ namespace XDOP
             get { return MyCallbackPointer; }
         }
 
-        public Subscription(int transportIdentiefier, XDOPCore.OnVariableChanged CallbackPointer, int serviceIndex, int deviceIndex)
+        public Subscription(int transportIdentifier, XDOPCore.OnVariableChanged CallbackPointer, int serviceIndex, int deviceIndex)
         {
-            this.MyTransportIdentifier = transportIdentiefier;
+            this.MyTransportIdentifier = transportIdentifier;
             this.MyCallbackPointer = CallbackPointer;
             this.MyServiceIndex = serviceIndex;
             this.MyDeviceIndex = deviceIndex;

@@ -81,7 +81,7 @@ namespace XDOP.DataTypes
             int index=0;
             try
             {
-                List<VendorExtension> ventor_extensions = new List<VendorExtension>();
+                List<VendorExtension> vendor_extensions = new List<VendorExtension>();
 
                 int device_index = -1;
                 int service_index = -1;
@@ -112,13 +112,13 @@ namespace XDOP.DataTypes
                 {
                     if (message.Length > index + 1 && !Enum.IsDefined(typeof(General.KnownUpperChars), (int)message[index + 1]))
                     {
-                        getVendorExtensions(message.Substring(index), ref ventor_extensions);
+                        getVendorExtensions(message.Substring(index), ref vendor_extensions);
                         break;
                     }
                     index++;
                 }
 
-                return new QueryResponseMessage(getMainIndex(message), message_value, service_index, device_index, ventor_extensions);
+                return new QueryResponseMessage(getMainIndex(message), message_value, service_index, device_index, vendor_extensions);
             }
             catch (Exception e)
             {

@@ -116,7 +116,7 @@ namespace XDOP.Search
         /// Returns ids of connections whose root description lists a device of the requested type;
         /// failing transports are added to failures and skipped, not rethrown.
         /// </summary>
-        internal int[] FindByType(string typeUri, IEnumerable<ITransportObject> xdopcoms, ref List<Exception> failures, bool acceptNewerVersions, bool acceptOlderVerions, ProtocolParameter protocolParameter, ref XDOPLib.AbortFind abort)
+        internal int[] FindByType(string typeUri, IEnumerable<ITransportObject> xdopcoms, ref List<Exception> failures, bool acceptNewerVersions, bool acceptOlderVersions, ProtocolParameter protocolParameter, ref XDOPLib.AbortFind abort)
         {
 
             if (typeUri == null || xdopcoms == null)
@@ -153,7 +153,7 @@ namespace XDOP.Search
 
                     }
 
-                    foundIds = FindByTypeGeneral(typeUri, transportId, newCreated, acceptNewerVersions, acceptOlderVerions, ref abort);
+                    foundIds = FindByTypeGeneral(typeUri, transportId, newCreated, acceptNewerVersions, acceptOlderVersions, ref abort);
 
                 }
                 catch (Exception ex)

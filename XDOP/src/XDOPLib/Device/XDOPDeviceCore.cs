@@ -35,7 +35,7 @@ namespace XDOPLib.Device
 
         private ITransportObject MyXDOPCom;
         private ProtocolParameter MyProtocolParameter;
-        private bool MyStopWasIntneded = false;
+        private bool MyStopWasIntended = false;
 
         /// <summary>
         /// provides the service description of a service in XML format
@@ -140,7 +140,7 @@ namespace XDOPLib.Device
             }
 
             this.MyProtocolParameter = protocolParameter;
-            MyStopWasIntneded = false;
+            MyStopWasIntended = false;
             // The connection and thread are created only when no thread is running, so calling
             // Start again just reloads the descriptions.
             if (MyThread == null)
@@ -159,7 +159,7 @@ namespace XDOPLib.Device
         {
             // An abort that was not requested through Stop(true) triggers an automatic restart
             // with the last parameters, on the thread that raised the event.
-            if ((newStatus == ConnectionStatus.ConnectionStatusFlag.ConnectionAborted) && (!MyStopWasIntneded))
+            if ((newStatus == ConnectionStatus.ConnectionStatusFlag.ConnectionAborted) && (!MyStopWasIntended))
             {
                 Stop(false);
                 Start(MyProtocolParameter);
@@ -180,7 +180,7 @@ namespace XDOPLib.Device
         /// <param name="stopintended">true if the transport object should be disposed, false if restart is intended</param>
         public virtual void Stop(bool stopintended)
         {
-            MyStopWasIntneded = stopintended;
+            MyStopWasIntended = stopintended;
             if (MyThread != null)
             {
                 Abort = true;
