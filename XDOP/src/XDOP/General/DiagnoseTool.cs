@@ -1079,7 +1079,7 @@ namespace XDOP.General
 
                                     // Received rows are tinted so the two directions can be told
                                     // apart.
-                                    ListViewItem lvi = new ListViewItem(new string[] { DeviceId == -2 ? "All" : DeviceId.ToString(), time, message });
+                                    ListViewItem lvi = new ListViewItem(new string[] { DeviceId == ID_ALL ? "All" : DeviceId.ToString(), time, message });
                                     lvi.BackColor = send ? lvi.BackColor : Color.Cornsilk;
                                     MyLvTrafficWithTimeStampItems.Add(lvi);
 
