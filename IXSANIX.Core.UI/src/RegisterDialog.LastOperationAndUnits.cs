@@ -147,30 +147,30 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private void ReadXMLLoadCombox()
         {
-            ((Control)comboBox_requestDoctor).Text = "";
-            ((Control)comboBox_wardNO).Text = "";
-            ((Control)comboBox_requestDept).Text = "";
-            ((Control)cboHistory).Text = "";
-            ((Control)cboClinicalDiagnose).Text = "";
-            ((Control)comboBox_drug).Text = "";
-            ((Control)comboBox_examPurpose).Text = "";
-            ((Control)txtCustom1).Text = "";
-            ((Control)txtCustom2).Text = "";
-            ((ComboBox)comboBox_requestDoctor).Items.Clear();
-            ((ComboBox)comboBox_wardNO).Items.Clear();
-            ((ComboBox)cboHistory).Items.Clear();
-            ((ComboBox)cboClinicalDiagnose).Items.Clear();
-            ((ComboBox)comboBox_drug).Items.Clear();
-            ((ComboBox)comboBox_examPurpose).Items.Clear();
-            ((ComboBox)txtCustom1).Items.Clear();
-            ((ComboBox)txtCustom2).Items.Clear();
+            comboBox_requestDoctor.Text = "";
+            comboBox_wardNO.Text = "";
+            comboBox_requestDept.Text = "";
+            cboHistory.Text = "";
+            cboClinicalDiagnose.Text = "";
+            comboBox_drug.Text = "";
+            comboBox_examPurpose.Text = "";
+            txtCustom1.Text = "";
+            txtCustom2.Text = "";
+            comboBox_requestDoctor.Items.Clear();
+            comboBox_wardNO.Items.Clear();
+            cboHistory.Items.Clear();
+            cboClinicalDiagnose.Items.Clear();
+            comboBox_drug.Items.Clear();
+            comboBox_examPurpose.Items.Clear();
+            txtCustom1.Items.Clear();
+            txtCustom2.Items.Clear();
             // Every pick list is cleared first, so calling this again from the HL7 refresh event
             // leaves no duplicate entries.
             Info userInfo = new Info();
 
             foreach (string wardName in userInfo.GetWardNO())
             {
-                ((ComboBox)comboBox_wardNO).Items.Add(wardName);
+                comboBox_wardNO.Items.Add(wardName);
             }
             string requDoctorName = "";
             foreach (string requestDoctor in userInfo.GetRequestDoc())
@@ -178,59 +178,59 @@ namespace IXSANIX.Core.UI
                 // Doctor names go through ChangeOtherName before being listed, so the list shows
                 // the converted form and not the stored one.
                 requDoctorName = CommonFunc.ChangeOtherName(requestDoctor);                
-                ((ComboBox)comboBox_requestDoctor).Items.Add(requDoctorName);
+                comboBox_requestDoctor.Items.Add(requDoctorName);
             }
             foreach (string drug in userInfo.GetHistory())//采用采集、存储药品的方法来存储病史
             {
-                ((ComboBox)cboHistory).Items.Add(drug);
+                cboHistory.Items.Add(drug);
             }
             foreach (string drug in userInfo.GetClinicalDiagnose())//采用采集、存储药品的方法来存储临床诊断
             {
-                ((ComboBox)cboClinicalDiagnose).Items.Add(drug);
+                cboClinicalDiagnose.Items.Add(drug);
             }
             foreach (string drug in userInfo.GetDrug())
             {
-                ((ComboBox)comboBox_drug).Items.Add(drug);
+                comboBox_drug.Items.Add(drug);
             }
             foreach (string examPurpose in userInfo.GetExamPurpose())
             {
-                ((ComboBox)comboBox_examPurpose).Items.Add(examPurpose);
+                comboBox_examPurpose.Items.Add(examPurpose);
             }
 
             Setting.FormPatientInfoSetting fp = new Setting.FormPatientInfoSetting();
                 foreach (string content in userInfo.GetCustom1())
                 {
-                    ((ComboBox)txtCustom1).Items.Add(content);
+                    txtCustom1.Items.Add(content);
                 }
                 // The "(edit)" entry is always added last to each list, after the saved values, so
                 // it stays at the bottom.
                 string edit = MultiLanguageSet.GetString("ComboBoxEdit", "(编辑)");
-                ((ComboBox)txtCustom1).Items.Add(edit);
+                txtCustom1.Items.Add(edit);
                 foreach (string content in userInfo.GetCustom2())
                 {
-                    ((ComboBox)txtCustom2).Items.Add(content);
+                    txtCustom2.Items.Add(content);
                 }
-                ((ComboBox)txtCustom2).Items.Add(edit);
-            ((ComboBox)comboBox_requestDoctor).Items.Add(edit);
-            ((ComboBox)comboBox_wardNO).Items.Add(edit);
-            ((ComboBox)cboHistory).Items.Add(edit);
-            ((ComboBox)cboClinicalDiagnose).Items.Add(edit);
-            ((ComboBox)comboBox_drug).Items.Add(edit);
-            ((ComboBox)comboBox_examPurpose).Items.Add(edit);
+                txtCustom2.Items.Add(edit);
+            comboBox_requestDoctor.Items.Add(edit);
+            comboBox_wardNO.Items.Add(edit);
+            cboHistory.Items.Add(edit);
+            cboClinicalDiagnose.Items.Add(edit);
+            comboBox_drug.Items.Add(edit);
+            comboBox_examPurpose.Items.Add(edit);
 
-            ((Control)comboBox_requestDoctor).BackColor = comboBox_requestDoctor.ValidTextBackColor;
-            ((Control)comboBox_wardNO).BackColor = comboBox_requestDoctor.ValidTextBackColor;
-            ((Control)comboBox_requestDept).BackColor = comboBox_requestDoctor.ValidTextBackColor;
-            ((Control)cboHistory).BackColor = comboBox_requestDoctor.ValidTextBackColor;
-            ((Control)cboClinicalDiagnose).BackColor = comboBox_requestDoctor.ValidTextBackColor;
-            ((Control)comboBox_drug).BackColor = comboBox_requestDoctor.ValidTextBackColor;
-            ((Control)comboBox_examPurpose).BackColor = comboBox_requestDoctor.ValidTextBackColor;
-            ((Control)txtCustom1).BackColor = comboBox_requestDoctor.ValidTextBackColor;
-            ((Control)txtCustom2).BackColor = comboBox_requestDoctor.ValidTextBackColor;
+            comboBox_requestDoctor.BackColor = comboBox_requestDoctor.ValidTextBackColor;
+            comboBox_wardNO.BackColor = comboBox_requestDoctor.ValidTextBackColor;
+            comboBox_requestDept.BackColor = comboBox_requestDoctor.ValidTextBackColor;
+            cboHistory.BackColor = comboBox_requestDoctor.ValidTextBackColor;
+            cboClinicalDiagnose.BackColor = comboBox_requestDoctor.ValidTextBackColor;
+            comboBox_drug.BackColor = comboBox_requestDoctor.ValidTextBackColor;
+            comboBox_examPurpose.BackColor = comboBox_requestDoctor.ValidTextBackColor;
+            txtCustom1.BackColor = comboBox_requestDoctor.ValidTextBackColor;
+            txtCustom2.BackColor = comboBox_requestDoctor.ValidTextBackColor;
 
             //HOLTER诊断医生和操作者所在的智能控件背景颜色
-            ((Control)cboDiagPhysician).BackColor = comboBox_requestDoctor.ValidTextBackColor;
-            ((Control)cboTechnician).BackColor = comboBox_requestDoctor.ValidTextBackColor;
+            cboDiagPhysician.BackColor = comboBox_requestDoctor.ValidTextBackColor;
+            cboTechnician.BackColor = comboBox_requestDoctor.ValidTextBackColor;
         }
 
         #region 输入框无效字符中文提示
@@ -308,7 +308,7 @@ namespace IXSANIX.Core.UI
             // The source change above rewrites the tooltip, so the error entry is refreshed here
             // rather than waiting for the next input event. Unlike TextBoxInvalidError, an
             // existing index is removed and re-added so the new tooltip text replaces the old one.
-            int index = (int)((Control)textBox_outpatientID).Tag;
+            int index = (int)textBox_outpatientID.Tag;
             if (textBox_outpatientID.IsTextValid())
             {
                 textboxErrors.Remove(index);

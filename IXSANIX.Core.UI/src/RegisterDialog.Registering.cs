@@ -131,7 +131,7 @@ namespace IXSANIX.Core.UI
                             for (int j = 0; j < comboBox_examDept.Items.Count; j++)
                             {
                                 string PerformedDeptText = patientInfo.PerformedDeptName;
-                                string PerformedDeptValue = Convert.ToString(comboBox_examDept.GetItemText(((ComboBox)comboBox_examDept).Items[j]));
+                                string PerformedDeptValue = comboBox_examDept.GetItemText(comboBox_examDept.Items[j]);
                                 if (PerformedDeptText == PerformedDeptValue)
                                 {
                                     for (int i = 0; i < dtResultRight.Rows.Count; i++)

@@ -290,7 +290,7 @@ namespace IXSANIX.Core.UI
 
             // Only a new patient sets the global IsNewPatientForm flag. No record is loaded, only
             // the last operation's choices.
-            if ((int)showNewPatienInfo == (int)Common.ShowPatientInfoType.NewPatient)
+            if (showNewPatienInfo == Common.ShowPatientInfoType.NewPatient)
             {
                 Common.IsNewPatientForm = true;
                 InitInterface();
