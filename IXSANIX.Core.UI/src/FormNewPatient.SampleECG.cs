@@ -177,8 +177,8 @@ namespace IXSANIX.Core.UI
                         }
                         // The role is deleted and then inserted, so repeated saves with the same
                         // typed name leave one role-1 entry instead of duplicates.
-                        acUcServerConfig.DeleteRoleOfUser(userID, 1);
-                        acUcServerConfig.InsertRoleOfUser(userID, 1);
+                        acUcServerConfig.DeleteRoleOfUser(userID, (int)IXSANIX.Core.Data.Security.UserRole.检查医生);
+                        acUcServerConfig.InsertRoleOfUser(userID, (int)IXSANIX.Core.Data.Security.UserRole.检查医生);
                     }
 
                     if (this.cboDiagPhysician.SelectedValue == null && this.cboDiagPhysician.Text.Trim() != "")
@@ -194,8 +194,8 @@ namespace IXSANIX.Core.UI
                             acUcServerConfig.InsertUser(userID, textboxcrypto.TextEncrypt, userName, (string)this.comboBox_examDept.SelectedValue
                             , "0", DateTime.Now, Binaryvalue);
                         }
-                        acUcServerConfig.DeleteRoleOfUser(userID, 2);
-                        acUcServerConfig.InsertRoleOfUser(userID, 2);
+                        acUcServerConfig.DeleteRoleOfUser(userID, (int)IXSANIX.Core.Data.Security.UserRole.医师);
+                        acUcServerConfig.InsertRoleOfUser(userID, (int)IXSANIX.Core.Data.Security.UserRole.医师);
                     }
 
                     if (this.comboBox_requestDept.SelectedValue == null && this.comboBox_requestDept.Text.Trim() != "")

@@ -596,8 +596,8 @@ namespace IXSANIX.Core.UI
                         {
                             server.InsertUser(technicianUserID, txtboxcrypto.TextEncrypt, this.cboTechnician.Text.Trim(), (string)this.comboBox_examDept.SelectedValue, "0", DateTime.Now, bytepassw);
                         }
-                        server.DeleteRoleOfUser(technicianUserID, 1);
-                        server.InsertRoleOfUser(technicianUserID, 1);
+                        server.DeleteRoleOfUser(technicianUserID, (int)IXSANIX.Core.Data.Security.UserRole.检查医生);
+                        server.InsertRoleOfUser(technicianUserID, (int)IXSANIX.Core.Data.Security.UserRole.检查医生);
                     }
                     if (this.cboDiagPhysician.SelectedValue == null && this.cboDiagPhysician.Text.Trim() != "")
                     {
@@ -607,8 +607,8 @@ namespace IXSANIX.Core.UI
                         {
                             server.InsertUser(reporterUserID, txtboxcrypto.TextEncrypt, this.cboDiagPhysician.Text.Trim(), (string)this.comboBox_examDept.SelectedValue, "0", DateTime.Now, bytepassw);
                         }
-                        server.DeleteRoleOfUser(reporterUserID, 2);
-                        server.InsertRoleOfUser(reporterUserID, 2);
+                        server.DeleteRoleOfUser(reporterUserID, (int)IXSANIX.Core.Data.Security.UserRole.医师);
+                        server.InsertRoleOfUser(reporterUserID, (int)IXSANIX.Core.Data.Security.UserRole.医师);
                     }
                     if (this.comboBox_requestDept.SelectedValue == null && this.comboBox_requestDept.Text.Trim() != "")
                     {

@@ -432,7 +432,7 @@ namespace IXSANIX.Core.UI
             this.Initialize();
 
             #region 窗体初始化
-            if (0 == (int)showNewPatienInfo)
+            if (Common.ShowPatientInfoType.NewPatient == showNewPatienInfo)
             {
                 Common.IsNewPatientForm = true;
                 this.InitInterface();

@@ -722,8 +722,8 @@ namespace IXSANIX.Core.UI
 
                         // Deleting the role before inserting it keeps the user from holding it
                         // twice, even when the user already existed.
-                        acUcServerConfig.DeleteRoleOfUser(sUserId, 1);
-                        acUcServerConfig.InsertRoleOfUser(sUserId, 1);
+                        acUcServerConfig.DeleteRoleOfUser(sUserId, (int)IXSANIX.Core.Data.Security.UserRole.检查医生);
+                        acUcServerConfig.InsertRoleOfUser(sUserId, (int)IXSANIX.Core.Data.Security.UserRole.检查医生);
                     }
 
                     if (cboDiagPhysician.SelectedValue == null && cboDiagPhysician.Text.Trim() != "")
@@ -738,8 +738,8 @@ namespace IXSANIX.Core.UI
                             acUcServerConfig.InsertUser(sUserId, tempTbCrypto.TextEncrypt, sUserName, (string)comboBox_examDept.SelectedValue, "0", DateTime.Now, b);
                         }
 
-                        acUcServerConfig.DeleteRoleOfUser(sUserId, 2);
-                        acUcServerConfig.InsertRoleOfUser(sUserId, 2);
+                        acUcServerConfig.DeleteRoleOfUser(sUserId, (int)IXSANIX.Core.Data.Security.UserRole.医师);
+                        acUcServerConfig.InsertRoleOfUser(sUserId, (int)IXSANIX.Core.Data.Security.UserRole.医师);
                     }
 
                     if (comboBox_requestDept.SelectedValue == null && comboBox_requestDept.Text.Trim() != "")

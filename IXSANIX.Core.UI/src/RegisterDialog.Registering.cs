@@ -502,8 +502,8 @@ namespace IXSANIX.Core.UI
                 }
                 // The role is deleted and then inserted, so the user ends up holding role 1
                 // exactly once even if they already had it.
-                acUcServerConfig.DeleteRoleOfUser(technicianID, 1);
-                acUcServerConfig.InsertRoleOfUser(technicianID, 1);
+                acUcServerConfig.DeleteRoleOfUser(technicianID, (int)IXSANIX.Core.Data.Security.UserRole.检查医生);
+                acUcServerConfig.InsertRoleOfUser(technicianID, (int)IXSANIX.Core.Data.Security.UserRole.检查医生);
             }
 
             string diagPhysicianText = cboDiagPhysician.Text.Trim();
@@ -518,8 +518,8 @@ namespace IXSANIX.Core.UI
                 {
                     acUcServerConfig.InsertUser(diagPhysicianID, passwordCrypto.TextEncrypt, diagPhysicianName, (string)comboBox_examDept.SelectedValue, "0", DateTime.Now, signature);
                 }
-                acUcServerConfig.DeleteRoleOfUser(diagPhysicianID, 2);
-                acUcServerConfig.InsertRoleOfUser(diagPhysicianID, 2);
+                acUcServerConfig.DeleteRoleOfUser(diagPhysicianID, (int)IXSANIX.Core.Data.Security.UserRole.医师);
+                acUcServerConfig.InsertRoleOfUser(diagPhysicianID, (int)IXSANIX.Core.Data.Security.UserRole.医师);
             }
 
             string requestDeptText = comboBox_requestDept.Text.Trim();
