@@ -44,7 +44,7 @@ namespace IXSANIX.Core.UI
                 ErrorPromptDialog dialogRegistFailed = new ErrorPromptDialog();
                 // Validation runs before the record is built from the form, so an invalid entry
                 // returns false with nothing built or saved.
-                if (!InputIsVirtualValue(dialogRegistFailed))
+                if (!InputIsValid(dialogRegistFailed))
                 {
                     return false;
                 }
@@ -651,7 +651,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         /// <param name="dialogRegistFailed">失败提示框</param>
         /// <returns>true有效，false无效</returns>
-        private bool InputIsVirtualValue(ErrorPromptDialog dialogRegistFailed)
+        private bool InputIsValid(ErrorPromptDialog dialogRegistFailed)
         {
             bool isValid = true;
             string register = MultiLanguageSet.GetString("BtnRegister", "预约");
