@@ -189,7 +189,7 @@ namespace IXSANIX
             {
                 p.PatientID = Common.NewPatientID("", 0);//用系统最大自动生成的ID来创建一个新的ID 标志
             }
-            //#654666 PCECG功能右侧快捷分析，年龄单位需要设置为“岁”
+            //PCECG功能右侧快捷分析，年龄单位需要设置为“岁”
             p.AgeUnit = "Y";
             p.ExamClass = "1";
             try
@@ -497,7 +497,6 @@ namespace IXSANIX
             {
                 if (keyData == (Keys.F1))//判断按键
                 {
-                    //#Bug28900 "修改软件语言设置" 查看帮助文档 不是一起修改过的文件
                     string lcid = CurrentCultureSetting.GetInstance().LCID.ToString();//判断选中语言的编号
                     // LCID 3082 selects the 1034 help file, so both of those language settings
                     // open the same file.
@@ -505,7 +504,6 @@ namespace IXSANIX
                     {
                         lcid = "1034";//改用1034的帮助文档
                     }
-                    // #729600 无历史原因导致打开帮助文档时报“帮助文件不存在”
                     string path = (AppDomain.CurrentDomain.BaseDirectory) + "\\help\\" + lcid + ".chm";
                     if (System.IO.File.Exists(path))
                     {
