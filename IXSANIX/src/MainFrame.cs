@@ -624,14 +624,14 @@ namespace IXSANIX
         {
             // The non-client double-click message is swallowed, so double-clicking the title bar
             // never restores or shrinks the maximized window.
-            if (m.Msg == 0xA3)//双击窗口缩小
+            if (m.Msg == (int)WindowsMsg.WM_NCLBUTTONDBLCLK)//双击窗口缩小
                 return;
             // WM_SYSCOMMAND is filtered here as well; the two wParam values checked below are
             // system-command codes for moving or restoring the window, and returning early keeps
             // the maximized layout fixed.
-            if (m.Msg == 0x112)
+            if (m.Msg == (int)WindowsMsg.WM_SYSCOMMAND)
             {
-                if (m.WParam.ToInt32() == 61456 || m.WParam.ToInt32() == 61458) //双击窗口、鼠双击窗口和按住窗口标题图标时缩小
+                if (m.WParam.ToInt32() == (int)SystemCMD.SC_MOVE || m.WParam.ToInt32() == 61458) //双击窗口、鼠双击窗口和按住窗口标题图标时缩小
                 {
                     return;
                 }
@@ -641,22 +641,22 @@ namespace IXSANIX
             // removing a case silently drops that notification.
             switch (m.Msg)
             {
-                case 1400:
+                case (int)WindowsMsg.WM_STATUS_CLOSE_UPLOAD:
                     {
                         IXSANIX.Core.UI.HolterAnalysisCommon.CloseUpload();
                         break;
                     }
-                case 1404:
+                case (int)WindowsMsg.WM_STATUS_CONCLUSIONCHANGED:
                     {
                         IXSANIX.Core.UI.HolterAnalysisCommon.ConclusionChanged();
                         break;
                     }
-                case 1402:
+                case (int)WindowsMsg.WM_STATUS_DIAGNOSED:
                     {
                         IXSANIX.Core.UI.HolterAnalysisCommon.CompleteDiagnose();
                         break;
                     }
-                case 1401:
+                case (int)WindowsMsg.WM_STATUS_PRINTED:
                     {
                         IXSANIX.Core.UI.HolterAnalysisCommon.CompletePrint();
                         break;
