@@ -40,45 +40,45 @@ namespace IXSANIX
             // 1 means the right was refused and 2 means it was granted. A right is looked up in
             // the data center only while its field is 0. Later calls reuse the stored answer, so
             // resetting a field to 0 is what forces the user's rights to be checked again.
-            if (RightManage.Statistics == 0)
+            if (RightManage.Statistics == (int)RightManage.RIGHT.RightNotInitialized)
             {
-                RightManage.Statistics = db.IsUserRightValid(db.User, IXSANIXDataCenter.RightDetail.Statistics) ? 2 : 1;
+                RightManage.Statistics = db.IsUserRightValid(db.User, IXSANIXDataCenter.RightDetail.Statistics) ? (int)RightManage.RIGHT.HasRight : (int)RightManage.RIGHT.NoRight;
             }
-            if (RightManage.ScientTotal == 0)
+            if (RightManage.ScientTotal == (int)RightManage.RIGHT.RightNotInitialized)
             {
-                RightManage.ScientTotal = db.IsUserRightValid(db.User, IXSANIXDataCenter.RightDetail.ScientTotal) ? 2 : 1;
+                RightManage.ScientTotal = db.IsUserRightValid(db.User, IXSANIXDataCenter.RightDetail.ScientTotal) ? (int)RightManage.RIGHT.HasRight : (int)RightManage.RIGHT.NoRight;
             }
             // The Statistics button stays usable if the user holds either the Statistics right or
             // the ScientTotal right. It is greyed out only when both were refused.
-            if (RightManage.ScientTotal == 1 && RightManage.Statistics == 1)
+            if (RightManage.ScientTotal == (int)RightManage.RIGHT.NoRight && RightManage.Statistics == (int)RightManage.RIGHT.NoRight)
             {
                 Statistics = false;
             }
-            if (RightManage.Regist == 0)
+            if (RightManage.Regist == (int)RightManage.RIGHT.RightNotInitialized)
             {
-                RightManage.Regist = db.IsUserRightValid(db.User, IXSANIXDataCenter.RightDetail.Regist) ? 2 : 1;
+                RightManage.Regist = db.IsUserRightValid(db.User, IXSANIXDataCenter.RightDetail.Regist) ? (int)RightManage.RIGHT.HasRight : (int)RightManage.RIGHT.NoRight;
             }
-            if (RightManage.Regist == 1)
+            if (RightManage.Regist == (int)RightManage.RIGHT.NoRight)
             {
                 Register = false;
             }
-            if (RightManage.Exam == 0)
+            if (RightManage.Exam == (int)RightManage.RIGHT.RightNotInitialized)
             {
-                RightManage.Exam = db.IsUserRightValid(db.User, IXSANIXDataCenter.RightDetail.Exam) ? 2 : 1;
+                RightManage.Exam = db.IsUserRightValid(db.User, IXSANIXDataCenter.RightDetail.Exam) ? (int)RightManage.RIGHT.HasRight : (int)RightManage.RIGHT.NoRight;
             }
-            if (RightManage.MidDiagnose == 0)
+            if (RightManage.MidDiagnose == (int)RightManage.RIGHT.RightNotInitialized)
             {
-                RightManage.MidDiagnose = db.IsUserRightValid(db.User, IXSANIXDataCenter.RightDetail.MidDiagnose) ? 2 : 1;
+                RightManage.MidDiagnose = db.IsUserRightValid(db.User, IXSANIXDataCenter.RightDetail.MidDiagnose) ? (int)RightManage.RIGHT.HasRight : (int)RightManage.RIGHT.NoRight;
             }
-            if (RightManage.MidDiagnose == 1)
+            if (RightManage.MidDiagnose == (int)RightManage.RIGHT.NoRight)
             {
                 MidDiagnose = false;
             }
-            if (RightManage.SystemSetting == 0)
+            if (RightManage.SystemSetting == (int)RightManage.RIGHT.RightNotInitialized)
             {
-                RightManage.SystemSetting = db.IsUserRightValid(db.User, IXSANIXDataCenter.RightDetail.SystemSetting) ? 2 : 1;
+                RightManage.SystemSetting = db.IsUserRightValid(db.User, IXSANIXDataCenter.RightDetail.SystemSetting) ? (int)RightManage.RIGHT.HasRight : (int)RightManage.RIGHT.NoRight;
             }
-            if (RightManage.SystemSetting == 1)
+            if (RightManage.SystemSetting == (int)RightManage.RIGHT.NoRight)
             {
                 Setting = false;
             }

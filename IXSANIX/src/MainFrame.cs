@@ -166,17 +166,17 @@ namespace IXSANIX
                 #region 登记权限
                 // When Exam is 0, registration right is set from the user's Register permission: 2
                 // when it is granted, 1 when it is not.
-                if (RightManage.Exam == 0) RightManage.Regist = IXSANIX.Core.Data.IXSANIXDataCenter.Default.IsUserRightValid(IXSANIX.Core.Data.IXSANIXDataCenter.Default.User, IXSANIX.Core.Data.IXSANIXDataCenter.RightDetail.Register) ? 2 : 1;
+                if (RightManage.Exam == (int)RightManage.RIGHT.RightNotInitialized) RightManage.Regist = IXSANIX.Core.Data.IXSANIXDataCenter.Default.IsUserRightValid(IXSANIX.Core.Data.IXSANIXDataCenter.Default.User, IXSANIX.Core.Data.IXSANIXDataCenter.RightDetail.Register) ? (int)RightManage.RIGHT.HasRight : (int)RightManage.RIGHT.NoRight;
                 #endregion Done
 
                 // The HL7 TCP listener is started only for the Braletia build with exam right 2.
-                if (IXSANIX.Core.UI.Common.IsBraletia && RightManage.Exam == 2)
+                if (IXSANIX.Core.UI.Common.IsBraletia && RightManage.Exam == (int)RightManage.RIGHT.HasRight)
                     InitializeTcpListener();
 
                 #region 升级
                 // Exam right 2 turns on the device broker, message listening and automatic
                 // matching; other rights get none of them.
-                if (RightManage.Exam == 2)
+                if (RightManage.Exam == (int)RightManage.RIGHT.HasRight)
                 {
                     //初始化ECGBroker
                     InitECGBrokerOCX();
