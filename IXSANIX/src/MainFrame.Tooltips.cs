@@ -330,10 +330,10 @@ namespace IXSANIX
 
             // Only the first row is used. examID must match at least one row, or indexing Rows[0]
             // throws.
-            string service = dt.Rows[0]["exam_class"].ToString();
-            string general = dt.Rows[0]["exam_item"].ToString();
+            string examClass = dt.Rows[0]["exam_class"].ToString();
+            string examItem = dt.Rows[0]["exam_item"].ToString();
             string reporter = dt.Rows[0]["reporter"].ToString();
-            IXSANIX.Core.UI.Common.EcgViewer.PrintReport(examID, service, general, reporter);
+            IXSANIX.Core.UI.Common.EcgViewer.PrintReport(examID, examClass, examItem, reporter);
         }
 
         /// <summary>
