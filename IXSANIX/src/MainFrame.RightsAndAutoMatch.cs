@@ -758,10 +758,9 @@ namespace IXSANIX
         {
             AcFtpDownload acFtp = AcFtpDownload.GetInstance();
             IAccessFile af = AccessFileBase.GetInstance();
-            string[] examIds = new string[] { ExamID };
             string datPath = IXSANIXDataCenter.Default.SystemSetting.FileOutputPath + "\\" + ExamID + ".dat";
             string xmlPath = IXSANIXDataCenter.Default.SystemSetting.FileOutputPath + "\\" + ExamID + ".xml";
-            DataTable dt = acFtp.GetMediaInfo(examIds[0], "DAT", "download");
+            DataTable dt = acFtp.GetMediaInfo(ExamID, "DAT", "download");
             bool downloadOK = true;
             // A missing media row does not clear downloadOK, so the export continues with whatever
             // local file exists.
@@ -776,7 +775,7 @@ namespace IXSANIX
             }
             // The category string here reads "donwload", while the DAT lookup above uses
             // "download".
-            DataTable dtXml = acFtp.GetMediaInfo(examIds[0], "XML", "donwload");
+            DataTable dtXml = acFtp.GetMediaInfo(ExamID, "XML", "donwload");
             if (dtXml != null && dtXml.Rows.Count > 0)
             {
                 string remotexmlPath = dtXml.Rows[0]["PATH"].ToString();

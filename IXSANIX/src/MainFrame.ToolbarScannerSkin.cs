@@ -34,7 +34,6 @@ namespace IXSANIX
             string msg = MultiLanguageSet.GetString(@"IsLogout", @"确定要注销吗？");
             if (DialogResult.No == MessageBox.Show(msg, Titlestr, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))
                 return;
-            DateTime dt = System.DateTime.Now;
 
             LoginDialog loginDialog = new LoginDialog();
             loginDialog.LoginTarget = LoginDialog.Target.BOTH;
@@ -182,7 +181,7 @@ namespace IXSANIX
                 // The age string comes from integer division, so it has no fraction;
                 // Convert.ToInt16 would throw above 32767, which a birth date this recent cannot
                 // reach.
-                p.Age = (int)Convert.ToInt16(curYeas);
+                p.Age = Convert.ToInt16(curYeas);
                 p.Race = "UNKNOWN";
             }
             else
@@ -464,7 +463,7 @@ namespace IXSANIX
                     DiskStatusLabel2.Text = rate.ToString() + "%    ";
                     // The red warning starts at 90 percent, and nothing here sets the colour back,
                     // so it stays red for the life of the label.
-                    if (rate >= (Decimal)90)
+                    if (rate >= 90)
                         DiskStatusLabel2.BackColor = Color.Red;
                 }
                 else
@@ -648,7 +647,6 @@ namespace IXSANIX
 
                 int iNLength2 = axScanner1.GetItemLength(firstNameKey);
                 string FirstName = axScanner1.GetItemContent(firstNameKey, iNLength2);
-                UnicodeEncoding EN = new UnicodeEncoding();
 
                 int iNLength3 = axScanner1.GetItemLength(lastNameKey);
                 string LastName = axScanner1.GetItemContent(lastNameKey, iNLength3);
