@@ -68,8 +68,7 @@ namespace IXSANIX
                 // zh-CN.
                 MultiLanguageSet.MulilanguageLoad(System.Environment.CurrentDirectory + "\\MultiLanguage\\" + lcid + ".xml");
 
-                // A RunError.log left by an earlier run makes this start skip visual styles, at
-                // line 139.
+                // A RunError.log left by an earlier run makes this start skip visual styles.
                 if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "RunError.log"))
                 {
                     loadUILanguageError = true;
@@ -152,8 +151,7 @@ namespace IXSANIX
                 {
                     defaultUserFile = AppDomain.CurrentDomain.BaseDirectory + "\\DefaultUser.config";
                     // The per-user working copy of the .NET user config. It is seeded from
-                    // DefaultUser.config next to the executable and copied back at shutdown at
-                    // line 366.
+                    // DefaultUser.config next to the executable and copied back at shutdown.
                     localUserConfig = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
 
                     FileInfo defaultInfo = new FileInfo(defaultUserFile);
@@ -212,8 +210,7 @@ namespace IXSANIX
                     {
                         //关闭启动画面。
                         SplashScreen.CloseSplashScreen();
-                        // Writing RunError.log here makes the next start skip visual styles, at
-                        // line 139.
+                        // Writing RunError.log here makes the next start skip visual styles.
                         string pathFile = AppDomain.CurrentDomain.BaseDirectory + "RunError.log";
                         string strError = System.Environment.NewLine + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss").Replace('.', ':') + ": " + ex.Message + System.Environment.NewLine + ex.StackTrace;
                         File.AppendAllText(pathFile, strError);
@@ -237,7 +234,7 @@ namespace IXSANIX
                         {
                             isLogin = true;
                             // Each user's data lives in a subfolder named after the user. That
-                            // folder is deleted at the end of Main, at line 380.
+                            // folder is deleted at the end of Main.
                             IXSANIXDataCenter.Default.UserDataFolder = Application.UserAppDataPath + "\\" + IXSANIXDataCenter.Default.User;
                             PrePareUserSetting();
                             IsDemo = StartControl();
@@ -427,7 +424,7 @@ namespace IXSANIX
             try
             {
                 // Only a local database is checked. Result codes 5 and 4 reach TestResult through
-                // CreateDB at line 895.
+                // CreateDB.
                 if (DbType.GetDbType() == "Local")
                 {
                     CreateDB();
