@@ -129,13 +129,13 @@ namespace IXSANIX
                     // every other culture gets Arial, 9 pt.
                     if (ControlsSkin.GetInstance != null)
                     {
-                        string language = "Arial";
+                        string fontName = "Arial";
                         if (CurrentCultureSetting.GetInstance().CurrentCultureName.Equals("zh-CN"))
                         {
-                            language = "Microsoft YaHei";
+                            fontName = "Microsoft YaHei";
                         }
-                        Font background = new Font(language, 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-                        ControlsSkin.GetInstance.CommonSkin.FontEx = background;
+                        Font skinFont = new Font(fontName, 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                        ControlsSkin.GetInstance.CommonSkin.FontEx = skinFont;
                     }
                 }
 
