@@ -195,7 +195,7 @@ namespace IXSANIX.Core.Controls
 				{
 					// Day offset of the start from today. int.MaxValue means no preset starts at
 					// this offset, and InitSelectorTitle treats it as "no named range".
-					int res = (int)(StartDateTime.Value - DateTime.Now.Date).Days;
+					int res = (StartDateTime.Value - DateTime.Now.Date).Days;
 					ArrayList itemCodeList = new ArrayList();
 					for (int i = 0; i < dateRangeItems.Rows.Count; i++)
 					{
@@ -223,7 +223,7 @@ namespace IXSANIX.Core.Controls
 			{
 				if (EndDateTime != null)
 				{
-					return (int)(EndDateTime.Value.Date - DateTime.Now.Date).Days;					
+					return (EndDateTime.Value.Date - DateTime.Now.Date).Days;					
 				}
 				else
 				{
@@ -356,8 +356,8 @@ namespace IXSANIX.Core.Controls
 				{               
 					// Start minus end, as a value of zero or less. A range starting 6 days before
 					// its end gives -6, and this is matched against ItemStart.
-					int currentDateDays = (int)(StartDateTime.Value.Date - EndDateTime.Value.Date).Days;
-					int startDate = (int)(StartDateTime.Value.Date - DateTime.Now.Date).Days;
+					int currentDateDays = (StartDateTime.Value.Date - EndDateTime.Value.Date).Days;
+					int startDate = (StartDateTime.Value.Date - DateTime.Now.Date).Days;
 
 					// A one-day range on any day other than today maps to the int.MaxValue row.
 					if (startDate != 0 && currentDateDays == 0)

@@ -90,7 +90,7 @@ namespace IXSANIX.Core.Controls
             g.DrawImage(img, new RectangleF(
                 new PointF(img.Width / 2 * -1,
                             img.Width / 2 * -1)
-                            , new SizeF(img.Width, int.Parse(Math.Floor((double)(picbox.Height / 1.6)).ToString()))));            
+                            , new SizeF(img.Width, int.Parse(Math.Floor(picbox.Height / 1.6).ToString()))));            
             // Clears the rotation so later drawing on this Graphics is not turned.
             g.ResetTransform();
         }
