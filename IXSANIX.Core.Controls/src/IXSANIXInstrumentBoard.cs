@@ -108,7 +108,7 @@ namespace IXSANIX.Core.Controls
             float fletchHeight = 0.14f * lineLength;
             // The arrowhead takes 14% of the length. With length 100, the shaft ends at y = -86,
             // the wings reach x = ±lineWidth, and the tip is at y = -100.
-            PointF[] PepTide = new PointF[7] 
+            PointF[] arrowPoints = new PointF[7] 
                {
                    new PointF(   -lineWidth/2,   0),  //点a
                    new PointF(lineWidth/2,      0),   //点b
@@ -120,7 +120,7 @@ namespace IXSANIX.Core.Controls
                };
 
             GraphicsPath drawPath = new GraphicsPath();
-            drawPath.AddPolygon(PepTide);
+            drawPath.AddPolygon(arrowPoints);
             PathGradientBrush pathBrush = new PathGradientBrush(drawPath);
 
             pathBrush.CenterColor = Color.White;//中心点改为白色。
