@@ -7,7 +7,6 @@ using IXSANIX.Core.Listener;
 using MultiLanguageLibrary;
 using IXSANIX.Core.UI;
 using IXSANIX.Core.Appoint;
-using IXSANIX.Core.Ciper;
 using IXSANIX.Core.Skin;
 using Common = IXSANIX.Core.UI.Common;
 
@@ -19,7 +18,6 @@ namespace IXSANIX
         {
             try
             {
-                AesCiper aesCiper = new AesCiper();
                 // Two ports are configured: the plain one is governed by NoneCiperOn and the
                 // encrypted one by CiperOn, with the certificate chosen by serial number.
                 ixsanixTcpServer = new IxsanixTcpServer();
