@@ -29,8 +29,8 @@ public class AesCiper
         using var m_rm = CreateRM();
         var transform = m_rm.CreateDecryptor();
         var textbyte = HexStringToBytes(strText);
-        var encryptbytes = transform.TransformFinalBlock(textbyte, 0, textbyte.Length);
-        return Encoding.UTF8.GetString(encryptbytes).Replace("\0", "");
+        var decryptedBytes = transform.TransformFinalBlock(textbyte, 0, textbyte.Length);
+        return Encoding.UTF8.GetString(decryptedBytes).Replace("\0", "");
     }
 
 
