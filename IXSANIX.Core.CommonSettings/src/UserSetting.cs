@@ -18,7 +18,7 @@ namespace IXSANIX.Core.CommonSettings
         /// Records per page. It drives both the page count in ContuineDownload and the page size
         /// asked for when a page is loaded.
         /// </summary>
-        private int pageCount = 50;//每页显示的记录数
+        private int pageSize = 50;//每页显示的记录数
         /// <summary>
         /// 数据表：用户列表
         /// </summary>
@@ -156,8 +156,8 @@ namespace IXSANIX.Core.CommonSettings
             {
                 // Rounds up: 120 records at 50 per page give 2 full pages plus 20 left over, so 3
                 // pages; 100 records give exactly 2.
-                totalPageNumber = dataCount / pageCount;
-                if ((dataCount % pageCount) != 0)
+                totalPageNumber = dataCount / pageSize;
+                if ((dataCount % pageSize) != 0)
                 {
                     totalPageNumber = totalPageNumber + 1;
                 }
@@ -228,7 +228,7 @@ namespace IXSANIX.Core.CommonSettings
                     // without filters, and then the user is selected again by ID, because
                     // reloading the table can move the selection.
                     DataGridViewUserList_SelectionChanged(sender, e);
-                    GenUserListTable(pageCount, turnPage.CurPageNumber, "", "");
+                    GenUserListTable(pageSize, turnPage.CurPageNumber, "", "");
                     dataGridViewUserList.DataSource = userListTable;
                     SearchUserByID(userID);
                 }
@@ -253,7 +253,7 @@ namespace IXSANIX.Core.CommonSettings
                     // These refresh steps sit inside the try, so after a WebException none of them
                     // run.
                     DataGridViewUserList_SelectionChanged(sender, e);
-                    GenUserListTable(pageCount, turnPage.CurPageNumber, "", "");
+                    GenUserListTable(pageSize, turnPage.CurPageNumber, "", "");
                     dataGridViewUserList.DataSource = userListTable;
                     SearchUserByID(userID);
                 }
@@ -477,9 +477,9 @@ namespace IXSANIX.Core.CommonSettings
                         row["USER_STATUS"].ToString(), row["CREATE_DATE"].ToString());
                 }
             }
-            catch (System.Net.WebException intrror)
+            catch (System.Net.WebException ex)
             {
-                ErrorProcessing.ProcessError(Resource.WebConnectErr, intrror);
+                ErrorProcessing.ProcessError(Resource.WebConnectErr, ex);
             }
         }
 
@@ -491,7 +491,7 @@ namespace IXSANIX.Core.CommonSettings
         private void turnPage_PageTurned(object sender, EventArgs e)
         {
             // Page turns always load without the ID and name filters.
-            GenUserListTable(pageCount, turnPage.CurPageNumber,"","");
+            GenUserListTable(pageSize, turnPage.CurPageNumber,"","");
         }
 
         /// <summary>
