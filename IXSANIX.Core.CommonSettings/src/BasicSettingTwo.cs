@@ -228,16 +228,16 @@ namespace IXSANIX.Core.CommonSettings
         /// <summary>
         /// 删除当前记录
         /// </summary>
-        /// <param name="bangdingNavigator">导航工具条</param>
-        private void DeleteRecord(IXSANIXBindingNavigator bangdingNavigator)
+        /// <param name="bindingNavigator">导航工具条</param>
+        private void DeleteRecord(IXSANIXBindingNavigator bindingNavigator)
         {
             // Rows that are Detached are not in the table, so they are skipped. Removal only marks
             // the change, and it reaches the database on Save.
-            if (bangdingNavigator.BindingSource.Current != null &&
-                ((DataRowView)bangdingNavigator.BindingSource.Current).Row.RowState != DataRowState.Detached)
+            if (bindingNavigator.BindingSource.Current != null &&
+                ((DataRowView)bindingNavigator.BindingSource.Current).Row.RowState != DataRowState.Detached)
             {
 
-                bangdingNavigator.BindingSource.RemoveCurrent();
+                bindingNavigator.BindingSource.RemoveCurrent();
             }
         }
 

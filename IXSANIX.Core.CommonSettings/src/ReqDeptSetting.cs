@@ -181,13 +181,13 @@ namespace IXSANIX.Core.CommonSettings
             }
         }
 
-        private void DeleteRecord(IXSANIXBindingNavigator bangdingNavigator)
+        private void DeleteRecord(IXSANIXBindingNavigator bindingNavigator)
         {
             // Only a current row that is still attached to its table is removed.
-            if (bangdingNavigator.BindingSource.Current != null &&
-                    (bangdingNavigator.BindingSource.Current as DataRowView).Row.RowState != DataRowState.Detached)
+            if (bindingNavigator.BindingSource.Current != null &&
+                    (bindingNavigator.BindingSource.Current as DataRowView).Row.RowState != DataRowState.Detached)
             {
-                bangdingNavigator.BindingSource.RemoveCurrent();
+                bindingNavigator.BindingSource.RemoveCurrent();
             }
         }
 
