@@ -299,8 +299,8 @@ namespace IXSANIX.Core.Controls
                     // The arrow size comes from the text height: for a 17-pixel-high header font
                     // the triangle is 12 pixels tall. It is vertically centred in the cell and
                     // shifted down 2 pixels.
-                    int imgsurveywidth = (int)sizef.Height - 5;
-                    int imgsurveyheight = e.CellBounds.Top + (e.CellBounds.Height - imgsurveywidth) / 2 + 2;
+                    int arrowHeight = (int)sizef.Height - 5;
+                    int arrowTop = e.CellBounds.Top + (e.CellBounds.Height - arrowHeight) / 2 + 2;
                     if (sortStyle == "asc")
                     {
                         // The arrow's X position is Right - (Width - textWidth) / 2. This is the
@@ -309,20 +309,20 @@ namespace IXSANIX.Core.Controls
                         // Any sort string other than "asc", including null, draws the downward
                         // triangle.
                         pt[0].X = e.CellBounds.Right - (e.CellBounds.Width - (int)sizef.Width) / 2 + 5;
-                        pt[0].Y = imgsurveyheight - 2;
+                        pt[0].Y = arrowTop - 2;
                         pt[1].X = e.CellBounds.Right - (e.CellBounds.Width - (int)sizef.Width) / 2;
-                        pt[1].Y = imgsurveyheight + imgsurveywidth - 1;
+                        pt[1].Y = arrowTop + arrowHeight - 1;
                         pt[2].X = e.CellBounds.Right - (e.CellBounds.Width - (int)sizef.Width) / 2 + 10;
-                        pt[2].Y = imgsurveyheight + imgsurveywidth - 1;
+                        pt[2].Y = arrowTop + arrowHeight - 1;
                     }
                     else
                     {
                         pt[0].X = e.CellBounds.Right - (e.CellBounds.Width - (int)sizef.Width) / 2;
-                        pt[0].Y = imgsurveyheight;
+                        pt[0].Y = arrowTop;
                         pt[1].X = e.CellBounds.Right - (e.CellBounds.Width - (int)sizef.Width) / 2 + 10;
-                        pt[1].Y = imgsurveyheight;
+                        pt[1].Y = arrowTop;
                         pt[2].X = e.CellBounds.Right - (e.CellBounds.Width - (int)sizef.Width) / 2 + 5;
-                        pt[2].Y = imgsurveyheight + imgsurveywidth;
+                        pt[2].Y = arrowTop + arrowHeight;
                     }
 
                     //定义一个画笔
