@@ -127,7 +127,7 @@ namespace ECGBrokerOCXLib
     [System.Runtime.InteropServices.Guid("F051C787-8360-490F-8505-1034E32E4BF5")]
     [System.Runtime.InteropServices.ComSourceInterfaces("ECGBrokerOCXLib._DECGBrokerOCXEvents\0\0")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [System.Runtime.InteropServices.TypeLibType((short)34)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
     public class ECGBrokerOCXClass : _DECGBrokerOCX, ECGBrokerOCX, _DECGBrokerOCXEvents_Event
     {
 
@@ -174,7 +174,7 @@ namespace ECGBrokerOCXLib
     }
 
     [System.Runtime.InteropServices.ComEventInterface(typeof(_DECGBrokerOCXEvents), typeof(_DECGBrokerOCXEvents_EventProvider))]
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public interface _DECGBrokerOCXEvents_Event
     {
@@ -186,8 +186,8 @@ namespace ECGBrokerOCXLib
 
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("1387D756-04A7-4881-9CC4-12905E609FEB")]
-    [System.Runtime.InteropServices.InterfaceType((short)2)]
-    [System.Runtime.InteropServices.TypeLibType((short)4096)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface _DECGBrokerOCX
     {
 
@@ -219,8 +219,8 @@ namespace ECGBrokerOCXLib
 
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("DA1C95E9-C3BA-4EEE-93AE-C55412F7E533")]
-    [System.Runtime.InteropServices.TypeLibType((short)4096)]
-    [System.Runtime.InteropServices.InterfaceType((short)2)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DECGBrokerOCXEvents
     {
 

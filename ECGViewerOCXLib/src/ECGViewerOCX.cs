@@ -16,7 +16,7 @@ namespace ECGViewerOCXLib
 	/// through _DECGViewerOCXEvents_EventProvider.
 	/// </summary>
 	[ComEventInterface(typeof(_DECGViewerOCXEvents), typeof(_DECGViewerOCXEvents_EventProvider))]
-	[TypeLibType((short)16), ComVisible(false)]
+	[TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
 	public interface _DECGViewerOCXEvents_Event
 	{
 		event _DECGViewerOCXEvents_EventModifyPatientInfoEventHandler EventModifyPatientInfo;

@@ -5,11 +5,11 @@ namespace SampleOCXLib
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Dispatch-only event interface (InterfaceType 2 is InterfaceIsIDispatch): the control raises
+    /// Dispatch-only event interface: the control raises
     /// these by DISPID, so the DispId values, not method order or names, must match what the
     /// control fires.
     /// </summary>
-    [ComImport, Guid("660B03DA-A243-4814-8199-98E5132F25ED"), InterfaceType((short) 2), TypeLibType((short) 0x1000)]
+    [ComImport, Guid("660B03DA-A243-4814-8199-98E5132F25ED"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _DSampleOCXEvents
     {
         [DispId(1), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -26,7 +26,7 @@ namespace SampleOCXLib
     /// Dispatch-only control interface; each call goes through IDispatch by DISPID, so changing a
     /// DispId silently routes the call to a different control method.
     /// </summary>
-    [ComImport, Guid("62302A9D-D2D8-4279-B2CA-C80701C0E9F8"), TypeLibType((short) 0x1000), InterfaceType((short) 2)]
+    [ComImport, Guid("62302A9D-D2D8-4279-B2CA-C80701C0E9F8"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DSampleOCX
     {
         /// <summary>
@@ -49,7 +49,7 @@ namespace SampleOCXLib
     /// ComSourceInterfaces names the event interface by its full managed name with a double-null
     /// terminator; renaming the namespace or interface breaks event hookup.
     /// </summary>
-    [ComImport, Guid("3B56D768-3E4C-4C6F-B884-521C5BF4A849"), ClassInterface((short) 0), ComSourceInterfaces("SampleOCXLib._DSampleOCXEvents\0\0"), TypeLibType((short) 34)]
+    [ComImport, Guid("3B56D768-3E4C-4C6F-B884-521C5BF4A849"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("SampleOCXLib._DSampleOCXEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     public class SampleOCXClass : _DSampleOCX, SampleOCX, _DSampleOCXEvents_Event
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1)]
@@ -77,7 +77,7 @@ namespace SampleOCXLib
     {
     }
 
-    [ComEventInterface(typeof(_DSampleOCXEvents), typeof(_DSampleOCXEvents_EventProvider)), TypeLibType((short) 16), ComVisible(false)]
+    [ComEventInterface(typeof(_DSampleOCXEvents), typeof(_DSampleOCXEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
     public interface _DSampleOCXEvents_Event
     {
         event _DSampleOCXEvents_EventSampleCompletedEventHandler EventSampleCompleted;
@@ -98,7 +98,7 @@ namespace SampleOCXLib
     [ComVisible(false)]
     public delegate void _DSampleOCXEvents_EventSampleCompletedEventHandler();
 
-    [TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface((short) 0)]
+    [TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
     public sealed class _DSampleOCXEvents_SinkHelper : _DSampleOCXEvents
     {
         public _DSampleOCXEvents_EventSampleCompletedEventHandler m_EventSampleCompletedDelegate;

@@ -7,8 +7,8 @@ namespace SCANNERLib
 
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("9FCC5866-5A46-483C-99A7-DE585CF82AA8")]
-    [System.Runtime.InteropServices.InterfaceType((short)2)]
-    [System.Runtime.InteropServices.TypeLibType((short)4096)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface _DScanner
     {
 
@@ -40,8 +40,8 @@ namespace SCANNERLib
 
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("77D0787F-9E51-4804-A8C0-E5CA39D76FBD")]
-    [System.Runtime.InteropServices.TypeLibType((short)4096)]
-    [System.Runtime.InteropServices.InterfaceType((short)2)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DScannerEvents
     {
 
