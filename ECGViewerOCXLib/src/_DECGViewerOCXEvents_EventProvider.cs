@@ -51,7 +51,7 @@ namespace ECGViewerOCXLib {
             // The connection point is looked up lazily here rather than in the constructor, so no
             // COM call is made until something subscribes.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref pIID, out pConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            this.m_ConnectionPoint = pConnectionPoint;
             // Any previous helper list is replaced. Init only runs when the connection point is
             // null, and the list has been dropped in that case too.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -24,7 +24,7 @@ namespace SampleOCXLib
             // The connection point is looked up by the ID of the event interface. This happens on
             // first use, so constructing the provider makes no COM call beyond the cast.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
