@@ -701,9 +701,9 @@ namespace IXSANIX.Core.AccessFile
 
             // The buffer is the file size capped at 1 MiB; a 300 KiB file gets a 300 KiB buffer
             // and a single read.
-            if (totalSize > 0x100000)//1M
+            if (totalSize > BUFFER_SIZE)//1M
             {
-                buffer = new byte[0x100000];
+                buffer = new byte[BUFFER_SIZE];
             }
             else
             {
@@ -767,7 +767,7 @@ namespace IXSANIX.Core.AccessFile
                 long remainLength = totalSize - position;
                 // The last chunk gets an exact-size buffer; with 2.5 MiB remaining 1.5 MiB after
                 // two reads, the buffer stays 1 MiB, and at 0.5 MiB left it shrinks to 0.5 MiB.
-                if (remainLength < 0x100000)
+                if (remainLength < BUFFER_SIZE)
                 {
                     buffer = new byte[remainLength];
                 }
