@@ -49,8 +49,7 @@ namespace IXSANIX.Core.Listener
         public void Read()
         {
             CmdType = ConnectionRef.Pack.Cmd;
-            byte[] temp = Base64Decode(ConnectionRef.Pack.Data);
-            CmdContent = temp;
+            CmdContent = Base64Decode(ConnectionRef.Pack.Data);
         }
         public void Write()
         {
