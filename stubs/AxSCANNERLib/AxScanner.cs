@@ -1,6 +1,6 @@
 // Stand-in for AxSCANNERLib.AxScanner, the aximp wrapper of the barcode scanner's ActiveX control,
-// which is not in the tree: written in the style of 032 AxECGBrokerOCX over stubs/SCANNERLib, with
-// only the members that 002 MainFrame calls and its BarcodeArrive event. The CLSID is this
+// which is not in the tree: written in the style of AxECGBrokerOCXLib's AxECGBrokerOCX over stubs/SCANNERLib, with
+// only the members that IXSANIX's MainFrame calls and its BarcodeArrive event. The CLSID is this
 // stand-in's own. The control is Windows-only ActiveX: off Windows AxHost creates no control, and
 // the methods throw InvalidActiveXStateException because ocx stays null.
 namespace AxSCANNERLib

@@ -1,6 +1,6 @@
 // Stand-in for AxSampleOCXLib, the ActiveX wrapper that aximp generates for the sampling control
-// (SampleOCX); the vendor's wrapper is not in the tree. Written in the style of 023 AxECGViewerOCX
-// over the interop 025 SampleOCXLib, with the members that 019 FormSampleViewer calls. The control
+// (SampleOCX); the vendor's wrapper is not in the tree. Written in the style of AxECGViewerOCXLib's AxECGViewerOCX
+// over the interop SampleOCXLib, with the members that IXSANIX.Core.UI's FormSampleViewer calls. The control
 // itself is Windows-only ActiveX: off Windows AxHost creates no control, and every method throws
 // InvalidActiveXStateException because ocx stays null.
 namespace AxSampleOCXLib

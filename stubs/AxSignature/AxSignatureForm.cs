@@ -1,5 +1,5 @@
 // Stand-in for the USB-key CA's signature ActiveX control AxSignature.AxSignatureForm, used by
-// 001 CertificateSignForm. There is no COM here, so it is a plain invisible control; no USB key
+// CaInterface's CertificateSignForm. There is no COM here, so it is a plain invisible control; no USB key
 // is present, so signing, verifying and reading the seal image fail with a COMException.
 using System.ComponentModel;
 using System.Runtime.InteropServices;

@@ -1,6 +1,6 @@
 // Stand-in for SCANNERLib, the tlbimp interop of the barcode scanner's ActiveX control, which is not
 // in the tree: the dispatch interface and the event interface that AxSCANNERLib.AxScanner uses, with
-// only the members that 002 MainFrame calls, in the style of 021 ECGBrokerOCXLib. The Guids and
+// only the members that IXSANIX's MainFrame calls, in the style of ECGBrokerOCXLib. The Guids and
 // DispIds are this stand-in's own, not the vendor's.
 namespace SCANNERLib
 {

@@ -1,5 +1,5 @@
 /* Stand-in for HolterRecordDll.dll, the maker's Windows-native Holter recorder library (imported by
- * 019 HolterRecordDll for Holter.cs). No recorder box is attached here: every scan finds no box and
+ * IXSANIX.Core.UI's HolterRecordDll for Holter.cs). No recorder box is attached here: every scan finds no box and
  * no record (0), reading patient data answers -1 (record not there) and registering a patient
  * answers 4 (STATUS_ERROR_RECORDBOXPATH: no recorder box at that path). */
 int CheckHolterRecord(char *recordPath, int *recordFormat) { *recordFormat = 0; return 0; }

@@ -1,5 +1,5 @@
 /* Stand-in for HolterTransformer.dll, the maker's Windows-native Holter record converter (imported
- * by 019 HolterTransformerDll for Holter.cs and HolterAnalysisCommon). No converter exists here:
+ * by IXSANIX.Core.UI's HolterTransformerDll for Holter.cs and HolterAnalysisCommon). No converter exists here:
  * each call converts nothing, writes no file and answers 3 (STATUS_ERROR_OTHER), which the callers
  * treat as a failed conversion. */
 #define NOT_CONVERTED 3

@@ -1,7 +1,7 @@
 /* Stand-in for Transformer.dll, the maker's Windows-native ECG file converter (imported by
- * 007 AccessFile and 017 Scan). No converter exists here: each call converts nothing, leaves the
+ * IXSANIX.Core.AccessFile and IXSANIX.Core.Scan). No converter exists here: each call converts nothing, leaves the
  * files as they are and answers 255, the nonzero "not converted" code that the callers' error
- * handling (019 FileTransformerOutput) gives when the conversion fails. */
+ * handling (IXSANIX.Core.UI's FileTransformerOutput) gives when the conversion fails. */
 unsigned int UpdateXMLToDAT110(const void *datSrc, const void *xmlSrc, const void *datDest,
                                const void *adjustment, const void *encryptText)
 {
@@ -13,7 +13,7 @@ unsigned int UpdateIxsanixXml(const void *xmlFile)
     return 255;
 }
 
-/* The conversions that 019 (FileTransformerOutput, Common) asks for: likewise nothing is
+/* The conversions that IXSANIX.Core.UI (FileTransformerOutput, Common) asks for: likewise nothing is
  * converted and 255 is answered. */
 unsigned int ConvertSCPFromDAT110(const void *dest, const void *datSrc, const void *xmlSrc,
                                   const void *adjustment, const void *encryptText)

@@ -1,5 +1,5 @@
 /* Stand-in for XML_WorklistDLL.dll, the maker's Windows-native DICOM worklist client (imported by
- * 019 DicomWorkListDll for DicomWorklistExport). No DICOM network client exists here: preparing
+ * IXSANIX.Core.UI's DicomWorkListDll for DicomWorklistExport). No DICOM network client exists here: preparing
  * the query files does nothing and answers 0, and the query itself answers 3
  * (DICOM_RES_ERROR_ASC_FAILED: no association with the worklist server), so the caller shows its
  * "connection failed" message and lists no patients. */

@@ -1,5 +1,5 @@
 // Stand-in for the USB-key CA's COM class xjcaTechATLLibClass (xjcaTechATLLib), used by
-// 001 CertificateSignForm. No USB key is present here: reading the certificate or
+// CaInterface's CertificateSignForm. No USB key is present here: reading the certificate or
 // authenticating fails with a COMException, and the PIN check answers with a failure code
 // (the library's success code is 10000).
 using System.Runtime.InteropServices;
