@@ -17,8 +17,7 @@ namespace IXSANIX.Core.Listener
 
         public void WriteInt32(int value)
         {
-            byte[] temp = System.BitConverter.GetBytes(value);
-            WriteBuffer(temp, 4);
+            WriteBuffer(System.BitConverter.GetBytes(value), 4);
         }
 
         public void WriteString(string str)
