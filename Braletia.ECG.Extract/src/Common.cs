@@ -30,8 +30,8 @@ namespace Braletia.ECG.Extract
             string xml = his.GetCard(sendxml);
             //先解析卡号反馈消息
             System.Xml.Linq.XDocument xdoc = System.Xml.Linq.XDocument.Parse(xml);
-            string status = xdoc.XPathSelectElement("/message/Status").Value.ToString();
-            string msg = xdoc.XPathSelectElement("/message/Msg").Value.ToString();
+            string status = xdoc.XPathSelectElement("/message/Status").Value;
+            string msg = xdoc.XPathSelectElement("/message/Msg").Value;
             if (status == "T")
             {
                 cardno = msg;
@@ -864,9 +864,9 @@ namespace Braletia.ECG.Extract
                 XmlNodeList nodelist = xmlDoc.SelectNodes("/configuration/appSettings/add");
                 foreach (XmlNode node in nodelist)
                 {
-                    if (node.Attributes["key"].Value.ToString().Equals("keshiid"))
+                    if (node.Attributes["key"].Value.Equals("keshiid"))
                     {
-                        dept_code = node.Attributes["value"].Value.ToString();
+                        dept_code = node.Attributes["value"].Value;
                     }
                 }
             }

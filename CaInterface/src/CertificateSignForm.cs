@@ -27,8 +27,8 @@ namespace CaInterface
                 string xjcaResultStr = string.Empty;
                 for (int i = 0; i < xjcaDn.Split(',').Length; i++)
                 {
-                    if ((xjcaDn.Split(',')[i].ToString().Trim()).Substring(0, 3).Equals("CN="))
-                        xjcaResultStr = xjcaDn.Split(',')[i].ToString().Trim().Substring(3);
+                    if ((xjcaDn.Split(',')[i].Trim()).Substring(0, 3).Equals("CN="))
+                        xjcaResultStr = xjcaDn.Split(',')[i].Trim().Substring(3);
                 }
                 
                 return xjcaResultStr;
@@ -77,7 +77,7 @@ namespace CaInterface
                     if (signData.Length > 0)
                     {
                         System.Xml.Linq.XElement element = System.Xml.Linq.XElement.Parse(signData);
-                        string  returnMessage = element.Element("success").Value.ToString();                       
+                        string  returnMessage = element.Element("success").Value;                       
                         if (returnMessage.ToLower().Equals("true"))
                             return "1";
                         else
