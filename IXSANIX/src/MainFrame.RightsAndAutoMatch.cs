@@ -362,7 +362,7 @@ namespace IXSANIX
                 this.control_MatchRefreshEvent();
             }
 
-            if (args.ResultCode == -1) //未知错误
+            if (args.ResultCode == (int)AutoMatch.MATCH_CODE.error) //未知错误
             {
                 string errorInfo = MultiLanguageSet.GetString("MatchUnknownError", " 匹配上传心电数据时发生未知错误");
                 if (IXSANIXDataCenter.Default.SystemSetting.IsScanFileErrorShow)
@@ -374,7 +374,7 @@ namespace IXSANIX
                     ErrorProcessing.WriteErrorLog(errorInfo);
                 }
             }
-            else if (args.ResultCode == 0)
+            else if (args.ResultCode == (int)AutoMatch.MATCH_CODE.noRecords)
             {
                 string errorInfo = MultiLanguageSet.GetString("noRecords", " 心电数据对应的匹配记录不存在");
                 if (IXSANIXDataCenter.Default.SystemSetting.IsScanFileErrorShow)
@@ -386,11 +386,11 @@ namespace IXSANIX
                     ErrorProcessing.WriteErrorLog(errorInfo);
                 }
             }
-            else if (args.ResultCode == 1)
+            else if (args.ResultCode == (int)AutoMatch.MATCH_CODE.OK)
             {
                 return;
             }
-            else if (args.ResultCode == 2)
+            else if (args.ResultCode == (int)AutoMatch.MATCH_CODE.multiRecords)
             {
                 string errorInfo = MultiLanguageSet.GetString("multiRecords", " 心电数据对应的匹配记录不唯一");
                 if (IXSANIXDataCenter.Default.SystemSetting.IsScanFileErrorShow)
@@ -402,7 +402,7 @@ namespace IXSANIX
                     ErrorProcessing.WriteErrorLog(errorInfo);
                 }
             }
-            else if (args.ResultCode == 3)
+            else if (args.ResultCode == (int)AutoMatch.MATCH_CODE.classNotMatch)
             {
                 string errorInfo = MultiLanguageSet.GetString("classNotMatch", " 心电数据对应记录的检查类型不匹配");
 
@@ -415,7 +415,7 @@ namespace IXSANIX
                     ErrorProcessing.WriteErrorLog(errorInfo);
                 }
             }
-            else if (args.ResultCode == 4)
+            else if (args.ResultCode == (int)AutoMatch.MATCH_CODE.itemNotMatch)
             {
 
                 string errorInfo = MultiLanguageSet.GetString("itemNotMatch", " 心电数据对应记录的检查项目不匹配");
@@ -428,7 +428,7 @@ namespace IXSANIX
                     ErrorProcessing.WriteErrorLog(errorInfo);
                 }
             }
-            else if (args.ResultCode == 5)
+            else if (args.ResultCode == (int)AutoMatch.MATCH_CODE.updateExamInfoFailded)
             {
 
                 // This reuses the itemNotMatch resource key, so a translation for that key
@@ -443,7 +443,7 @@ namespace IXSANIX
                     ErrorProcessing.WriteErrorLog(errorInfo);
                 }
             }
-            else if (args.ResultCode == 6)
+            else if (args.ResultCode == (int)AutoMatch.MATCH_CODE.updateDBFailed)
             {
                 // This also reuses the itemNotMatch key, in the same way as code 5.
                 string errorInfo = MultiLanguageSet.GetString("itemNotMatch", " 更新数据库失败");
@@ -456,7 +456,7 @@ namespace IXSANIX
                     ErrorProcessing.WriteErrorLog(errorInfo);
                 }
             }
-            else if (args.ResultCode == 7)
+            else if (args.ResultCode == (int)AutoMatch.MATCH_CODE.deviceIDNotExist)
             {
                 string errorInfo = MultiLanguageSet.GetString("DeviceIDNotExist", " 设备号不存在");
                 if (IXSANIXDataCenter.Default.SystemSetting.IsScanFileErrorShow)
@@ -468,7 +468,7 @@ namespace IXSANIX
                     ErrorProcessing.WriteErrorLog(errorInfo);
                 }
             }
-            else if (args.ResultCode == 8)
+            else if (args.ResultCode == (int)AutoMatch.MATCH_CODE.readFileTimeOut)
             {
                 string errorInfo = MultiLanguageSet.GetString("ReadFileTimeOut", " 读取心电数据时文件一直被占用而导致读取超时");
                 if (IXSANIXDataCenter.Default.SystemSetting.IsScanFileErrorShow)
@@ -480,7 +480,7 @@ namespace IXSANIX
                     ErrorProcessing.WriteErrorLog(errorInfo);
                 }
             }
-            else if (args.ResultCode == 9)
+            else if (args.ResultCode == (int)AutoMatch.MATCH_CODE.multiReportFiles)
             {
                 string errorInfo = MultiLanguageSet.GetString("multiReportFiles", " 在Report文件夹下存在多个文件");
                 if (IXSANIXDataCenter.Default.SystemSetting.IsScanFileErrorShow)
@@ -492,7 +492,7 @@ namespace IXSANIX
                     ErrorProcessing.WriteErrorLog(errorInfo);
                 }
             }
-            else if (args.ResultCode == 10)
+            else if (args.ResultCode == (int)AutoMatch.MATCH_CODE.reportTypeNotMatch)
             {
                 string errorInfo = MultiLanguageSet.GetString("reportTypeNotMatch", "  在Report文件夹下的文件格式不匹配");
                 if (IXSANIXDataCenter.Default.SystemSetting.IsScanFileErrorShow == true)
@@ -504,7 +504,7 @@ namespace IXSANIX
                     ErrorProcessing.WriteErrorLog(errorInfo);
                 }
             }
-            else if (args.ResultCode == 11)
+            else if (args.ResultCode == (int)AutoMatch.MATCH_CODE.upLoadFileFailed)
             {
                 string errorInfo = MultiLanguageSet.GetString("upLoadFileFailed", "在上传心电数据时上传不成功");
                 if (IXSANIXDataCenter.Default.SystemSetting.IsScanFileErrorShow)
@@ -516,7 +516,7 @@ namespace IXSANIX
                     ErrorProcessing.WriteErrorLog(errorInfo);
                 }
             }
-            else if (args.ResultCode == 12)
+            else if (args.ResultCode == (int)AutoMatch.MATCH_CODE.sameFileUpload)
             {
                 string failInfo = args.FailReason;
                 if (!string.IsNullOrEmpty(failInfo))
