@@ -11,7 +11,7 @@ namespace AxSampleOCXLib
 	using System.ComponentModel;
 
 	/// <summary>
-	/// The CLSID is SampleOCXClass's Guid in 025; the attribute and the base constructor must agree.
+	/// The CLSID is SampleOCXClass's Guid in SampleOCXLib; the attribute and the base constructor must agree.
 	/// </summary>
 	[DesignTimeVisible(true)]
 	[DefaultEvent("EventSampleCompleted")]

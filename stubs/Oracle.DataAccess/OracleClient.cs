@@ -1,5 +1,5 @@
 // Stand-in for Oracle.DataAccess.Client (ODP.NET, unmanaged), which no registry serves and for
-// which no Oracle server runs here. It holds only the members OracleHelper (018) calls, built on
+// which no Oracle server runs here. It holds only the members OracleHelper (IXSANIX.Core.SQLHelper) calls, built on
 // System.Data.Common. No client library is present, so opening a connection always fails with an
 // OracleException, as the real driver does when it cannot reach a server.
 using System.Data;

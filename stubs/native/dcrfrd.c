@@ -1,4 +1,4 @@
-/* Stand-in for the card reader library dcrfrd.dll (a device driver library, used by 003
+/* Stand-in for the card reader library dcrfrd.dll (a device driver library, used by Braletia.ECG.Extract's
  * SocialSecurityCard). No reader is attached here: dc_init answers a negative handle, which
  * the caller reads as "no reader", and every other call fails. */
 int dc_init(short port, int baud) { return -1; }

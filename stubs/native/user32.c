@@ -9,7 +9,7 @@ void *GetWindowDC(void *hwnd) { return NULL; }
 
 int ReleaseDC(void *hwnd, void *hdc) { return 0; }
 
-/* LoginDialog.SetForegroundWindow (019; FormDemo and Program call it on the demo-licence dialogs):
+/* LoginDialog.SetForegroundWindow (IXSANIX.Core.UI; FormDemo and Program call it on the demo-licence dialogs):
  * Mono's own window manager stacks and focuses the forms (they are TopMost and call Focus), so the
  * stand-in brings nothing forward and reports so (0); the callers ignore the result. */
 int SetForegroundWindow(void *hwnd) { return 0; }
