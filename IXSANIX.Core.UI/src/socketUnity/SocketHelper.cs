@@ -5,16 +5,16 @@ using System.Net;
 
 namespace socketUnity
 {
-    class socetHelper
+    class SocketHelper
     {
         public Socket socket;
         public string ip;
         public int port;
 
-        public socetHelper()
+        public SocketHelper()
         { }
 
-        public socetHelper(string ip,int port)
+        public SocketHelper(string ip,int port)
         {
             this.ip = ip;
             this.port = port;
@@ -36,7 +36,7 @@ namespace socketUnity
         /// <param name="ip"></param>
         /// <param name="port"></param>
         /// <returns></returns>
-        public Socket getSeverSocket(string ip, int port)
+        public Socket getServerSocket(string ip, int port)
         {
             Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             // Bound but not listening. The caller must call Listen before Accept.
