@@ -496,7 +496,7 @@ namespace IXSANIX.Core.UI
             // WM_USER (1024) plus 306. Load passes this form's handle to the single-record page as
             // ProgressHandleWnd, and that page reports load progress with this message, carrying
             // the percent in lParam.
-            const int WM_UPDATE_PROGRESS2 = (int)(1024 + 306);
+            const int WM_UPDATE_PROGRESS2 = 1024 + 306;
             switch (nMsg)
             {
                 case WM_UPDATE_PROGRESS2:

@@ -599,11 +599,11 @@ namespace IXSANIX.Core.UI
             {
                 if (formList.Contains(trvUserList.SelectedNode.Name))
                 {
-                    frm = formList[(string)trvUserList.SelectedNode.Name] as MessageForm;
+                    frm = formList[trvUserList.SelectedNode.Name] as MessageForm;
                 }
                 else
                 {                   
-                    frm = new FormUserMessage((string)trvUserList.SelectedNode.Name);                    
+                    frm = new FormUserMessage(trvUserList.SelectedNode.Name);                    
                     // The window is registered immediately, so a later message from this user is
                     // added to it instead of creating an unread copy.
                     formList.Add(trvUserList.SelectedNode.Name, frm);

@@ -2315,7 +2315,7 @@ namespace IXSANIX.Core.UI {
         }
 
         private void ChangeSkin() {
-            if ((object)ControlsSkin.GetInstance != null) {
+            if (ControlsSkin.GetInstance != null) {
                 if (ControlsSkin.currentSkin != "1") {
                     this.selectRowColor = ControlsSkin.GetInstance.DgvSkin.SelectRowsColor;
                 }

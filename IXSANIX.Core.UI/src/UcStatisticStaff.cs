@@ -186,7 +186,7 @@ namespace IXSANIX.Core.UI
         {
             // If no skin instance exists, the whole theme step is skipped and the designer colours
             // stay.
-            if ((object)Core.Skin.ControlsSkin.GetInstance != null)
+            if (Core.Skin.ControlsSkin.GetInstance != null)
             {
                 // Skin "1" keeps the default selection blue (1, 122, 211). Every other skin uses
                 // (25, 112, 158).
@@ -206,8 +206,8 @@ namespace IXSANIX.Core.UI
                 this.tableLayoutPanel1.ForeColor = commonFontColor;
                 // Rebuilding from R, G and B forces alpha to 255, so a translucent theme colour
                 // becomes opaque here.
-                this.checkedListBox_staff.BackColor = Color.FromArgb((int)checkBoxBgColor.R, (int)checkBoxBgColor.G, (int)checkBoxBgColor.B);
-                this.checkedListBox_staff.ForeColor = Color.FromArgb((int)commonFontColor.R, (int)commonFontColor.G, (int)commonFontColor.B);
+                this.checkedListBox_staff.BackColor = Color.FromArgb(checkBoxBgColor.R, checkBoxBgColor.G, checkBoxBgColor.B);
+                this.checkedListBox_staff.ForeColor = Color.FromArgb(commonFontColor.R, commonFontColor.G, commonFontColor.B);
                 this.checkedListBox_staff.BorderStyle = BorderStyle.None;
                 Common.InitButton(this.btnSelectAll, formBgColor);
                 Common.InitButton(this.btnClear, formBgColor);
