@@ -105,12 +105,7 @@ namespace IXSANIX.Core.UI
                     // goes through ChangeOtherName and is written back into the row.
                     if (userTable.Rows[i]["USER_NAME"].ToString() != "")
                     {
-                        System.Data.DataRow dataRow2 = userTable.Rows[i];
-                        string columnName2 = "USER_NAME";
-                        string text = CommonFunc.ChangeOtherName(userTable.Rows[i]["USER_NAME"].ToString());
-                        object obj2 = text;
-                        dataRow2[columnName2] = obj2;
-                        obj = obj2;
+                        obj = CommonFunc.ChangeOtherName(userTable.Rows[i]["USER_NAME"].ToString());
                     }
                     else
                     {
