@@ -19,7 +19,7 @@ namespace IXSANIX.Core.UI
 {
     public partial class FormExamImport : Form
     {
-        private bool flag = false;
+        private bool importAborted = false;
         private Thread hThread;
         private string transferFolder;
         private const string SubImportPath = @"\Import\";
@@ -307,7 +307,7 @@ namespace IXSANIX.Core.UI
             }
             catch (Exception exc)
             {
-                if (!this.flag)
+                if (!this.importAborted)
                 {
                     IXSANIX.Core.Error.ErrorProcessing.ShowErrorDialog(exc.Message, exc.ToString());
                 }
@@ -826,7 +826,7 @@ namespace IXSANIX.Core.UI
                 {
                     if (MessageBox.Show(MultiLanguageSet.GetString("importHint", "正在导入数据，是否确定退出页面？"), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        this.flag = true;
+                        this.importAborted = true;
                         this.hThread.Abort();
                         e.Cancel = false;
                     }
