@@ -20,18 +20,18 @@ namespace IXSANIX.Core.UI
         /// <summary>
         /// 检查还是诊断医生
         /// </summary>
-        string flag = "";
+        string doctorKind = "";
         /// <summary>
         /// 窗体构造器
         /// </summary>
         /// <param name="userDept"></param>
-        /// <param name="flag">检查还是诊断医生</param>
+        /// <param name="doctorKind">检查还是诊断医生</param>
         
-        public FormDoctor(string userDept, string flag)
+        public FormDoctor(string userDept, string doctorKind)
         {
             InitializeComponent();
             UserDept = userDept;
-            this.flag = flag;
+            this.doctorKind = doctorKind;
         }
 
         /// <summary>
@@ -66,13 +66,13 @@ namespace IXSANIX.Core.UI
         {
             AcUserManagement acUserManagement = AcUserManagement.GetInstance();
             DataTable dt = null;
-            // Only "examDoctor" and "diagnoseDoctor" run a search. Any other flag leaves the table
+            // Only "examDoctor" and "diagnoseDoctor" run a search. Any other kind leaves the table
             // null.
-            if (flag == "examDoctor")
+            if (doctorKind == "examDoctor")
             {
                 dt = acUserManagement.GetExamRoleUserName(UserDept, txtdoctor.Text);
             }
-            else if(flag == "diagnoseDoctor")
+            else if(doctorKind == "diagnoseDoctor")
             {
                 dt = acUserManagement.GetDiagRoleUserName(UserDept, txtdoctor.Text);
             }
