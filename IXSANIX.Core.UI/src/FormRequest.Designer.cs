@@ -563,11 +563,11 @@ namespace IXSANIX.Core.UI
             try
             {
                 var dataCenter = IXSANIX.Core.Data.IXSANIXDataCenter.Default;
-                if (RightManage.Regist == 0)
+                if (RightManage.Regist == (int)RightState.NotChecked)
                 {
-                    RightManage.Regist = (dataCenter.IsUserRightValid(dataCenter.User, IXSANIX.Core.Data.IXSANIXDataCenter.RightDetail.Registration)) ? 2 : 1;
+                    RightManage.Regist = (dataCenter.IsUserRightValid(dataCenter.User, IXSANIX.Core.Data.IXSANIXDataCenter.RightDetail.Registration)) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
                 }
-                if (RightManage.Regist == 1)
+                if (RightManage.Regist == (int)RightState.NotAvaliable)
                 {
                     this.btnregister.Visible = false;
                 }

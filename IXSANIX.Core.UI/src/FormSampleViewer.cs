@@ -497,12 +497,12 @@ namespace IXSANIX.Core.UI
             #endregion
             // 0 means the right has not been checked yet. The result is cached as 2 (allowed) or 1
             // (not allowed), so the check runs once.
-            if (RightManage.PrintReport == 0)
-                RightManage.PrintReport = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.btnPrintReport) ? 2 : 1;
+            if (RightManage.PrintReport == (int)RightState.NotChecked)
+                RightManage.PrintReport = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.btnPrintReport) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
 
 
             // This only ever switches printing on. A value set true earlier stays true here.
-            if (RightManage.PrintReport == 2)
+            if (RightManage.PrintReport == (int)RightState.Avaliable)
             {
                 Common.EnablePrint = true;
             }

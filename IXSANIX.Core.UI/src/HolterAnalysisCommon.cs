@@ -153,11 +153,11 @@ namespace IXSANIX.Core.UI
             string strDigitalSign = objExamInfo.ReporterName;
 
             //当前用户不处于报告状态不允许诊断
-            if (RightManage.MidDiagnose == 0)
+            if (RightManage.MidDiagnose == (int)RightState.NotChecked)
             {
-                RightManage.MidDiagnose = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, (IXSANIXDataCenter.RightDetail.Diagnose)) ? 2 : 1;
+                RightManage.MidDiagnose = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, (IXSANIXDataCenter.RightDetail.Diagnose)) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
             }
-            if (RightManage.MidDiagnose == 2)
+            if (RightManage.MidDiagnose == (int)RightState.Avaliable)
             {
                 Common.EnableDiagnose = true;
             }
@@ -218,7 +218,7 @@ namespace IXSANIX.Core.UI
                     , strIsCheckBrithday, strIsShowAccess, strIsShowAccess, strIsShowAccess, strIsShowAccess, strIsShowAccess, strIsShowAccess, strIsShowAccess
                     , strDateStyle, strTimeStyle
                     , oGDT.StartGDT ? "TRUE" : "FALSE", oGDT.GdtPath, oGDT.OutFileName, oGDT.postfix, oGDT.EcgName, oGDT.EdpName, mySystemSetting.ReadGDTCodeType, "SE-1515"
-                    , Common.SoftwareVersion, RightManage.MidDiagnose == 2 ? "TRUE" : "FALSE", RightManage.PrintReport == 2 ? "TRUE" : "FALSE"
+                    , Common.SoftwareVersion, RightManage.MidDiagnose == (int)RightState.Avaliable ? "TRUE" : "FALSE", RightManage.PrintReport == (int)RightState.Avaliable ? "TRUE" : "FALSE"
                     , pcecgXml.HospitalName
                     , m_strDICOMOutputPath, (bShowDICOM) ? "TRUE" : "FALSE"
                     , pcecgXml.HospitalLogoPath

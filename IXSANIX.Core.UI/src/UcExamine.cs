@@ -770,31 +770,31 @@ namespace IXSANIX.Core.UI
         {
             IXSANIXDataCenter edtCenter = IXSANIXDataCenter.Default;
             //病人诊断-初级诊断(诊断时能都看到网络中的数据)
-            if (RightManage.JuniorDiagnose == 0)
+            if (RightManage.JuniorDiagnose == (int)RightState.NotChecked)
             {
-                RightManage.JuniorDiagnose = edtCenter.IsUserRightValid(edtCenter.User, IXSANIXDataCenter.RightDetail.PatientDiagnose_JuniorDiagnose) ? 2 : 1;
+                RightManage.JuniorDiagnose = edtCenter.IsUserRightValid(edtCenter.User, IXSANIXDataCenter.RightDetail.PatientDiagnose_JuniorDiagnose) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
             }
             //病人诊断-高级诊断（诊断时能都看到网络中的数据）
-            if (RightManage.SeniorDiagnose == 0)
+            if (RightManage.SeniorDiagnose == (int)RightState.NotChecked)
             {
-                RightManage.SeniorDiagnose = edtCenter.IsUserRightValid(edtCenter.User, IXSANIXDataCenter.RightDetail.PatientDiagnose_SeniorDiagnose) ? 2 : 1;
+                RightManage.SeniorDiagnose = edtCenter.IsUserRightValid(edtCenter.User, IXSANIXDataCenter.RightDetail.PatientDiagnose_SeniorDiagnose) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
             }
             //病人诊断-中级诊断(诊断时能都看到网络中的数据)
-            if (RightManage.MidDiagnose == 0)
+            if (RightManage.MidDiagnose == (int)RightState.NotChecked)
             {
-                RightManage.MidDiagnose = edtCenter.IsUserRightValid(edtCenter.User, IXSANIXDataCenter.RightDetail.PatientDiagnose_InformalDiagnose) ? 2 : 1;
+                RightManage.MidDiagnose = edtCenter.IsUserRightValid(edtCenter.User, IXSANIXDataCenter.RightDetail.PatientDiagnose_InformalDiagnose) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
             }
             //仅查看
-            if (RightManage.View == 0)
+            if (RightManage.View == (int)RightState.NotChecked)
             {
-                RightManage.View = edtCenter.IsUserRightValid(edtCenter.User, IXSANIXDataCenter.RightDetail.PatientDiagnose_View) ? 2 : 1;
+                RightManage.View = edtCenter.IsUserRightValid(edtCenter.User, IXSANIXDataCenter.RightDetail.PatientDiagnose_View) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
             }
             //按钮文字显示
-            if (RightManage.JuniorDiagnose == 2 || RightManage.SeniorDiagnose == 2 || RightManage.MidDiagnose == 2)
+            if (RightManage.JuniorDiagnose == (int)RightState.Avaliable || RightManage.SeniorDiagnose == (int)RightState.Avaliable || RightManage.MidDiagnose == (int)RightState.Avaliable)
             {
                 this.ViewBtton.Text = UcExamineRes.Diagnose;
             }
-            else if (RightManage.View == 2)
+            else if (RightManage.View == (int)RightState.Avaliable)
             {
                 this.ViewBtton.Text = UcExamineRes.View;
             }
@@ -804,12 +804,12 @@ namespace IXSANIX.Core.UI
             }
 
             //上传角色是否能够上传到网络
-            if (RightManage.UploadToFtp == 0)
+            if (RightManage.UploadToFtp == (int)RightState.NotChecked)
             {
-                RightManage.UploadToFtp = edtCenter.IsUserRightValid(edtCenter.User, IXSANIXDataCenter.RightDetail.PatientDiagnose_UploadToFtp) ? 2 : 1;
+                RightManage.UploadToFtp = edtCenter.IsUserRightValid(edtCenter.User, IXSANIXDataCenter.RightDetail.PatientDiagnose_UploadToFtp) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
             }
             //设置上传按钮是否显示
-            if (RightManage.UploadToFtp == 1)
+            if (RightManage.UploadToFtp == (int)RightState.NotAvaliable)
             {
                 this.SaveButton.Visible = false;
             }

@@ -342,7 +342,7 @@ namespace IXSANIX.Core.UI
             {
                 // A value of 0 means the right has not been resolved yet. The result is cached in
                 // RightManage, so the user check runs at most once while the value stays non-zero.
-                if (RightManage.SearchRegisted == 0)
+                if (RightManage.SearchRegisted == (int)RightState.NotChecked)
                 {
                     RightManage.SearchRegisted = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.RegisterList) ? (int)(RightState.Avaliable) : (int)(RightState.NotAvaliable);
                 }
@@ -366,7 +366,7 @@ namespace IXSANIX.Core.UI
                         SearchTabpage.Controls.Add(this.page_registered); if (searchRegisteredList == null) NewSearchRegisted(); listSetting.RegisterList = true; listSetting.Save();
                     }
                 }
-                if (RightManage.SearchRetrieved == 0)
+                if (RightManage.SearchRetrieved == (int)RightState.NotChecked)
                 {
                     RightManage.SearchRetrieved = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.SearchList) ? (int)(RightState.Avaliable) : (int)(RightState.NotAvaliable);
                 }

@@ -114,8 +114,8 @@ namespace IXSANIX.Core.UI
                 DataGridViewList.IsShowCellmeasure = true;
             }
             // 初始化用户权限
-            if (RightManage.ConsultationList == 0)
-                RightManage.ConsultationList = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.ConsultationList) ? 2 : 1;
+            if (RightManage.ConsultationList == (int)RightState.NotChecked)
+                RightManage.ConsultationList = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.ConsultationList) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
 
 
             DataGridViewList.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -125,13 +125,13 @@ namespace IXSANIX.Core.UI
 
             // The consultation menu item needs at least one of the junior, middle or senior
             // diagnosis rights.
-            if (RightManage.JuniorDiagnose == 2 || RightManage.SeniorDiagnose == 2 || RightManage.MidDiagnose == 2) // 有诊断权限
+            if (RightManage.JuniorDiagnose == (int)RightState.Avaliable || RightManage.SeniorDiagnose == (int)RightState.Avaliable || RightManage.MidDiagnose == (int)RightState.Avaliable) // 有诊断权限
                 ToolStripMenuItemConsultation.Visible = true;
             else
                 ToolStripMenuItemConsultation.Visible = false;
 
             // 应用到收藏
-            if (RightManage.SearchCollectionData == 2)
+            if (RightManage.SearchCollectionData == (int)RightState.Avaliable)
             {
                 tmsCollection.Visible = true;
             }
@@ -1282,60 +1282,60 @@ namespace IXSANIX.Core.UI
         private void InitWithUserRight()
         {
             IXSANIXDataCenter cn = IXSANIXDataCenter.Default;
-            if (RightManage.ModifyRegist == 0)
-                RightManage.ModifyRegist = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.ModifyExamInfo) ? 2 : 1;
-            if (RightManage.ModifyRegist == 1)
+            if (RightManage.ModifyRegist == (int)RightState.NotChecked)
+                RightManage.ModifyRegist = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.ModifyExamInfo) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
+            if (RightManage.ModifyRegist == (int)RightState.NotAvaliable)
                 ModifyButton.Visible = false;
-            if (RightManage.DelExamData == 0)
-                RightManage.DelExamData = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.DelExamData) ? 2 : 1;
-            if (RightManage.DelExamData == 1)
+            if (RightManage.DelExamData == (int)RightState.NotChecked)
+                RightManage.DelExamData = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.DelExamData) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
+            if (RightManage.DelExamData == (int)RightState.NotAvaliable)
                 DeleteButton.Visible = false;
-            if (RightManage.Exam == 0)
-                RightManage.Exam = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.Exam) ? 2 : 1;
-            if (RightManage.Exam == 1)
+            if (RightManage.Exam == (int)RightState.NotChecked)
+                RightManage.Exam = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.Exam) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
+            if (RightManage.Exam == (int)RightState.NotAvaliable)
             {
                 ToolStripMenuItem_Assign.Visible = false;
                 UnExamButton.Visible = false;
             }
 
             //权限初始化
-            if (RightManage.JuniorDiagnose == 0)
-                RightManage.JuniorDiagnose = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.JuniorDiagnose) ? 2 : 1;
-            if (RightManage.SeniorDiagnose == 0)
-                RightManage.SeniorDiagnose = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.SeniorDiagnose) ? 2 : 1;
-            if (RightManage.MidDiagnose == 0)
-                RightManage.MidDiagnose = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.MidDiagnose) ? 2 : 1;
+            if (RightManage.JuniorDiagnose == (int)RightState.NotChecked)
+                RightManage.JuniorDiagnose = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.JuniorDiagnose) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
+            if (RightManage.SeniorDiagnose == (int)RightState.NotChecked)
+                RightManage.SeniorDiagnose = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.SeniorDiagnose) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
+            if (RightManage.MidDiagnose == (int)RightState.NotChecked)
+                RightManage.MidDiagnose = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.MidDiagnose) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
             // Any diagnosis right shows Assign again, even when the lack of the Exam right hid it
             // above. So this check must stay after that one.
-            if (RightManage.JuniorDiagnose == 2 || RightManage.SeniorDiagnose == 2 || RightManage.MidDiagnose == 2)
+            if (RightManage.JuniorDiagnose == (int)RightState.Avaliable || RightManage.SeniorDiagnose == (int)RightState.Avaliable || RightManage.MidDiagnose == (int)RightState.Avaliable)
                 ToolStripMenuItem_Assign.Visible = true;
 
-            if (RightManage.PrintReceipt == 0)
-                RightManage.PrintReceipt = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.PrintReceipt) ? 2 : 1;
-            if (RightManage.PrintReceipt == 1)
+            if (RightManage.PrintReceipt == (int)RightState.NotChecked)
+                RightManage.PrintReceipt = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.PrintReceipt) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
+            if (RightManage.PrintReceipt == (int)RightState.NotAvaliable)
                 PrintButton.Visible = false;
             //批量诊断菜单项
-            if (RightManage.JuniorDiagnose == 2 && new SystemSetting().IsBatchDiagnose)
+            if (RightManage.JuniorDiagnose == (int)RightState.Avaliable && new SystemSetting().IsBatchDiagnose)
                 ToolStripMenuItem_BatchDiagnose.Visible = true;
             else
                 ToolStripMenuItem_BatchDiagnose.Visible = false;
 
 
             //导出文件按钮权限
-            if (RightManage.Export == 0)
-                RightManage.Export = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.ExportExamByHand) ? 2 : 1;
-            if (RightManage.Export == 1)
+            if (RightManage.Export == (int)RightState.NotChecked)
+                RightManage.Export = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.ExportExamByHand) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
+            if (RightManage.Export == (int)RightState.NotAvaliable)
                 Exportbutton.Visible = false;
             //导入按钮权限
 
-            if (RightManage.Import == 0)
-                RightManage.Import = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.DataImport) ? 2 : 1;
-            if (RightManage.Import == 1)
+            if (RightManage.Import == (int)RightState.NotChecked)
+                RightManage.Import = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.DataImport) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
+            if (RightManage.Import == (int)RightState.NotAvaliable)
                 ImportButton.Visible = false;
 
-            if (RightManage.PrintReceipt == 0)
-                RightManage.PrintReceipt = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.PrintReceipt) ? 2 : 1;
-            if (RightManage.PrintReceipt == 1)
+            if (RightManage.PrintReceipt == (int)RightState.NotChecked)
+                RightManage.PrintReceipt = IXSANIXDataCenter.Default.IsUserRightValid(IXSANIXDataCenter.Default.User, IXSANIXDataCenter.RightDetail.PrintReceipt) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
+            if (RightManage.PrintReceipt == (int)RightState.NotAvaliable)
                 PrintButton.Visible = false;
         }
 

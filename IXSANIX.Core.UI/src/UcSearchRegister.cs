@@ -988,31 +988,31 @@ namespace IXSANIX.Core.UI {
         /// </summary>
         private void InitWithUserRight() {
             IXSANIXDataCenter core = IXSANIXDataCenter.Default;
-            if (RightManage.DelRegistData == 0) {
+            if (RightManage.DelRegistData == (int)RightState.NotChecked) {
                 // RightManage values are a three-state cache: 0 means not yet checked, 1 means
                 // denied and 2 means allowed. Each right is looked up only once and reused by
                 // later instances.
-                RightManage.DelRegistData = core.IsUserRightValid(core.User, IXSANIXDataCenter.RightDetail.DeleteAction) ? 2 : 1;
+                RightManage.DelRegistData = core.IsUserRightValid(core.User, IXSANIXDataCenter.RightDetail.DeleteAction) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
             }
-            if (RightManage.DelRegistData == 1) {
+            if (RightManage.DelRegistData == (int)RightState.NotAvaliable) {
                 this.DeleteButton.Visible = false;
             }
 
-            if (RightManage.Exam == 0) {
-                RightManage.Exam = core.IsUserRightValid(core.User, IXSANIXDataCenter.RightDetail.ExcuteAction) ? 2 : 1;
+            if (RightManage.Exam == (int)RightState.NotChecked) {
+                RightManage.Exam = core.IsUserRightValid(core.User, IXSANIXDataCenter.RightDetail.ExcuteAction) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
             }
-            if (RightManage.Exam == 1) {
+            if (RightManage.Exam == (int)RightState.NotAvaliable) {
                 this.ExamineButton.Visible = false;
                 this.ModifyButton.Visible = false;
             }
             IXSANIX.Core.Data.DbType dbType = new IXSANIX.Core.Data.DbType();
 
-            if (RightManage.Regist == 0) {
-                RightManage.Regist = core.IsUserRightValid(core.User, IXSANIXDataCenter.RightDetail.RegistAction) ? 2 : 1;
+            if (RightManage.Regist == (int)RightState.NotChecked) {
+                RightManage.Regist = core.IsUserRightValid(core.User, IXSANIXDataCenter.RightDetail.RegistAction) ? (int)RightState.Avaliable : (int)RightState.NotAvaliable;
             }
             // Without registration rights the registration pane above the list is hidden and the
             // splitter is moved to 0.
-            if (RightManage.Regist == 1) {//移除此界面
+            if (RightManage.Regist == (int)RightState.NotAvaliable) {//移除此界面
                 this.splitContainer1.SplitterDistance = 0;
                 this.panel2.Visible = false;
                 this.registerDialog.Visible = false;
