@@ -181,7 +181,7 @@ namespace IXSANIX.Core.UI
                 //从新消息数组中删除消息窗口                                                                
                 msgUnRead.Remove(msgForm);
                 // Type 22 is handled as a group window and keyed by "Group:" + group id.
-                if (msgForm.msgType == 22)
+                if (msgForm.msgType == (int)MessageType.Group)
                 {
                     formList["Group:" + msgForm.strGroupID] = msgForm;
                 }
