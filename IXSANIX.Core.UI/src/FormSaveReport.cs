@@ -154,14 +154,14 @@ namespace IXSANIX.Core.UI
                 postfix = "doc";
             }
 
-            string temp = "";
+            string separator = "";
             if (!txtPath.Text.EndsWith("\\"))
             {
-                temp = "\\";
+                separator = "\\";
             }
             // Rebuilt here as well, because txtPath_TextChanged does not fire when the chosen
             // folder equals the current one.
-            txtSavePath.Text = txtPath.Text + temp + txtFileName.Text + "." + postfix;
+            txtSavePath.Text = txtPath.Text + separator + txtFileName.Text + "." + postfix;
         }
 
         /// <summary>
@@ -389,12 +389,12 @@ namespace IXSANIX.Core.UI
                 postfix = "doc";
             }
 
-            string temp = "";
+            string separator = "";
             if (!txtPath.Text.EndsWith("\\"))
             {
-                temp = "\\";
+                separator = "\\";
             }
-            txtSavePath.Text = txtPath.Text + temp + txtFileName.Text + "." + postfix;
+            txtSavePath.Text = txtPath.Text + separator + txtFileName.Text + "." + postfix;
         }
 
         /// <summary>
@@ -408,12 +408,12 @@ namespace IXSANIX.Core.UI
                 postfix = "doc";
             }
 
-            string temp = "";
+            string separator = "";
             if (!txtPath.Text.EndsWith("\\"))
             {
-                temp = "\\";
+                separator = "\\";
             }
-            txtSavePath.Text = txtPath.Text + temp + txtFileName.Text + "." + postfix;
+            txtSavePath.Text = txtPath.Text + separator + txtFileName.Text + "." + postfix;
         }
 
         private void cboPostfix_SelectedIndexChanged(object sender, EventArgs e)
@@ -424,12 +424,12 @@ namespace IXSANIX.Core.UI
                 postfix = "doc";
             }
 
-            string temp = "";
+            string separator = "";
             if (!txtPath.Text.EndsWith("\\"))
             {
-                temp = "\\";
+                separator = "\\";
             }
-            txtSavePath.Text = txtPath.Text + temp + txtFileName.Text + "." + postfix;
+            txtSavePath.Text = txtPath.Text + separator + txtFileName.Text + "." + postfix;
         }
 
 
