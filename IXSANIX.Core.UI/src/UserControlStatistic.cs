@@ -13,7 +13,7 @@ namespace IXSANIX.Core.UI
     public class UserControlStatistic : UserControl
     {
         //设置查询时间的方式
-        private enum SEARCH_TIME_STATUS { Toady, OneWeek, OneMonth, OneYear, All };
+        private enum SEARCH_TIME_STATUS { Today, OneWeek, OneMonth, OneYear, All };
 
         /// <summary>
         /// 构造函数
@@ -44,7 +44,7 @@ namespace IXSANIX.Core.UI
                 dateTimePicker_dept_to.Enabled = true;
                 switch (enStatus)
                 {
-                    case SEARCH_TIME_STATUS.Toady://今天
+                    case SEARCH_TIME_STATUS.Today://今天
                         // The from picker is set first because the to value is derived from it.
                         // Reading DateTime.Now twice could give two slightly different instants.
                         // Value keeps the time of day even though the Short format shows only the
@@ -95,7 +95,7 @@ namespace IXSANIX.Core.UI
                 {
                     // The staff branch mirrors the department branch, using the staff pickers and
                     // menu texts.
-                    case SEARCH_TIME_STATUS.Toady://今天
+                    case SEARCH_TIME_STATUS.Today://今天
                         dateTimePicker_staff_from.Value = DateTime.Now;
                         dateTimePicker_staff_to.Value = dateTimePicker_staff_from.Value;
                         dropButton_staff_time.Text = toolStripMenuItem_staff_today.Text;
@@ -132,7 +132,7 @@ namespace IXSANIX.Core.UI
         {
             // Every handler passes the menu item's period, plus true for the department menu or
             // false for the staff menu. The handlers are attached in InitializeComponent.
-            SearchTimeStatusChanged(SEARCH_TIME_STATUS.Toady, true);
+            SearchTimeStatusChanged(SEARCH_TIME_STATUS.Today, true);
         }
         private void toolStripMenuItem_dept_oneWeek_Click(object sender, EventArgs e)
         {
@@ -152,7 +152,7 @@ namespace IXSANIX.Core.UI
         }
         private void toolStripMenuItem_staff_today_Click(object sender, EventArgs e)
         {
-            SearchTimeStatusChanged(SEARCH_TIME_STATUS.Toady, false);
+            SearchTimeStatusChanged(SEARCH_TIME_STATUS.Today, false);
         }
         private void toolStripMenuItem_staff_oneWeek_Click(object sender, EventArgs e)
         {
@@ -178,8 +178,8 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private void UserControlStatistic_Load(object sender, EventArgs e)
         {
-            SearchTimeStatusChanged(SEARCH_TIME_STATUS.Toady, true);
-            SearchTimeStatusChanged(SEARCH_TIME_STATUS.Toady, false);
+            SearchTimeStatusChanged(SEARCH_TIME_STATUS.Today, true);
+            SearchTimeStatusChanged(SEARCH_TIME_STATUS.Today, false);
         }
         #endregion
 
