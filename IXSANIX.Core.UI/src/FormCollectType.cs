@@ -14,7 +14,7 @@ namespace IXSANIX.Core.UI
     public partial class FormCollectType : Form
     {
         private string ExamId = "";
-        private bool IsOhter;
+        private bool IsOther;
 
         /// <summary>
         /// The exam id is used later to look up the exam, to copy its files and to write the
@@ -37,7 +37,7 @@ namespace IXSANIX.Core.UI
             // Captions are localised first, so the combo box is bound with text that is already
             // translated.
             ReloadControlStringForLanguage();
-            IsOhter = false;
+            IsOther = false;
             // If no category table comes back, the combo box stays empty and the dialog can still
             // be shown.
             DataTable types = AcUcSearch.GetacUcSearchInstance().GetCollectionType();
@@ -99,13 +99,13 @@ namespace IXSANIX.Core.UI
            // code "6" shows the custom name box.
            if (this.cboType.SelectedValue != null && this.cboType.SelectedValue.ToString() =="6")
             {
-                IsOhter = true;
+                IsOther = true;
                 this.lbltypename.Visible = true;
                 this.txtTypeName.Visible = true;
             }
            else
             {
-                IsOhter = false;
+                IsOther = false;
                 this.lbltypename.Visible = false;
                 this.txtTypeName.Visible = false;
             }
@@ -124,9 +124,9 @@ namespace IXSANIX.Core.UI
                     examInfo.Columns.Add("collecttype");
 
                     // A custom name is used only if it is non-blank after trimming, and it is
-                    // stored untrimmed. A blank name falls back to the combo text, and IsOhter is
+                    // stored untrimmed. A blank name falls back to the combo text, and IsOther is
                     // cleared so the save is treated as a built-in category.
-                    if (IsOhter)
+                    if (IsOther)
                     {
                         if (this.txtTypeName.Text.Trim() != "")
                         {
@@ -135,13 +135,13 @@ namespace IXSANIX.Core.UI
                         else
                         {
                             examInfo.Rows[0]["collecttype"] = this.cboType.Text;
-                            IsOhter = false;
+                            IsOther = false;
                         }
                     }
                     else
                     {
                         examInfo.Rows[0]["collecttype"] = this.cboType.Text;
-                        IsOhter = false;
+                        IsOther = false;
                     }
                     bool IsExist = false;
                     // An exam that is already collected needs confirmation. Answering No closes
@@ -164,7 +164,7 @@ namespace IXSANIX.Core.UI
                             {
                                 // true marks this insert as an overwrite of the existing
                                 // collection record.
-                                if (AcUcSearch.GetacUcSearchInstance().InsertCollectionData(examInfo, true, IsOhter) > 0)
+                                if (AcUcSearch.GetacUcSearchInstance().InsertCollectionData(examInfo, true, IsOther) > 0)
                                 {
                                     this.Close();
                                     return;
@@ -192,7 +192,7 @@ namespace IXSANIX.Core.UI
                     // Path for an exam not collected before, so the insert is not an overwrite.
                     if (new AccessFile.AccessFile().CopyToCollectionData(this.ExamId) >= 0)
                     {
-                        if (AcUcSearch.GetacUcSearchInstance().InsertCollectionData(examInfo, false, IsOhter) > 0)
+                        if (AcUcSearch.GetacUcSearchInstance().InsertCollectionData(examInfo, false, IsOther) > 0)
                         {
                             this.Close();
                         }

@@ -50,9 +50,9 @@ namespace IXSANIX.Core.UI
             // Newest examination first. ToTable copies the rows in this order, so the grid shows
             // them sorted.
             view.Sort = "EXAM_DATE_TIME DESC";
-            IXSANIX.Core.Data.SystemSetting settring = new IXSANIX.Core.Data.SystemSetting();
+            IXSANIX.Core.Data.SystemSetting setting = new IXSANIX.Core.Data.SystemSetting();
             // The date and time formats are joined with a space.
-            dataGridView_Compare.Columns["EXAM_DATE_TIME"].DefaultCellStyle.Format = settring.DateFormat + " " + settring.TimeFormat;
+            dataGridView_Compare.Columns["EXAM_DATE_TIME"].DefaultCellStyle.Format = setting.DateFormat + " " + setting.TimeFormat;
             dataGridView_Compare.DataSource = view.ToTable();
         }
 

@@ -293,10 +293,10 @@ namespace IXSANIX.Core.UI
                 {
                     if (row["INDEX"].ToString() == dgvtxtCell.Value.ToString())
                     {
-                        DataGridViewCheckBoxCell dgvcxkCell = (DataGridViewCheckBoxCell)dataGridView.Rows[e.RowIndex].Cells["COL_RECORD_STATUS"];
+                        DataGridViewCheckBoxCell statusCell = (DataGridViewCheckBoxCell)dataGridView.Rows[e.RowIndex].Cells["COL_RECORD_STATUS"];
                         // The grid is read-only, so ticking is done here. Any click in a row flips
                         // the stored value from the grid cell's current state.
-                        row["RECORD_STATUS"] = !Convert.ToBoolean(dgvcxkCell.Value);
+                        row["RECORD_STATUS"] = !Convert.ToBoolean(statusCell.Value);
 
                         dataGridView.InvalidateRow(dtResult.Rows.IndexOf(row));
                     }

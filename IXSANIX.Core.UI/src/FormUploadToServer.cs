@@ -260,9 +260,9 @@ namespace IXSANIX.Core.UI
                                     DateTime? orderTime = null;  //预约时间
                                     if (changeData.Rows[0]["order_date_time"].ToString() != "")
                                         orderTime = Convert.ToDateTime(changeData.Rows[0]["order_date_time"]);
-                                    int? systoliccPressure = null; //收缩压
+                                    int? systolicPressure = null; //收缩压
                                     if (changeData.Rows[0]["systolic_pressure"].ToString() != "")
-                                        systoliccPressure = Convert.ToInt32(changeData.Rows[0]["systolic_pressure"]);
+                                        systolicPressure = Convert.ToInt32(changeData.Rows[0]["systolic_pressure"]);
                                     int? diastolicPressure = null; //舒张压
                                     if (changeData.Rows[0]["diastolic_pressure"].ToString() != "")
                                         diastolicPressure = Convert.ToInt32(changeData.Rows[0]["diastolic_pressure"]);
@@ -293,7 +293,7 @@ namespace IXSANIX.Core.UI
                                         , changeData.Rows[0]["body_height_unit"].ToString()
                                         , bodyWeight
                                         , changeData.Rows[0]["body_weight_unit"].ToString()
-                                        , systoliccPressure
+                                        , systolicPressure
                                         , diastolicPressure
                                         , changeData.Rows[0]["pressure_unit"].ToString()
                                         , changeData.Rows[0]["exam_reason"].ToString()

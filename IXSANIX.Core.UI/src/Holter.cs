@@ -633,16 +633,16 @@ namespace IXSANIX.Core.UI
                 try
                 {
                     // 将病人信息从xml文件拷贝到记录盒
-                    HolterStatus nStaus = (HolterStatus)HolterRecordDll.RegPatientInfo(strRecorderPath, strTmpPatInfoFile);
+                    HolterStatus nStatus = (HolterStatus)HolterRecordDll.RegPatientInfo(strRecorderPath, strTmpPatInfoFile);
                     // Status values other than OK and the path error fall through to the generic
                     // failure message after the temp file is deleted.
-                    if (nStaus == HolterStatus.STATUS_OK)
+                    if (nStatus == HolterStatus.STATUS_OK)
                     {
                         MessageBox.Show(MultiLanguageSet.GetString("RecorderRegistered", "记录盒已登记."),
                             MultiLanguageSet.GetString("Hint", "提示"), MessageBoxButtons.OK);
                         return true;
                     }
-                    else if (nStaus == HolterStatus.STATUS_ERROR_RECORDBOXPATH)
+                    else if (nStatus == HolterStatus.STATUS_ERROR_RECORDBOXPATH)
                     {
                         MessageBox.Show(MultiLanguageSet.GetString("CannotDetectRecorder", "未检测到记录盒。"),
                             MultiLanguageSet.GetString("Error", "错误"), MessageBoxButtons.OK);
@@ -678,10 +678,10 @@ namespace IXSANIX.Core.UI
             HolterRecordXml patInfoXml = new HolterRecordXml();
             if (patInfoXml.Save(patInfo, strTmpPatInfoFile))
             {
-                HolterStatus nStaus;
+                HolterStatus nStatus;
                 try
                 {
-                    nStaus = (HolterStatus)HolterTransformerDll.ConvertRecordFileToIXSANIXAchieveFile(recordInfo.arrRecordPath, recordInfo.nRecordFormat, strTmpPatInfoFile, strArcFilePath,strIxsanixXmlFilePath, msgWnd.ToString());
+                    nStatus = (HolterStatus)HolterTransformerDll.ConvertRecordFileToIXSANIXAchieveFile(recordInfo.arrRecordPath, recordInfo.nRecordFormat, strTmpPatInfoFile, strArcFilePath,strIxsanixXmlFilePath, msgWnd.ToString());
                 }
                 catch (Exception e)
                 {
@@ -692,7 +692,7 @@ namespace IXSANIX.Core.UI
                     File.Delete(strTmpPatInfoFile);
                 }
                 // The temp file is already deleted here; only the conversion result is checked.
-                if (nStaus == HolterStatus.STATUS_OK)
+                if (nStatus == HolterStatus.STATUS_OK)
                 {
                     XmlDocument doc = new XmlDocument();
                     doc.Load(strIxsanixXmlFilePath);

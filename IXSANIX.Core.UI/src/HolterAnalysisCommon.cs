@@ -105,7 +105,7 @@ namespace IXSANIX.Core.UI
 
         public static Form ProgressParentWindow { set; get; }
 
-        public static bool IsHolterRuning
+        public static bool IsHolterRunning
         {
             get
             {
@@ -570,7 +570,7 @@ namespace IXSANIX.Core.UI
 
         public static void CloseHolter()
         {
-            if (IsHolterRuning)
+            if (IsHolterRunning)
             {
                 m_objHolterProcess.Kill();
             }

@@ -162,7 +162,7 @@ namespace IXSANIX.Core.UI
         /// Only the four caught exception types are reported here; any other exception reaches the
         /// caller.
         /// </summary>
-        private string InstallCertificate(string strPath, StoreName sotreName, string strPwd, string strErrorMsg)
+        private string InstallCertificate(string strPath, StoreName storeName, string strPwd, string strErrorMsg)
         {
             string strSerialNo = null;
             string strData = null;
@@ -176,7 +176,7 @@ namespace IXSANIX.Core.UI
                 {
                     // With only a StoreName, the store opened is the current user's, not the
                     // machine's.
-                    using (X509Store store = new X509Store(sotreName))
+                    using (X509Store store = new X509Store(storeName))
                     {
                         // The store must be opened ReadWrite for Add to succeed.
                         store.Open(OpenFlags.ReadWrite);

@@ -322,18 +322,18 @@ namespace IXSANIX.Core.UI
             //执行检查
 
             IXSANIXDataCenter acLogin =  IXSANIXDataCenter.Default;
-            bool falg = true;
+            bool hasRight = true;
             // Only Target.Ixsanix enforces rights. Every other target passes, but its rights are
             // still loaded above.
             if (loginTarget == Target.Ixsanix)//ENS软件才进行权限验证，病人管理软件不进行验证
             {
-                falg = acLogin.IsUserRightValid(textBox_userName.TextValidated);
+                hasRight = acLogin.IsUserRightValid(textBox_userName.TextValidated);
             }
-            if (!falg)
+            if (!hasRight)
             {
                 ErrorProcessing.ShowDialogTopLeftCorner(MultiLanguageSet.GetString("RightNotValid", "您当前的权限不能登录，请与管理员联系！"));
             }
-            return  falg;
+            return  hasRight;
         }
 
         /// <summary>

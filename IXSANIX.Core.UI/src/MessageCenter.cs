@@ -28,7 +28,7 @@ namespace IXSANIX.Core.UI
         private List<MessageForm> msgUnRead;
         private Icon unReadMsgIcon;
         private Icon taskBarIcon;
-        private DataTable unRecivedMsgTable;
+        private DataTable unReceivedMsgTable;
 
         private FormAlertMessage sysMessage;
         private SoundPlayer player;       
@@ -242,20 +242,20 @@ namespace IXSANIX.Core.UI
                     // already handled are asked for.
                     if (lastMsgTime == DateTime.MinValue)
                     {                        
-                        unRecivedMsgTable = msgServer.GetDataByUserId(userId);                                                
+                        unReceivedMsgTable = msgServer.GetDataByUserId(userId);                                                
                     }
                     else
                     {                        
-                        unRecivedMsgTable = msgServer.GetDataByUserIdAndCreateTime(userId, lastMsgTime);
+                        unReceivedMsgTable = msgServer.GetDataByUserIdAndCreateTime(userId, lastMsgTime);
                     }
-                    if (unRecivedMsgTable == null)
+                    if (unReceivedMsgTable == null)
                     {
                         return;
                     }
                     //存在消息
-                    if (unRecivedMsgTable.Rows.Count > 0)
+                    if (unReceivedMsgTable.Rows.Count > 0)
                     {                        
-                        foreach (DataRow Row in unRecivedMsgTable.Rows)
+                        foreach (DataRow Row in unReceivedMsgTable.Rows)
                         {
                             msgSource = Row["src_user_id"].ToString();
                             msgContent = Row["message_content"].ToString();
@@ -449,7 +449,7 @@ namespace IXSANIX.Core.UI
                         }
                                          
                         /*-----紧急消息-----*/
-                        if (unRecivedMsgTable.Select("src_user_id = 'admin'").Length > 0)
+                        if (unReceivedMsgTable.Select("src_user_id = 'admin'").Length > 0)
                         {
                             if (MessageInEvent != null)
                             {

@@ -36,7 +36,7 @@ namespace IXSANIX.Core.UI
         {
             public string ExamID;
             public string PatientID;
-            public string VistiID;
+            public string VisitID;
             public string AppointID;
             public string PatientAge;
             public string PatientName;
@@ -53,7 +53,7 @@ namespace IXSANIX.Core.UI
             {
                 ExamID = string.Empty;
                 PatientID = string.Empty;
-                VistiID = string.Empty;
+                VisitID = string.Empty;
                 AppointID = string.Empty;
                 PatientAge = string.Empty;
                 PatientName = string.Empty;
@@ -539,7 +539,7 @@ namespace IXSANIX.Core.UI
         {
             this.ExamIDTextBox.Text = text.ExamID;
             this.PatientIDTextBox.Text = text.PatientID;
-            this.VisitIDTextBox.Text = text.VistiID;
+            this.VisitIDTextBox.Text = text.VisitID;
             this.AppointIDTextBox.Text = text.AppointID;
             this.label_age.Text = text.PatientAge;
             this.label_name.Text = text.PatientName;
@@ -678,7 +678,7 @@ namespace IXSANIX.Core.UI
                 DataRow row = tbInfo.Rows[0];
                 text.ExamID = row["EXAM_ID"].ToString();
                 text.PatientID = row["PATIENT_ID"].ToString();
-                text.VistiID = row["VISIT_ID"].ToString();
+                text.VisitID = row["VISIT_ID"].ToString();
                 text.AppointID = row["APPOINT_ID"].ToString();
                 text.PatientName = row["PATIENT_NAME"].ToString();
                 text.PatientSex = row["SEX_NAME"].ToString();
@@ -716,7 +716,7 @@ namespace IXSANIX.Core.UI
                         break;
 
                     case SEARCH_TYPE.visitID:
-                        text.VistiID = VisitIDTextBox.Text;
+                        text.VisitID = VisitIDTextBox.Text;
                         text.PatientSource = this.comboBox_patientComeFrom.SelectedValue.ToString();
                         break;
                 }

@@ -218,10 +218,10 @@ namespace IXSANIX.Core.UI
                     }
                 }
 
-                TreeNode othertTn = new TreeNode();
-                othertTn.Name = "otherDoctor";
-                othertTn.Text = UcSearchRetrieveRes.OtherPatient;
-                allPatientNode.Nodes.Add(othertTn);
+                TreeNode otherTn = new TreeNode();
+                otherTn.Name = "otherDoctor";
+                otherTn.Text = UcSearchRetrieveRes.OtherPatient;
+                allPatientNode.Nodes.Add(otherTn);
             }
             catch (Exception Earge)
             {
@@ -2137,22 +2137,22 @@ namespace IXSANIX.Core.UI
                         IXSANIXDataCenter cm = IXSANIXDataCenter.Default;
                         string selectExamId = DataGridViewList.SelectedRows[i].Cells["EXAM_IDColumn"].Value.ToString().Trim();
                         string AppointId = DataGridViewList.SelectedRows[i].Cells["Col_APPOINT_ID"].Value.ToString().Trim();
-                        bool dignoseRight = false;
+                        bool diagnoseRight = false;
                         string performedBy = acUcExam.GetExamDeptByExamID(selectExamId);
 
                         if (cm.IsUserRightValid(strUser, performedBy, IXSANIXDataCenter.RightDetail.JuniorDiagnose))
                         {
-                            dignoseRight = true;
+                            diagnoseRight = true;
                         }
                         else if (cm.IsUserRightValid(strUser, performedBy, IXSANIXDataCenter.RightDetail.MidDiagnose))
                         {
-                            dignoseRight = true;
+                            diagnoseRight = true;
                         }
                         else if (cm.IsUserRightValid(strUser, performedBy, IXSANIXDataCenter.RightDetail.SeniorDiagnose))
                         {
-                            dignoseRight = true;
+                            diagnoseRight = true;
                         }
-                        if (!dignoseRight)
+                        if (!diagnoseRight)
                         {
                             ErrorProcessing.ShowErrorDialog(string.Format(UcSearchExamedRes.HaveNoDiagnoseRight, selectExamId), "");
                             FPB.Close();

@@ -39,7 +39,7 @@ namespace IXSANIX.Core.UI
         private ArrayList deptAll = new ArrayList();
         private ArrayList reqDepAll = new ArrayList();
         private ArrayList doctorAll = new ArrayList();
-        private ArrayList diangoseDoctor = new ArrayList();//诊断医生
+        private ArrayList diagnoseDoctor = new ArrayList();//诊断医生
         /// <summary>
         /// Same blue as the designer's SelectionBackColor. ChangeSkin may replace it.
         /// </summary>
@@ -437,7 +437,7 @@ namespace IXSANIX.Core.UI
             }
             else if (comboBoxRegex_Select.Text == MultiLanguageLibrary.MultiLanguageSet.GetString("DiagPhsician", "诊断医生"))
             {
-                this.checkedListBox_reqDoc.CheckItemsIndex = diangoseDoctor;
+                this.checkedListBox_reqDoc.CheckItemsIndex = diagnoseDoctor;
             }
         }
         //勾选或取消检查科室树的前两级节点
@@ -614,7 +614,7 @@ namespace IXSANIX.Core.UI
                 try
                 {
                     checkedListBox_reqDoc.Items.Clear();
-                    diangoseDoctor.Clear();
+                    diagnoseDoctor.Clear();
                     // Diagnosing doctors come from the same list query, read from its user_name
                     // column. The table must have user_name and REPORTER columns, or the indexer
                     // throws and the error is only logged.
@@ -630,7 +630,7 @@ namespace IXSANIX.Core.UI
                             if (userName != "" && !checkedListBox_reqDoc.Items.Contains(userName))
                             {
                                 checkedListBox_reqDoc.Items.Add(userName);
-                                diangoseDoctor.Add(count);
+                                diagnoseDoctor.Add(count);
                                 count++;
                             }
                         }
