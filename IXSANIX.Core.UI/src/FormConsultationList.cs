@@ -408,7 +408,7 @@ namespace IXSANIX.Core.UI
         /// <param name="dataCount"></param>
         /// <param name="totalPageNumber"></param>
         /// <returns></returns>
-        private bool ContuineDownload(int dataCount, ref int totalPageNumber)
+        private bool ContinueDownload(int dataCount, ref int totalPageNumber)
         {
             // A count of zero returns false, so SearchData clears the grid and hides the pager
             // instead of binding an empty page.
@@ -674,7 +674,7 @@ namespace IXSANIX.Core.UI
 
         private DataTable DataTableExam_old;
         private bool IsHolter;
-        private delegate void DelegateSeachDataCount(int count);
+        private delegate void DelegateSearchDataCount(int count);
         private delegate void DelegateSearchData();
 
         /// <summary>
@@ -975,7 +975,7 @@ namespace IXSANIX.Core.UI
                     if (refreshTime <= 0)
                     {
                         // Marking the refresh as automatic suppresses the "too many records"
-                        // prompt in ContuineDownload.
+                        // prompt in ContinueDownload.
                         IsAutoFreshData = true;
                         this.RefreshData();
                         this.ResetReflashTime();
@@ -1080,7 +1080,7 @@ namespace IXSANIX.Core.UI
                     // Both steps run on the UI thread: GetSearchCondition reads the controls, and
                     // SearchData may show a MessageBox and update the pager.
                     this.Invoke(new DelegateSearchData(GetSearchCondition));
-                    this.Invoke(new DelegateSeachDataCount(SearchData), 0);
+                    this.Invoke(new DelegateSearchDataCount(SearchData), 0);
                 }
             }
             catch (Exception ex)
@@ -1109,7 +1109,7 @@ namespace IXSANIX.Core.UI
         {
             count = IXSANIX.Core.AccessData.AcUcSearch.GetacUcSearchInstance().GetConsultationListCount(IXSANIX.Core.Data.IXSANIXDataCenter.Default.User, key, value, examDept, IsLikeSearch, SearchConsultationStatus, dtStart, dtEnd);
             int i = 1;
-            if (ContuineDownload(count, ref i))
+            if (ContinueDownload(count, ref i))
             {
                 // downloadData is static, so its value is shared by every instance of this list.
                 downloadData = true;
@@ -1211,7 +1211,7 @@ namespace IXSANIX.Core.UI
             ListRefreshTimer.Start();
         }
 
-        public void StopTimmer()
+        public void StopTimer()
         {
             ListRefreshTimer.Stop();
         }

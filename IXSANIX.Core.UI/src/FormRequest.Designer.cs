@@ -26,7 +26,7 @@ namespace IXSANIX.Core.UI
 
         private delegate void SetTunPageEnable(bool f);
         private delegate void DelegateSearchData();
-        private delegate void DelegateSeachDataCount(int count);
+        private delegate void DelegateSearchDataCount(int count);
         private System.Nullable<System.DateTime> dtEnd = null;
         private System.Nullable<System.DateTime> dtStart = null;
         private bool IsLikeSearch;
@@ -295,7 +295,7 @@ namespace IXSANIX.Core.UI
                 {
                     this.Invoke(new DelegateSearchData(this.GetSearchCondition));
                     int count = IXSANIX.Core.AccessData.AcUcSearch.GetacUcSearchInstance().RequestTableCount(IsLikeSearch, SearchKey, SearchValue, SearchExamDept, SearchExamClass, dtStart, dtEnd, SearchSex);
-                    this.Invoke(new DelegateSeachDataCount(this.SearchData), count);
+                    this.Invoke(new DelegateSearchDataCount(this.SearchData), count);
                 }
             }
             catch (System.Exception ex)
@@ -315,7 +315,7 @@ namespace IXSANIX.Core.UI
         private void SearchData(int count)
         {
             int pageCount = 1;
-            if (ContuineDownload(count, ref pageCount))
+            if (ContinueDownload(count, ref pageCount))
             {
                 downloadData = true;
             }
@@ -1115,7 +1115,7 @@ namespace IXSANIX.Core.UI
             }
         }
 
-        private bool ContuineDownload(int dataCount, ref int totalPageNumber)
+        private bool ContinueDownload(int dataCount, ref int totalPageNumber)
         {
             if (dataCount > 0)
             {
@@ -1159,7 +1159,7 @@ namespace IXSANIX.Core.UI
             
         }
 
-        public void StopTimmer()
+        public void StopTimer()
         {
             this.ListRefreshTimer.Stop();
         }

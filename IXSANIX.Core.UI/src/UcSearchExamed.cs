@@ -148,7 +148,7 @@ namespace IXSANIX.Core.UI
 
             DataGridViewList.AutoHeaderWidth();
             dateSelectorExam.ChangePosition();
-            CalucateHeight();
+            CalculateHeight();
             SystemSetting systemsetting = new SystemSetting();
             if (systemsetting.IsExecuteHolter == "1")
             {
@@ -597,7 +597,7 @@ namespace IXSANIX.Core.UI
 
                 // Pager and label updates must happen on the UI thread, so the count is handed
                 // back through Invoke.
-                this.Invoke(new DelegateSeachDataCount(SearchData), count);
+                this.Invoke(new DelegateSearchDataCount(SearchData), count);
             }
             catch (Exception err)
             {
@@ -621,7 +621,7 @@ namespace IXSANIX.Core.UI
         }
 
 
-        private delegate void DelegateSeachDataCount(int count);
+        private delegate void DelegateSearchDataCount(int count);
 
         /// <summary>
         /// 检索数据 并且显示对应的结果数量
@@ -633,7 +633,7 @@ namespace IXSANIX.Core.UI
             // A count of -1 means nothing is to be shown, so the pager and the grid are left
             // exactly as they were.
             if (count == -1) return;
-            if (ContuineDownload(count, ref totalPageNumber)) downloadData = true;
+            if (ContinueDownload(count, ref totalPageNumber)) downloadData = true;
             else downloadData = false;
 
             if (downloadData)
@@ -1358,7 +1358,7 @@ namespace IXSANIX.Core.UI
                 {
                     pictureBoxExamDept.BackgroundImage = Properties.Resources.down;
                 }
-                CalucateHeight();
+                CalculateHeight();
             }
         }
 
@@ -1384,7 +1384,7 @@ namespace IXSANIX.Core.UI
                 }
                 // Unlike the other sections, this property saves its own visibility, so setting it
                 // during load also writes the setting.
-                CalucateHeight();
+                CalculateHeight();
 
                 //保存
                 ucSearchExamSetting.ReqDeptVisible = isReqDeptVisible;
@@ -1422,7 +1422,7 @@ namespace IXSANIX.Core.UI
                 {
                     this.pictureBoxBase.BackgroundImage = Properties.Resources.down;
                 }
-                CalucateHeight();
+                CalculateHeight();
             }
         }
         private bool IsExamClassVisible
@@ -1444,7 +1444,7 @@ namespace IXSANIX.Core.UI
                 {
                     this.pictureBoxExamClass.BackgroundImage = Properties.Resources.down;
                 }
-                CalucateHeight();
+                CalculateHeight();
             }
         }
         private void pictureBoxExamClass_Click(object sender, EventArgs e)
@@ -2317,7 +2317,7 @@ namespace IXSANIX.Core.UI
             {
                 tvFile.Visible = false;
                 picFile.BackgroundImage = Properties.Resources.down;
-                CalucateHeight();
+                CalculateHeight();
             }
             else
             {
@@ -2573,7 +2573,7 @@ namespace IXSANIX.Core.UI
         /// 持续下载的检查数据提示
         /// </summary>
         /// <param name="dataCount"></param>
-        private bool ContuineDownload(int dataCount, ref int totalPageNumber)
+        private bool ContinueDownload(int dataCount, ref int totalPageNumber)
         {
 
             // Zero matches returns false, which makes SearchData clear the grid and hide the page
@@ -2870,7 +2870,7 @@ namespace IXSANIX.Core.UI
 
         }
 
-        public void StopTimmer()
+        public void StopTimer()
         {
             this.ListRefreshTimer.Stop();
         }
@@ -3218,7 +3218,7 @@ namespace IXSANIX.Core.UI
         /// <summary>
         /// 计算整个面板的高度
         /// </summary>
-        private void CalucateHeight()
+        private void CalculateHeight()
         {
             // The left panel height is the larger of the visible space and the total height of the
             // open sections. For example, a 700 px panel gives 695. If headers and open sections

@@ -36,7 +36,7 @@ namespace IXSANIX.Core.UI {
         public delegate void BingData(System.Data.DataTable dt);
 
         private delegate void DelegateSearchData();
-        private delegate void DelegateSeachDataCount(int count);
+        private delegate void DelegateSearchDataCount(int count);
         private delegate void ChangDgCurrentRow(int index);
         private delegate void ChangeDatagridview(int index, bool select, string text);
         public delegate void ChangeDgSelect(bool select, int index);
@@ -176,7 +176,7 @@ namespace IXSANIX.Core.UI {
             } catch (Exception ex) {
                 ErrorProcessing.WriteErrorLog(ex.ToString());
             }
-            CalucateHeight();
+            CalculateHeight();
             // This toggles from the field's default of false, so the department box starts
             // expanded. The saved state was applied to the field during InitControl.
             pictureBoxDept_Click(null, null);
@@ -642,7 +642,7 @@ namespace IXSANIX.Core.UI {
                     label_total.Visible = false;
                 }
             }
-            if (ContuineDownload(nCount, ref totalPageNumber)) {
+            if (ContinueDownload(nCount, ref totalPageNumber)) {
                 downloadData = true;
             } else {
                 downloadData = false;
@@ -750,7 +750,7 @@ namespace IXSANIX.Core.UI {
                     int nCount = AcUcSearch.GetacUcSearchInstance().GetRegistedExamTableCount(SearchExamDept, SearchExamClass, SearchDtStart, SearchDtEnd, Searchsex, SearchpatientID, SearchpatientName, SearchvisitID, SearchreqDeptName, SearchuserId);
                     // SearchData touches controls, so it is sent back to the UI thread with the
                     // count.
-                    this.Invoke(new DelegateSeachDataCount(SearchData), new object[] { nCount });
+                    this.Invoke(new DelegateSearchDataCount(SearchData), new object[] { nCount });
                 }
             } catch (Exception ex) {
                 if (btnSearch.InvokeRequired) {
@@ -1048,7 +1048,7 @@ namespace IXSANIX.Core.UI {
                 } else {
                     picFile.BackgroundImage = Properties.Resources.down;
                 }
-                CalucateHeight();
+                CalculateHeight();
             }
         }
 
@@ -1068,7 +1068,7 @@ namespace IXSANIX.Core.UI {
 
                     pictureBoxBase.BackgroundImage = Properties.Resources.down;
                 }
-                CalucateHeight();
+                CalculateHeight();
             }
         }
 
@@ -1087,7 +1087,7 @@ namespace IXSANIX.Core.UI {
                 } else {
                     pictureBoxExamClass.BackgroundImage = Properties.Resources.down;
                 }
-                CalucateHeight();
+                CalculateHeight();
             }
         }
 
@@ -1106,7 +1106,7 @@ namespace IXSANIX.Core.UI {
                 } else {
                     pictureBoxDept.BackgroundImage = Properties.Resources.down;
                 }
-                CalucateHeight();
+                CalculateHeight();
             }
         }
         #endregion
@@ -2094,7 +2094,7 @@ namespace IXSANIX.Core.UI {
         /// <param name="dataCount">记录总数</param>
         /// <param name="totalPageNumber">输出参数，页总数</param>
         /// <returns></returns>
-        private bool ContuineDownload(int dataCount, ref int totalPageNumber) {
+        private bool ContinueDownload(int dataCount, ref int totalPageNumber) {
             try {
                 if (dataCount > 0) {
                     // The "too many records" prompt appears only for a search the user started,
@@ -2124,7 +2124,7 @@ namespace IXSANIX.Core.UI {
                     return true;
                 }
             } catch (Exception ex) {
-                ErrorProcessing.WriteErrorLog("ContuineDownload " + ex.ToString());
+                ErrorProcessing.WriteErrorLog("ContinueDownload " + ex.ToString());
             }
             // A count of zero, or an exception, also lands here as "don't download", and
             // totalPageNumber keeps the caller's value of 1.
@@ -2194,7 +2194,7 @@ namespace IXSANIX.Core.UI {
                 ListRefreshTimer.Start();
             }
         }
-        public void StopTimmer() {
+        public void StopTimer() {
             ListRefreshTimer.Stop();
         }
 
@@ -2406,7 +2406,7 @@ namespace IXSANIX.Core.UI {
                 tvFile.SelectedNode.BackColor = Color.FromArgb(49, 106, 197);
             }
         }
-        public void CalucateHeight() {
+        public void CalculateHeight() {
             int heigh = this.pnlleft.Height;
             int height = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
 

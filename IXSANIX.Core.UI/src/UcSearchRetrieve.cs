@@ -92,7 +92,7 @@ namespace IXSANIX.Core.UI
         /// <summary>Stops the periodic refresh while another tab is shown.</summary>
         public void StopRefreshRqDept()
         {
-            StopTimmer();
+            StopTimer();
         }
 
         /// <summary>Restarts the countdown with the refresh time now set.</summary>

@@ -253,7 +253,7 @@ namespace IXSANIX.Core.UI
         /// <param name="dataCount"></param>
         /// <param name="totalPageNumber"></param>
         /// <returns></returns>
-        private bool ContuineDownload(int dataCount, ref int totalPageNumber)
+        private bool ContinueDownload(int dataCount, ref int totalPageNumber)
         {
             // Returns false for zero or negative counts and when the user declines the prompt. The
             // prompt appears only when the result needs more than one page.
@@ -287,7 +287,7 @@ namespace IXSANIX.Core.UI
         private void SearchData(int count, string percent)
         {
             int totalPageNumber = 1;
-            if (ContuineDownload(count, ref totalPageNumber))
+            if (ContinueDownload(count, ref totalPageNumber))
                 downloadData = true;
             else
                 downloadData = false;
