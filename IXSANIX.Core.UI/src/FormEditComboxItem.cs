@@ -510,7 +510,7 @@ namespace IXSANIX.Core.UI
                     }
                     fci.ShowDialog();
                     // An empty result means no new text was given.
-                    if (fci.strModifyed != "")
+                    if (fci.strModified != "")
                     {
                         // A rename is handled as an unstage of the old name plus a stage of the
                         // new name.
@@ -518,17 +518,17 @@ namespace IXSANIX.Core.UI
                         {
                             addedName.Remove(strResult);
                         }
-                        addedName.Add(fci.strModifyed.Trim());
+                        addedName.Add(fci.strModified.Trim());
                         // The new row is appended before the old one is removed by name in column
                         // 2, so the edited entry moves to the end.
                         DataTable datatableCopy = (this.listBoxModify.DataSource as DataTable).Copy();
                         if (datatableCopy.Columns.Count == 3)
                         {
-                            datatableCopy.Rows.Add(-1, "", fci.strModifyed.Trim());
+                            datatableCopy.Rows.Add(-1, "", fci.strModified.Trim());
                         }
                         else if (datatableCopy.Columns.Count == 2)
                         {
-                            datatableCopy.Rows.Add("", fci.strModifyed.Trim());
+                            datatableCopy.Rows.Add("", fci.strModified.Trim());
                         }
                         foreach (DataRow dr in datatableCopy.Rows)
                         {
@@ -562,19 +562,19 @@ namespace IXSANIX.Core.UI
                         textBoxAdd.Text = "";
                     }
                     fci.ShowDialog();
-                    if (fci.strModifyed != "")
+                    if (fci.strModified != "")
                     {
                         if (this.listBoxModify.SelectedValue != null)
                         {
-                            this.addedName.Add(fci.strModifyed.Trim());
+                            this.addedName.Add(fci.strModified.Trim());
                             DataTable datatableCopy = (this.listBoxModify.DataSource as DataTable).Copy();
                             if (datatableCopy.Columns.Count == 3)
                             {
-                                datatableCopy.Rows.Add(-1, "", fci.strModifyed.Trim());
+                                datatableCopy.Rows.Add(-1, "", fci.strModified.Trim());
                             }
                             else if (datatableCopy.Columns.Count == 2)
                             {
-                                datatableCopy.Rows.Add("", fci.strModifyed.Trim());
+                                datatableCopy.Rows.Add("", fci.strModified.Trim());
                             }
                             foreach (DataRow dr in datatableCopy.Rows)
                             {
@@ -595,7 +595,7 @@ namespace IXSANIX.Core.UI
                         {
                             // For Items lists a rename is a remove followed by an add at the end.
                             listBoxModify.Items.Remove(strResult);
-                            listBoxModify.Items.Add(fci.strModifyed);
+                            listBoxModify.Items.Add(fci.strModified);
                         }
                     }
                 }
@@ -609,18 +609,18 @@ namespace IXSANIX.Core.UI
                     FormModifyItem fci = new FormModifyItem(strSelectedValue, textBoxAdd);
                     textBoxAdd.Text = "";
                     fci.ShowDialog();
-                    if (fci.strModifyed != "")
+                    if (fci.strModified != "")
                     {
                         addedName.Remove(strSelectedValue);
-                        addedName.Add(fci.strModifyed.Trim());
+                        addedName.Add(fci.strModified.Trim());
                         DataTable datatableCopy = (this.listBoxModify.DataSource as DataTable).Copy();
                         if (datatableCopy.Columns.Count == 3)
                         {
-                            datatableCopy.Rows.Add(-1, "", fci.strModifyed.Trim());
+                            datatableCopy.Rows.Add(-1, "", fci.strModified.Trim());
                         }
                         else if (datatableCopy.Columns.Count == 2)
                         {
-                            datatableCopy.Rows.Add("", fci.strModifyed.Trim());
+                            datatableCopy.Rows.Add("", fci.strModified.Trim());
                         }
                         foreach (DataRow dr in datatableCopy.Rows)
                         {

@@ -20,7 +20,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private List<int> textboxErrorsList = new List<int>();//Integer ASC List
 
-        public string strModifyed="";
+        public string strModified="";
         #endregion
 
         #region loadForm
@@ -94,9 +94,9 @@ namespace IXSANIX.Core.UI
             }
             else
             {
-                // strModifyed is set only on a confirm with no recorded errors; otherwise it keeps
+                // strModified is set only on a confirm with no recorded errors; otherwise it keeps
                 // its earlier value.
-                strModifyed = this.textBox.Text; 
+                strModified = this.textBox.Text; 
                 Close();
             }
         }
