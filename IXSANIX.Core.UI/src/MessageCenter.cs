@@ -61,7 +61,7 @@ namespace IXSANIX.Core.UI
             msgUnRead = new List<MessageForm>();
             player = new SoundPlayer();
             // Both trees are filled when the form is built. Polling starts only when
-            // StartMessageRecive is called.
+            // StartMessageReceive is called.
             GetUserList();
             GetUserGroupList();
         }
@@ -71,7 +71,7 @@ namespace IXSANIX.Core.UI
         /// 消息计时定时启动
         /// </summary>
         /// <returns>启动是否成功的布尔值</returns>
-        public Boolean StartMessageRecive()
+        public Boolean StartMessageReceive()
         {
             this.InstantMsgTimer.Start();
             return true;

@@ -714,7 +714,7 @@ namespace IXSANIX
                         else
                         {
                             ViewOcxTile viewTile = ViewOcxTile.GetObject(AcUcSearch.GetacUcSearchInstance().GetDeptNoByExamID(args.ExamID));
-                            Common.ShowHolterAnalysisVewer(args.ExamID, viewTile.Performedby);
+                            Common.ShowHolterAnalysisViewer(args.ExamID, viewTile.Performedby);
                         }
 
                     }

@@ -190,9 +190,9 @@ namespace IXSANIX
                         if (!IXSANIX.Core.UI.Common.IsPcecgDemo)
                         {
                             GetMessageCenterInstance().MessageInEvent += new MessageCenter.NewMessageInlHandler(RefreshByMessage);
-                            // Subscribing before StartMessageRecive makes sure no message that
+                            // Subscribing before StartMessageReceive makes sure no message that
                             // arrives right after the start is missed.
-                            messageCenter.StartMessageRecive();
+                            messageCenter.StartMessageReceive();
                         }
                     }
                     catch (Exception ex)
@@ -305,7 +305,7 @@ namespace IXSANIX
                 if (!IXSANIX.Core.UI.Common.IsPcecgDemo && IXSANIX.Core.UI.Common.IsBraletia)
                 {
                     GetMessageCenterInstance().MessageInEvent += new MessageCenter.NewMessageInlHandler(RefreshByMessage);
-                    messageCenter.StartMessageRecive();
+                    messageCenter.StartMessageReceive();
                 }
             }
             catch (Exception ex)
