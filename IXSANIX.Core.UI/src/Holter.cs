@@ -132,16 +132,16 @@ namespace IXSANIX.Core.UI
             string strRecordFile = "SE8ECG4E.DAT";
             switch (recInfo.nRecordFormat)
             {
-                case 11:
+                case (int)RECORDFORMAT.E_FMT_OEMBI_3:
                     strRecordFile = "BI3ECG4E.DAT";
                     break;
-                case 12:
+                case (int)RECORDFORMAT.E_FMT_OEMBI_12:
                     strRecordFile = "BI8ECG4E.DAT";
                     break;
-                case 13:
+                case (int)RECORDFORMAT.E_FMT_BRALETIA_3:
                     strRecordFile = "SE3ECG4E.DAT";
                     break;
-                case 14:
+                case (int)RECORDFORMAT.E_FMT_BRALETIA_12:
                     strRecordFile = "SE8ECG4E.DAT";
                     break;
                 default:
