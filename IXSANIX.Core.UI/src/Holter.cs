@@ -325,12 +325,12 @@ namespace IXSANIX.Core.UI
             #region 超长Holter时选择数据长度
             // Returns a limit in seconds, while the comparison below uses the offset difference
             // directly; both must be in the same unit for the dialog to trigger correctly.
-            int nMaxMSec = GetRecordMaxLengthSec(patientInfo.ChannalNum, patientInfo.SampleRate);
-            if (patientInfo.WaveStopOffset - patientInfo.WaveStartOffset > nMaxMSec)
+            int nMaxSec = GetRecordMaxLengthSec(patientInfo.ChannalNum, patientInfo.SampleRate);
+            if (patientInfo.WaveStopOffset - patientInfo.WaveStartOffset > nMaxSec)
             {
                 // When the record exceeds the limit the user picks a shorter span; cancelling
                 // aborts the whole read, and the form is expected to adjust patientInfo's offsets.
-                SelectHolterDataLength form = new SelectHolterDataLength(patientInfo, nMaxMSec);
+                SelectHolterDataLength form = new SelectHolterDataLength(patientInfo, nMaxSec);
                 form.StartPosition = FormStartPosition.CenterParent;
                 form.BringToFront();
                 if (DialogResult.OK != form.ShowDialog())
@@ -464,7 +464,7 @@ namespace IXSANIX.Core.UI
                         break;
                 }
             }
-            // The result is in seconds despite the local name nMaxMSec at the call site.
+            // The result is in seconds.
             return hours * 60 * 60;
         }
 
