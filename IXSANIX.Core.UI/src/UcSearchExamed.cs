@@ -3328,10 +3328,10 @@ namespace IXSANIX.Core.UI
                         hsExamdeptid.Add(DataGridViewList.SelectedRows[i].Cells["EXAM_IDColumn"].Value.ToString(), enamdept);
                         DataGridViewList.SelectedRows[i].Cells["cellholter"].Value = Properties.Resource.holterdownLoading;
                         string rowindex = DataGridViewList.SelectedRows[i].Index.ToString();
-                        string NgDowmEload = rowindex + "*" + DataGridViewList.SelectedRows[i].Cells["EXAM_IDColumn"].Value.ToString();
-                        if (!Common.DownLoadRecord.Contains(NgDowmEload))
+                        string downloadKey = rowindex + "*" + DataGridViewList.SelectedRows[i].Cells["EXAM_IDColumn"].Value.ToString();
+                        if (!Common.DownLoadRecord.Contains(downloadKey))
                         {
-                            Common.DownLoadRecord.Add(NgDowmEload);
+                            Common.DownLoadRecord.Add(downloadKey);
                         }
                     }
                 }
@@ -3367,15 +3367,15 @@ namespace IXSANIX.Core.UI
                     // After a refresh moves the record, its entry stays in the list.
                     for (int i = 0; i < Common.DownLoadRecord.Count; i++)
                     {
-                        string NgDowmEload = Common.DownLoadRecord[i].ToString();
-                        int rows = Convert.ToInt32(NgDowmEload.Split('*')[0]);
-                        string exam = NgDowmEload.Split('*')[1];
+                        string downloadKey = Common.DownLoadRecord[i].ToString();
+                        int rows = Convert.ToInt32(downloadKey.Split('*')[0]);
+                        string exam = downloadKey.Split('*')[1];
                         if (DataGridViewList.Rows.Count - 1 >= rows)
                         {
                             if (DataGridViewList.Rows[rows].Cells["EXAM_IDColumn"].Value.ToString() == exam)
                             {
                                 DataGridViewList.Rows[rows].Cells["cellholter"].Value = Properties.Resource.localholter;
-                                Common.DownLoadRecord.Remove(NgDowmEload);
+                                Common.DownLoadRecord.Remove(downloadKey);
                             }
                         }
                     }

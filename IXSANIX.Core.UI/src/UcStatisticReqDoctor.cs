@@ -53,9 +53,9 @@ namespace IXSANIX.Core.UI
             DataTable dt = acUcStatistic.GetExamItemTable();
             foreach (DataRow dr in dt.Rows)
             {
-                String columText = Common.GetExamItemName(dr["exam_item_code"].ToString());
+                String columnText = Common.GetExamItemName(dr["exam_item_code"].ToString());
 
-                ixsanixDataGridViewDoctor.Columns.Add(dr["exam_item_code"].ToString(), columText);
+                ixsanixDataGridViewDoctor.Columns.Add(dr["exam_item_code"].ToString(), columnText);
                 // The column is keyed by the exam item code but binds to "COUNT_" plus the code.
                 // Its cells stay empty unless the result table has a column with that exact name.
                 ixsanixDataGridViewDoctor.Columns[dr["exam_item_code"].ToString()].DataPropertyName = "COUNT_" + dr["exam_item_code"].ToString();
