@@ -978,7 +978,7 @@ namespace IXSANIX.Core.UI
                         // prompt in ContinueDownload.
                         IsAutoFreshData = true;
                         this.RefreshData();
-                        this.ResetReflashTime();
+                        this.ResetRefreshTime();
                     }
                     
                 }
@@ -1169,7 +1169,7 @@ namespace IXSANIX.Core.UI
 
 
 
-        public void ResetReflashTime()
+        public void ResetRefreshTime()
         {
             try
             {
@@ -1201,7 +1201,7 @@ namespace IXSANIX.Core.UI
             }
             catch (Exception ex)
             {
-                ErrorProcessing.WriteErrorLog("ResetReflashTime " + ex.ToString());
+                ErrorProcessing.WriteErrorLog("ResetRefreshTime " + ex.ToString());
             }
         }
 
@@ -1218,7 +1218,7 @@ namespace IXSANIX.Core.UI
 
         private void AutoRefreshCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            this.ResetReflashTime();
+            this.ResetRefreshTime();
         }
 
         private void cboKey_SelectedIndexChanged(object sender, EventArgs e)

@@ -375,7 +375,7 @@ namespace IXSANIX.Core.UI
                     {
                         this.IsAutoFreshData = true;
                         this.RefreshData();
-                        ResetReflashTime();
+                        ResetRefreshTime();
                     }
                 }
             }
@@ -395,7 +395,7 @@ namespace IXSANIX.Core.UI
             }
         }
 
-        public void ResetReflashTime()
+        public void ResetRefreshTime()
         {
             try
             {
@@ -419,7 +419,7 @@ namespace IXSANIX.Core.UI
             }
             catch (System.Exception ex)
             {
-                IXSANIX.Core.Error.ErrorProcessing.WriteErrorLog("ResetReflashTime " + ex.ToString());
+                IXSANIX.Core.Error.ErrorProcessing.WriteErrorLog("ResetRefreshTime " + ex.ToString());
             }
         }
 
@@ -443,7 +443,7 @@ namespace IXSANIX.Core.UI
         }
         private void AutoRefreshCheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
-            ResetReflashTime();
+            ResetRefreshTime();
         }
         private void dgRequestData_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {

@@ -176,7 +176,7 @@ namespace IXSANIX.Core.UI
                 if (patientInformation != null)
                 {
                     this.InitializeComponent();
-                    this.Text = FomatTitleByPatientInfo(patientInformation);
+                    this.Text = FormatTitleByPatientInfo(patientInformation);
                     this.MaximumSize = SystemInformation.PrimaryMonitorSize;
 
                     this.patientInfo = patientInformation;
@@ -218,7 +218,7 @@ namespace IXSANIX.Core.UI
                     this.InitializeComponent();
                     patientInfos = patientInformations;
                     patientInfo = patientInformations[0];
-                    this.Text = FomatTitleByPatientInfo(patientInfo);
+                    this.Text = FormatTitleByPatientInfo(patientInfo);
                     if (patientInformations.Count > 1)
                     {
                         Common.IsBatchSample = true;
@@ -352,7 +352,7 @@ namespace IXSANIX.Core.UI
         /// under en-US, and age 45 give Title + " ID:123 John Smith " followed by sex and age. In
         /// other cultures "^" is only replaced by a space ("Smith John").
         /// </summary>
-        private string FomatTitleByPatientInfo(PatientInformation patientInfo)
+        private string FormatTitleByPatientInfo(PatientInformation patientInfo)
         {
             string pid;
             // Only "0", "1", "4" and "5" choose a field. Any other setting falls back to the
@@ -728,7 +728,7 @@ namespace IXSANIX.Core.UI
                 if (patientInfos != null && patientInfos.Count > index)
                 {
                     this.patientInfo = patientInfos[index];
-                    this.Text = FomatTitleByPatientInfo(patientInfo);
+                    this.Text = FormatTitleByPatientInfo(patientInfo);
                     SampleNext();
                 }
                 else
@@ -762,7 +762,7 @@ namespace IXSANIX.Core.UI
                     string xml = this.PatientInfoToXML(Common.PatientInfo);
                     this.axSampleOCX.ModifyPatientInfo(xml);
                     this.patientInfo = Common.PatientInfo;
-                    this.Text = FomatTitleByPatientInfo(patientInfo);
+                    this.Text = FormatTitleByPatientInfo(patientInfo);
                     Common.PatientInfo = null;
                 }
             }

@@ -234,7 +234,7 @@ namespace IXSANIX.Core.UI
                     this.NewSearchRetrieved();
                 }
                 this.RetrieveSearchList.refreshData();
-                this.RetrieveSearchList.ResetReflashTime();
+                this.RetrieveSearchList.ResetRefreshTime();
                 this.RetrieveSearchList.StartTimer();
             }
             else if (selectPageName == "page_registered")//register
@@ -251,7 +251,7 @@ namespace IXSANIX.Core.UI
                 }
                 this.searchRegisteredList.RefreshCurrentList();
                 this.searchRegisteredList.StartTimer();
-                this.searchRegisteredList.ResetReflashTime();
+                this.searchRegisteredList.ResetRefreshTime();
                 this.searchRegisteredList.SetFocusToPatientId();
             }
         }

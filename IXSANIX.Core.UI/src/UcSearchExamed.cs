@@ -2633,7 +2633,7 @@ namespace IXSANIX.Core.UI
                         IsAutoFreshData = true;
                         //刷新数据
                         RefreshData();
-                        ResetReflashTime();
+                        ResetRefreshTime();
                     }
                 }
             }
@@ -2662,7 +2662,7 @@ namespace IXSANIX.Core.UI
         /// <summary>
         /// 重置倒数秒
         /// </summary>
-        public void ResetReflashTime()
+        public void ResetRefreshTime()
         {
             try
             {
@@ -2691,7 +2691,7 @@ namespace IXSANIX.Core.UI
             catch (Exception er)
             {
                 // 添加错误日志
-                ErrorProcessing.WriteErrorLog("ResetReflashTime " + er.ToString());
+                ErrorProcessing.WriteErrorLog("ResetRefreshTime " + er.ToString());
             }
         }
 
@@ -2787,7 +2787,7 @@ namespace IXSANIX.Core.UI
 
         private void AutoRefreshCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            ResetReflashTime();
+            ResetRefreshTime();
         }
 
         /// <summary>

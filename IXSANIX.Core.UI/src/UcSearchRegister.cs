@@ -2139,14 +2139,14 @@ namespace IXSANIX.Core.UI {
                 if (this.Visible) {
                     this.refreshTime--;
                     // When the countdown runs out, the timer is switched off before
-                    // ResetReflashTime restarts it. No refresh is attempted while a sampling
+                    // ResetRefreshTime restarts it. No refresh is attempted while a sampling
                     // viewer is open; the countdown just stays at or below zero until it closes.
                     if (this.refreshTime <= 0) {
                         if (!Common.isSampleViewer) {
                             IsAutoFreshData = true;
                             Common.IsRead001File = true;
                             ListRefreshTimer.Enabled = false;
-                            ResetReflashTime();
+                            ResetRefreshTime();
                         }
                     }
                 }
@@ -2160,10 +2160,10 @@ namespace IXSANIX.Core.UI {
         }
 
         public void TimerRefreshEanble() {
-            ResetReflashTime();
+            ResetRefreshTime();
         }
 
-        public void ResetReflashTime() {
+        public void ResetRefreshTime() {
             try {
                 UcSearchList Config = new UcSearchList();
                 if (Config.UCSearchRefreshTimeRegisted != "") {
@@ -2185,7 +2185,7 @@ namespace IXSANIX.Core.UI {
                     ListRefreshTimer.Enabled = false;
                 }
             } catch (Exception ex) {
-                ErrorProcessing.WriteErrorLog("ResetReflashTime " + ex.ToString());
+                ErrorProcessing.WriteErrorLog("ResetRefreshTime " + ex.ToString());
             }
         }
 

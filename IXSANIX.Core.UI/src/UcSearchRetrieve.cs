@@ -98,7 +98,7 @@ namespace IXSANIX.Core.UI
         /// <summary>Restarts the countdown with the refresh time now set.</summary>
         public void TimerRefreshEanble()
         {
-            ResetReflashTime();
+            ResetRefreshTime();
         }
     }
 }
