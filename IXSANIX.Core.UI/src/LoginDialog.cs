@@ -292,7 +292,7 @@ namespace IXSANIX.Core.UI
             AcUcLogin acLogin = AcUcLogin.GetAcLoginInstance();
             IXSANIXDataCenter.Default.UserRight = acLogin.GetUserRight(userID);
 
-            //RULE-CHECK01-USERRIGHT-取科室权限
+            //取科室权限
             //执行检查
             AcRgExam access = AcRgExam.GetAcRgExam();
             DataTable deptRight = access.GetRightOfDept(userID);
@@ -318,7 +318,7 @@ namespace IXSANIX.Core.UI
         {
             GetUserRightDetail(this.textBox_userName.Text.Trim());
 
-            //RULE-CHECK01-USERRIGHT-取科室权限
+            //取科室权限
             //执行检查
 
             IXSANIXDataCenter acLogin =  IXSANIXDataCenter.Default;
