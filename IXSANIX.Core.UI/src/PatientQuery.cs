@@ -202,8 +202,8 @@ namespace IXSANIX.Core.UI
         public string getModality()
         {
             // Empty text skips the regex and is returned as "".
-            if (!string.IsNullOrEmpty(this.textBox1.Text.ToString())
-                && !Regex.IsMatch(this.textBox1.Text.ToString(), @"^[A-Z0-9][A-Z0-9_ \s]*$"))
+            if (!string.IsNullOrEmpty(this.textBox1.Text)
+                && !Regex.IsMatch(this.textBox1.Text, @"^[A-Z0-9][A-Z0-9_ \s]*$"))
             {
                 return "False";
             }
@@ -220,8 +220,8 @@ namespace IXSANIX.Core.UI
         /// <returns>文本</returns>
         public string getScheduledAETitle()
         {
-            if (!string.IsNullOrEmpty(this.textBox2.Text.ToString())
-                && !Regex.IsMatch(this.textBox2.Text.ToString(), "^[^\\\\\\cx\\f\\n\\r\\s\t\\v]*$"))
+            if (!string.IsNullOrEmpty(this.textBox2.Text)
+                && !Regex.IsMatch(this.textBox2.Text, "^[^\\\\\\cx\\f\\n\\r\\s\t\\v]*$"))
             {
                 return "False";
             }
@@ -239,8 +239,8 @@ namespace IXSANIX.Core.UI
         /// <returns>文本</returns>
         public string getScheduledStation()
         {
-            if (!string.IsNullOrEmpty(this.textBox3.Text.ToString())
-                && !Regex.IsMatch(this.textBox3.Text.ToString(), "^[^\\\\\\cx\\f\\n\\r\\s\t\\v]*$"))
+            if (!string.IsNullOrEmpty(this.textBox3.Text)
+                && !Regex.IsMatch(this.textBox3.Text, "^[^\\\\\\cx\\f\\n\\r\\s\t\\v]*$"))
             {
                 return "False";
             }
