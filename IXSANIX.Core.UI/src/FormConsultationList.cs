@@ -749,7 +749,7 @@ namespace IXSANIX.Core.UI
                     {
                         // This runs on a thread-pool thread started with BeginInvoke, so binding
                         // must be marshalled to the UI thread.
-                        this.Invoke(new DelegateSearchData(BingDataSource));
+                        this.Invoke(new DelegateSearchData(BindDataSource));
                     }
                 }
                 catch (Exception e)
@@ -774,7 +774,7 @@ namespace IXSANIX.Core.UI
         /// <summary>
         /// 绑定病例列表
         /// </summary>
-        private void BingDataSource()
+        private void BindDataSource()
         {
             if (DataTableExam != null)
             {
@@ -1289,7 +1289,7 @@ namespace IXSANIX.Core.UI
                     {
                         string status = DataGridViewList.SelectedRows[i].Cells["cellHide"].Value.ToString();
                         // Priority "E" rows keep red text when selected, matching their unselected
-                        // red colour set in BingDataSource.
+                        // red colour set in BindDataSource.
                         if (status == "E")
                         {
                             DataGridViewList.SelectedRows[i].DefaultCellStyle.SelectionForeColor = Color.Red;
@@ -1310,7 +1310,7 @@ namespace IXSANIX.Core.UI
         }
 
         /// <summary>
-        /// Stores the exam IDs of the selected rows so BingDataSource can reselect them after
+        /// Stores the exam IDs of the selected rows so BindDataSource can reselect them after
         /// rebinding. A read failure leaves the list empty.
         /// </summary>
         private void SelectCurrentRecord()

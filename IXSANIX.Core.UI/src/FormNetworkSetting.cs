@@ -35,11 +35,11 @@ namespace IXSANIX.Core.UI
             // Captions are set before values are loaded, because SetPrintContent and the error
             // dialogs use label text.
             ReloadControlStringForLanguage();
-            IniteLoginMode();
-            // This runs after IniteLoginMode, so txtSaveFilePath ends up with
+            InitLoginMode();
+            // This runs after InitLoginMode, so txtSaveFilePath ends up with
             // AccessFileSetting.SaveFilePath and the dbType.OutputPath value set there is
             // replaced.
-            IniteSaveFilePath();
+            InitSaveFilePath();
         }
 
         /// <summary>
@@ -52,11 +52,11 @@ namespace IXSANIX.Core.UI
             // unchanged.
             if (textCtrl.Name.Equals("textBoxCopyFolder"))
             {
-                textCtrl.Text = HolterIntegration.GetRecodFileCopyFolder();
+                textCtrl.Text = HolterIntegration.GetRecordFileCopyFolder();
             }
             if (textCtrl.Name.Equals("textBoxReadFolder"))
             {
-                textCtrl.Text = HolterIntegration.GetRecodFileReadFolder();
+                textCtrl.Text = HolterIntegration.GetRecordFileReadFolder();
             }
         }
         /// <summary>
@@ -129,7 +129,7 @@ namespace IXSANIX.Core.UI
             bool result = true;
             try
             {
-                // The checkbox is stored as "1" for on and "0" for off. IniteLoginMode treats any
+                // The checkbox is stored as "1" for on and "0" for off. InitLoginMode treats any
                 // value other than "1" as off.
                 if (chkLogging.Checked)
                 {
@@ -235,7 +235,7 @@ namespace IXSANIX.Core.UI
             {
                 string localConnectionStr = "";
                 // The key order here (Server, Port, User Id, Password) must stay the same, because
-                // IniteLoginMode reads the values back by position.
+                // InitLoginMode reads the values back by position.
                 localConnectionStr = "Server=" + txtDataBase.Text + ";Port=" + txtDataBasePort.Text +
                 ";User Id=" + txtUserName.Text + ";Password=" + txtPassword.Text + ";Database=IXSANIX;";
                 try
@@ -271,7 +271,7 @@ namespace IXSANIX.Core.UI
         /// <summary>
         /// 初始化登录模式
         /// </summary>
-        private void IniteLoginMode()
+        private void InitLoginMode()
         {
             // Any value other than "1", including null, leaves login unchecked.
             if (this.dbType.LoginMode == "1")
@@ -317,7 +317,7 @@ namespace IXSANIX.Core.UI
         /// <summary>
         /// 初始化数据保存路径
         /// </summary>
-        private void IniteSaveFilePath()
+        private void InitSaveFilePath()
         {
             AccessFileSetting accessFileSetting = new AccessFileSetting();
             this.txtSaveFilePath.Text = accessFileSetting.SaveFilePath;
@@ -406,8 +406,8 @@ namespace IXSANIX.Core.UI
         {
             // Values are reloaded from stored settings, so the summary shows what was saved, not
             // unsaved edits in the boxes.
-            IniteLoginMode();
-            IniteSaveFilePath();
+            InitLoginMode();
+            InitSaveFilePath();
 
             printContents.Add(new PrintContent(this.Text, title2, (nLeft - 10), nY));
             // nY is passed by ref so the caller continues printing below this block. The title

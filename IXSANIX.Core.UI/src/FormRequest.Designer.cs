@@ -976,7 +976,7 @@ namespace IXSANIX.Core.UI
                 IXSANIX.Core.Error.ErrorProcessing.WriteErrorLog(ex.ToString());
             }
         }
-        private void BingDataSource()
+        private void BindDataSource()
         {
             if (DataTableExam != null)
             {
@@ -1068,7 +1068,7 @@ namespace IXSANIX.Core.UI
 
                 if (!Common.CompareDataTable(DataTableExam, DataTableExam_old))
                 {
-                    this.Invoke(new DelegateSearchData(this.BingDataSource));
+                    this.Invoke(new DelegateSearchData(this.BindDataSource));
                 }
 
             }

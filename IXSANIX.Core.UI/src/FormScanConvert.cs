@@ -232,7 +232,7 @@ namespace IXSANIX.Core.UI
                 dr["RECORD_PATIENT_NAME"] = scanInfo.patInfo.PatientName;
                 dr["RECORD_PATIENTID"] = scanInfo.patInfo.PatientID;
                 // The offset difference is treated as seconds.
-                dr["RECORD_DATA_LENGTH"] = this.GetRecordLenth(scanInfo.patInfo.WaveStopOffset - scanInfo.patInfo.WaveStartOffset);
+                dr["RECORD_DATA_LENGTH"] = this.GetRecordLength(scanInfo.patInfo.WaveStopOffset - scanInfo.patInfo.WaveStartOffset);
                 dr["RECORD_DATA_PATH"] = scanInfo.recInfo.arrRecordPath;
                 // INDEX is the row's position at load. Clicks find their DataTable row by this
                 // value rather than by grid row index, which changes when the user sorts columns.
@@ -269,7 +269,7 @@ namespace IXSANIX.Core.UI
         /// </summary>
         /// <param name="nTotalSeconds">total seconds</param>
         /// <returns>the record lenth format:Hour:Minites:Senonds</returns>
-        private string GetRecordLenth(int nTotalSeconds)
+        private string GetRecordLength(int nTotalSeconds)
         {
             // Hours are not padded or capped. For example, 3725 gives "1:02:05" and 90000 gives
             // "25:00:00".

@@ -170,7 +170,7 @@ namespace IXSANIX.Core.UI
             return null;
         }
         //通过配置文件获取当前下载记录保存目录
-        public static string GetRecodFileCopyFolder()
+        public static string GetRecordFileCopyFolder()
         {
             Setting.UcReadMulRecord uc = Setting.UcReadMulRecord.Default;
             string currentPath = System.AppDomain.CurrentDomain.BaseDirectory;
@@ -189,7 +189,7 @@ namespace IXSANIX.Core.UI
             return copyFolder;
         }
         //通过配置文件获取当前读取记录临时文件目录
-        public static string GetRecodFileReadFolder()
+        public static string GetRecordFileReadFolder()
         {
             Setting.UcReadMulRecord uc = Setting.UcReadMulRecord.Default;
             string currentPath = System.AppDomain.CurrentDomain.BaseDirectory;
@@ -238,7 +238,7 @@ namespace IXSANIX.Core.UI
                 // Each copy goes into a new folder named from patient data plus the current time,
                 // so repeated saves do not overwrite each other unless they fall in the same
                 // second.
-                string folder = GetRecodFileCopyFolder() + "\\" + GetFolderNameFromPatInfo(patInfo);
+                string folder = GetRecordFileCopyFolder() + "\\" + GetFolderNameFromPatInfo(patInfo);
 
                 if (!Directory.Exists(folder))
                 {
@@ -341,7 +341,7 @@ namespace IXSANIX.Core.UI
             #endregion
             // This folder is computed but not passed on; the read uses the paths supplied by the
             // caller.
-            string strTranferFolder = GetRecodFileReadFolder() + "\\" + GetFolderNameFromPatInfo(patientInfo);
+            string strTranferFolder = GetRecordFileReadFolder() + "\\" + GetFolderNameFromPatInfo(patientInfo);
 
             return ReadSingleRecord(patientInfo, recordInfo, strIxsanixXmlFilePath, strArcFilePath, msgHandle);
         }

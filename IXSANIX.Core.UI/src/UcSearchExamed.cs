@@ -2411,7 +2411,7 @@ namespace IXSANIX.Core.UI
 
         private delegate void DelegateSearchData();
 
-        private void BingDataSource()
+        private void BindDataSource()
         {
 
             if (DataTableExam != null)
@@ -2548,7 +2548,7 @@ namespace IXSANIX.Core.UI
                     // when nothing has changed.
                     if (!Common.CompareDataTable(DataTableExam, DataTableExam_old))
                     {
-                        this.Invoke(new DelegateSearchData(BingDataSource));
+                        this.Invoke(new DelegateSearchData(BindDataSource));
                     }
                 }
                 catch (Exception er)
@@ -3065,7 +3065,7 @@ namespace IXSANIX.Core.UI
         {
             if (e.ScrollOrientation == ScrollOrientation.VerticalScroll)
             {
-                // Only vertical scrolling is remembered; BingDataSource restores it after a
+                // Only vertical scrolling is remembered; BindDataSource restores it after a
                 // rebind.
                 RememberScroll = e.NewValue;
             }

@@ -33,7 +33,7 @@ namespace IXSANIX.Core.UI {
         public delegate void updateRichEditCallback(string text);
         public delegate void DgInitTreeData();
         public static event DgInitTreeData EventInitData;
-        public delegate void BingData(System.Data.DataTable dt);
+        public delegate void BindData(System.Data.DataTable dt);
 
         private delegate void DelegateSearchData();
         private delegate void DelegateSearchDataCount(int count);
@@ -669,7 +669,7 @@ namespace IXSANIX.Core.UI {
             }
         }
 
-        private void LoadSerchCondition() {
+        private void LoadSearchCondition() {
             try {
                 SearchConfig cs = new SearchConfig();
                 cs.sex = comboBoxSex.SelectedValue == null ? "" : comboBoxSex.SelectedValue.ToString();
@@ -743,10 +743,10 @@ namespace IXSANIX.Core.UI {
             try {
 
                 // This runs on a thread-pool thread through BeginInvoke. The filter values are
-                // read from the controls by marshalling LoadSerchCondition to the UI thread, and
+                // read from the controls by marshalling LoadSearchCondition to the UI thread, and
                 // only the count query runs off it.
                 if (this.IsHandleCreated) {
-                    this.Invoke(new DelegateSearchData(LoadSerchCondition));
+                    this.Invoke(new DelegateSearchData(LoadSearchCondition));
                     int nCount = AcUcSearch.GetacUcSearchInstance().GetRegistedExamTableCount(SearchExamDept, SearchExamClass, SearchDtStart, SearchDtEnd, Searchsex, SearchpatientID, SearchpatientName, SearchvisitID, SearchreqDeptName, SearchuserId);
                     // SearchData touches controls, so it is sent back to the UI thread with the
                     // count.
@@ -958,7 +958,7 @@ namespace IXSANIX.Core.UI {
                             DataGridViewList.SelectedRows[i].DefaultCellStyle.SelectionForeColor = Color.White;
                         }
                     }
-                    // CurrentExamIds is rebuilt on every selection change. BingDataTable uses it
+                    // CurrentExamIds is rebuilt on every selection change. BindDataTable uses it
                     // to restore the selection after a rebind.
                     CurrentExamIds.Add(DataGridViewList.SelectedRows[i].Cells["EXAM_IDColumn"].Value.ToString());
                 }
@@ -1888,9 +1888,9 @@ namespace IXSANIX.Core.UI {
                 // untouched.
                 if (!Common.CompareDataTable(DataTableExam, DataTableExam_old)) {
                     if (DataGridViewList.InvokeRequired) {
-                        DataGridViewList.Invoke(new BingData(BingDataTable), new object[] { DataTableExam });
+                        DataGridViewList.Invoke(new BindData(BindDataTable), new object[] { DataTableExam });
                     } else
-                        BingDataTable(DataTableExam);
+                        BindDataTable(DataTableExam);
                 }
                 iExceptionCount = 0;
             } catch (Exception ex) {
@@ -2033,7 +2033,7 @@ namespace IXSANIX.Core.UI {
             }
         }
 
-        private void BingDataTable(System.Data.DataTable dt) {
+        private void BindDataTable(System.Data.DataTable dt) {
             int offset = DataGridViewList.HorizontalScrollingOffset;
             List<string> curExamIds = new List<string>();
             // The ids are copied first because assigning DataSource raises SelectionChanged, which
