@@ -294,18 +294,18 @@ namespace IXSANIX.Core.UI
                 // Id=u;Password=p;Database=IXSANIX;" splits into six parts, and the fifth and
                 // sixth are not read. With fewer than four parts the index throws, the error is
                 // logged, and the boxes not yet reached keep their old text.
-                string[] strArry = connStr.Split(new char[] { ';' });
+                string[] strArray = connStr.Split(new char[] { ';' });
 
-                string dataSource = strArry[0].ToString();
+                string dataSource = strArray[0].ToString();
                 dataSource = dataSource.Replace("Server=", "");
                 this.txtDataBase.Text = dataSource;
 
-                string port = strArry[1].Replace("Port=", "");
+                string port = strArray[1].Replace("Port=", "");
                 this.txtDataBasePort.Text = port;
 
-                string userID = strArry[2].Replace("User Id=", "");
+                string userID = strArray[2].Replace("User Id=", "");
                 this.txtUserName.Text = userID;
-                string password = strArry[3].Replace("Password=", "");
+                string password = strArray[3].Replace("Password=", "");
                 this.txtPassword.Text = password;
             }
             catch (Exception ex)

@@ -932,8 +932,8 @@ namespace IXSANIX.Core.UI
                 if (label_VisitID.Text.Length > 25)
                 {
 
-                    int strLenth = label_VisitID.Text.Length / 2;
-                    label_VisitID.Text = label_VisitID.Text.Substring(0, strLenth) + System.Environment.NewLine + label_VisitID.Text.Substring(strLenth);
+                    int halfLength = label_VisitID.Text.Length / 2;
+                    label_VisitID.Text = label_VisitID.Text.Substring(0, halfLength) + System.Environment.NewLine + label_VisitID.Text.Substring(halfLength);
                 }
             }
         }

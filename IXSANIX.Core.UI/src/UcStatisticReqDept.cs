@@ -149,13 +149,13 @@ namespace IXSANIX.Core.UI
             { selectedReqDepts[selectedReqDeptCount] = checkedListBox_dept.CheckedItems[selectedReqDeptCount].ToString(); }
 
             DataTable examItemTable = acUcStatistic.GetExamItemTable();
-            string[] examItemArry = new string[examItemTable.Rows.Count];
+            string[] examItemArray = new string[examItemTable.Rows.Count];
             // The same counter is reset again and reused as the write index for the exam codes.
             selectedReqDeptCount = 0;
             foreach (DataRow examItemRow in examItemTable.Rows)
-            { examItemArry[selectedReqDeptCount++] = examItemRow["exam_item_code"].ToString(); }
+            { examItemArray[selectedReqDeptCount++] = examItemRow["exam_item_code"].ToString(); }
 
-            DataTable dtResult = acUcStatistic.GetStatisticReqDept(selectedReqDepts, examItemArry, dateSelectorDept.StartDateTime, dateSelectorDept.EndDateTime);
+            DataTable dtResult = acUcStatistic.GetStatisticReqDept(selectedReqDepts, examItemArray, dateSelectorDept.StartDateTime, dateSelectorDept.EndDateTime);
             ixsanixDataGridView_dept.DataSource = dtResult;
             // The count shown is the number of department rows returned.
             label_recordTotal_2.Text = string.Format(Str_Record, dtResult.Rows.Count.ToString());
