@@ -1449,7 +1449,7 @@ namespace IXSANIX.Core.UI {
                 // form opens. AutoMatch matches incoming data against them and closes the form
                 // through CloseReceivDataForm.
                 core.ReceivingDataSetting.bReceived = true;
-                UpdateRecevingDataSetting(true, patientInfo);
+                UpdateReceivingDataSetting(true, patientInfo);
                 try {
                     if (receivingData == null) {
                         receivingData = new ReceivingData();
@@ -1627,7 +1627,7 @@ namespace IXSANIX.Core.UI {
         }
 
         //数据接收时用户设置中保存的信息_并清除病人信息
-        private void UpdateRecevingDataSetting(bool f, PatientInformation patientInfo) {
+        private void UpdateReceivingDataSetting(bool f, PatientInformation patientInfo) {
             try {
                 if (f) {
                     // An explicit patient takes precedence over the grid. The first selected row
@@ -1645,7 +1645,7 @@ namespace IXSANIX.Core.UI {
                     }
                 }
             } catch (Exception ex) {
-                ErrorProcessing.WriteErrorLog("UpdateRecevingDataSetting " + ex.ToString());
+                ErrorProcessing.WriteErrorLog("UpdateReceivingDataSetting " + ex.ToString());
             }
         }
 
