@@ -269,27 +269,27 @@ namespace IXSANIX.Core.UI
                 string pageCaption = MultiLanguageSet.GetString("TextRecordCount", "总共{0}条记录");
                 sbFoundedCount.AppendFormat(pageCaption, 0);
 
-                Setting.UcSearchRetrieve setting1 = Setting.UcSearchRetrieve.Default;
-                SystemSetting setting2 = new SystemSetting();
-                string dateFormat = setting2.DateFormat;
-                string timeFormat = setting2.TimeFormat;
+                Setting.UcSearchRetrieve retrieveSetting = Setting.UcSearchRetrieve.Default;
+                SystemSetting systemSetting = new SystemSetting();
+                string dateFormat = systemSetting.DateFormat;
+                string timeFormat = systemSetting.TimeFormat;
                 this.dateSelectorDiag.CustomFormate = dateFormat;
                 this.dateSelectorExam.CustomFormate = dateFormat;
                 // Runs after Reset. Its PerformedBy branch selects the first exam department when
                 // none is selected, which in turn refills the doctor lists through
                 // SelectedIndexChanged.
                 this.LoadUnitedSearchSetting();
-                PcecgXml setting3 = new PcecgXml();
+                PcecgXml pcecgXml = new PcecgXml();
                 // Custom field captions override the localized defaults set in
                 // ReloadControlStringForLanguage. They are applied only when non-empty, and this
                 // must run after that method or the captions would be overwritten.
-                if (!string.IsNullOrEmpty(setting3.CustomFirstName))
+                if (!string.IsNullOrEmpty(pcecgXml.CustomFirstName))
                 {
-                    labelCustom1.Text = setting3.CustomFirstName;
+                    labelCustom1.Text = pcecgXml.CustomFirstName;
                 }
-                if (!string.IsNullOrEmpty(setting3.CustomSecondName))
+                if (!string.IsNullOrEmpty(pcecgXml.CustomSecondName))
                 {
-                    labelCustom2.Text = setting3.CustomSecondName;
+                    labelCustom2.Text = pcecgXml.CustomSecondName;
                 }
                 // Tooltip timings are in milliseconds: visible 5 s, 0.5 s before first showing,
                 // 0.3 s between controls. ShowAlways lets it appear even when the form is not

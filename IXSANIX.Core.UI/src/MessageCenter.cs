@@ -494,8 +494,8 @@ namespace IXSANIX.Core.UI
                                 // PromptVoiceSpan here has the form "<n>s". For example, "30s"
                                 // gives "30", and the interval becomes 30 000 ms. A value that
                                 // cannot be parsed leaves the interval as it was.
-                                String string1 = systemSetting.PromptVoiceSpan.Split('s')[0];
-                                SoundTimer.Interval = (1000) * int.Parse(string1);
+                                String spanSeconds = systemSetting.PromptVoiceSpan.Split('s')[0];
+                                SoundTimer.Interval = (1000) * int.Parse(spanSeconds);
                                 SoundTimer.Enabled = true;
                             }
                             catch { }
