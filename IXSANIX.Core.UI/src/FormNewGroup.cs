@@ -118,8 +118,8 @@ namespace IXSANIX.Core.UI
                 }
                // Membership and notices change only when exactly one group row was updated;
                // otherwise the failure message is shown.
-               int i1= acInstance.UpdateGroup(strGroupID, textboxGroupName.Text);
-                if (i1 == 1)
+               int updatedRows= acInstance.UpdateGroup(strGroupID, textboxGroupName.Text);
+                if (updatedRows == 1)
                 {                 
                         acInstance.InsertGroupDetail(strGroupID, lstUsers);
 

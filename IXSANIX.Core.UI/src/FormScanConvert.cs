@@ -207,17 +207,17 @@ namespace IXSANIX.Core.UI
             dt.PrimaryKey = keys;
 
             bool bIsFirst = true;
-            int n1 = 0;
-            int n2 = 0;
+            int blankIdCount = 0;
+            int rowIndex = 0;
 
             foreach (SCANINFO scanInfo in this.scanInfoList)
             {
-                // Blank patient IDs get a generated ID. n1 counts only blank ones, so the third
+                // Blank patient IDs get a generated ID. blankIdCount counts only blank ones, so the third
                 // blank record gets offset 2 and no two generated IDs share an offset.
                 if (scanInfo.patInfo.PatientID == "")
                 {
-                    scanInfo.patInfo.PatientID = Common.NewPatientID("", n1);
-                    n1++;
+                    scanInfo.patInfo.PatientID = Common.NewPatientID("", blankIdCount);
+                    blankIdCount++;
                 }
 
                 DataRow dr = dt.NewRow();
@@ -236,8 +236,8 @@ namespace IXSANIX.Core.UI
                 dr["RECORD_DATA_PATH"] = scanInfo.recInfo.arrRecordPath;
                 // INDEX is the row's position at load. Clicks find their DataTable row by this
                 // value rather than by grid row index, which changes when the user sorts columns.
-                dr["INDEX"] = n2.ToString();
-                n2++;
+                dr["INDEX"] = rowIndex.ToString();
+                rowIndex++;
 
                 dt.Rows.Add(dr);
             }

@@ -1597,11 +1597,11 @@ namespace IXSANIX.Core.UI
                         return;
                     }
 
-                    int count1 = AcUcSearch.GetacUcSearchInstance().DeleteExamInfoById(examIDList, false);
+                    int voidedCount = AcUcSearch.GetacUcSearchInstance().DeleteExamInfoById(examIDList, false);
 
                     // A result of zero or less means no record was voided. In that case the reason
                     // is not logged and the list is not refreshed.
-                    if (count1 <= 0)
+                    if (voidedCount <= 0)
                     {
                         //提示不使其失败
                         ErrorProcessing.ShowErrorDialog(UcSearchRetrieveRes.disableRecordFail, "");
@@ -2730,8 +2730,8 @@ namespace IXSANIX.Core.UI
                     foreach (DataGridViewRow dr in DataGridViewList.SelectedRows)
                     {
                         string curExamId = dr.Cells["EXAM_IDColumn"].Value.ToString();
-                        Common comm1 = new Common();
-                        PatientInformation curExamInfo = comm1.GetPatientInfoByExamID(curExamId, false);
+                        Common common = new Common();
+                        PatientInformation curExamInfo = common.GetPatientInfoByExamID(curExamId, false);
                         string physician_Id = curExamInfo.ExamClass;
                         string exerItemId = curExamInfo.ExamItem;
                         // A record's print status is set only after PrintReport succeeds. If
