@@ -857,8 +857,8 @@ namespace IXSANIX.Core.UI
         }
         private void HandleMessage(int nMsg, IntPtr wParam, IntPtr lParam)
         {
-            int nTop = 1330;
-            if (nMsg == nTop)
+            int PROGRESS_NEXT = 1330;
+            if (nMsg == PROGRESS_NEXT)
             {
                 this.progressBarAll.Value = nCurrentBase + lParam.ToInt32();
                 this.progressBarAll.Update();
