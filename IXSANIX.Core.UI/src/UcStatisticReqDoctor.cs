@@ -78,7 +78,7 @@ namespace IXSANIX.Core.UI
             try
             {
                 ArrayList al = Common.ConvertToArrayList(acUcStatistic.GetReqDoctorList());
-                int dr = 0;
+                int doctorIndex = 0;
                 for (int i = 0; i < al.Count; i++)
                 {
                     // The rename runs before the duplicate check, so two source names that map to
@@ -88,8 +88,8 @@ namespace IXSANIX.Core.UI
                     if (!string.IsNullOrEmpty(al[i].ToString()) && !checkedListBoxDoctor.Items.Contains(al[i].ToString()))
                     {
                         this.checkedListBoxDoctor.Items.Add(al[i].ToString());
-                        this.doctorAll.Add(dr);
-                        dr++;
+                        this.doctorAll.Add(doctorIndex);
+                        doctorIndex++;
                     }
                     this.RequestDoctor.Add(i);
                 }
