@@ -137,9 +137,6 @@ namespace IXSANIX.Core.UI
             }
         }
 
-        /// <summary>
-        /// 解决問題單號BUG-0000948
-        /// </summary>
         private void HideExamDevice()
         {
             // The label and the combo box are hidden together so no caption is left without its
