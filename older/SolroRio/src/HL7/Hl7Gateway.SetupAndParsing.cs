@@ -145,7 +145,10 @@ namespace SolroRio.HL7
             }
             catch(Exception except)
             {
-                SendError(ErrorType.ParseMessageFailed, "", "ADT^A05"); 
+                if (SendError != null)
+                {
+                    SendError(ErrorType.ParseMessageFailed, "", "ADT^A05");
+                }
                 _logger.logger.Info(string.Format("{0}\n{1}", except.Message,except.StackTrace));
             }
             return ack;
@@ -185,8 +188,10 @@ namespace SolroRio.HL7
             }
             catch(Exception exp)
             {
-
-                SendError(ErrorType.ParseMessageFailed, "", "Parse the QBP^Q21 Error:"+exp.ToString()); //消息处理失败 
+                if (SendError != null)
+                {
+                    SendError(ErrorType.ParseMessageFailed, "", "Parse the QBP^Q21 Error:"+exp.ToString()); //消息处理失败 
+                }
                 _logger.logger.Info(string.Format("{0}\n{1}", exp.Message,exp.StackTrace));
             }
             return ack;
@@ -839,8 +844,11 @@ namespace SolroRio.HL7
                 }
                 catch (Exception exception)
                 {
-                    // A failed check is reported to listeners and also logged.
-                    SendError(ErrorType.ParseMessageFailed, "", "Data Type Error" + exception.StackTrace);
+                    // A failed check is reported to listeners, if any, and also logged.
+                    if (SendError != null)
+                    {
+                        SendError(ErrorType.ParseMessageFailed, "", "Data Type Error" + exception.StackTrace);
+                    }
                     _logger.logger.Info(string.Format("{0}\n{1}", exception.Message,exception.StackTrace));
                     //Data Type Conversion Error
                 }
@@ -872,7 +880,10 @@ namespace SolroRio.HL7
                 }
                 catch (Exception exception)
                 {
-                    SendError(ErrorType.ParseMessageFailed, "", "Data Type Error" + exception.StackTrace);
+                    if (SendError != null)
+                    {
+                        SendError(ErrorType.ParseMessageFailed, "", "Data Type Error" + exception.StackTrace);
+                    }
                     _logger.logger.Info(string.Format("{0}\n{1}", exception.Message,exception.StackTrace));
                     //Data Type Conversion Error
                 }
