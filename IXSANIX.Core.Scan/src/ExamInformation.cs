@@ -570,10 +570,7 @@ namespace IXSANIX.Core.Scan
                 String requestDateTime = GetProperty( RequestDateTimePath );
                 return ConvertStringToDatetime( requestDateTime );
             }
-            // This uses the culture-dependent ToString(), unlike ExamDateTime and ReportDateTime.
-            // ConvertStringToDatetime parses with the current culture, so the value reads back
-            // only under a matching culture.
-            set { if( value != null )SetProperty( RequestDateTimePath, value.ToString() ); }
+            set { if( value != null )SetProperty( RequestDateTimePath, value.Value.ToString( "yyyy-MM-dd HH:mm:ss" ).Replace( '.', ':' ) ); }
         }
 
         public String RequestDept

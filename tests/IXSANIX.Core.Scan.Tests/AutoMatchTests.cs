@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using IXSANIX.Core.AccessData;
 using IXSANIX.Core.Data;
 using IXSANIX.Core.DbSql;
@@ -177,6 +179,32 @@ namespace IXSANIX.Core.Scan.Tests
             Assert.Empty(Directory.GetFiles(transfer, name + ".*"));
             Assert.True(File.Exists(Path.Combine(transfer, "Error", name + ".dat")));
             Assert.True(File.Exists(Path.Combine(transfer, "Error", name + ".end")));
+        }
+
+        [Fact]
+        public void RequestDateWrittenUnderOneCultureReadsBackUnderAnother()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<root><ExamInfo><RequestDateTime/></ExamInfo></root>");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                ExamInformation written = new ExamInformation();
+                written.LoadXMLFile(file);
+                written.RequestDateTime = new DateTime(2024, 3, 5, 14, 7, 9);
+                written.SaveXMLFile();
+
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+                ExamInformation read = new ExamInformation();
+                read.LoadXMLFile(file);
+                Assert.Equal(new DateTime(2024, 3, 5, 14, 7, 9), read.RequestDateTime);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                File.Delete(file);
+            }
         }
     }
 }
