@@ -300,73 +300,85 @@ namespace Braletia.ECG.Extract
             //创建病人表添加对象
             StringBuilder sqlcolPatient = new StringBuilder();
             StringBuilder sqlvaluePatient = new StringBuilder();
+            //两个插入语句共用的参数
+            List<SqlParameter> parameters = new List<SqlParameter>();
             DataTable dt, dtdevice, dtpatient;
             int iResults = 0;
             #endregion
             try
             {
-                dt = DBHelper.GetDataSet("select * from EXAM_MASTER where APPOINT_ID='" + model.AppointId + "'");
+                dt = DBHelper.GetDataTable("select * from EXAM_MASTER where APPOINT_ID=@APPOINT_ID", new SqlParameter[] { new SqlParameter("@APPOINT_ID", model.AppointId ?? string.Empty) });
                 if (dt.Rows.Count == 0)
                 {
                     if (model.AppointId != null)
                     {
                         sqlcol.Append("APPOINT_ID,");
-                        sqlvalue.Append("'" + model.AppointId + "',");
+                        sqlvalue.Append("@APPOINT_ID,");
+                        parameters.Add(new SqlParameter("@APPOINT_ID", model.AppointId));
                     }
                     if (model.ExamId != null)
                     {
                         sqlcol.Append("EXAM_ID,");
-                        sqlvalue.Append("'" + model.ExamId + "',");
+                        sqlvalue.Append("@EXAM_ID,");
+                        parameters.Add(new SqlParameter("@EXAM_ID", model.ExamId));
                     }
                     if (model.PerformedBy != null)
                     {
                         sqlcol.Append("PERFORMED_BY,");
-                        sqlvalue.Append("'" + model.PerformedBy + "',");
+                        sqlvalue.Append("@PERFORMED_BY,");
+                        parameters.Add(new SqlParameter("@PERFORMED_BY", model.PerformedBy));
                     }
                     if (model.ExamClass != null)
                     {
                         sqlcol.Append("EXAM_CLASS,");
-                        sqlvalue.Append("'" + model.ExamClass + "',");
+                        sqlvalue.Append("@EXAM_CLASS,");
+                        parameters.Add(new SqlParameter("@EXAM_CLASS", model.ExamClass));
                     }
                     if (model.ExamItem != null)
                     {
                         sqlcol.Append("EXAM_ITEM,");
-                        sqlvalue.Append("'" + model.ExamItem + "',");
+                        sqlvalue.Append("@EXAM_ITEM,");
+                        parameters.Add(new SqlParameter("@EXAM_ITEM", model.ExamItem));
                     }
                     if (model.PatientId != null)
                     {
                         sqlcol.Append("PATIENT_ID,");
-                        sqlvalue.Append("'" + model.PatientId + "',");
+                        sqlvalue.Append("@PATIENT_ID,");
+                        parameters.Add(new SqlParameter("@PATIENT_ID", model.PatientId));
                         sqlcolPatient.Append("PATIENT_ID,");
-                        sqlvaluePatient.Append("'" + model.PatientId + "',");
+                        sqlvaluePatient.Append("@PATIENT_ID,");
                     }
                     if (model.Unit != null)
                     {
                         sqlcol.Append("UNIT,");
-                        sqlvalue.Append("'" + model.Unit + "',");
+                        sqlvalue.Append("@UNIT,");
+                        parameters.Add(new SqlParameter("@UNIT", model.Unit));
                         sqlcolPatient.Append("UNIT,");
-                        sqlvaluePatient.Append("'" + model.Unit + "',");
+                        sqlvaluePatient.Append("@UNIT,");
                     }
                     if (model.MailingAddress != null)
                     {
                         sqlcol.Append("MAILING_ADDRESS,");
-                        sqlvalue.Append("'" + model.MailingAddress + "',");
+                        sqlvalue.Append("@MAILING_ADDRESS,");
+                        parameters.Add(new SqlParameter("@MAILING_ADDRESS", model.MailingAddress));
                         sqlcolPatient.Append("MAILING_ADDRESS,");
-                        sqlvaluePatient.Append("'" + model.MailingAddress + "',");
+                        sqlvaluePatient.Append("@MAILING_ADDRESS,");
                     }
                     if (model.ZipCode != null)
                     {
                         sqlcol.Append("ZIP_CODE,");
-                        sqlvalue.Append("'" + model.ZipCode + "',");
+                        sqlvalue.Append("@ZIP_CODE,");
+                        parameters.Add(new SqlParameter("@ZIP_CODE", model.ZipCode));
                         sqlcolPatient.Append("ZIP_CODE,");
-                        sqlvaluePatient.Append("'" + model.ZipCode + "',");
+                        sqlvaluePatient.Append("@ZIP_CODE,");
                     }
                     if (model.PhoneNumber != null)
                     {
                         sqlcol.Append("PHONE_NUMBER,");
-                        sqlvalue.Append("'" + model.PhoneNumber + "',");
+                        sqlvalue.Append("@PHONE_NUMBER,");
+                        parameters.Add(new SqlParameter("@PHONE_NUMBER", model.PhoneNumber));
                         sqlcolPatient.Append("PHONE_NUMBER,");
-                        sqlvaluePatient.Append("'" + model.PhoneNumber + "',");
+                        sqlvaluePatient.Append("@PHONE_NUMBER,");
                     }
                     if (model.Age != null)
                     {
@@ -376,7 +388,8 @@ namespace Braletia.ECG.Extract
                     if (model.AgeUnit != null)
                     {
                         sqlcol.Append("AGE_UNIT,");
-                        sqlvalue.Append("'" + model.AgeUnit + "',");
+                        sqlvalue.Append("@AGE_UNIT,");
+                        parameters.Add(new SqlParameter("@AGE_UNIT", model.AgeUnit));
                     }
                     if (model.BodyHeight != null)
                     {
@@ -386,7 +399,8 @@ namespace Braletia.ECG.Extract
                     if (model.BodyHeightUnit != null)
                     {
                         sqlcol.Append("BODY_HEIGHT_UNIT,");
-                        sqlvalue.Append("'" + model.BodyHeightUnit + "',");
+                        sqlvalue.Append("@BODY_HEIGHT_UNIT,");
+                        parameters.Add(new SqlParameter("@BODY_HEIGHT_UNIT", model.BodyHeightUnit));
                     }
                     if (model.BodyWeight != null)
                     {
@@ -396,160 +410,192 @@ namespace Braletia.ECG.Extract
                     if (model.BodyWeightUnit != null)
                     {
                         sqlcol.Append("BODY_WEIGHT_UNIT,");
-                        sqlvalue.Append("'" + model.BodyWeightUnit + "',");
+                        sqlvalue.Append("@BODY_WEIGHT_UNIT,");
+                        parameters.Add(new SqlParameter("@BODY_WEIGHT_UNIT", model.BodyWeightUnit));
                     }
                     if (model.ExamReason != null)
                     {
                         sqlcol.Append("EXAM_REASON,");
-                        sqlvalue.Append("'" + model.ExamReason + "',");
+                        sqlvalue.Append("@EXAM_REASON,");
+                        parameters.Add(new SqlParameter("@EXAM_REASON", model.ExamReason));
                     }
                     if (model.PatientSource != null)
                     {
                         sqlcol.Append("PATIENT_SOURCE,");
-                        sqlvalue.Append("'" + model.PatientSource + "',");
+                        sqlvalue.Append("@PATIENT_SOURCE,");
+                        parameters.Add(new SqlParameter("@PATIENT_SOURCE", model.PatientSource));
                     }
                     if (model.VisitId != null)
                     {
                         sqlcol.Append("VISIT_ID,");
-                        sqlvalue.Append("'" + model.VisitId + "',");
+                        sqlvalue.Append("@VISIT_ID,");
+                        parameters.Add(new SqlParameter("@VISIT_ID", model.VisitId));
                     }
                     if (model.WardNo != null)
                     {
                         sqlcol.Append("WARD_NO,");
-                        sqlvalue.Append("'" + model.WardNo + "',");
+                        sqlvalue.Append("@WARD_NO,");
+                        parameters.Add(new SqlParameter("@WARD_NO", model.WardNo));
                     }
                     if (model.SickbedNo != null)
                     {
                         sqlcol.Append("SICKBED_NO,");
-                        sqlvalue.Append("'" + model.SickbedNo + "',");
+                        sqlvalue.Append("@SICKBED_NO,");
+                        parameters.Add(new SqlParameter("@SICKBED_NO", model.SickbedNo));
                     }
                     if (model.ReqDeptName != null)
                     {
                         sqlcol.Append("REQ_DEPT_NAME,");
-                        sqlvalue.Append("'" + model.ReqDeptName + "',");
+                        sqlvalue.Append("@REQ_DEPT_NAME,");
+                        parameters.Add(new SqlParameter("@REQ_DEPT_NAME", model.ReqDeptName));
                     }
                     if (model.ReqPhysician != null)
                     {
                         sqlcol.Append("REQ_PHYSICIAN,");
-                        sqlvalue.Append("'" + model.ReqPhysician + "',");
+                        sqlvalue.Append("@REQ_PHYSICIAN,");
+                        parameters.Add(new SqlParameter("@REQ_PHYSICIAN", model.ReqPhysician));
                     }
                     if (model.ReqMemo != null)
                     {
                         sqlcol.Append("REQ_MEMO,");
-                        sqlvalue.Append("'" + model.ReqMemo + "',");
+                        sqlvalue.Append("@REQ_MEMO,");
+                        parameters.Add(new SqlParameter("@REQ_MEMO", model.ReqMemo));
                     }
-                    dtdevice = DBHelper.GetDataSet("select * from ECG_DEVICES_DICT where DEPT_CODE='" + model.PerformedBy + "'");
+                    dtdevice = DBHelper.GetDataTable("select * from ECG_DEVICES_DICT where DEPT_CODE=@DEPT_CODE", new SqlParameter[] { new SqlParameter("@DEPT_CODE", model.PerformedBy ?? string.Empty) });
                     sqlcol.Append("DEVICE_ID,");
-                    sqlvalue.Append("'" + dtdevice.Rows[0]["DEVICE_ID"] + "',");
+                    sqlvalue.Append("@DEVICE_ID,");
+                    parameters.Add(new SqlParameter("@DEVICE_ID", dtdevice.Rows[0]["DEVICE_ID"].ToString()));
                     if (model.ExamDateTime != null)
                     {
                         sqlcol.Append("EXAM_DATE_TIME,");
-                        sqlvalue.Append("'" + model.ExamDateTime + "',");
+                        sqlvalue.Append("@EXAM_DATE_TIME,");
+                        parameters.Add(new SqlParameter("@EXAM_DATE_TIME", model.ExamDateTime));
                     }
                     if (model.Technician != null)
                     {
                         sqlcol.Append("TECHNICIAN,");
-                        sqlvalue.Append("'" + model.Technician + "',");
+                        sqlvalue.Append("@TECHNICIAN,");
+                        parameters.Add(new SqlParameter("@TECHNICIAN", model.Technician));
                     }
                     if (model.ResultStatus != null)
                     {
                         sqlcol.Append("RESULT_STATUS,");
-                        sqlvalue.Append("'" + model.ResultStatus + "',");
+                        sqlvalue.Append("@RESULT_STATUS,");
+                        parameters.Add(new SqlParameter("@RESULT_STATUS", model.ResultStatus));
                     }
                     if (model.Custom1 != null)
                     {
                         sqlcol.Append("CUSTOM_1,");
-                        sqlvalue.Append("'" + model.Custom1 + "',");
+                        sqlvalue.Append("@CUSTOM_1,");
+                        parameters.Add(new SqlParameter("@CUSTOM_1", model.Custom1));
                     }
                     if (model.Custom2 != null)
                     {
                         sqlcol.Append("CUSTOM_2,");
-                        sqlvalue.Append("'" + model.Custom2 + "',");
+                        sqlvalue.Append("@CUSTOM_2,");
+                        parameters.Add(new SqlParameter("@CUSTOM_2", model.Custom2));
                     }
                     if (model.MedicineHistory != null)
                     {
                         sqlcol.Append("MEDICINE_HISTORY,");
-                        sqlvalue.Append("'" + model.MedicineHistory + "',");
+                        sqlvalue.Append("@MEDICINE_HISTORY,");
+                        parameters.Add(new SqlParameter("@MEDICINE_HISTORY", model.MedicineHistory));
                     }
                     if (model.PatientStatement != null)
                     {
                         sqlcol.Append("PATIENT_STATEMENT,");
-                        sqlvalue.Append("'" + model.PatientStatement + "',");
+                        sqlvalue.Append("@PATIENT_STATEMENT,");
+                        parameters.Add(new SqlParameter("@PATIENT_STATEMENT", model.PatientStatement));
                     }
                     if (model.DiseaseHistory != null)
                     {
                         sqlcol.Append("DISEASE_HISTORY,");
-                        sqlvalue.Append("'" + model.DiseaseHistory + "',");
+                        sqlvalue.Append("@DISEASE_HISTORY,");
+                        parameters.Add(new SqlParameter("@DISEASE_HISTORY", model.DiseaseHistory));
                     }
                     if (model.RegistUserId != null)
                     {
                         sqlcol.Append("REGIST_USER_ID,");
-                        sqlvalue.Append("'" + model.RegistUserId + "',");
+                        sqlvalue.Append("@REGIST_USER_ID,");
+                        parameters.Add(new SqlParameter("@REGIST_USER_ID", model.RegistUserId));
                     }
                     if (model.RegistDateTime != null)
                     {
                         sqlcol.Append("REGIST_DATE_TIME,");
-                        sqlvalue.Append("'" + model.RegistDateTime + "',");
+                        sqlvalue.Append("@REGIST_DATE_TIME,");
+                        parameters.Add(new SqlParameter("@REGIST_DATE_TIME", model.RegistDateTime));
                     }
                     if (model.OrderDateTime != null)
                     {
                         sqlcol.Append("ORDER_DATE_TIME,");
-                        sqlvalue.Append("'" + model.OrderDateTime + "',");
+                        sqlvalue.Append("@ORDER_DATE_TIME,");
+                        parameters.Add(new SqlParameter("@ORDER_DATE_TIME", model.OrderDateTime));
                     }
                     if (model.PrintStatus != null)
                     {
                         sqlcol.Append("PRINT_STATUS,");
-                        sqlvalue.Append("'" + model.PrintStatus + "',");
+                        sqlvalue.Append("@PRINT_STATUS,");
+                        parameters.Add(new SqlParameter("@PRINT_STATUS", model.PrintStatus));
                     }
                     if (model.ReasonStatements != null)
                     {
                         sqlcol.Append("REASON_STATEMENTS,");
-                        sqlvalue.Append("'" + model.ReasonStatements + "',");
+                        sqlvalue.Append("@REASON_STATEMENTS,");
+                        parameters.Add(new SqlParameter("@REASON_STATEMENTS", model.ReasonStatements));
                     }
                     if (model.QueueSerialNumber != null)
                     {
                         sqlcol.Append("QUEUE_SERIAL_NUMBER,");
-                        sqlvalue.Append("'" + model.QueueSerialNumber + "',");
+                        sqlvalue.Append("@QUEUE_SERIAL_NUMBER,");
+                        parameters.Add(new SqlParameter("@QUEUE_SERIAL_NUMBER", model.QueueSerialNumber));
                     }
                     if (model.CallStatus != null)
                     {
                         sqlcol.Append("CALL_STATUS,");
-                        sqlvalue.Append("'" + model.CallStatus + "',");
+                        sqlvalue.Append("@CALL_STATUS,");
+                        parameters.Add(new SqlParameter("@CALL_STATUS", model.CallStatus));
                     }
                     if (model.ConsultationStatus != null)
                     {
                         sqlcol.Append("CONSULTATION_STATUS,");
-                        sqlvalue.Append("'" + model.ConsultationStatus + "',");
+                        sqlvalue.Append("@CONSULTATION_STATUS,");
+                        parameters.Add(new SqlParameter("@CONSULTATION_STATUS", model.ConsultationStatus));
                     }
                     if (model.UploadStatus != null)
                     {
                         sqlcol.Append("UPLOAD_STATUS,");
-                        sqlvalue.Append("'" + model.UploadStatus + "',");
+                        sqlvalue.Append("@UPLOAD_STATUS,");
+                        parameters.Add(new SqlParameter("@UPLOAD_STATUS", model.UploadStatus));
                     }
                     if (model.ExportStatus != null)
                     {
                         sqlcol.Append("EXPORT_STATUS,");
-                        sqlvalue.Append("'" + model.ExportStatus + "',");
+                        sqlvalue.Append("@EXPORT_STATUS,");
+                        parameters.Add(new SqlParameter("@EXPORT_STATUS", model.ExportStatus));
                     }
                     if (model.ChangeStatus != null)
                     {
                         sqlcol.Append("CHANGE_STATUS,");
-                        sqlvalue.Append("'" + model.ChangeStatus + "',");
+                        sqlvalue.Append("@CHANGE_STATUS,");
+                        parameters.Add(new SqlParameter("@CHANGE_STATUS", model.ChangeStatus));
                     }
                     if (model.FilechangeStatus != null)
                     {
                         sqlcol.Append("FILECHANGE_STATUS,");
-                        sqlvalue.Append("'" + model.FilechangeStatus + "',");
+                        sqlvalue.Append("@FILECHANGE_STATUS,");
+                        parameters.Add(new SqlParameter("@FILECHANGE_STATUS", model.FilechangeStatus));
                     }
                     if (model.DiagsyncSstatus != null)
                     {
                         sqlcol.Append("DIAGSYNC_STATUS,");
-                        sqlvalue.Append("'" + model.DiagsyncSstatus + "',");
+                        sqlvalue.Append("@DIAGSYNC_STATUS,");
+                        parameters.Add(new SqlParameter("@DIAGSYNC_STATUS", model.DiagsyncSstatus));
                     }
                     if (model.FiledeliveryStatus != null)
                     {
                         sqlcol.Append("FILEDELIVERY_STATUS,");
-                        sqlvalue.Append("'" + model.FiledeliveryStatus + "',");
+                        sqlvalue.Append("@FILEDELIVERY_STATUS,");
+                        parameters.Add(new SqlParameter("@FILEDELIVERY_STATUS", model.FiledeliveryStatus));
                     }
                     if (model.HeartRate != null)
                     {
@@ -619,17 +665,20 @@ namespace Braletia.ECG.Extract
                     if (model.FileGuid != null)
                     {
                         sqlcol.Append("FILE_GUID,");
-                        sqlvalue.Append("'" + model.FileGuid + "',");
+                        sqlvalue.Append("@FILE_GUID,");
+                        parameters.Add(new SqlParameter("@FILE_GUID", model.FileGuid));
                     }
                     if (model.RecordGuid != null)
                     {
                         sqlcol.Append("RECORD_GUID,");
-                        sqlvalue.Append("'" + model.RecordGuid + "',");
+                        sqlvalue.Append("@RECORD_GUID,");
+                        parameters.Add(new SqlParameter("@RECORD_GUID", model.RecordGuid));
                     }
                     if (model.Priority != null)
                     {
                         sqlcol.Append("PRIORITY,");
-                        sqlvalue.Append("'" + model.Priority + "',");
+                        sqlvalue.Append("@PRIORITY,");
+                        parameters.Add(new SqlParameter("@PRIORITY", model.Priority));
                     }
                     if (model.Fee != null)
                     {
@@ -639,52 +688,62 @@ namespace Braletia.ECG.Extract
                     if (model.CurrencyUnit != null)
                     {
                         sqlcol.Append("CURRENCY_UNIT,");
-                        sqlvalue.Append("'" + model.CurrencyUnit + "',");
+                        sqlvalue.Append("@CURRENCY_UNIT,");
+                        parameters.Add(new SqlParameter("@CURRENCY_UNIT", model.CurrencyUnit));
                     }
                     if (model.ConsultationPurpose != null)
                     {
                         sqlcol.Append("CONSULTATION_PURPOSE,");
-                        sqlvalue.Append("'" + model.ConsultationPurpose + "',");
+                        sqlvalue.Append("@CONSULTATION_PURPOSE,");
+                        parameters.Add(new SqlParameter("@CONSULTATION_PURPOSE", model.ConsultationPurpose));
                     }
                     if (model.ReqConsultationPhysician != null)
                     {
                         sqlcol.Append("REQ_CONSULTATION_PHYSICIAN,");
-                        sqlvalue.Append("'" + model.ReqConsultationPhysician + "',");
+                        sqlvalue.Append("@REQ_CONSULTATION_PHYSICIAN,");
+                        parameters.Add(new SqlParameter("@REQ_CONSULTATION_PHYSICIAN", model.ReqConsultationPhysician));
                     }
                     if (model.ReqConsultationDateTime != null)
                     {
                         sqlcol.Append("REQ_CONSULTATION_DATE_TIME,");
-                        sqlvalue.Append("'" + model.ReqConsultationDateTime + "',");
+                        sqlvalue.Append("@REQ_CONSULTATION_DATE_TIME,");
+                        parameters.Add(new SqlParameter("@REQ_CONSULTATION_DATE_TIME", model.ReqConsultationDateTime));
                     }
                     if (model.PublicKey != null)
                     {
                         sqlcol.Append("PUBLIC_KEY,");
-                        sqlvalue.Append("'" + model.PublicKey + "',");
+                        sqlvalue.Append("@PUBLIC_KEY,");
+                        parameters.Add(new SqlParameter("@PUBLIC_KEY", model.PublicKey));
                     }
                     if (model.DigitalSignature != null)
                     {
                         sqlcol.Append("DIGITAL_SIGNATURE,");
-                        sqlvalue.Append("'" + model.DigitalSignature + "',");
+                        sqlvalue.Append("@DIGITAL_SIGNATURE,");
+                        parameters.Add(new SqlParameter("@DIGITAL_SIGNATURE", model.DigitalSignature));
                     }
                     if (model.MatchStyle != null)
                     {
                         sqlcol.Append("MATCH_STYLE,");
-                        sqlvalue.Append("'" + model.MatchStyle + "',");
+                        sqlvalue.Append("@MATCH_STYLE,");
+                        parameters.Add(new SqlParameter("@MATCH_STYLE", model.MatchStyle));
                     }
                     if (model.MatchUploadDatetime != null)
                     {
                         sqlcol.Append("MATCH_UPLOAD_DATETIME,");
-                        sqlvalue.Append("'" + model.MatchUploadDatetime + "',");
+                        sqlvalue.Append("@MATCH_UPLOAD_DATETIME,");
+                        parameters.Add(new SqlParameter("@MATCH_UPLOAD_DATETIME", model.MatchUploadDatetime));
                     }
                     if (model.Name != null)
                     {
                         sqlcolPatient.Append("PATIENT_NAME,");
-                        sqlvaluePatient.Append("'" + model.Name + "',");
+                        sqlvaluePatient.Append("@PATIENT_NAME,");
+                        parameters.Add(new SqlParameter("@PATIENT_NAME", model.Name));
                     }
                     if (model.Sex != null)
                     {
                         sqlcolPatient.Append("SEX,");
-                        sqlvaluePatient.Append("'" + model.Sex + "',");
+                        sqlvaluePatient.Append("@SEX,");
+                        parameters.Add(new SqlParameter("@SEX", model.Sex));
                     }
                     //使用原始的sql语句
                     sqlcmd.Append("insert into EXAM_MASTER(");
@@ -693,7 +752,7 @@ namespace Braletia.ECG.Extract
                     sqlcmd.Append(" values (");
                     sqlcmd.Append(sqlvalue.ToString().TrimEnd(','));
                     sqlcmd.Append(");");
-                    dtpatient = DBHelper.GetDataSet("select * from PATIENT_INFO where PATIENT_ID='" + model.PatientId + "'");
+                    dtpatient = DBHelper.GetDataTable("select * from PATIENT_INFO where PATIENT_ID=@PATIENT_ID", new SqlParameter[] { new SqlParameter("@PATIENT_ID", model.PatientId ?? string.Empty) });
                     if (dtpatient.Rows.Count == 0)
                     {
                         sqlcmd.Append("insert into PATIENT_INFO(ITEM_STATUS,");
@@ -709,7 +768,7 @@ namespace Braletia.ECG.Extract
                         sqlvaluePatient.Remove(0, sqlvaluePatient.Length);
                     }
                     #region 插入数据库的数据
-                    iResults = DBHelper.ExecuteCommandTran(sqlcmd.ToString());
+                    iResults = DBHelper.ExecuteCommandTran(sqlcmd.ToString(), parameters.ToArray());
                     if (iResults > 0)
                     {
                         return 1; //插入成功

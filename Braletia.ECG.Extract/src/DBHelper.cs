@@ -82,7 +82,7 @@ namespace Braletia.ECG.Extract
         /// Runs the statements in one transaction; returns the rows changed, or 0 when any
         /// statement failed and all were rolled back.
         /// </summary>
-        public static int ExecuteCommandTran(string sql)
+        public static int ExecuteCommandTran(string sql, params SqlParameter[] values)
         {
             Connection.Open();
             SqlTransaction tran = Connection.BeginTransaction();
@@ -91,6 +91,10 @@ namespace Braletia.ECG.Extract
                 int rows;
                 using (SqlCommand cmd = new SqlCommand(sql, Connection, tran))
                 {
+                    if (values != null)
+                    {
+                        cmd.Parameters.AddRange(values);
+                    }
                     rows = cmd.ExecuteNonQuery();
                 }
                 tran.Commit();
