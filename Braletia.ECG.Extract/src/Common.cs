@@ -970,10 +970,10 @@ namespace Braletia.ECG.Extract
         public string GetExamClass(string str_his)
         {
             string str = string.Empty;
-            string strsql = string.Format(@"select exam_class_code from exam_class_item_dict where exam_item_code='{0}'", str_his);
+            string strsql = @"select exam_class_code from exam_class_item_dict where exam_item_code=@exam_item_code";
             try
             {
-                DataTable dt = DBHelper.GetDataSet(strsql);
+                DataTable dt = DBHelper.GetDataTable(strsql, new SqlParameter[] { new SqlParameter("@exam_item_code", str_his ?? string.Empty) });
                 if (dt.Rows.Count > 0)
                 {
                     str = dt.Rows[0]["exam_class_code"].ToString();
