@@ -993,10 +993,10 @@ namespace Braletia.ECG.Extract
         public string GetReqDeptCode(string str_his)
         {
             string str = string.Empty;
-            string strsql = string.Format(@"select dept_code from req_dept_dict where dept_name='{0}'", str_his);
+            string strsql = @"select dept_code from req_dept_dict where dept_name=@dept_name";
             try
             {
-                DataTable dt = DBHelper.GetDataSet(strsql);
+                DataTable dt = DBHelper.GetDataTable(strsql, new SqlParameter[] { new SqlParameter("@dept_name", str_his ?? string.Empty) });
                 if (dt.Rows.Count > 0)
                 {
                     str = dt.Rows[0]["dept_code"].ToString();
