@@ -137,9 +137,10 @@ namespace Braletia.ECG.Extract.SocialSecurityCard
             // The capacity of 64 characters bounds what the native call may write as its returned
             // string.
             System.Text.StringBuilder data = new System.Text.StringBuilder(64); //用来接收dc_read方法返回的卡信息数据
-            // Reads block 1, which lies in sector 0, after sector 2 was authenticated. Only the
-            // status code reaches the caller; the block text stays in the local builder.
-            iRes = dc_read(IcDev, 1, data);
+            // Reads block 9, block 1 of sector 2 (blocks 8 to 11), the sector authenticated
+            // before. Only the status code reaches the caller; the block text stays in the local
+            // builder.
+            iRes = dc_read(IcDev, 9, data);
             return iRes;
         }
         //卡信息结构体 
