@@ -269,7 +269,10 @@ namespace IXSANIX.Core.SQLHelper
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans != null)
+                    {
+                        trans.Rollback();
+                    }
                     throw ex;
                 }
                 finally
@@ -634,8 +637,10 @@ namespace IXSANIX.Core.SQLHelper
                         // isSuccess is set before the recursive call, which keeps the retry to a
                         // single level.
                         OpenConn(conn);
+                        return;
                     }
                 }
+                throw;
             }
         }
 
@@ -732,7 +737,10 @@ namespace IXSANIX.Core.SQLHelper
                 }
                 finally
                 {
-                    cmd.Dispose();
+                    if (cmd != null)
+                    {
+                        cmd.Dispose();
+                    }
                     CloseConn(conn);
                 }
             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using IXSANIX.Core.SQLHelper;
 using Xunit;
 
@@ -155,6 +156,19 @@ namespace IXSANIX.Core.SQLHelper.Tests
             Assert.Equal(1, new PostgreHelper().TestConnection(conn.Replace("Password=postgres", "Password=wrong")));
             // Nothing listens there and no PostgreSQL Windows service exists to restart.
             Assert.Equal(5, new PostgreHelper().TestConnection(conn.Replace("Port=5432", "Port=1")));
+        }
+
+        [Fact]
+        public void CommandsReportWhyTheConnectionCouldNotOpen()
+        {
+            PostgreHelper wrong = new PostgreHelper();
+            typeof(PostgreHelper).GetField("ConnectionString", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(wrong, ConfiguredConnection().Replace("Password=postgres", "Password=wrong"));
+
+            // 28P01 is PostgreSQL's code for a failed password.
+            Assert.Contains("28P01", Assert.ThrowsAny<Exception>(() => wrong.ExecuteSql("select 1")).Message);
+            Assert.Contains("28P01", Assert.ThrowsAny<Exception>(() => wrong.ExecuteSqlTran(new List<string> { "select 1" }, null)).Message);
+            Assert.Contains("28P01", Assert.ThrowsAny<Exception>(() => wrong.UpdateDataTable(new DataTable(), "select 1", ParamMap())).Message);
         }
     }
 }
