@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Configuration; 
+using System.Text.RegularExpressions;
 using Oracle.DataAccess.Client;
 
 namespace IXSANIX.Core.SQLHelper
@@ -528,12 +529,10 @@ namespace IXSANIX.Core.SQLHelper
             //处理@问题
             string newSQL = ReplaceParaSign(strSQL);
             //处理保存字问题
-            newSQL = newSQL.Replace(" as ", " ");
             // Only these three casings are removed, and only when the word is surrounded by
-            // spaces, because Oracle rejects AS before a table alias. Text inside string literals
-            // is changed too.
-            newSQL = newSQL.Replace(" AS ", " ");
-            newSQL = newSQL.Replace(" As ", " ");
+            // spaces, because Oracle rejects AS before a table alias. String literals and the AS
+            // of a CAST are kept.
+            newSQL = Regex.Replace(newSQL, @"'[^']*'|(?i:\bcast\s*\()(?:'[^']*'|\([^()]*\)|[^'()])*?\s(?i:as)\s| (as|AS|As) ", m => m.Groups[1].Success ? " " : m.Value);
             return newSQL;
         }
     }
