@@ -27,7 +27,16 @@ namespace IXSANIX.Core.DbSql.Tests
                 + "create table if not exists exam_master_item_data (serial_no serial primary key, exam_id varchar(50), media integer, path varchar(200), data_type varchar(10), guid varchar(50));"
                 + "alter table exam_master add column if not exists consultation_status varchar(10), add column if not exists technician varchar(20), add column if not exists reporter varchar(20), add column if not exists performed_by varchar(20);"
                 + "create table if not exists users (user_id varchar(20) primary key, user_name varchar(50));"
-                + "create table if not exists dept_dict (dept_code varchar(20) primary key, dept_name varchar(50));", Conn);
+                + "create table if not exists dept_dict (dept_code varchar(20) primary key, dept_name varchar(50));"
+                + "create table if not exists req_dept_dict (dept_code varchar(20) primary key, dept_name varchar(50));"
+                // The exam record's other columns, as the master-record queries name them.
+                + "alter table exam_master" + string.Join(",", ("appoint_id patient_id visit_id exam_class exam_item device_id unit mailing_address zip_code phone_number age age_unit "
+                    + "body_height body_height_unit body_weight body_weight_unit systolic_pressure diastolic_pressure pressure_unit exam_reason clin_symp phys_sign relevant_lab_test "
+                    + "relevant_diag clin_diag patient_source ward_no sickbed_no req_date_time req_dept req_physician req_memo order_date_time regist_user_id exam_date_time "
+                    + "report_date_time severity pacemake diag_result print_status call_status queue_serial_number custom_1 custom_2 medicine_history patient_statement "
+                    + "disease_history heart_rate pr_interval qrs_duration qt_interval qtc_interval p_duration p_axis qrs_axis t_axis sv1 sv2 rv5 rv6 "
+                    + "reason_statements diagsync_status ca_signature electronic_stamp usercertid datetime_stamp priority file_guid record_guid").Split(' ')
+                    .Select(c => " add column if not exists " + c + " varchar(50)")) + ";", Conn);
         }
 
         public LocalBackEndTests()
@@ -119,6 +128,18 @@ namespace IXSANIX.Core.DbSql.Tests
             {
                 helper.ExecuteSql("delete from users where user_id = @doctor; delete from dept_dict where dept_code = @exam_id;", p);
             }
+        }
+
+        [Fact]
+        public void ExamMasterRecordsOfAPatientAreRead()
+        {
+            DataTable p = CustomerDataTable.GetDataTable();
+            p.Rows.Add("@exam_id", examId);
+            helper.ExecuteSql("update exam_master set patient_id = 'P' || exam_id, diag_result = 'Sinus rhythm' where exam_id = @exam_id", p);
+
+            DataRow row = Assert.Single(new Dictionary.ExamMaster("Local").GetExamMasterInfoByExamID("P" + examId).Rows.Cast<DataRow>());
+            Assert.Equal(examId, row["exam_id"]);
+            Assert.Equal("Sinus rhythm", row["diag_result"]);
         }
 
         [Fact]

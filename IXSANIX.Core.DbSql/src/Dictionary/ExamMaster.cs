@@ -263,7 +263,7 @@ namespace IXSANIX.Core.DbSql.Dictionary
         {
             DataTable dt = CustomerDataTable.GetDataTable();
             dt.Rows.Add(new object[] { "@patient_id", patientId });
-            return helper.Query(SqlContext.GetExamIDByPatientID, dt);
+            return helper.Query(SqlContext.GetExamMasterInfoByPatientId, dt);
 
         }
 
