@@ -29,6 +29,7 @@ namespace IXSANIX.Core.DbSql.Tests
                 + "create table if not exists users (user_id varchar(20) primary key, user_name varchar(50));"
                 + "create table if not exists dept_dict (dept_code varchar(20) primary key, dept_name varchar(50));"
                 + "create table if not exists req_dept_dict (dept_code varchar(20) primary key, dept_name varchar(50));"
+                + "create table if not exists right_of_role (role_class_id integer, right_id integer, dept_code varchar(20));"
                 // The exam record's other columns, as the master-record queries name them.
                 + "alter table exam_master" + string.Join(",", ("appoint_id patient_id visit_id exam_class exam_item device_id unit mailing_address zip_code phone_number age age_unit "
                     + "body_height body_height_unit body_weight body_weight_unit systolic_pressure diastolic_pressure pressure_unit exam_reason clin_symp phys_sign relevant_lab_test "
@@ -140,6 +141,23 @@ namespace IXSANIX.Core.DbSql.Tests
             DataRow row = Assert.Single(new Dictionary.ExamMaster("Local").GetExamMasterInfoByExamID("P" + examId).Rows.Cast<DataRow>());
             Assert.Equal(examId, row["exam_id"]);
             Assert.Equal("Sinus rhythm", row["diag_result"]);
+        }
+
+        [Fact]
+        public void ARightGrantedToARoleWithoutADepartmentIsListedForTheRole()
+        {
+            Dictionary.RightOfRole rights = new Dictionary.RightOfRole("Local");
+            int classId = new Random().Next(1000, int.MaxValue);
+            try
+            {
+                Assert.Equal(1, rights.InsertRightOfRole(classId, 5));
+                DataRow row = Assert.Single(rights.GetRightIDByClassID(classId).Rows.Cast<DataRow>());
+                Assert.Equal(5, row["right_id"]);
+            }
+            finally
+            {
+                rights.DeleteAllRightOfRole(classId);
+            }
         }
 
         [Fact]

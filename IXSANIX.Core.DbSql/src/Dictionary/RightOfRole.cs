@@ -62,8 +62,9 @@ namespace IXSANIX.Core.DbSql.Dictionary
         public int InsertRightOfRole(int classID, int rightID)
         {
             DataTable tablePara = CustomerDataTable.GetDataTable();
-            tablePara.Rows.Add("@class_id", classID);
+            tablePara.Rows.Add("@role_class_id", classID);
             tablePara.Rows.Add("@right_id", rightID);
+            tablePara.Rows.Add("@dept_code", null);
             return helper.ExecuteSql(SqlContext.InsertRightOfRole, tablePara);
         }
         public DataTable GetRightIDByClassID(int classID)
