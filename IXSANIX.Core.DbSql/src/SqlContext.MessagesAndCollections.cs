@@ -1032,7 +1032,7 @@ namespace IXSANIX.Core.DbSql
 
             get
             {
-                return "select severity from exam_master where exam_id='{0}'";
+                return ReplaceParaSymbol("select severity from exam_master where exam_id=@exam_id");
             }
 
         }

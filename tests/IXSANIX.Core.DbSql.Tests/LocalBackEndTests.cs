@@ -30,6 +30,7 @@ namespace IXSANIX.Core.DbSql.Tests
                 + "create table if not exists dept_dict (dept_code varchar(20) primary key, dept_name varchar(50));"
                 + "create table if not exists req_dept_dict (dept_code varchar(20) primary key, dept_name varchar(50));"
                 + "create table if not exists right_of_role (role_class_id integer, right_id integer, dept_code varchar(20));"
+                + "create table if not exists exam_diagnosis_history (exam_id varchar(50), report_date_time timestamp, user_id varchar(20), diag_result varchar(200));"
                 // The exam record's other columns, as the master-record queries name them.
                 + "alter table exam_master" + string.Join(",", ("appoint_id patient_id visit_id exam_class exam_item device_id unit mailing_address zip_code phone_number age age_unit "
                     + "body_height body_height_unit body_weight body_weight_unit systolic_pressure diastolic_pressure pressure_unit exam_reason clin_symp phys_sign relevant_lab_test "
@@ -54,6 +55,7 @@ namespace IXSANIX.Core.DbSql.Tests
             DataTable p = CustomerDataTable.GetDataTable();
             p.Rows.Add("@exam_id", examId);
             helper.ExecuteSql("delete from in_diagnosing where exam_id = @exam_id", p);
+            helper.ExecuteSql("delete from exam_diagnosis_history where exam_id = @exam_id", p);
             helper.ExecuteSql("delete from exam_master_item_data where exam_id = @exam_id", p);
             helper.ExecuteSql("delete from exam_master where exam_id = @exam_id", p);
         }
@@ -99,6 +101,19 @@ namespace IXSANIX.Core.DbSql.Tests
             Assert.Single(found.Rows);
             Assert.Equal(1, found.Rows[0]["media"]);
             Assert.Equal(1, items.GetData("g-" + examId));
+        }
+
+        [Fact]
+        public void ASavedDiagnosisKeepsTheExamsSeverity()
+        {
+            DataTable p = CustomerDataTable.GetDataTable();
+            p.Rows.Add("@exam_id", examId);
+            helper.ExecuteSql("update exam_master set severity = '2' where exam_id = @exam_id", p);
+
+            Assert.True(new UcSearch("Local").SaveDiaginoseMSG("<exam><exam_id>" + examId + "</exam_id><report_date_time>2024-05-06 10:00:00</report_date_time>"
+                + "<reporter>doc1</reporter><diag_result>Sinus rhythm</diag_result></exam>"));
+            Assert.Equal("Sinus rhythm", Single("select diag_result from exam_master where exam_id = @exam_id"));
+            Assert.Equal("2", Single("select severity from exam_master where exam_id = @exam_id"));
         }
 
         [Fact]

@@ -462,7 +462,9 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                     status = xmldoc.GetElementsByTagName("result_status").Item(0).InnerText;
                 }
                 string result_status = "";
-                DataTable resultTable = helper.Query(string.Format(SqlContext.GetSeverity,guid));
+                DataTable severityParam = CustomerDataTable.GetDataTable();
+                severityParam.Rows.Add("@exam_id", exam_id);
+                DataTable resultTable = helper.Query(SqlContext.GetSeverity, severityParam);
                 if (resultTable != null && resultTable.Rows.Count > 0) {
                     result_status = resultTable.Rows[0]["severity"].ToString();
                 }
