@@ -953,7 +953,7 @@ namespace IXSANIX.Core.DbSql
         public static string DeletePatientInfoById {
             get {
                 return ReplaceParaSymbol(
-                "delete from patient_info WHERE patient_id='{0}'");
+                "delete from patient_info WHERE patient_id=@pid");
             }
         }
 

@@ -465,7 +465,7 @@ heart_rate=@heart_rate, p_duration=@p_duration,sv1=@sv1,sv2=@sv2,rv5=@rv5,rv6=@r
             get
             {
 
-                return ReplaceParaSymbol("UPDATE patient_info SET ITEM_STATUS='0' WHERE patient_id='{0}'");
+                return ReplaceParaSymbol("UPDATE patient_info SET ITEM_STATUS='0' WHERE patient_id=@pid");
             }
         }
         public static string DisableExamInfoById

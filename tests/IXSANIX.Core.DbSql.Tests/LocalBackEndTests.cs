@@ -31,6 +31,8 @@ namespace IXSANIX.Core.DbSql.Tests
                 + "create table if not exists req_dept_dict (dept_code varchar(20) primary key, dept_name varchar(50));"
                 + "create table if not exists right_of_role (role_class_id integer, right_id integer, dept_code varchar(20));"
                 + "create table if not exists exam_diagnosis_history (exam_id varchar(50), report_date_time timestamp, user_id varchar(20), diag_result varchar(200));"
+                + "create table if not exists patient_info (patient_id varchar(50) primary key, patient_name varchar(50), sex varchar(10), date_of_birth timestamp, race varchar(10), item_status integer);"
+                + "create table if not exists view_user_right (user_id varchar(20), right_id integer, right_name varchar(50), dept_code varchar(20));"
                 // The exam record's other columns, as the master-record queries name them.
                 + "alter table exam_master" + string.Join(",", ("appoint_id patient_id visit_id exam_class exam_item device_id unit mailing_address zip_code phone_number age age_unit "
                     + "body_height body_height_unit body_weight body_weight_unit systolic_pressure diastolic_pressure pressure_unit exam_reason clin_symp phys_sign relevant_lab_test "
@@ -121,6 +123,25 @@ namespace IXSANIX.Core.DbSql.Tests
         {
             Assert.Equal(1, new UcSearch("Local").UpdateConsultationStatus(examId, "1"));
             Assert.Equal("1", Single("select consultation_status from exam_master where exam_id = @exam_id"));
+        }
+
+        [Fact]
+        public void APatientWithAnApostropheInTheIdIsDisabled()
+        {
+            DataTable p = CustomerDataTable.GetDataTable();
+            p.Rows.Add("@pid", "O'Brien " + examId);
+            helper.ExecuteSql("insert into patient_info (patient_id, patient_name, item_status) values (@pid, 'O''Brien', 1)", p);
+            try
+            {
+                string hint;
+                string[] files = new string[0];
+                Assert.Equal(1, new UcSearch("Local").DeletePatientInfoById(false, new[] { "O'Brien " + examId }, "", "doc1", out hint, ref files));
+                Assert.Equal(0, helper.GetSingle("select item_status from patient_info where patient_id = @pid", p));
+            }
+            finally
+            {
+                helper.ExecuteSql("delete from patient_info where patient_id = @pid", p);
+            }
         }
 
         [Fact]

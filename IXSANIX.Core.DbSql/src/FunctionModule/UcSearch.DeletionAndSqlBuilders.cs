@@ -165,11 +165,11 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                             {
                                 if (isDelete)
                                 {
-                                    lstSql.Add(String.Format(SqlContext.DeletePatientInfoById, patientId[i]));
+                                    AddParamSql(lstSql, dtTmpList, SqlContext.DeletePatientInfoById, "@pid", patientId[i]);
                                 }
                                 else
                                 {
-                                    lstSql.Add(String.Format(SqlContext.DisablePatientInfoById, patientId[i]));
+                                    AddParamSql(lstSql, dtTmpList, SqlContext.DisablePatientInfoById, "@pid", patientId[i]);
                                 }
                             }
                         }
@@ -177,11 +177,11 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                         {
                             if (isDelete)
                             {
-                                lstSql.Add(String.Format(SqlContext.DeletePatientInfoById, patientId[i]));
+                                AddParamSql(lstSql, dtTmpList, SqlContext.DeletePatientInfoById, "@pid", patientId[i]);
                             }
                             else
                             {
-                                lstSql.Add(String.Format(SqlContext.DisablePatientInfoById, patientId[i]));
+                                AddParamSql(lstSql, dtTmpList, SqlContext.DisablePatientInfoById, "@pid", patientId[i]);
                             }
                         }
                     }
@@ -189,11 +189,11 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                     {
                         if (isDelete)
                         {
-                            lstSql.Add(String.Format(SqlContext.DeletePatientInfoById, patientId[i]));
+                            AddParamSql(lstSql, dtTmpList, SqlContext.DeletePatientInfoById, "@pid", patientId[i]);
                         }
                         else
                         {
-                            lstSql.Add(String.Format(SqlContext.DisablePatientInfoById, patientId[i]));
+                            AddParamSql(lstSql, dtTmpList, SqlContext.DisablePatientInfoById, "@pid", patientId[i]);
                         }
                     }
 
@@ -210,7 +210,8 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             {
                 StrExamId[k] = strPath[k].ToString();
             }
-            int value = helper.ExecuteSqlTran(lstSql, null);
+            dtTmpList.AddRange(new DataTable[lstSql.Count - dtTmpList.Count]);
+            int value = helper.ExecuteSqlTran(lstSql, dtTmpList);
             if (value >= 0)
             {
                 return 1; //delete success
@@ -219,6 +220,18 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             {
                 return -1;
             }
+        }
+
+        /// <summary>
+        /// 添加一条带一个参数的SQL；参数表与SQL按位置对应，此前未带参数的SQL对应null
+        /// </summary>
+        private static void AddParamSql(List<string> lstSql, List<DataTable> dtTmpList, string sql, string param, string value)
+        {
+            dtTmpList.AddRange(new DataTable[lstSql.Count - dtTmpList.Count]);
+            DataTable dt = CustomerDataTable.GetDataTable();
+            dt.Rows.Add(param, value);
+            lstSql.Add(sql);
+            dtTmpList.Add(dt);
         }
 
         public int DeleteDemoData()

@@ -92,6 +92,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
         /// <returns>是否成功：1成功，-1失败</returns>
         public int DeleteDataByExamId(string[] examid) {
             List<string> commandTextList = new List<string>();
+            List<DataTable> paramList = new List<DataTable>();
             string savePath = GetLocalFilePath();
             FtpDownload ftpDown = new FtpDownload(DbType);
             ArrayList filePath = new ArrayList();
@@ -131,12 +132,13 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                         patientParam.Rows.Add("@patient_id", paitentid);
                         patientTable = helper.Query(SqlContext.getPatientIdByExamId + " where patient_id=@patient_id and result_status<>'1' ", patientParam);
                         if (patientTable != null && patientTable.Rows.Count == 0) {
-                            commandTextList.Add(string.Format(SqlContext.DeletePatientInfoById, paitentid));//patientinfo
+                            AddParamSql(commandTextList, paramList, SqlContext.DeletePatientInfoById, "@pid", paitentid);//patientinfo
                         }
                     }
                 }
             }
-            int cout = helper.ExecuteSqlTran(commandTextList);
+            paramList.AddRange(new DataTable[commandTextList.Count - paramList.Count]);
+            int cout = helper.ExecuteSqlTran(commandTextList, paramList);
             if (cout >=0) {
                 for (int i = 0; i < filePath.Count; i++) {
                     string fileordirPaths = savePath + filePath[i].ToString().Replace("/", "\\");
