@@ -473,7 +473,7 @@ heart_rate=@heart_rate, p_duration=@p_duration,sv1=@sv1,sv2=@sv2,rv5=@rv5,rv6=@r
             get
             {
 
-                return ReplaceParaSymbol("UPDATE exam_master SET RESULT_STATUS='4' WHERE exam_id='{0}'");
+                return ReplaceParaSymbol("UPDATE exam_master SET RESULT_STATUS='4' WHERE exam_id=@exam_id");
             }
         }
         public static string DeleteExamInfoById

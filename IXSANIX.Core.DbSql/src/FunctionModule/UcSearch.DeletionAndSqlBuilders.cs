@@ -150,7 +150,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                                     }
                                     else
                                     {
-                                        lstSql.Add(String.Format(SqlContext.DisableExamInfoById, examId));
+                                        AddParamSql(lstSql, dtTmpList, SqlContext.DisableExamInfoById, "@exam_id", examId);
                                         IXSANIX.Core.DbSql.FunctionModule.SystemSetting setting = new SystemSetting(DbType);
                                         try
                                         {
@@ -309,10 +309,10 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                 {
                     if (examId[i] != "")
                     {
-                        lstSql.Add(String.Format(SqlContext.DisableExamInfoById, EscapeSqlLiteral(examId[i])));
+                        AddParamSql(lstSql, dtTmpList, SqlContext.DisableExamInfoById, "@exam_id", examId[i]);
                     }
                 }
-                int value = helper.ExecuteSqlTran(lstSql, null);
+                int value = helper.ExecuteSqlTran(lstSql, dtTmpList);
                 if (value > 0)
                 {
                     return 1; //delete success

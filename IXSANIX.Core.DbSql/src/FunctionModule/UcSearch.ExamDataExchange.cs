@@ -569,14 +569,16 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             #endregion
             else {
                 List<string> commandTextList = new List<string>();
+                List<DataTable> paramList = new List<DataTable>();
                 string Saveexamid = examid[examid.Length - 1];
                 for (int i = 0; i < examid.Length; i++) {
                     if (examid[i] != Saveexamid) {
-                        commandTextList.Add(string.Format(SqlContext.DisableExamInfoById, EscapeSqlLiteral(examid[i])));
+                        AddParamSql(commandTextList, paramList, SqlContext.DisableExamInfoById, "@exam_id", examid[i]);
                     }
                 }
                 commandTextList.Add(string.Format(SqlContext.UpdateExamDataById, EscapeSqlLiteral(Saveexamid)));
-                return helper.ExecuteSqlTran(commandTextList);
+                paramList.Add(null);
+                return helper.ExecuteSqlTran(commandTextList, paramList);
             }
         }
         /// <summary>
