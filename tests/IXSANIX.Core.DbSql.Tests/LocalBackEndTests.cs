@@ -145,6 +145,24 @@ namespace IXSANIX.Core.DbSql.Tests
         }
 
         [Fact]
+        public void TheRegisteredDataOfAnExamIsReadByItsId()
+        {
+            DataTable p = CustomerDataTable.GetDataTable();
+            p.Rows.Add("@exam_id", examId);
+            helper.ExecuteSql("update exam_master set patient_id = 'P' || exam_id where exam_id = @exam_id;"
+                + "insert into patient_info (patient_id, patient_name) values ('P' || @exam_id, 'Ann');", p);
+            try
+            {
+                DataRow row = Assert.Single(new UcSearch("Local").DataRegisterByExamId(examId).Rows.Cast<DataRow>());
+                Assert.Equal("Ann", row["patient_name"]);
+            }
+            finally
+            {
+                helper.ExecuteSql("delete from patient_info where patient_id = 'P' || @exam_id", p);
+            }
+        }
+
+        [Fact]
         public void DoctorListLeavesOutAdminButKeepsTheDoctorOfTheSameExam()
         {
             DataTable p = CustomerDataTable.GetDataTable();

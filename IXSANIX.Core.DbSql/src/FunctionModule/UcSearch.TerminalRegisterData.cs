@@ -456,7 +456,8 @@ namespace IXSANIX.Core.DbSql.FunctionModule
 
         public DataTable DataRegisterByExamId(string exam_id)
         {
-           return helper.Query(string.Format(SqlContext.DataRegisterByExamId,exam_id));
+           DataTable tablePara = CustomerDataTable.GetDataTable();
+           return helper.Query(string.Format(SqlContext.DataRegisterByExamId, GenSubSQL(exam_id.Split(','), tablePara)), tablePara);
         }
 
         public int UpdateExamMaster_Rv_Sv( string sv1, string sv2, string rv5, string rv6,string examid)
