@@ -215,6 +215,26 @@ namespace IXSANIX.Core.DbSql.Tests
         }
 
         [Fact]
+        public void TheDepartmentStatisticCountsAnExamItemWhoseCodeHasAHyphen()
+        {
+            DataTable p = CustomerDataTable.GetDataTable();
+            p.Rows.Add("@exam_id", examId);
+            helper.ExecuteSql("insert into dept_dict values (@exam_id, 'Cardiology');"
+                + "update exam_master set performed_by = exam_id, exam_item = '12-lead', patient_id = 'P' || exam_id where exam_id = @exam_id;", p);
+            try
+            {
+                DataRow row = Assert.Single(new UcStatistic("Local").GetStatisticDept(new[] { examId }, new[] { "1", "12-lead" }, null, null).Rows.Cast<DataRow>());
+                Assert.Equal(0, Convert.ToInt32(row["count_1"]));
+                Assert.Equal(1, Convert.ToInt32(row["count_12-lead"]));
+                Assert.Equal(1, Convert.ToInt32(row["total"]));
+            }
+            finally
+            {
+                helper.ExecuteSql("delete from dept_dict where dept_code = @exam_id", p);
+            }
+        }
+
+        [Fact]
         public void ScriptRunsWholeAndAFailingOneReportsFalse()
         {
             DbCommon db = new DbCommon("Local");

@@ -45,7 +45,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             string dateTime = GenDateRangSQL("exam_master.exam_date_time", startTime, endTime, paramTable);
             string deptCodeStr = GenSubSQL(deptCodes, paramTable);
             string commandText = SqlContext.GetStatisticDeptTable;
-            commandText = String.Format(commandText, GenSql(itemCodes, dateTime), deptCodeStr);
+            commandText = String.Format(commandText, GenSql(itemCodes, dateTime, paramTable), deptCodeStr);
 
             return helper.Query(commandText, paramTable);
         }
@@ -137,7 +137,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             string dateTime = GenDateRangSQL("exam_master.exam_date_time", startTime, endTime, paramTable);
             string deptCodeStr = GenSubSQL(deptCodes, paramTable);
             string commandText = SqlContext.GetStatisticDeptRateTable;
-            commandText = String.Format(commandText, GenRateSql(itemCodes, dateTime), deptCodeStr);
+            commandText = String.Format(commandText, GenRateSql(itemCodes, dateTime, paramTable), deptCodeStr);
 
             return helper.Query(commandText, paramTable);
         }
@@ -155,7 +155,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             string dateTime = GenDateRangSQL("exam_master.exam_date_time", startTime, endTime, paramTable);
             string deptCodeStr = GenSubSQL(reqDoctors, paramTable);
             string commandText = SqlContext.GetStatisticReqDoctorTable;
-            commandText = String.Format(commandText, GenSql(itemCodes), deptCodeStr, dateTime);
+            commandText = String.Format(commandText, GenSql(itemCodes, paramTable), deptCodeStr, dateTime);
 
             return helper.Query(commandText, paramTable);
         }
@@ -176,11 +176,11 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             }
             if (doc == "user_name")
             {
-                commandText = String.Format(commandText, GenSqlReqDocRateTotal(itemCodes), deptCodeStr, dateTime, doc, ",users   where user_id=REPORTER and");
+                commandText = String.Format(commandText, GenSqlReqDocRateTotal(itemCodes, paramTable), deptCodeStr, dateTime, doc, ",users   where user_id=REPORTER and");
             }
             else
             {
-                commandText = String.Format(commandText, GenSqlReqDocRateTotal(itemCodes), deptCodeStr, dateTime, doc, " where ");
+                commandText = String.Format(commandText, GenSqlReqDocRateTotal(itemCodes, paramTable), deptCodeStr, dateTime, doc, " where ");
             }
             return helper.Query(commandText, paramTable);
         }
@@ -200,7 +200,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             string deptCodeStr = GenSubSQL(reqDepts, paramTable);
 
             string commandText = SqlContext.GetStatisticReqDeptTable;
-            commandText = String.Format(commandText, GenSql(itemCodes), deptCodeStr, dateTime);
+            commandText = String.Format(commandText, GenSql(itemCodes, paramTable), deptCodeStr, dateTime);
 
             return helper.Query(commandText, paramTable);
         }
@@ -214,7 +214,7 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             string dateTime = GenDateRangSQL("exam_master.exam_date_time", startTime, endTime, paramTable);
             string deptCodeStr = GenSubSQL(reqDepts, paramTable);
             string commandText = SqlContext.GetStatisticReqDeptRateTotalTable;
-            commandText = String.Format(commandText, GenReqDeptRateTotalSql(itemCodes), deptCodeStr, dateTime);
+            commandText = String.Format(commandText, GenReqDeptRateTotalSql(itemCodes, paramTable), deptCodeStr, dateTime);
 
             return helper.Query(commandText, paramTable);
         }
@@ -336,17 +336,17 @@ namespace IXSANIX.Core.DbSql.FunctionModule
 
         #region 根据测量项目和时间范围生成SQL
 
-        private string GenSql(string[] itemCodes, string time)
+        private string GenSql(string[] itemCodes, string time, DataTable paramTable)
         {
             string sqlTemplate = String.Empty;
 
             if (DbType == "sqlserver")
             {
-                sqlTemplate = "sum(case when exam_master.exam_item = '{0}' and exam_master.performed_by = dept_dict.dept_code " + time + " then 1 else 0 end)";
+                sqlTemplate = "sum(case when exam_master.exam_item = {0} and exam_master.performed_by = dept_dict.dept_code " + time + " then 1 else 0 end)";
             }
             else
             {
-                sqlTemplate = "sum(case when exam_master.exam_item = n'{0}' and exam_master.performed_by = dept_dict.dept_code " + time + " then 1 else 0 end)";
+                sqlTemplate = "sum(case when exam_master.exam_item = {0} and exam_master.performed_by = dept_dict.dept_code " + time + " then 1 else 0 end)";
             }
 
             string selectClause = String.Empty;
@@ -354,9 +354,11 @@ namespace IXSANIX.Core.DbSql.FunctionModule
 
             foreach (string itemCode in itemCodes)
             {
-                selectClause += String.Format(sqlTemplate, itemCode) + " as count_" + itemCode + ", ";
+                string itemParam = "@Param" + paramTable.Rows.Count.ToString();
+                paramTable.Rows.Add(itemParam, itemCode);
+                selectClause += String.Format(sqlTemplate, itemParam) + " as \"count_" + itemCode.Replace("\"", "\"\"") + "\", ";
 
-                totalStr += String.Format(sqlTemplate, itemCode) + " + ";
+                totalStr += String.Format(sqlTemplate, itemParam) + " + ";
             }
 
             selectClause = selectClause + "(" + totalStr.TrimEnd(" + ".ToCharArray()) + ") as total ";
@@ -364,25 +366,27 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             return selectClause;
         }
 
-        private string GenRateSql(string[] itemCodes, string time)
+        private string GenRateSql(string[] itemCodes, string time, DataTable paramTable)
         {
             string sqlTemplate = String.Empty;
 
             if (DbType == "sqlserver")
             {
-                sqlTemplate = "sum(case when exam_master.exam_item = '{0}' and exam_master.performed_by = dept_dict.dept_code " + time + " then exam_master.fee else '0' end)";
+                sqlTemplate = "sum(case when exam_master.exam_item = {0} and exam_master.performed_by = dept_dict.dept_code " + time + " then exam_master.fee else '0' end)";
             }
             else
             {
-                sqlTemplate = "sum(case when exam_master.exam_item = n'{0}' and exam_master.performed_by = dept_dict.dept_code " + time + " then exam_master.fee else 0 end)";
+                sqlTemplate = "sum(case when exam_master.exam_item = {0} and exam_master.performed_by = dept_dict.dept_code " + time + " then exam_master.fee else 0 end)";
             }
             string selectClause = String.Empty;
             string totalStr = String.Empty;
 
             foreach (string itemCode in itemCodes)
             {
-                selectClause += String.Format(sqlTemplate, itemCode) + " as count_" + itemCode + ", ";
-                totalStr += String.Format(sqlTemplate, itemCode) + " + ";
+                string itemParam = "@Param" + paramTable.Rows.Count.ToString();
+                paramTable.Rows.Add(itemParam, itemCode);
+                selectClause += String.Format(sqlTemplate, itemParam) + " as \"count_" + itemCode.Replace("\"", "\"\"") + "\", ";
+                totalStr += String.Format(sqlTemplate, itemParam) + " + ";
             }
 
             selectClause = selectClause + "(" + totalStr.TrimEnd(" + ".ToCharArray()) + ") as total ";
@@ -390,72 +394,78 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             return selectClause;
         }
 
-        private string GenSql(string[] itemCodes)
+        private string GenSql(string[] itemCodes, DataTable paramTable)
         {
             string sqlTemplate = String.Empty;
 
             if (DbType == "sqlserver")
             {
-                sqlTemplate = "sum(case when exam_master.exam_item = '{0}'  then 1 else 0 end)";
+                sqlTemplate = "sum(case when exam_master.exam_item = {0}  then 1 else 0 end)";
             }
             else
             {
-                sqlTemplate = "sum(case when exam_master.exam_item = n'{0}'  then 1 else 0 end)";
+                sqlTemplate = "sum(case when exam_master.exam_item = {0}  then 1 else 0 end)";
             }
             string selectClause = String.Empty;
             string totalStr = String.Empty;
 
             foreach (string itemCode in itemCodes)
             {
-                selectClause += String.Format(sqlTemplate, itemCode) + " as count_" + itemCode + ", ";
-                totalStr += String.Format(sqlTemplate, itemCode) + " + ";
+                string itemParam = "@Param" + paramTable.Rows.Count.ToString();
+                paramTable.Rows.Add(itemParam, itemCode);
+                selectClause += String.Format(sqlTemplate, itemParam) + " as \"count_" + itemCode.Replace("\"", "\"\"") + "\", ";
+                totalStr += String.Format(sqlTemplate, itemParam) + " + ";
             }
             selectClause = selectClause + "(" + totalStr.TrimEnd(" + ".ToCharArray()) + ") as total ";
             return selectClause;
         }
 
-        private string GenSqlReqDocRateTotal(string[] itemCodes)
+        private string GenSqlReqDocRateTotal(string[] itemCodes, DataTable paramTable)
         {
             string sqlTemplate = String.Empty;
 
             if (DbType == "sqlserver")
             {
-                sqlTemplate = "sum(case when exam_master.exam_item = '{0}'  then fee else '0' end)";
+                sqlTemplate = "sum(case when exam_master.exam_item = {0}  then fee else '0' end)";
             }
             else
             {
-                sqlTemplate = "sum(case when exam_master.exam_item = n'{0}'  then fee else 0 end)";
+                sqlTemplate = "sum(case when exam_master.exam_item = {0}  then fee else 0 end)";
             }
             string selectClause = String.Empty;
             string totalStr = String.Empty;
             foreach (string itemCode in itemCodes)
             {
-                selectClause += String.Format(sqlTemplate, itemCode) + " as count_" + itemCode + ", ";
-                totalStr += String.Format(sqlTemplate, itemCode) + " + ";
+                string itemParam = "@Param" + paramTable.Rows.Count.ToString();
+                paramTable.Rows.Add(itemParam, itemCode);
+                selectClause += String.Format(sqlTemplate, itemParam) + " as \"count_" + itemCode.Replace("\"", "\"\"") + "\", ";
+                totalStr += String.Format(sqlTemplate, itemParam) + " + ";
             }
             selectClause = selectClause + "(" + totalStr.TrimEnd(" + ".ToCharArray()) + ") as total ";
             return selectClause;
         }
 
-        private string GenReqDeptRateTotalSql(string[] itemCodes)
+        private string GenReqDeptRateTotalSql(string[] itemCodes, DataTable paramTable)
         {
             string sqlTemplate = String.Empty;
 
             if (DbType == "sqlserver")
             {
-                sqlTemplate = "sum(case when exam_master.exam_item = '{0}'  then fee else '0' end)";
+                sqlTemplate = "sum(case when exam_master.exam_item = {0}  then fee else '0' end)";
             }
             else
             {
-                sqlTemplate = "sum(case when exam_master.exam_item = n'{0}'  then fee else 0 end)";
+                sqlTemplate = "sum(case when exam_master.exam_item = {0}  then fee else 0 end)";
             }
             string selectClause = String.Empty;
             string totalStr = String.Empty;
 
             foreach (string itemCode in itemCodes)
             {
-                selectClause += String.Format(sqlTemplate, itemCode) + " as count_" + itemCode + ", ";
-                totalStr += String.Format(sqlTemplate, itemCode) + " + ";
+                string itemParam = "@Param" + paramTable.Rows.Count.ToString();
+                paramTable.Rows.Add(itemParam, itemCode);
+                selectClause += String.Format(sqlTemplate, itemParam) + " as \"count_" + itemCode.Replace("\"", "\"\"") + "\", ";
+                totalStr += String.Format(sqlTemplate, itemParam) + " + ";
             }
             selectClause = selectClause + "(" + totalStr.TrimEnd(" + ".ToCharArray()) + ") as total ";
 
