@@ -84,7 +84,7 @@ namespace IXSANIX.Core.AccessData
         public override DataTable GetDeptHasDeviceListTable()
         {
             DeptDict dt = new DeptDict(dbType);
-            return dt.GetData();
+            return dt.GetDeptHasDeviceData();
         }
 
         #endregion 查询科室含有设备

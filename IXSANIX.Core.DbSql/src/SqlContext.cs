@@ -350,6 +350,16 @@ namespace IXSANIX.Core.DbSql
             }
         }
         /// <summary>
+        /// 获得含有设备的科室字典数据
+        /// </summary>
+        public static string GetDeptHasDeviceData
+        {
+            get
+            {
+                return "select serial_no, dept_code, dept_name, phone_number, outp_or_inp, item_status, dept_level from dept_dict where is_valid <> 0 and dept_code in (select dept_code from ecg_devices_dict) order by serial_no";
+            }
+        }
+        /// <summary>
         /// 根据科室名称获得科室编码
         /// </summary>
         public static string GetDeptCodeByName

@@ -115,5 +115,18 @@ namespace IXSANIX.Core.AccessData.Tests
             Assert.Equal("Resting ECG", match.GetExamItemNameByCode("1"));
             Assert.Null(match.GetExamClassCodeByName("No such class"));
         }
+
+        [Fact]
+        public void DepartmentsWithDevicesLeaveOutThoseWithout()
+        {
+            AcServerConfigBaseSetting setting = AcServerConfigBaseSetting.GetAcServerConfigBaseSetting();
+            string deptCode = "D" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            setting.InsertDept(setting.GetMaxDeptSerialNo() + 1, "", deptCode, "Cardiology", "", "", 1);
+            AcRgExam rgExam = AcRgExam.GetAcRgExam();
+            Assert.Contains(rgExam.GetDeptListTable().Rows.Cast<DataRow>(), r => r["dept_code"].ToString() == deptCode);
+
+            DataRow row = Assert.Single(rgExam.GetDeptHasDeviceListTable().Rows.Cast<DataRow>());
+            Assert.Equal("1", row["dept_code"].ToString());
+        }
     }
 }

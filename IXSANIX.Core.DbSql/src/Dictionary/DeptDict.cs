@@ -31,6 +31,15 @@ namespace IXSANIX.Core.DbSql.Dictionary
         }
 
         /// <summary>
+        /// 获取含有设备的科室
+        /// </summary>
+        /// <returns></returns>
+        public System.Data.DataTable GetDeptHasDeviceData()
+        {
+            return this.helper.Query(SqlContext.GetDeptHasDeviceData, null);
+        }
+
+        /// <summary>
         /// 2012-02-10
         /// 获取数据字典表如果数据字典表不存在那么创建数据表DICT_DEPT
         /// </summary>
