@@ -709,7 +709,7 @@ namespace IXSANIX.Core.UI
                     AcUcServerConfig acUcServerConfig = AcUcServerConfig.GetInstance();
                     byte[] b = new byte[0];
                     TextBoxCrypto tempTbCrypto = new TextBoxCrypto();
-                    tempTbCrypto.Text = "CHANGE_ME";
+                    tempTbCrypto.Text = Guid.NewGuid().ToString("N");
 
                     if (cboTechnician.SelectedValue == null && cboTechnician.Text.Trim() != "")
                     {

@@ -69,6 +69,16 @@ namespace IXSANIX.Core.UI.Tests
             return exams.Rows[0].ItemArray.Select(v => Convert.ToString(v).Trim('^', ' ')).ToArray();
         }
 
+        /// <summary>The stored password digest of the user of the name.</summary>
+        private static string PasswordOf(string userName)
+        {
+            DataTable p = CustomerDataTable.GetDataTable();
+            p.Rows.Add("@user_name", userName);
+            DataTable users = SQLHelperBase.GetHelper("Local").Query("select user_pwd from users where user_name = @user_name", p);
+            Assert.Single(users.Rows);
+            return Convert.ToString(users.Rows[0][0]);
+        }
+
         private static string OfferedTechnician()
         {
             using (FormNewPatient next = new FormNewPatient("", Common.ShowPatientInfoType.Normal, false))
@@ -187,6 +197,33 @@ namespace IXSANIX.Core.UI.Tests
         }
 
         [Fact]
+        public void ATechnicianAndAPhysicianTypedIntoTwoExerciseRegistrationsGetPasswordsOfTheirOwn()
+        {
+            ItemWithFee("2", "6", 30m);
+            var passwords = new List<string>();
+            foreach (string list in new[] { "cboTechnician", "cboDiagPhysician" })
+            {
+                string patientId = "S" + Guid.NewGuid().ToString("N").Substring(0, 12);
+                using (FormNewPatientSportECG form = new FormNewPatientSportECG("", Common.ShowPatientInfoType.Normal))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Field<TextBox>(form, "txtPatientID").Text = patientId;
+                    Field<TextBox>(form, "txtName").Text = "Roe";
+                    Field<TextBox>(form, "txtAge").Text = "40";
+                    Field<ComboBox>(form, "comboBox_examDept").SelectedIndex = 0;
+                    // Typed, not picked from the list.
+                    Field<ComboBox>(form, list).SelectedIndex = -1;
+                    Field<ComboBox>(form, list).Text = "Doc " + patientId;
+                    Press(Field<Button>(form, "btnOK"));
+                }
+                passwords.Add(PasswordOf("Doc " + patientId));
+            }
+
+            Assert.NotEqual(passwords[0], passwords[1]);
+        }
+
+        [Fact]
         public void TheHolterFormShowsItsItemsFeeAndTheNextFormOffersItsTechnician()
         {
             ItemWithFee("3", "12", 80m);
@@ -204,5 +241,6 @@ namespace IXSANIX.Core.UI.Tests
             }
             Assert.Equal(technician, OfferedTechnician());
         }
+
     }
 }
