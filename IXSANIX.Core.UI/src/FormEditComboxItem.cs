@@ -764,7 +764,7 @@ namespace IXSANIX.Core.UI
                 AcUcServerConfig upClass = AcUcServerConfig.GetInstance();
                 byte[] cardKey = new byte[0];
                 TextBoxCrypto tbc = new TextBoxCrypto();
-                tbc.Text = "DEFAULT_PASSWORD";
+                tbc.Text = Guid.NewGuid().ToString("N");
                 // Removed users are passed to UpdateUser with their current name instead of being
                 // deleted.
                 foreach (string strNo in deletedtNo)
@@ -805,7 +805,7 @@ namespace IXSANIX.Core.UI
                 AcUcServerConfig upClass = AcUcServerConfig.GetInstance();
                 byte[] cardKey = new byte[0];
                 TextBoxCrypto tbc = new TextBoxCrypto();
-                tbc.Text = "DEFAULT_PASSWORD";
+                tbc.Text = Guid.NewGuid().ToString("N");
                 foreach (string strNo in deletedtNo)
                 {
                     string userName = AcUserManagement.GetInstance().GetUserName(strNo);

@@ -242,5 +242,31 @@ namespace IXSANIX.Core.UI.Tests
             Assert.Equal(technician, OfferedTechnician());
         }
 
+        [Fact]
+        public void TechniciansAddedThroughTheEditEntryTwiceGetPasswordsOfTheirOwn()
+        {
+            var passwords = new List<string>();
+            for (int i = 0; i < 2; i++)
+            {
+                string technician = "Tech E" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                // As the Holter form's technician list opens it from its edit entry.
+                using (FormNewPatientHolter form = new FormNewPatientHolter("", Common.ShowPatientInfoType.Normal))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    UcNewPatientHolterCR register = Field<UcNewPatientHolterCR>(form, "regPatientTabPage");
+                    ComboBox technicians = Field<ComboBox>(register, "cboTechnician");
+                    FormEditComboxItem dialog = new FormEditComboxItem(technicians, technicians.MaxLength, Convert.ToString(Field<ComboBox>(register, "comboBox_examDept").SelectedValue));
+                    dialog.Show();
+                    Application.DoEvents();
+                    Field<TextBox>(dialog, "textBoxAdd").Text = technician;
+                    Assert.Empty(Press(Field<Button>(dialog, "buttonAdd")));
+                    Assert.Empty(Press(Field<Button>(dialog, "buttonOK")));
+                }
+                passwords.Add(PasswordOf(technician));
+            }
+
+            Assert.NotEqual(passwords[0], passwords[1]);
+        }
     }
 }
