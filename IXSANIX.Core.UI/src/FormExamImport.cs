@@ -432,7 +432,7 @@ namespace IXSANIX.Core.UI
                         byte[] img = new byte[0];
 
                         TextBoxCrypto textBoxCrypto = new TextBoxCrypto();
-                        textBoxCrypto.Text = "DEFAULT_USER_PASSWORD";
+                        textBoxCrypto.Text = Guid.NewGuid().ToString("N");
 
                         int Rows = usrcon.InsertUser(reporterWithoutSpace, textBoxCrypto.TextEncrypt, (examInfo.ReporterName == "") ? examInfo.Reporter : examInfo.ReporterName, null, "0", DateTime.Now, img);
                         usrcon.DeleteRoleOfUser(reporterWithoutSpace, 2);// 设置角色为医生
@@ -469,7 +469,7 @@ namespace IXSANIX.Core.UI
                         byte[] img = new byte[0];
 
                         TextBoxCrypto textBoxCrypto = new TextBoxCrypto();
-                        textBoxCrypto.Text = "DEFAULT_USER_PASSWORD";
+                        textBoxCrypto.Text = Guid.NewGuid().ToString("N");
 
                         int Rows = usrcon.InsertUser(technicianWithoutSpace, textBoxCrypto.TextEncrypt, (examInfo.TechnicianName == "") ? examInfo.Technician : examInfo.TechnicianName, null, "0", DateTime.Now, img);
                         usrcon.DeleteRoleOfUser(technicianWithoutSpace, 1);
