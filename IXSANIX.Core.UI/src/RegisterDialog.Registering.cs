@@ -481,11 +481,11 @@ namespace IXSANIX.Core.UI
         /// </summary>
         private void AddTechnicianAndDiagPhysician()
         {
-            // New users are created with an empty signature and the encrypted default password
-            // text.
+            // New users are created with an empty signature and the encrypted text of a random
+            // password.
             byte[] signature = new byte[0];
             TextBoxCrypto passwordCrypto = new TextBoxCrypto();
-            passwordCrypto.Text = "DEFAULT_PASSWORD";
+            passwordCrypto.Text = Guid.NewGuid().ToString("N");
 
             string technicianText = cboTechnician.Text.Trim();
             // A user is added only when the text was typed rather than picked from the list

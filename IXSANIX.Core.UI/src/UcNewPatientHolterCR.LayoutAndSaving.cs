@@ -851,7 +851,7 @@ namespace IXSANIX.Core.UI
                 AcUcServerConfig acUcServerConfig = AcUcServerConfig.GetInstance();
                 byte[] signData = new byte[] { };
                 TextBoxCrypto tbc = new TextBoxCrypto();
-                tbc.Text = "INITIAL_PASSWORD_PLACEHOLDER";//加密初始密码
+                tbc.Text = Guid.NewGuid().ToString("N");//加密初始密码
                 #region 技师
                 if (cboTechnician.SelectedValue == null && cboTechnician.Text.Trim() != "")
                 {
