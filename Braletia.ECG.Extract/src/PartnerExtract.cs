@@ -76,18 +76,19 @@ namespace Braletia.ECG.Extract
                         if (!string.IsNullOrEmpty(dt.Rows[0]["AGE"].ToString()))
                         {
                             // Convert.ToInt32 rejects decimal text such as "72.5", so a fractional
-                            // age, height, weight or pressure sends the whole call to the catch.
+                            // age or pressure sends the whole call to the catch; height and weight
+                            // go through Convert.ToDecimal and are rounded to whole numbers.
                             app.Age = Convert.ToInt32(dt.Rows[0]["AGE"].ToString());
                         }
                         app.AgeUnit = dt.Rows[0]["AGE_UNIT"].ToString();
                         if (!string.IsNullOrEmpty(dt.Rows[0]["BODY_HEIGHT"].ToString()))
                         {
-                            app.BodyHeight = Convert.ToInt32(dt.Rows[0]["BODY_HEIGHT"].ToString());
+                            app.BodyHeight = Convert.ToInt32(Convert.ToDecimal(dt.Rows[0]["BODY_HEIGHT"].ToString()));
                         }
                         app.BodyHeightUnit = dt.Rows[0]["BODY_HEIGHT_UNIT"].ToString();
                         if (!string.IsNullOrEmpty(dt.Rows[0]["BODY_WEIGHT"].ToString()))
                         {
-                            app.BodyWeight = Convert.ToInt32(dt.Rows[0]["BODY_WEIGHT"].ToString());
+                            app.BodyWeight = Convert.ToInt32(Convert.ToDecimal(dt.Rows[0]["BODY_WEIGHT"].ToString()));
                         }
                         app.BodyWeightUnit = dt.Rows[0]["BODY_WEIGHT_UNIT"].ToString();
                         if (!string.IsNullOrEmpty(dt.Rows[0]["SYSTOLIC_PRESSURE"].ToString()))
@@ -180,12 +181,12 @@ namespace Braletia.ECG.Extract
                             appItems.AgeUnit = dt.Rows[i]["AGE_UNIT"].ToString();
                             if (!string.IsNullOrEmpty(dt.Rows[i]["BODY_HEIGHT"].ToString()))
                             {
-                                appItems.BodyHeight = Convert.ToInt32(dt.Rows[i]["BODY_HEIGHT"].ToString());
+                                appItems.BodyHeight = Convert.ToInt32(Convert.ToDecimal(dt.Rows[i]["BODY_HEIGHT"].ToString()));
                             }
                             appItems.BodyHeightUnit = dt.Rows[i]["BODY_HEIGHT_UNIT"].ToString();
                             if (!string.IsNullOrEmpty(dt.Rows[i]["BODY_WEIGHT"].ToString()))
                             {
-                                appItems.BodyWeight = Convert.ToInt32(dt.Rows[i]["BODY_WEIGHT"].ToString());
+                                appItems.BodyWeight = Convert.ToInt32(Convert.ToDecimal(dt.Rows[i]["BODY_WEIGHT"].ToString()));
                             }
                             appItems.BodyWeightUnit = dt.Rows[i]["BODY_WEIGHT_UNIT"].ToString();
                             if (!string.IsNullOrEmpty(dt.Rows[i]["SYSTOLIC_PRESSURE"].ToString()))
