@@ -99,14 +99,14 @@ namespace CaInterface
         public string GetPic()
         {
             Sign("123456");
-            DirectoryInfo path = new DirectoryInfo("d:/temp");
+            DirectoryInfo path = new DirectoryInfo(Path.GetTempPath());
             if (!path.Exists)
                 path.Create();
             string picBase64 = string.Empty;
             axSignatureForm1.XJCAGetSignImg(ref picBase64);
             byte[] myByte = Convert.FromBase64String(picBase64);
 
-            string filename = "d:/temp/" + GetUserCertId() + ".bmp";
+            string filename = Path.Combine(path.FullName, GetUserCertId() + ".bmp");
             File.WriteAllBytes(filename, myByte);
             return filename;
         }
