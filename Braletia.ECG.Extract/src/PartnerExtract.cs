@@ -477,15 +477,15 @@ namespace Braletia.ECG.Extract
                 }
                 // The trace of reply, request id, user and source is overwritten here and then
                 // appended again below, so on success the file holds the same block twice.
-                File.WriteAllText("d:/ischarg.txt", sb.ToString());
+                File.WriteAllText(Path.Combine(Path.GetTempPath(), "ischarg.txt"), sb.ToString());
             }
             catch (Exception)
             {
                 // On an exception the builder may hold only the lines reached before the failure.
-                File.WriteAllText("d:/ischarg.txt", sb.ToString());
+                File.WriteAllText(Path.Combine(Path.GetTempPath(), "ischarg.txt"), sb.ToString());
                 resultInfo = false;
             }
-            File.AppendAllText("d:/ischarg.txt", sb.ToString());
+            File.AppendAllText(Path.Combine(Path.GetTempPath(), "ischarg.txt"), sb.ToString());
             
             return resultInfo;
         }
