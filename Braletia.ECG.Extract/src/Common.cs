@@ -124,7 +124,7 @@ namespace Braletia.ECG.Extract
                     appoint.ReqMemo = dt.Rows[0]["REQ_MEMO"].ToString();
                     if (appoint.ExamDateTime != null)
                     {
-                        appoint.ExamDateTime = Convert.ToDateTime(dt.Rows[0]["ExamDateTime"].ToString());
+                        appoint.ExamDateTime = Convert.ToDateTime(dt.Rows[0]["EXAM_DATE_TIME"].ToString());
                     }
                     appoint.Technician = dt.Rows[0]["TECHNICIAN"].ToString();
                     appoint.Custom1 = dt.Rows[0]["CUSTOM_1"].ToString();
