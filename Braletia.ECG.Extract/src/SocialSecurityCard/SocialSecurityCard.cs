@@ -130,17 +130,18 @@ namespace Braletia.ECG.Extract.SocialSecurityCard
         /// 读取社保卡信息块
         /// </summary> 
         /// <param name="IcDev"></param> 
+        /// <param name="cardInfo">读到的卡信息块数据</param> 
         /// <returns></returns> 
-        public int ReadSSCCardInfo(int IcDev)
+        public int ReadSSCCardInfo(int IcDev, out string cardInfo)
         {
             int iRes = -1;
             // The capacity of 64 characters bounds what the native call may write as its returned
             // string.
             System.Text.StringBuilder data = new System.Text.StringBuilder(64); //用来接收dc_read方法返回的卡信息数据
             // Reads block 9, block 1 of sector 2 (blocks 8 to 11), the sector authenticated
-            // before. Only the status code reaches the caller; the block text stays in the local
-            // builder.
+            // before. The status code is returned and the block text goes to cardInfo.
             iRes = dc_read(IcDev, 9, data);
+            cardInfo = data.ToString();
             return iRes;
         }
         //卡信息结构体 
