@@ -19,6 +19,7 @@ namespace XDOP
         private TcpClient MyClient;
         private NetworkStream MyStream;
         private Boolean abortAccept = false;
+        private Thread MyAcceptThread;
 
         /// <summary>
         /// Creates a new TransportObjectTCP
@@ -186,8 +187,8 @@ namespace XDOP
 
                 // Accepting runs on a separate thread, so Open returns at once; IsOpen stays false
                 // until a client arrives.
-                Thread acceptThread = new Thread(new ThreadStart(this.AcceptClient));
-                acceptThread.Start();
+                MyAcceptThread = new Thread(new ThreadStart(this.AcceptClient));
+                MyAcceptThread.Start();
             }
             catch (InvalidCastException ice)
             {
@@ -217,8 +218,8 @@ namespace XDOP
         }
 
         /// <summary>
-        /// Drops the current client and starts a new accept thread on the same listener, so only
-        /// one client is served at a time.
+        /// Drops the current client; the accept thread goes on to take the next one, and a new
+        /// accept thread is started only where it has ended, so only one client is served at a time.
         /// </summary>
         public void acceptnewOne()
         {
@@ -227,8 +228,11 @@ namespace XDOP
                 MyClient.Close();
             }
             MyClient = null;
-            Thread acceptThread = new Thread(new ThreadStart(this.AcceptClient));
-            acceptThread.Start();           
+            if (MyAcceptThread == null || !MyAcceptThread.IsAlive)
+            {
+                MyAcceptThread = new Thread(new ThreadStart(this.AcceptClient));
+                MyAcceptThread.Start();
+            }
 
         }
         private void AcceptClient()
