@@ -39,9 +39,9 @@ namespace IXSANIX.Core.Listener
         public override void Start()
         {
             tcpListenerAsyn.Start();
-            WaitForConnection();
-
             bStartListen = true;
+
+            WaitForConnection();
         }
 
         public override void Stop()
