@@ -517,7 +517,7 @@ namespace IXSANIX.Core.AccessFile
             }
 
             // The target directory tree is created, or confirmed, before uploading. A null or
-            // empty subFolder makes MakeDir return false, giving -3.
+            // empty subFolder means the server root.
             if (false == MakeDir(subFolder))
             {
                 nReturn = -3;
@@ -1611,9 +1611,10 @@ namespace IXSANIX.Core.AccessFile
         /// <returns></returns>
         public bool MakeDir(string dir)
         {
+            // No folder means the server root, which always exists.
             if (string.IsNullOrEmpty(dir))
             {
-                return false;
+                return true;
             }
             // The leading slash is stripped so that Split does not yield an empty first segment.
             if (dir.StartsWith("/"))

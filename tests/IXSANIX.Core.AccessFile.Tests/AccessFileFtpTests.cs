@@ -112,6 +112,20 @@ namespace IXSANIX.Core.AccessFile.Tests
         }
 
         [Fact]
+        public void AFileNamedWithoutAFolderIsUploadedToTheServerRoot()
+        {
+            // vsftpd keeps the anonymous root read-only, so the file there is one the upload may
+            // overwrite.
+            File.WriteAllBytes(Path.Combine(root, "home/E103.dat"), new byte[0]);
+            Run("chown", "ftp \"" + root + "/home/E103.dat\"");
+            string local = Path.Combine(root, "E103.dat");
+            File.WriteAllBytes(local, new byte[] { 1, 2, 3 });
+
+            Assert.Equal(0, AccessFileBase.GetInstance().UploadFile(local, "E103.dat"));
+            Assert.Equal(File.ReadAllBytes(local), File.ReadAllBytes(Path.Combine(root, "home/E103.dat")));
+        }
+
+        [Fact]
         public void AnUploadOfAMissingLocalFileReportsMinusOne()
         {
             Assert.Equal(-1, AccessFileBase.GetInstance().UploadFile(Path.Combine(root, "none.dat"), "/pub/2026/12/13/none.dat"));
