@@ -243,6 +243,10 @@ namespace IXSANIX.Core.Controls
                 {
                     return this.Text;
                 }
+                else if (UseInvalidTextException)
+                {
+                    throw new InvalidTextException(ExceptionMessage);
+                }
                 else
                 {
                     return String.Empty;

@@ -104,6 +104,8 @@ namespace IXSANIX.Core.Controls.Tests
             Assert.True(combo.IsTextValid());
             combo.Text = "13";
             Assert.False(combo.IsTextValid());
+            combo.ExceptionMessage = "1 to 12";
+            Assert.Equal("1 to 12", Assert.Throws<InvalidTextException>(() => combo.TextValidated).Message);
         }
     }
 }
