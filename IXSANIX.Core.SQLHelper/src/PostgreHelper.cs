@@ -27,6 +27,7 @@ namespace IXSANIX.Core.SQLHelper
             {
                 NpgsqlConnection conn = new NpgsqlConnection(strConnection);
                 conn.Open();
+                Resultflag = 0;
                 if (conn.State == ConnectionState.Open)
                 {
                     conn.Close();
@@ -94,8 +95,6 @@ namespace IXSANIX.Core.SQLHelper
                     Resultflag = 3;
                 }
             }
-            // Resultflag is never reset to 0. A code from an earlier failed call on the same
-            // instance is returned even when this connection succeeds.
             return this.Resultflag;
         }
 

@@ -159,6 +159,15 @@ namespace IXSANIX.Core.SQLHelper.Tests
         }
 
         [Fact]
+        public void TestConnectionReportsSuccessAfterAnEarlierFailureOnTheSameHelper()
+        {
+            string conn = ConfiguredConnection();
+            PostgreHelper tester = new PostgreHelper();
+            Assert.Equal(2, tester.TestConnection(conn.Replace("Database=ixsanix_test", "Database=ixsanix_absent")));
+            Assert.Equal(0, tester.TestConnection(conn));
+        }
+
+        [Fact]
         public void CommandsReportWhyTheConnectionCouldNotOpen()
         {
             PostgreHelper wrong = new PostgreHelper();
