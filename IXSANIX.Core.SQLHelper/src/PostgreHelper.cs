@@ -693,8 +693,7 @@ namespace IXSANIX.Core.SQLHelper
         #endregion
 
         /// <summary>
-        /// The update runs against Tables[0] of the DataSet that contains dataTable, not against
-        /// dataTable itself. dataTable must belong to a DataSet.
+        /// strSQL is the update statement that each modified row of dataTable is sent through.
         /// </summary>
         public override int UpdateDataTable(DataTable dataTable, string strSQL, DataTable tableParam)
         {
