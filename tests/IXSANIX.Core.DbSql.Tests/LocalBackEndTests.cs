@@ -235,6 +235,26 @@ namespace IXSANIX.Core.DbSql.Tests
         }
 
         [Fact]
+        public void TheDepartmentReceptionCountCountsOnlyTheChosenDepartments()
+        {
+            DataTable p = CustomerDataTable.GetDataTable();
+            p.Rows.Add("@exam_id", examId);
+            p.Rows.Add("@dept", "D" + examId);
+            helper.ExecuteSql("insert into dept_dict values (@exam_id, @dept);"
+                + "update exam_master set performed_by = exam_id where exam_id = @exam_id;", p);
+            try
+            {
+                UcSearch search = new UcSearch("Local");
+                Assert.Equal(1, search.GetRegistedExamTableCount2(new[] { "D" + examId }, null, null));
+                Assert.Equal(0, search.GetRegistedExamTableCount2(new[] { "No such department" }, null, null));
+            }
+            finally
+            {
+                helper.ExecuteSql("delete from dept_dict where dept_code = @exam_id", p);
+            }
+        }
+
+        [Fact]
         public void ScriptRunsWholeAndAFailingOneReportsFalse()
         {
             DbCommon db = new DbCommon("Local");

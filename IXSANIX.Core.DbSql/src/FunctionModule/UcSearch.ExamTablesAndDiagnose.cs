@@ -347,6 +347,10 @@ namespace IXSANIX.Core.DbSql.FunctionModule
             DataTable param = CustomerDataTable.GetDataTable();
             string sex = "";
             string timeStr = GenDateRangSQL("order_date_time", reqDateTimeStart, reqDateTimeEnd, param) + sex;
+            if (deptNames != null && deptNames.Length > 0)
+            {
+                timeStr += string.Format(" and performed_by in (select dept_code from dept_dict where dept_name in ({0}))", GenSubSQL(deptNames, param));
+            }
 
             string count = string.Format(SqlContext.GetRegistedExamTableCount2, timeStr);
 
