@@ -83,14 +83,14 @@ namespace IXSANIX.Core.DbSql.FunctionModule
                     {
                         if (strExamDate.Split(',')[0].Trim()!="")
                         {
-                            if (strExamDate.Split(',')[1].Trim()!="")
-                            {
                             param += " and EXAM_DATE_TIME>=@param" + tablePara.Rows.Count;
                             tablePara.Rows.Add("@param" + tablePara.Rows.Count, strExamDate.Split(',')[0]);
-                            }
                         }
-                        param += " and EXAM_DATE_TIME<=@param" + tablePara.Rows.Count;
-                        tablePara.Rows.Add("@param" + tablePara.Rows.Count, strExamDate.Split(',')[1]);
+                        if (strExamDate.Split(',')[1].Trim()!="")
+                        {
+                            param += " and EXAM_DATE_TIME<=@param" + tablePara.Rows.Count;
+                            tablePara.Rows.Add("@param" + tablePara.Rows.Count, strExamDate.Split(',')[1]);
+                        }
                     }
                 }
 
