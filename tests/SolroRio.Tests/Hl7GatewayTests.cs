@@ -235,6 +235,19 @@ namespace SolroRio.Tests
             Assert.False(handedOn);
         }
         [Fact]
+        public void LeaveOfAbsenceIsAcceptedAndItsPatientHandedOn()
+        {
+            PatInfor patient = null;
+            string ack = Exchange(gateway => gateway.GetPatientInfor = a => { patient = a.patientInfor; return true; },
+                "MSH|^~\\&|HIS|HOSP|ECG|ECG|20240101120000||ADT^A21^ADT_A21|L21|P|2.5\r"
+                + "EVN|A21|20240101120000\r"
+                + "PID|1|P600|||Sun^Qi||19750101|M\r"
+                + "PV1|1|I\r");
+
+            Assert.Equal("AA", Field(ack, "MSA", 1));
+            Assert.Equal("P600", patient.PatientID);
+        }
+        [Fact]
         public void TwoFramesInOneReadAreBothAcknowledged()
         {
             int gatewayPort = FreePort(), hisPort = FreePort();

@@ -111,7 +111,13 @@ namespace SolroRio.HL7
 					}
 					break;
 				case"A21":
-				case"A22":
+				case"A22":              //ADT_A21
+					ADT_A21 adt_A21 = msgIn as ADT_A21;
+					if (adt_A21 != null)
+					{
+						result = ParseAdtA21(adt_A21, destInfor, ref errorInfor);
+					}
+					break;
 				case"A28":              //ADT_A05
 					ADT_A05 adt_A05_21 = msgIn as ADT_A05;
 					if (adt_A05_21 != null)

@@ -1061,6 +1061,65 @@ namespace SolroRio.HL7
         }
 
         /// <summary>
+        /// ADT_A21消息
+        /// </summary>
+        /// <param name="message"></param>
+        /// <param name="destInfor"></param>
+        /// <param name="errorInfor"></param>
+        private AcknownledgemenType ParseAdtA21(ADT_A21 message, string destInfor, ref string errorInfor)
+        {
+            AcknownledgemenType ackRes = AcknownledgemenType.Error;
+            SolroRio.ParameterDefine.AdmitInfor pAdmitInfor = new SolroRio.ParameterDefine.AdmitInfor();
+
+            bool isParseSucceed = false;
+            try
+            {
+                if (message != null)
+                {
+                    //MSH消息
+                    if (message.MSH != null)
+                    {
+                        GetMessageHeaderData(pAdmitInfor.messageInfor, message.MSH, destInfor);
+                    }
+
+                    //患者信息
+                    if (message.PID != null)
+                    {
+                        isParseSucceed = ParsePatientInfor(pAdmitInfor.patientInfor, message.PID, message.PV1, ref errorInfor);
+                    }
+                }
+
+                if (isParseSucceed)
+                {
+                    if (this.GetPatientInfor != null)
+                    {
+                        if (GetPatientInfor(pAdmitInfor))
+                        {
+                            ackRes = AcknownledgemenType.Accept;
+                        }
+                        else
+                        {
+                            ackRes = AcknownledgemenType.Reject;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                errorInfor = GetParseExceptionInfo("ADT_A21");
+
+                if (SendError != null)
+                {
+                    SendError(ErrorType.ReceiveMessageFailed, "ParseADT_A21", errorInfor);
+                }
+
+                logger.DataLog(GatewayLogLevels.errError, string.Format("{0}\n{1}", ex.Message, ex.StackTrace));
+            }
+
+            return ackRes;
+        }
+
+        /// <summary>
         /// ADT_A30消息
         /// </summary>
         /// <param name="message"></param>

@@ -136,7 +136,7 @@ namespace NHapi.Base.Parser
         {
             { "ADT_A04", "ADT_A01" }, { "ADT_A08", "ADT_A01" }, { "ADT_A13", "ADT_A01" },
             { "ADT_A14", "ADT_A05" }, { "ADT_A28", "ADT_A05" }, { "ADT_A31", "ADT_A05" },
-            { "ADT_A07", "ADT_A06" }, { "ADT_A10", "ADT_A09" }, { "ADT_A11", "ADT_A09" },
+            { "ADT_A07", "ADT_A06" }, { "ADT_A10", "ADT_A09" }, { "ADT_A11", "ADT_A09" }, { "ADT_A22", "ADT_A21" },
             { "ADT_A40", "ADT_A39" }, { "ADT_A41", "ADT_A39" }, { "ADT_A42", "ADT_A39" },
             { "QBP_Q22", "QBP_Q21" }, { "QBP_Q23", "QBP_Q21" }, { "QBP_ZV1", "QBP_Q21" },
             { "SIU_S13", "SIU_S12" }, { "SIU_S14", "SIU_S12" }, { "SIU_S15", "SIU_S12" },

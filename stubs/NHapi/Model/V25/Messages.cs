@@ -186,6 +186,29 @@ namespace NHapi.Model.V25.Message
         public int OBXRepetitionsUsed => CurrentReps("OBX");
     }
 
+    public class ADT_A21 : AbstractMessage
+    {
+        public ADT_A21()
+        {
+            Add("MSH", typeof(MSH), true, false);
+            Add("EVN", typeof(EVN), true, false);
+            Add("PID", typeof(PID), true, false);
+            Add("PV1", typeof(PV1), true, false);
+            Add("PV2", typeof(PV2), false, false);
+            Add("OBX", typeof(OBX), false, true);
+        }
+
+        public MSH MSH => Get<MSH>("MSH");
+        public EVN EVN => Get<EVN>("EVN");
+        public PID PID => Get<PID>("PID");
+        public PV1 PV1 => Get<PV1>("PV1");
+        public PV2 PV2 => Get<PV2>("PV2");
+        public OBX OBX => Get<OBX>("OBX");
+        public OBX GetOBX() => Get<OBX>("OBX");
+        public OBX GetOBX(int rep) => Get<OBX>("OBX", rep);
+        public int OBXRepetitionsUsed => CurrentReps("OBX");
+    }
+
     public class ADT_A30 : AbstractMessage
     {
         public ADT_A30()
