@@ -26,7 +26,7 @@ namespace SolroRio.Tests
     {
         private const char VT = '\u000b', FS = '\u001c', CR = '\r';
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();

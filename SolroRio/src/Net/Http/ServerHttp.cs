@@ -30,7 +30,9 @@ namespace SolroRio.Net.Http
         public event GetHttpRequestInfor GetHttpRequest;
 
         private HttpListener sSocket = null;
-        private HttpListenerContext sHttpContext = null;
+        // Each request is handled and answered on the thread of its own callback.
+        [ThreadStatic]
+        private static HttpListenerContext sHttpContext;
 
         private static readonly object httpLock = new object();
 
@@ -80,16 +82,14 @@ namespace SolroRio.Net.Http
             try
             {
                 sSocket = ar.AsyncState as HttpListener;
-                sHttpContext = sSocket.EndGetContext(ar);
+                HttpListenerContext context = sSocket.EndGetContext(ar);
                 // The next receive is queued before this request is parsed, so a slow
                 // GetHttpRequest handler does not hold up later requests. Exceptions are
                 // swallowed, and one that happens before this point stops the receive chain.
                 sSocket.BeginGetContext(new AsyncCallback(GetContextCallBack), sSocket);
-                if (sHttpContext != null)
+                if (context != null)
                 {
-                    // sHttpContext holds only the latest request; SendHttpResponse answers that
-                    // one, so overlapping requests can receive each other's responses.
-                    ParseRequest(sHttpContext);
+                    ParseRequest(context);
                 }
             }
             catch (Exception)
@@ -105,6 +105,7 @@ namespace SolroRio.Net.Http
         private void ParseRequest(HttpListenerContext context)
         {
             List<RequestInfo> list = new List<RequestInfo>();
+            sHttpContext = context;
 
             // Only query-string pairs are delivered; the request body is not read. A key that
             // repeats gives its values joined by commas.
