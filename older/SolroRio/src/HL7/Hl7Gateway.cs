@@ -530,7 +530,10 @@ namespace SolroRio.HL7
             }
             catch (Exception err)
             {
-                SendError(ErrorType.ParseMessageFailed, "", "ORM^O01");
+                if (SendError != null)
+                {
+                    SendError(ErrorType.ParseMessageFailed, "", "ORM^O01");
+                }
                 _logger.logger.Info(String.Format("{0}\n{1}", err.Message, err.StackTrace));
             }
             return result;
@@ -781,7 +784,10 @@ namespace SolroRio.HL7
             }
             catch (Exception err)
             {
-                SendError(ErrorType.ParseMessageFailed, "", "ORM^O01");
+                if (SendError != null)
+                {
+                    SendError(ErrorType.ParseMessageFailed, "", "ORM^O01");
+                }
                 _logger.logger.Info(String.Format("{0}\n{1}", err.Message, err.StackTrace));
             }
             return result;
@@ -828,7 +834,10 @@ namespace SolroRio.HL7
             }
             catch (Exception err)
             {
-                SendError(ErrorType.ParseMessageFailed, "", "ADT^A01");
+                if (SendError != null)
+                {
+                    SendError(ErrorType.ParseMessageFailed, "", "ADT^A01");
+                }
                 _logger.logger.Info(String.Format("{0}\n{1}", err.Message, err.StackTrace));
             }
             return result;
@@ -872,7 +881,10 @@ namespace SolroRio.HL7
             }
             catch (Exception err)
             {
-                SendError(ErrorType.ParseMessageFailed, "", "ADT^A04");
+                if (SendError != null)
+                {
+                    SendError(ErrorType.ParseMessageFailed, "", "ADT^A04");
+                }
                 _logger.logger.Info(String.Format("{0}\n{1}", err.Message, err.StackTrace));
             }
             return result;
@@ -916,7 +928,10 @@ namespace SolroRio.HL7
             }
             catch (Exception err)
             {
-                SendError(ErrorType.ParseMessageFailed, "", "ADT^A01");
+                if (SendError != null)
+                {
+                    SendError(ErrorType.ParseMessageFailed, "", "ADT^A01");
+                }
                 _logger.logger.Info(String.Format("{0}\n{1}", err.Message, err.StackTrace));
             }
             return result;
@@ -960,7 +975,10 @@ namespace SolroRio.HL7
             }
             catch (Exception err)
             {
-                SendError(ErrorType.ParseMessageFailed, "", "ADT^A05");
+                if (SendError != null)
+                {
+                    SendError(ErrorType.ParseMessageFailed, "", "ADT^A05");
+                }
                 _logger.logger.Info(String.Format("{0}\n{1}", err.Message, err.StackTrace));
             }
             return result;
@@ -1004,7 +1022,10 @@ namespace SolroRio.HL7
             }
             catch (Exception err)
             {
-                SendError(ErrorType.ParseMessageFailed, "", "ADT^A05");
+                if (SendError != null)
+                {
+                    SendError(ErrorType.ParseMessageFailed, "", "ADT^A05");
+                }
                 _logger.logger.Info(String.Format("{0}\n{1}", err.Message, err.StackTrace));
             }
             return result;
