@@ -195,7 +195,7 @@ namespace IXSANIX.Core.UI
                         ProgessEvent(null, progressEA);
 
                         importFailedFileCount++;
-                        mesTable.Rows.Add(new object[] { file, MultiLanguageSet.GetString("DiskSpaceNotEnough", "存储空间不足，请清理数据。") });
+                        Invoke(new MethodInvoker(() => mesTable.Rows.Add(new object[] { file, MultiLanguageSet.GetString("DiskSpaceNotEnough", "存储空间不足，请清理数据。") })));
                         continue;
                     }
 
@@ -226,7 +226,7 @@ namespace IXSANIX.Core.UI
                         string convertFaildMsg = MultiLanguageSet.GetString("FileTransfersFailed", "文件转换失败，错误码：");
                         ErrorProcessing.WriteErrorLog(convertFaildMsg + convertStatus);
                         importFailedFileCount++;
-                        mesTable.Rows.Add(new object[] { file, convertFaildMsg + convertStatus });
+                        Invoke(new MethodInvoker(() => mesTable.Rows.Add(new object[] { file, convertFaildMsg + convertStatus })));
                         continue;
                     }
                     else
@@ -277,7 +277,7 @@ namespace IXSANIX.Core.UI
                                     {
                                         repetitiveFileCount++;
                                         string repetitiveMsg = MultiLanguageSet.GetString("RecordHasBeenExist", "该文件的记录已存在于检查列表中");
-                                        mesTable.Rows.Add(new object[] { file, repetitiveMsg });
+                                        Invoke(new MethodInvoker(() => mesTable.Rows.Add(new object[] { file, repetitiveMsg })));
                                         continue;
                                     }
 
@@ -288,7 +288,7 @@ namespace IXSANIX.Core.UI
                                 if (!InsertNewRecord(examInfo))
                                 {
                                     importFailedFileCount++;
-                                    mesTable.Rows.Add(new object[] { file, "File Import failed " });
+                                    Invoke(new MethodInvoker(() => mesTable.Rows.Add(new object[] { file, "File Import failed " })));
                                 }
                             }
                             catch (Exception exc)
@@ -297,7 +297,7 @@ namespace IXSANIX.Core.UI
                                 MoveToErrorFolder(EndFile.FullName);
                                 ErrorProcessing.WriteErrorLog("ReadEndFile: " + exc.Message + exc.StackTrace);
                                 importFailedFileCount++;
-                                mesTable.Rows.Add(new object[] { file, "File Import failed " + exc.Message });
+                                Invoke(new MethodInvoker(() => mesTable.Rows.Add(new object[] { file, "File Import failed " + exc.Message })));
                             }
                         }
                     }
