@@ -1109,11 +1109,18 @@ namespace IXSANIX.Core.UI
                             ErrorProcessing.WriteErrorLog((exceptionMsg));
                         }
                     }
-                    // Any sex name found in the dictionary is replaced with the name stored under
-                    // key "M" before the queue is renumbered.
+                    // Any sex name found in the dictionary is replaced with its flag before the
+                    // queue is renumbered.
                     if (hsSex.ContainsValue(strSEX))
                     {
-                        strSEX = hsSex["M"].ToString();
+                        foreach (string flag in hsSex.Keys)
+                        {
+                            if (hsSex[flag].ToString() == strSEX)
+                            {
+                                strSEX = flag;
+                                break;
+                            }
+                        }
                     }
                     string queueNo = Common.ResetOrder(strExamClassCode, strSEX, ref ClinicID, ref queueExamId);
 

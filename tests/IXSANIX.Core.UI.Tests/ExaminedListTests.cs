@@ -1,0 +1,100 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using IXSANIX.Core.Data;
+using IXSANIX.Core.DbSql;
+using IXSANIX.Core.SQLHelper;
+using Xunit;
+
+namespace IXSANIX.Core.UI.Tests
+{
+    /// <summary>The list of examined exams (UcSearchExamed).</summary>
+    public class ExaminedListTests
+    {
+        static ExaminedListTests()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TestDatabase).TypeHandle);
+        }
+
+        private static string Examined(string sex)
+        {
+            return Common.AddNewRecord(new PatientInformation
+            {
+                PatientID = "U" + Guid.NewGuid().ToString("N").Substring(0, 12),
+                PatientName = "Doe^Kim",
+                PatientSex = sex,
+                BirthDate = new DateTime(1980, 3, 5),
+                ExamClass = "1",
+                ExamItem = "1",
+                PerformedDept = "1",
+                AgeUnit = "Y",
+                Age = 44,
+                ResultStatus = "2",
+                ExamDateTime = DateTime.Now,
+            }).ExamID;
+        }
+
+        /// <summary>Undoes the exam's examination in the list, answering Yes; returns its new queue number.</summary>
+        private static int Undo(Form host, Control list, string examId)
+        {
+            DataGridView grid = (DataGridView)list.Controls.Find("DataGridViewList", true).Single();
+            for (int i = 0; i < 200 && !grid.Rows.Cast<DataGridViewRow>().Any(r => examId == r.Cells["EXAM_IDColumn"].Value.ToString()); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
+            grid.ClearSelection();
+            grid.Rows.Cast<DataGridViewRow>().Single(r => examId == r.Cells["EXAM_IDColumn"].Value.ToString()).Selected = true;
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != host && f.Visible && f.Modal);
+                    if (dialog != null)
+                        dialog.DialogResult = DialogResult.Yes;
+                };
+                timer.Start();
+                // Clicked as the mouse does.
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(list.Controls.Find("UnExamButton", true).Single(), new object[] { EventArgs.Empty });
+            }
+            DataTable p = CustomerDataTable.GetDataTable();
+            p.Rows.Add("@exam_id", examId);
+            DataRow exam = SQLHelperBase.GetHelper("Local").Query("select result_status, queue_serial_number, call_status from exam_master where exam_id = @exam_id", p).Rows[0];
+            Assert.Equal("1", exam["result_status"].ToString());
+            Assert.Equal("WAITING", exam["call_status"].ToString());
+            return Convert.ToInt32(exam["queue_serial_number"]);
+        }
+
+        [Fact]
+        public void AnUndoneExamIsQueuedAgainInTheNumbersOfItsPatientsSex()
+        {
+            IXSANIXDataCenter.Default.User = "ECG";
+            string first = Examined("M"), female = Examined("F"), second = Examined("M");
+            // The sex list is kept for the process with the "any" row of the list that read it
+            // first (the register list's text differs here, where no language file is loaded).
+            DataTable kept = DataDictionary.SexDict;
+            DataDictionary.SexDict = null;
+            try
+            {
+                using (Form host = new Form())
+                {
+                    UcSearchExamed list = new UcSearchExamed();
+                    host.Controls.Add(list);
+                    host.Show();
+                    Application.DoEvents();
+                    list.LoadCurrentList();
+
+                    int number = Undo(host, list, first);
+                    Undo(host, list, female);
+                    Assert.Equal(number + 1, Undo(host, list, second));
+                }
+            }
+            finally
+            {
+                DataDictionary.SexDict = kept;
+            }
+        }
+    }
+}
