@@ -89,6 +89,17 @@ namespace IXSANIX.Core.UI.Tests
                     int number = Undo(host, list, first);
                     Undo(host, list, female);
                     Assert.Equal(number + 1, Undo(host, list, second));
+                    // The list's search and page load run on pool threads and hand back to it:
+                    // they end before the list goes.
+                    foreach (string search in new[] { "btnSearchIar", "TrunPagePanelIar" })
+                    {
+                        var field = typeof(UcSearchExamed).GetField(search, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                        for (int i = 0; i < 200 && field.GetValue(list) is IAsyncResult running && !running.IsCompleted; i++)
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(50);
+                        }
+                    }
                 }
             }
             finally
