@@ -19,20 +19,11 @@ namespace IXSANIX.Core.UI.Tests
 
         private static string Examined(string sex)
         {
-            return Common.AddNewRecord(new PatientInformation
-            {
-                PatientID = "U" + Guid.NewGuid().ToString("N").Substring(0, 12),
-                PatientName = "Doe^Kim",
-                PatientSex = sex,
-                BirthDate = new DateTime(1980, 3, 5),
-                ExamClass = "1",
-                ExamItem = "1",
-                PerformedDept = "1",
-                AgeUnit = "Y",
-                Age = 44,
-                ResultStatus = "2",
-                ExamDateTime = DateTime.Now,
-            }).ExamID;
+            PatientInformation patient = RegistrationTests.NewPatient();
+            patient.PatientSex = sex;
+            patient.ResultStatus = "2";
+            patient.ExamDateTime = DateTime.Now;
+            return Common.AddNewRecord(patient).ExamID;
         }
 
         /// <summary>Undoes the exam's examination in the list, answering Yes; returns its new queue number.</summary>
@@ -46,19 +37,7 @@ namespace IXSANIX.Core.UI.Tests
             }
             grid.ClearSelection();
             grid.Rows.Cast<DataGridViewRow>().Single(r => examId == r.Cells["EXAM_IDColumn"].Value.ToString()).Selected = true;
-            using (Timer timer = new Timer { Interval = 300 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != host && f.Visible && f.Modal);
-                    if (dialog != null)
-                        dialog.DialogResult = DialogResult.Yes;
-                };
-                timer.Start();
-                // Clicked as the mouse does.
-                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(list.Controls.Find("UnExamButton", true).Single(), new object[] { EventArgs.Empty });
-            }
+            ManualMatchTests.Answering(host, DialogResult.Yes, () => ManualMatchTests.Click(list.Controls.Find("UnExamButton", true).Single()));
             DataTable p = CustomerDataTable.GetDataTable();
             p.Rows.Add("@exam_id", examId);
             DataRow exam = SQLHelperBase.GetHelper("Local").Query("select result_status, queue_serial_number, call_status from exam_master where exam_id = @exam_id", p).Rows[0];

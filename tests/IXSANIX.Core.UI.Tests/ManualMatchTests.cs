@@ -50,7 +50,7 @@ namespace IXSANIX.Core.UI.Tests
         }
 
         /// <summary>Runs the action and answers every modal dialog opened meanwhile with the answer.</summary>
-        private static void Answering(Form host, DialogResult answer, Action action)
+        internal static void Answering(Form host, DialogResult answer, Action action)
         {
             using (Timer timer = new Timer { Interval = 300 })
             {
@@ -66,7 +66,7 @@ namespace IXSANIX.Core.UI.Tests
         }
 
         /// <summary>Clicks the control as the mouse does.</summary>
-        private static void Click(Control control)
+        internal static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(control, new object[] { EventArgs.Empty });

@@ -16,7 +16,7 @@ namespace IXSANIX.Core.UI.Tests
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TestDatabase).TypeHandle);
         }
 
-        private static PatientInformation NewPatient()
+        internal static PatientInformation NewPatient()
         {
             return new PatientInformation
             {
